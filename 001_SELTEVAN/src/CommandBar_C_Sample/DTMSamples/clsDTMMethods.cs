@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using com.obdavio.dtmgen.DTMCommunicator;
+using DTMUtil = com.obdavio.dtmgen.DTMUtil;
+using System.Threading;
+using System.Windows.Forms;
+using com.obdavio.dtmgen.csguilib;
+namespace SELTEVAN {
+    public class AllDTMMethods : DTMMethod {
+        private MainDTM _instMain;
+        public AllDTMMethods(MainDTM instMain_) {
+            _instMain = instMain_;
+        }
+        public void DownLoadRequest() {
+            bool result = true;
+
+            DTMInterThreadData ith = (DTMInterThreadData)_instMain.GlobalAppDataMngr._RunningThreads[Thread.CurrentThread.GetHashCode()];
+            String invoke_id = ith.InvokeId;
+            String methodName = ith.MethodName;
+            if (methodName != null && invoke_id != null) {
+                _instMain.GlobalAppDataMngr._RunningThreads.Remove(Thread.CurrentThread.GetHashCode());
+            }
+
+            DTMUtil.DTMGlobalData.eInvokeIdStatus maintained_state = (DTMUtil.DTMGlobalData.eInvokeIdStatus)_instMain.GlobalData.RunningFunctions[invoke_id];
+            _instMain.GlobalData.RunningFunctions.Remove(invoke_id);
+
+            if (maintained_state == DTMUtil.DTMGlobalData.eInvokeIdStatus.ABORT) {
+                return;
+            }
+            _instMain.GlobalData.DTMEvents.OnDownloadFinished(invoke_id, result);
+        }
+        public void UpLoadRequest() {
+            bool result = true;
+
+            DTMInterThreadData ith = (DTMInterThreadData)_instMain.GlobalAppDataMngr._RunningThreads[Thread.CurrentThread.GetHashCode()];
+            String invoke_id = ith.InvokeId;
+            String methodName = ith.MethodName;
+            if (methodName != null && invoke_id != null) {
+                _instMain.GlobalAppDataMngr._RunningThreads.Remove(Thread.CurrentThread.GetHashCode());
+            }
+
+            DTMUtil.DTMGlobalData.eInvokeIdStatus maintained_state = (DTMUtil.DTMGlobalData.eInvokeIdStatus)_instMain.GlobalData.RunningFunctions[invoke_id];
+            _instMain.GlobalData.RunningFunctions.Remove(invoke_id);
+
+            if (maintained_state == DTMUtil.DTMGlobalData.eInvokeIdStatus.ABORT) {
+                return;
+            }
+            _instMain.GlobalData.DTMEvents.OnUploadFinished(invoke_id, result);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace SELTEVAN
+{
+	//Place all Menu commandID's here.
+	enum CommandIDEnum
+	{
+		DTM_MENU = 0x0,
+		CO_MENUITEM = 0x2,
+		RT_MENUITEM = 0x3,
+		DIELECTRIC_MENUITEM = 0x4,
+		INTERFACE_MENUITEM = 0x5,
+		LEVEL_MENUITEM = 0x6,
+		MEASUREMENT_MENUITEM = 0x7,
+		STATUS_MENUITEM = 0x8,
+		TANK_MENUITEM = 0x9,
+		AXIS_MENU = 0x10,
+		AXIS_ABS_TIME = 0x11,
+		AXIS_ABS_DB = 0x12,
+		AXIS_REL_TIME = 0x13,
+		AXIS_DIST = 0x14,
+		AXIS_TIME = 0x15,
+		PW_MENUITEM = 0x16,
+		CI_MENUITEM = 0x17,
+	}
+}

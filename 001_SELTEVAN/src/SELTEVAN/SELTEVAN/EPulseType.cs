@@ -1,0 +1,16 @@
+using System;
+
+namespace SELTEVAN
+{
+
+	[Serializable()]   
+	public enum EPulseType
+	{
+			EMITTED,
+			FLANGE,
+			LEVEL,
+			INTERFACE,
+			PROBE_END,
+			PARASITE,
+	}
+}     

@@ -1,0 +1,14 @@
+using System;
+
+namespace SELTEVAN
+{
+
+	[Serializable()]   
+	public enum ERecordingInterval
+	{
+			DAYS,
+			HOUR,
+			MINUTE,
+			SEC,
+	}
+}     

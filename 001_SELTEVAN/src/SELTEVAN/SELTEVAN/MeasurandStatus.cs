@@ -1,0 +1,12 @@
+using System;
+
+namespace SELTEVAN
+{
+
+	[Serializable()]   
+	public enum MeasurandStatus
+	{
+			AVAILABLE,
+			NOT_AVAILABLE,
+	}
+}     

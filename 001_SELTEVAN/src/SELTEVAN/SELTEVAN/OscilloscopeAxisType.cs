@@ -1,0 +1,12 @@
+using System;
+
+namespace SELTEVAN
+{
+
+	[Serializable()]   
+	public enum OscilloscopeAxisType
+	{
+			TIME,
+			DISTANCE,
+	}
+}     

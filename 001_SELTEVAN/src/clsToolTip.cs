@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace SELTEVAN
+{
+    public class clsToolTip
+    {
+        public void CreateToolTips(Form F1)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace com.obdavio.dtmgen.DTMOm
+{
+	/// <summary>
+	/// Summary description for ParamValueListenerForDTMVariable.
+	/// </summary>
+	public interface ParamValueListenerForDTMVariable
+	{
+		void SetControlValue(com.obdavio.dtmgen.DTMUtil.BaseVar caller,string param_value);
+		void SetValueType(BaseConfigParam.eValueType value_type);
+	}
+}

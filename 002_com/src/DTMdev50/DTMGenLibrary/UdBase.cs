@@ -1,0 +1,71 @@
+using System.Collections;
+
+namespace com.obdavio.dtmgen.csguilib
+{
+  using BaseVar = com.obdavio.dtmgen.DTMOm.BaseVar;
+  using DTMPrintMessage = com.obdavio.dtmgen.DTMUtil.DTMPrintMessage;
+  using DTMCommand = com.obdavio.dtmgen.DTMCommunicator.DTMCommand;
+  using DTMCommandListenerInterface = com.obdavio.dtmgen.DTMCommunicator.DTMCommandListenerInterface;
+
+  /// <summary>
+  /// Summary description for UdBase.
+  /// </summary>
+  public abstract class UdBase : gu_singleud
+  {
+    public ArrayList dataClasses;
+    public ArrayList gui_listenerList;
+    public ArrayList userVec;
+    protected string _ScreenTitle = string.Empty;
+
+    public UdBase()
+    {
+      gui_listenerList = new ArrayList();
+      SuspendLayout();
+    }
+
+    public virtual void SetSize (int width ,int height)
+    {
+      this.Size = new System.Drawing.Size(width, height);
+    }
+
+    public void receiveReturnFromChild(string strChildName)
+    {
+    }
+
+    public virtual void adjustTableLayout()
+    {
+    }
+
+    public abstract void Init (McIntParent cParent, string ScreenTitle);
+    public abstract void paint();
+
+    public override bool checkMandatory ()
+    {
+      return true;
+    }
+
+    public abstract void udClose();
+
+    public void updateField (string sClassName, string sFieldName, object sVal)
+    {
+      ((WinBase)this.getWindowParent()).updateField(sClassName, sFieldName, sVal);
+    }
+
+    public object retrieveFieldFirstLevel(string sClassName, string sFieldName)
+    {
+      return ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(sClassName, sFieldName);
+    }
+
+    public DTMCommand getCmdObject(string sCmdName) // return the command of command name sCmdName
+    {
+      return ((WinBase)this.getWindowParent()).getCmdObject(sCmdName);
+    }
+
+    // The before Functions are added to support the silent GUI
+    public virtual void SetEnabled (int index, bool _value) {}
+    public virtual void UpdateFieldCallBacks(int index, string fieldName, string attrType) {}
+    public virtual void DisableButton(int index) {}
+    public virtual void EnableButton(int index) {}
+    public virtual void ButtonClickActions(string buttonName) {}
+  } // end of class UdBase
+}

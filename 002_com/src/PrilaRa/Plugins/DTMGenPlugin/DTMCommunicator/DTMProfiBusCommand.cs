@@ -1,0 +1,8 @@
+namespace com.obdavio.dtmgen.DTMCommunicator
+{
+	public class DTMProfiBusCommand: DTMCommand
+	{
+		public DTMProfiBusCommand() {
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace NS_DTMGraphControl
+{
+    public enum AnnotationMethodEnum
+    {
+        AnnotateTimeLabels,
+        AnnotateValueLabels,
+        AnnotateValues
+    }
+}

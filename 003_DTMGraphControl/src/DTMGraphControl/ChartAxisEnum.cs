@@ -1,0 +1,10 @@
+namespace NS_DTMGraphControl
+{
+    public enum ChartAxisEnum
+    {
+        AxisX,
+        AxisY,
+        AxisX2,
+        AxisY2
+    }
+}

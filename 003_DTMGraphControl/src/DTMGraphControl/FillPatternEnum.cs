@@ -1,0 +1,9 @@
+namespace NS_DTMGraphControl
+{
+    public enum FillPatternEnum
+    {
+        Solid,
+        None,
+        Stripe135Degree
+    }
+}

@@ -1,0 +1,12 @@
+namespace NS_DTMGraphControl
+{
+    public enum LinePatternEnum
+    {
+        Solid,
+        Dot,
+        DashDot,
+        None,
+        Dash,
+        DashDotDot
+    }
+}

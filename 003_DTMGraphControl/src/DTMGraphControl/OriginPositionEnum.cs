@@ -1,0 +1,10 @@
+namespace NS_DTMGraphControl
+{
+    public enum OriginPositionEnum
+    {
+        Auto,
+        Maximum,
+        Minimum,
+        Zero
+    }
+}

@@ -1,0 +1,10 @@
+namespace NS_DTMGraphControl
+{
+    public enum TickPositionEnum
+    {
+        None,
+        Inside,
+        Outside,
+        Cross
+    }
+}
