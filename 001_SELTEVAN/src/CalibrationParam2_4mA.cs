@@ -10,8 +10,6 @@ using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
 using System.Threading;
 using ExternalControls;
-using fdtStructureNameSpace;
-using fdtVariableNameSpace;
 
 namespace SELTEVAN
 {
@@ -452,7 +450,7 @@ namespace SELTEVAN
 		{	
 			string displayMessage;
 			displayMessage = GlobalHashTable.GetString("P_Calibration_Msg1") + " " + set_lower_calibration_point_current + GlobalHashTable.GetString("P_Calibration_Msg3");
-			if(DTMPrintMessage.ShowWarningFDTUserDialog(displayMessage, _Parent.MainDTMObject) == DTMPrintMessage.ButtonPressed.Cancel)
+			if(DTMPrintMessage.ShowWarningFDTUserDialog(displayMessage, _Parent.MainDTMObject) == DTMPrintMessage.ButtonPressed.CANCEL)
 				return;
 
 			Thread SendCommand66_ForStartCalibration = new Thread(new ThreadStart(this.SendCommand66_ForStartCalibration));
@@ -502,10 +500,10 @@ namespace SELTEVAN
 
 		private void but_OK_Click(object sender, System.EventArgs e)
 		{
-			if(Output2LowerCalibrationPointObj.ValueType == BaseConfigParam.eValueType.READ_ONLY)
+			if(Output2LowerCalibrationPointObj.ValueType == BaseConfigParam.eValueType.Invalid)
 				return;
 
-			if(Output2LowerCalibrationPointObj.ValueType == BaseConfigParam.eValueType.WRITE_ONLY)
+			if(Output2LowerCalibrationPointObj.ValueType == BaseConfigParam.eValueType.OutOfRange)
 				return;
 
 			if(but_SetToLowerCalibrationPoint.Enabled == true)
@@ -736,7 +734,7 @@ namespace SELTEVAN
 				else
 				{
 					dtmSle_lowerCalibrationPoint.SetReadOnly(true);
-					dtmSle_lowerCalibrationPoint.SetValueType(BaseConfigParam.eValueType.REAL_READ_ONLY);
+					dtmSle_lowerCalibrationPoint.SetValueType(BaseConfigParam.eValueType.Locked);
 
 					this.but_SetToLowerCalibrationPoint.Enabled = false;
 					this.but_OK.Enabled = false;

@@ -1,10 +1,6 @@
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 
-using PropertyGridEx;
-using com.obdavio.dtmgen.DTMConfig;
-using com.obdavio.dtmgen.Utility;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.Forms;
 
 using System.Security.Cryptography;
 

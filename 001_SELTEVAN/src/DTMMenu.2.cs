@@ -1,27 +1,9 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using DTMGenLib.MenuBuilder;
-using DTMGenLib.AppData;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
-using Jigfdt.fdt100.Services;
-using Jigfdt.fdt100.Profiles;
 
 using com.obdavio.dtmgen;
-using com.obdavio.dtmgen.protocol.sole;
-using com.obdavio.dtmgen.protocol.hart;
-using com.obdavio.dtmgen.protocol.pb.func;
-using com.obdavio.dtmgen.io;
-using com.obdavio.dtmgen.acceptor;
-using com.obdavio.dtmgen.acceptor.common;
-using com.obdavio.dtmgen.math.method;
-using com.obdavio.dtmgen.math;
-using com.obdavio.dtmgen.datacollector.common;
-using com.obdavio.dtmgen.datacollector.common.unit;
-using com.obdavio.dtmgen.datacollector.datafetch;
-using com.obdavio.dtmgen.common.applayer.filters;
 using com.obdavio.dtmgen.csguilib;
 
 namespace SELTEVAN

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using NS_DTMGraphControl;
-using NS_OneWireCommunication;
 
 namespace SELTEVAN
 {

@@ -48,7 +48,7 @@ namespace SELTEVAN
 			bool IsInterfaceDistanceDataAvailable = false;
 			bool IsLayerDataAvailable = false;
 
-			Axis YAxisObj = GraphHost.Chart.AxisCollection["Y"];
+			DTMChartAxis YAxisObj = GraphHost.Chart.AxisCollection["Y"];
 			
 			double MaxYValue = ConvertToLengthUnits(GraphHost.ConfigDataObj.Length_Unit_var, 
 														  Convert.ToDouble(GraphHost.ConfigDataObj.TankHeight_var.DeviceVal));
@@ -217,7 +217,7 @@ namespace SELTEVAN
 					}
 
 
-					if(MeasurandArray[(int)MeasureEnum.M_LEVEL] == MeasurandStatus.AVAILABLE)
+					if(MeasurandArray[(int)TDRMeasurands.LEVEL] == MeasurandStatus.AVAILABLE)
 					{
 						IsLevelDataAvailable = true;
 
@@ -235,7 +235,7 @@ namespace SELTEVAN
 					}
 				
 
-					if(MeasurandArray[(int)MeasureEnum.M_INTERFACELEVEL] == MeasurandStatus.AVAILABLE)
+					if(MeasurandArray[(int)TDRMeasurands.INTERFACE_LEVEL] == MeasurandStatus.AVAILABLE)
 					{
 						IsInterfaceLevelDataAvailable = true;
 
@@ -253,7 +253,7 @@ namespace SELTEVAN
 					}
 				
 	
-					if(MeasurandArray[(int)MeasureEnum.M_DISTANCE] == MeasurandStatus.AVAILABLE)
+					if(MeasurandArray[(int)TDRMeasurands.DISTANCE] == MeasurandStatus.AVAILABLE)
 					{
 						IsDistanceDataAvailable = true;
                         
@@ -271,7 +271,7 @@ namespace SELTEVAN
 					}
 
 					
-					if(MeasurandArray[(int)MeasureEnum.M_INTERFACEDIST] == MeasurandStatus.AVAILABLE)
+					if(MeasurandArray[(int)TDRMeasurands.INTERFACE_DISTANCE] == MeasurandStatus.AVAILABLE)
 					{
 						IsInterfaceDistanceDataAvailable = true;
                         
@@ -289,7 +289,7 @@ namespace SELTEVAN
 					}
 
 
-					if(MeasurandArray[(int)MeasureEnum.M_LAYER] == MeasurandStatus.AVAILABLE)
+					if(MeasurandArray[(int)TDRMeasurands.LAYER] == MeasurandStatus.AVAILABLE)
 					{
 						IsLayerDataAvailable = true;
                         
@@ -671,11 +671,11 @@ namespace SELTEVAN
 
 					Array.Copy(CurrOpFunc1_4mADataArray, (int)OP1IndexArray[k], TempData, 0, OP1ChangeCount);
 
-					GraphObj.DrawSeries("CurrOp1_4mAVal" + k.ToString(), TempData, (Color)Op1ColorArray[k], 2, LinePatternEnum.Dash_Dot_1_Pixel);
+					GraphObj.DrawSeries("CurrOp1_4mAVal" + k.ToString(), TempData, (Color)Op1ColorArray[k], 2, LinePatternEnum.DashDot);
 
 					Array.Copy(CurrOpFunc1_20mADataArray, (int)OP1IndexArray[k], TempData, 0, OP1ChangeCount);
 
-					GraphObj.DrawSeries("CurrOp1_20mAVal" + k.ToString(), TempData, (Color)Op1ColorArray[k], 2, LinePatternEnum.Dash_Dot_1_Pixel);
+					GraphObj.DrawSeries("CurrOp1_20mAVal" + k.ToString(), TempData, (Color)Op1ColorArray[k], 2, LinePatternEnum.DashDot);
 				}
 
 
@@ -695,12 +695,12 @@ namespace SELTEVAN
 
 						Array.Copy(CurrOpFunc2_4mADataArray, (int)OP2IndexArray[k], TempData, 0, OP2ChangeCount);
 
-						GraphObj.DrawSeries("CurrOp2_4mAVal" + k.ToString(), TempData, (Color)Op2ColorArray[k], 2, LinePatternEnum.Dash_1_Pixel);
+						GraphObj.DrawSeries("CurrOp2_4mAVal" + k.ToString(), TempData, (Color)Op2ColorArray[k], 2, LinePatternEnum.Dash);
 
 						Array.Copy(CurrOpFunc2_20mADataArray, (int)OP2IndexArray[k], TempData, 0, OP2ChangeCount);
 
 						GraphObj.DrawSeries("CurrOp2_20mAVal" + k.ToString(), TempData, 
-							(Color)Op2ColorArray[k], 2, LinePatternEnum.Dash_1_Pixel);
+							(Color)Op2ColorArray[k], 2, LinePatternEnum.Dash);
 					}
 				}
 		}

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO;
 
-using FDT100;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.ErrorLog;
 using ExternalControls;
 
 namespace SELTEVAN
@@ -1223,7 +1221,7 @@ namespace SELTEVAN
 				else
 				{
 					simpleDTMCombo_OutputFunction1.SetReadOnly(true);	
-					simpleDTMCombo_OutputFunction1.SetValueType(BaseConfigParam.eValueType.NOT_FOUND);
+					simpleDTMCombo_OutputFunction1.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}	
 		
@@ -1239,7 +1237,7 @@ namespace SELTEVAN
 				else
 				{
 					this.dtmSle_4mAsetting.SetReadOnly(true);
-					this.dtmSle_4mAsetting.SetValueType(BaseConfigParam.eValueType.NOT_FOUND);
+					this.dtmSle_4mAsetting.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 		
@@ -1254,7 +1252,7 @@ namespace SELTEVAN
 				else
 				{
 					this.dtmSle_20mAsetting.SetReadOnly(true);			
-					this.dtmSle_20mAsetting.SetValueType(BaseConfigParam.eValueType.NOT_FOUND);
+					this.dtmSle_20mAsetting.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 			if (cur_ErrorHandlingObj != null)
@@ -1277,7 +1275,7 @@ namespace SELTEVAN
 				else
 				{
 					dtmSle_ErrorHandlingsetting.SetReadOnly(true);			
-					dtmSle_ErrorHandlingsetting.SetValueType(BaseConfigParam.eValueType.NOT_FOUND);
+					dtmSle_ErrorHandlingsetting.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 			ListConfigParam namur_compliance_flag_obj = 
@@ -1292,7 +1290,7 @@ namespace SELTEVAN
 				else
 				{
 					simpleDTMCombo_OutputRange.SetReadOnly(true);		
-					simpleDTMCombo_OutputRange.SetValueType(BaseConfigParam.eValueType.NOT_FOUND);
+					simpleDTMCombo_OutputRange.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 
@@ -1317,7 +1315,7 @@ namespace SELTEVAN
 				else
 				{
 					simpleDTMCombo_ErrorHandling.SetReadOnly(true);		
-					simpleDTMCombo_ErrorHandling.SetValueType(BaseConfigParam.eValueType.NOT_FOUND);
+					simpleDTMCombo_ErrorHandling.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 
@@ -1343,7 +1341,7 @@ namespace SELTEVAN
 				else
 				{
 					simpleDTMCombo_HARTAddress.SetReadOnly(true);
-					simpleDTMCombo_HARTAddress.SetValueType(BaseConfigParam.eValueType.NOT_FOUND);
+					simpleDTMCombo_HARTAddress.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}		
 		}

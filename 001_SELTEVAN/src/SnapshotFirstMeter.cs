@@ -221,7 +221,7 @@ namespace SELTEVAN
                 else
                 {
                     DTMComboSnapshotFirstMeter.SetReadOnly(true);
-                    DTMComboSnapshotFirstMeter.SetValueType(BaseConfigParam.eValueType.none);
+                    DTMComboSnapshotFirstMeter.SetValueType(BaseConfigParam.eValueType.Locked);
                 }
             }
 		}
@@ -287,7 +287,7 @@ namespace SELTEVAN
         {
             DTMGlobalData.evviraState temp = _Parent.MainDTMObject.GlobalData.DTMState;
             // Return if not in the RUN state
-            if (temp != DTMGlobalData.evviraState.RUN_STATE)
+            if (temp != DTMGlobalData.evviraState.Online)
             {
                 return;
             }

@@ -8,13 +8,10 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMCommunicator;
-using com.obdavio.dtmgen.DTMGui;
-using com.obdavio.dtmgen.DTMCommunicatorInterface;
-using JigFDT;
 
 namespace SELTEVAN
 {
-  public class UserDTMConversion : DTMConversion
+  public partial class UserDTMConversion : DTMConversion
   {
     private static UserDTMConversion _UserDTMConversion;
 
@@ -24,7 +21,7 @@ namespace SELTEVAN
       _UserDTMConversion = null;
     }
 
-    public static DTMConversion GetUserDTMConversion()
+    public static UserDTMConversion GetUserDTMConversion()
     {
       if (_UserDTMConversion == null)
       {
@@ -73,7 +70,7 @@ namespace SELTEVAN
     /// Extracts the firmware version from tansmitter suffix.
     /// </summary>
     /// <param name="strFirmWareVersion">The STR firm ware version.</param>
-    public static int GetFirmwareVersion(string strFirmWareVersion)
+    public static string GetFirmwareVersion(string strFirmWareVersion)
     {
       string[] firmVersNum = strFirmWareVersion.Split('.');
       int tmpFirmVersNum = -1;
@@ -89,7 +86,7 @@ namespace SELTEVAN
         }
       }
 
-      return tmpFirmVersNum;
+      return tmpFirmVersNum.ToString();
     }
 
 
@@ -2314,7 +2311,7 @@ namespace SELTEVAN
 
 
       BaseConfigParam map = (BaseConfigParam)mapParam;
-      if (((BaseVar)map).GetParamType() == BaseVar.ParamType.APPLICATIONPARAM)
+      if (((BaseVar)map).GetParamType() == BaseVar.ParamType.ListConfigParam)
       {
         string FileName = GetImageName(map, config);
         fullFilePath = path + FileName;

@@ -163,7 +163,7 @@ namespace SELTEVAN
 
 		public bool isMandFilled()
 		{
-			VertGroupButtonList.setButtonState(state: true);
+			VertGroupButtonList.setButtonState(true);
 			return true;
 		}
 
@@ -281,19 +281,19 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
 					if (baseConfigParam != null)
 					{
-						if (((BaseVar)baseConfigParam).GetParamType() == BaseVar.ParamType.RANGE_PARAM && (((RangeConfigParam)(object)baseConfigParam).ValueType == BaseConfigParam.eValueType.VE_INVALID || ((RangeConfigParam)(object)baseConfigParam).ValueType == BaseConfigParam.eValueType.VE_OUTOFRANGE))
+						if (((BaseVar)baseConfigParam).GetParamType() == BaseVar.ParamType.RangeConfigParam && (((RangeConfigParam)(object)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)(object)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (panelParent != null)
 							{
-								panelParent.HandleInvalidValue(isInvalid: true);
+								panelParent.HandleInvalidValue(true);
 							}
 							return;
 						}
-						if (((BaseVar)baseConfigParam).GetParamType() == BaseVar.ParamType.LIST_PARAM && (((ListConfigParam)(object)baseConfigParam).ValueType == BaseConfigParam.eValueType.VE_INVALID || ((ListConfigParam)(object)baseConfigParam).ValueType == BaseConfigParam.eValueType.VE_OUTOFRANGE))
+						if (((BaseVar)baseConfigParam).GetParamType() == BaseVar.ParamType.ListConfigParam && (((ListConfigParam)(object)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)(object)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (panelParent != null)
 							{
-								panelParent.HandleInvalidValue(isInvalid: true);
+								panelParent.HandleInvalidValue(true);
 							}
 							return;
 						}
@@ -309,19 +309,19 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam2 = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
 					if (baseConfigParam2 != null)
 					{
-						if (((BaseVar)baseConfigParam2).GetParamType() == BaseVar.ParamType.RANGE_PARAM && (((RangeConfigParam)(object)baseConfigParam2).ValueType == BaseConfigParam.eValueType.VE_INVALID || ((RangeConfigParam)(object)baseConfigParam2).ValueType == BaseConfigParam.eValueType.VE_OUTOFRANGE))
+						if (((BaseVar)baseConfigParam2).GetParamType() == BaseVar.ParamType.RangeConfigParam && (((RangeConfigParam)(object)baseConfigParam2).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)(object)baseConfigParam2).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (panelParent != null)
 							{
-								panelParent.HandleInvalidValue(isInvalid: true);
+								panelParent.HandleInvalidValue(true);
 							}
 							return;
 						}
-						if (((BaseVar)baseConfigParam2).GetParamType() == BaseVar.ParamType.LIST_PARAM && (((ListConfigParam)(object)baseConfigParam2).ValueType == BaseConfigParam.eValueType.VE_INVALID || ((ListConfigParam)(object)baseConfigParam2).ValueType == BaseConfigParam.eValueType.VE_OUTOFRANGE))
+						if (((BaseVar)baseConfigParam2).GetParamType() == BaseVar.ParamType.ListConfigParam && (((ListConfigParam)(object)baseConfigParam2).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)(object)baseConfigParam2).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (panelParent != null)
 							{
-								panelParent.HandleInvalidValue(isInvalid: true);
+								panelParent.HandleInvalidValue(true);
 							}
 							return;
 						}
@@ -337,19 +337,19 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam3 = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
 					if (baseConfigParam3 != null)
 					{
-						if (((BaseVar)baseConfigParam3).GetParamType() == BaseVar.ParamType.RANGE_PARAM && (((RangeConfigParam)(object)baseConfigParam3).ValueType == BaseConfigParam.eValueType.VE_INVALID || ((RangeConfigParam)(object)baseConfigParam3).ValueType == BaseConfigParam.eValueType.VE_OUTOFRANGE))
+						if (((BaseVar)baseConfigParam3).GetParamType() == BaseVar.ParamType.RangeConfigParam && (((RangeConfigParam)(object)baseConfigParam3).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)(object)baseConfigParam3).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (panelParent != null)
 							{
-								panelParent.HandleInvalidValue(isInvalid: true);
+								panelParent.HandleInvalidValue(true);
 							}
 							return;
 						}
-						if (((BaseVar)baseConfigParam3).GetParamType() == BaseVar.ParamType.LIST_PARAM && (((ListConfigParam)(object)baseConfigParam3).ValueType == BaseConfigParam.eValueType.VE_INVALID || ((ListConfigParam)(object)baseConfigParam3).ValueType == BaseConfigParam.eValueType.VE_OUTOFRANGE))
+						if (((BaseVar)baseConfigParam3).GetParamType() == BaseVar.ParamType.ListConfigParam && (((ListConfigParam)(object)baseConfigParam3).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)(object)baseConfigParam3).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (panelParent != null)
 							{
-								panelParent.HandleInvalidValue(isInvalid: true);
+								panelParent.HandleInvalidValue(true);
 							}
 							return;
 						}
@@ -365,19 +365,19 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam4 = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
 					if (baseConfigParam4 != null)
 					{
-						if (((BaseVar)baseConfigParam4).GetParamType() == BaseVar.ParamType.RANGE_PARAM && (((RangeConfigParam)(object)baseConfigParam4).ValueType == BaseConfigParam.eValueType.VE_INVALID || ((RangeConfigParam)(object)baseConfigParam4).ValueType == BaseConfigParam.eValueType.VE_OUTOFRANGE))
+						if (((BaseVar)baseConfigParam4).GetParamType() == BaseVar.ParamType.RangeConfigParam && (((RangeConfigParam)(object)baseConfigParam4).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)(object)baseConfigParam4).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (panelParent != null)
 							{
-								panelParent.HandleInvalidValue(isInvalid: true);
+								panelParent.HandleInvalidValue(true);
 							}
 							return;
 						}
-						if (((BaseVar)baseConfigParam4).GetParamType() == BaseVar.ParamType.LIST_PARAM && (((ListConfigParam)(object)baseConfigParam4).ValueType == BaseConfigParam.eValueType.VE_INVALID || ((ListConfigParam)(object)baseConfigParam4).ValueType == BaseConfigParam.eValueType.VE_OUTOFRANGE))
+						if (((BaseVar)baseConfigParam4).GetParamType() == BaseVar.ParamType.ListConfigParam && (((ListConfigParam)(object)baseConfigParam4).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)(object)baseConfigParam4).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (panelParent != null)
 							{
-								panelParent.HandleInvalidValue(isInvalid: true);
+								panelParent.HandleInvalidValue(true);
 							}
 							return;
 						}
@@ -385,7 +385,7 @@ namespace SELTEVAN
 				}
 				if (panelParent != null)
 				{
-					panelParent.HandleInvalidValue(isInvalid: false);
+					panelParent.HandleInvalidValue(false);
 				}
 			}
 		}
@@ -1270,7 +1270,7 @@ namespace SELTEVAN
 				if (mcFieldProp != null)
 				{
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-					if (baseConfigParam != null && ((BaseVar)baseConfigParam).GetParamType() == BaseVar.ParamType.LIST_PARAM)
+					if (baseConfigParam != null && ((BaseVar)baseConfigParam).GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(baseConfigParam);
 					}
@@ -1283,7 +1283,7 @@ namespace SELTEVAN
 				if (mcFieldProp2 != null)
 				{
 					BaseConfigParam baseConfigParam2 = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp2.sAppClassName, mcFieldProp2.sAppClassFieldName);
-					if (baseConfigParam2 != null && ((BaseVar)baseConfigParam2).GetParamType() == BaseVar.ParamType.LIST_PARAM)
+					if (baseConfigParam2 != null && ((BaseVar)baseConfigParam2).GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(baseConfigParam2);
 					}
@@ -1296,7 +1296,7 @@ namespace SELTEVAN
 				if (mcFieldProp3 != null)
 				{
 					BaseConfigParam baseConfigParam3 = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp3.sAppClassName, mcFieldProp3.sAppClassFieldName);
-					if (baseConfigParam3 != null && ((BaseVar)baseConfigParam3).GetParamType() == BaseVar.ParamType.LIST_PARAM)
+					if (baseConfigParam3 != null && ((BaseVar)baseConfigParam3).GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(baseConfigParam3);
 					}
@@ -1309,7 +1309,7 @@ namespace SELTEVAN
 				if (mcFieldProp4 != null)
 				{
 					BaseConfigParam baseConfigParam4 = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp4.sAppClassName, mcFieldProp4.sAppClassFieldName);
-					if (baseConfigParam4 != null && ((BaseVar)baseConfigParam4).GetParamType() == BaseVar.ParamType.LIST_PARAM)
+					if (baseConfigParam4 != null && ((BaseVar)baseConfigParam4).GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(baseConfigParam4);
 					}
@@ -1344,7 +1344,7 @@ namespace SELTEVAN
 
 		public void makeAllViewOnly()
 		{
-			setEnable(val: false);
+			setEnable(false);
 			VertGroupButtonList.makeAllViewOnly();
 		}
 
@@ -2074,23 +2074,23 @@ namespace SELTEVAN
 				{
 					if (!baseConfigParam.IsAccessible && mcFieldProp.bEnabled)
 					{
-						udGroupBox0_wca_Output1Hart.SetReadOnly(b: true);
-						udGroupBox0_wca_Output1Hart.SetValueType(BaseConfigParam.eValueType.VE_USERVIEW);
+						udGroupBox0_wca_Output1Hart.SetReadOnly(true);
+						udGroupBox0_wca_Output1Hart.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!mcFieldProp.bEnabled)
 					{
-						udGroupBox0_wca_Output1Hart.SetReadOnly(b: true);
+						udGroupBox0_wca_Output1Hart.SetReadOnly(true);
 					}
 					else
 					{
-						udGroupBox0_wca_Output1Hart.SetReadOnly(b: false);
+						udGroupBox0_wca_Output1Hart.SetReadOnly(false);
 						if (!baseConfigParam.IsEnabled)
 						{
-							udGroupBox0_wca_Output1Hart.SetEditable(val: false);
+							udGroupBox0_wca_Output1Hart.SetEditable(false);
 						}
 						else
 						{
-							udGroupBox0_wca_Output1Hart.SetEditable(val: true);
+							udGroupBox0_wca_Output1Hart.SetEditable(true);
 						}
 						udGroupBox0_wca_Output1Hart.SetValueType(baseConfigParam.ValueType);
 					}
@@ -2109,7 +2109,7 @@ namespace SELTEVAN
 					if (!baseConfigParam2.IsAccessible && mcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Level_20mA.SetReadOnly(b: true);
-						udGroupBox0_wca_Level_20mA.SetValueType(BaseConfigParam.eValueType.VE_USERVIEW);
+						udGroupBox0_wca_Level_20mA.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!mcFieldProp.bEnabled)
 					{
@@ -2142,23 +2142,23 @@ namespace SELTEVAN
 				{
 					if (!baseConfigParam3.IsAccessible && mcFieldProp.bEnabled)
 					{
-						udGroupBox0_wca_Level_20ma_From.SetReadOnly(b: true);
-						udGroupBox0_wca_Level_20ma_From.SetValueType(BaseConfigParam.eValueType.VE_USERVIEW);
+						udGroupBox0_wca_Level_20ma_From.SetReadOnly(true);
+						udGroupBox0_wca_Level_20ma_From.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!mcFieldProp.bEnabled)
 					{
-						udGroupBox0_wca_Level_20ma_From.SetReadOnly(b: true);
+						udGroupBox0_wca_Level_20ma_From.SetReadOnly(true);
 					}
 					else
 					{
-						udGroupBox0_wca_Level_20ma_From.SetReadOnly(b: false);
+						udGroupBox0_wca_Level_20ma_From.SetReadOnly(false);
 						if (!baseConfigParam3.IsEnabled)
 						{
-							udGroupBox0_wca_Level_20ma_From.SetEditable(val: false);
+							udGroupBox0_wca_Level_20ma_From.SetEditable(false);
 						}
 						else
 						{
-							udGroupBox0_wca_Level_20ma_From.SetEditable(val: true);
+							udGroupBox0_wca_Level_20ma_From.SetEditable(true);
 						}
 						udGroupBox0_wca_Level_20ma_From.SetValueType(baseConfigParam3.ValueType);
 					}
@@ -2178,23 +2178,23 @@ namespace SELTEVAN
 			{
 				if (!baseConfigParam4.IsAccessible && mcFieldProp.bEnabled)
 				{
-					udGroupBox0_wca_Level_20ma_To.SetReadOnly(b: true);
-					udGroupBox0_wca_Level_20ma_To.SetValueType(BaseConfigParam.eValueType.VE_USERVIEW);
+					udGroupBox0_wca_Level_20ma_To.SetReadOnly(true);
+					udGroupBox0_wca_Level_20ma_To.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 				else if (!mcFieldProp.bEnabled)
 				{
-					udGroupBox0_wca_Level_20ma_To.SetReadOnly(b: true);
+					udGroupBox0_wca_Level_20ma_To.SetReadOnly(true);
 				}
 				else
 				{
-					udGroupBox0_wca_Level_20ma_To.SetReadOnly(b: false);
+					udGroupBox0_wca_Level_20ma_To.SetReadOnly(false);
 					if (!baseConfigParam4.IsEnabled)
 					{
-						udGroupBox0_wca_Level_20ma_To.SetEditable(val: false);
+						udGroupBox0_wca_Level_20ma_To.SetEditable(false);
 					}
 					else
 					{
-						udGroupBox0_wca_Level_20ma_To.SetEditable(val: true);
+						udGroupBox0_wca_Level_20ma_To.SetEditable(true);
 					}
 					udGroupBox0_wca_Level_20ma_To.SetValueType(baseConfigParam4.ValueType);
 				}

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMCust;
 using com.obdavio.dtmgen.csguilib;
 
 namespace SELTEVAN
@@ -92,7 +91,7 @@ namespace SELTEVAN
 				mfp = (McFieldProp)vFieldProp[udGroupBox0_wca_Conv_DensityValueLabel.getIndex()];
 				if(mfp != null){
 					cp = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName,mfp.sAppClassFieldName);
-					if(cp != null && cp.GetParamType() == BaseVar.ParamType.READ_PARAM)
+					if(cp != null && cp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(cp);
 				}
 			}
@@ -102,7 +101,7 @@ namespace SELTEVAN
 				mfp = (McFieldProp)vFieldProp[udGroupBox0_wca_UseDensity.getIndex()];
 				if(mfp != null){
 					cp = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName,mfp.sAppClassFieldName);
-					if(cp != null && cp.GetParamType() == BaseVar.ParamType.READ_PARAM)
+					if(cp != null && cp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(cp);
 				}
 			}
@@ -112,7 +111,7 @@ namespace SELTEVAN
 				mfp = (McFieldProp)vFieldProp[udGroupBox0_wca_Conv_BufferControl.getIndex()];
 				if(mfp != null){
 					cp = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName,mfp.sAppClassFieldName);
-					if(cp != null && cp.GetParamType() == BaseVar.ParamType.READ_PARAM)
+					if(cp != null && cp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(cp);
 				}
 			}
@@ -122,7 +121,7 @@ namespace SELTEVAN
 				mfp = (McFieldProp)vFieldProp[udGroupBox0_wca_Density.getIndex()];
 				if(mfp != null){
 					cp = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName,mfp.sAppClassFieldName);
-					if(cp != null && cp.GetParamType() == BaseVar.ParamType.READ_PARAM)
+					if(cp != null && cp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(cp);
 				}
 			}
@@ -132,7 +131,7 @@ namespace SELTEVAN
 				mfp = (McFieldProp)vFieldProp[udGroupBox0_wca_Conv_DensityFrom.getIndex()];
 				if(mfp != null){
 					cp = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName,mfp.sAppClassFieldName);
-					if(cp != null && cp.GetParamType() == BaseVar.ParamType.READ_PARAM)
+					if(cp != null && cp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(cp);
 				}
 			}
@@ -142,7 +141,7 @@ namespace SELTEVAN
 				mfp = (McFieldProp)vFieldProp[udGroupBox0_wca_Conv_DensityTo.getIndex()];
 				if(mfp != null){
 					cp = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName,mfp.sAppClassFieldName);
-					if(cp != null && cp.GetParamType() == BaseVar.ParamType.READ_PARAM)
+					if(cp != null && cp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(cp);
 				}
 			}

@@ -231,7 +231,7 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
 					if (baseConfigParam != null)
 					{
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM && (((BaseConfigParam)((RangeConfigParam)baseConfigParam)).ValueType == BaseConfigParam.eValueType.USER_CONSTRAINT_NOT_SATISFIED || ((BaseConfigParam)((RangeConfigParam)baseConfigParam)).ValueType == BaseConfigParam.eValueType.USER_CONSTRAINT_NOT_SATISFIED_ONCE))
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam && (((BaseConfigParam)((RangeConfigParam)baseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid || ((BaseConfigParam)((RangeConfigParam)baseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (this.panelParent != null)
 							{
@@ -239,7 +239,7 @@ namespace SELTEVAN
 							}
 							return;
 						}
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM && (((BaseConfigParam)((ListConfigParam)baseConfigParam)).ValueType == BaseConfigParam.eValueType.USER_CONSTRAINT_NOT_SATISFIED || ((BaseConfigParam)((ListConfigParam)baseConfigParam)).ValueType == BaseConfigParam.eValueType.USER_CONSTRAINT_NOT_SATISFIED_ONCE))
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam && (((BaseConfigParam)((ListConfigParam)baseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid || ((BaseConfigParam)((ListConfigParam)baseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 						{
 							if (this.panelParent != null)
 							{
@@ -541,7 +541,7 @@ namespace SELTEVAN
 				if (mcFieldProp != null)
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(baseConfigParam);
 					}
@@ -804,7 +804,7 @@ namespace SELTEVAN
 					if (!baseConfigParam.IsAccessible && mcFieldProp.bEnabled)
 					{
 						this.udGroupBox0_wca_DB_BaudRate.SetReadOnly(true);
-						this.udGroupBox0_wca_DB_BaudRate.SetValueType(BaseConfigParam.eValueType.INVALID_PARAM_GET_FROM_DEVICE_FAILED);
+						this.udGroupBox0_wca_DB_BaudRate.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!mcFieldProp.bEnabled)
 					{

@@ -29,7 +29,7 @@ namespace SELTEVAN
 					{                        
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
 							{
-                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForRangeType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -38,7 +38,7 @@ namespace SELTEVAN
 							}
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
 							{
-                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForListType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -61,7 +61,7 @@ namespace SELTEVAN
 					{
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
 							{
-                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForRangeType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -70,7 +70,7 @@ namespace SELTEVAN
 							}
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
 							{
-                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForListType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -93,7 +93,7 @@ namespace SELTEVAN
 					{                        
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
 							{
-                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForRangeType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -102,7 +102,7 @@ namespace SELTEVAN
 							}
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
 							{
-                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForListType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -126,7 +126,7 @@ namespace SELTEVAN
 					{
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
 							{
-                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForRangeType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -135,7 +135,7 @@ namespace SELTEVAN
 							}
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
 							{
-                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForListType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -158,7 +158,7 @@ namespace SELTEVAN
 					{
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
 							{
-                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForRangeType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -167,7 +167,7 @@ namespace SELTEVAN
 							}
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
 							{
-                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForListType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -191,7 +191,7 @@ namespace SELTEVAN
 					{
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
 							{
-                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForRangeType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForRangeType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);
@@ -200,7 +200,7 @@ namespace SELTEVAN
 							}
                             if (baseConfigParamObj.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
 							{
-                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid_Config || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Undefined;
+                                condionForListType = baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || baseConfigParamObj.ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange;
 								if (condionForListType == true)
 								{
 									if (panelParent != null) panelParent.HandleInvalidValue(true);

@@ -4,12 +4,9 @@ namespace SELTEVAN
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using Jigfdt.fdt100.dvs;
 	using com.obdavio.dtmgen.csguilib;
 	using ExternalControls;
 	using com.obdavio.dtmgen.DTMOm;
-	using com.obdavio.dtmgen.ELA;
-	using Tool_Tips;
 	public class ctrl_Options_Master : System.Windows.Forms.UserControl, IHandPaintedControlInterface, IParamScreenInterface
 	{
 		McIntParent _Parent;
@@ -561,7 +558,7 @@ namespace SELTEVAN
 				else
 				{
 					simpleDTMCombo_Option1.SetReadOnly(true);
-					this.simpleDTMCombo_Option1.SetValueType(BaseConfigParam.eValueType.STRING);
+					this.simpleDTMCombo_Option1.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 
@@ -575,7 +572,7 @@ namespace SELTEVAN
 				else
 				{
 					dtmSle_Option4setting.SetReadOnly(true);
-					this.dtmSle_Option4setting.SetValueType(BaseConfigParam.eValueType.STRING);
+					this.dtmSle_Option4setting.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 			if(Option3_Obj != null)
@@ -588,7 +585,7 @@ namespace SELTEVAN
 				else
 				{
 					dtmSle_Option3setting.SetReadOnly(true);
-					this.dtmSle_Option3setting.SetValueType(BaseConfigParam.eValueType.STRING);
+					this.dtmSle_Option3setting.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 			if(Option2_obj != null)
@@ -601,7 +598,7 @@ namespace SELTEVAN
 				else
 				{
 					simpleDTMCombo_Option2.SetReadOnly(true);
-					this.simpleDTMCombo_Option2.SetValueType(BaseConfigParam.eValueType.STRING);
+					this.simpleDTMCombo_Option2.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 			

@@ -233,7 +233,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_OutputFunction1.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_OutputFunction1.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -247,7 +247,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_OutputFunction_1_Default.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_OutputFunction_1_Default.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -261,7 +261,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_Level_4mA.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_Level_4mA.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -275,7 +275,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_Level_4mA_Default.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_Level_4mA_Default.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -289,7 +289,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_Level_4mA_Range.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_Level_4mA_Range.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -303,7 +303,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_Level_20mA.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_Level_20mA.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -317,7 +317,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_Level_20mA_Default.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_Level_20mA_Default.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -331,7 +331,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_Level_20mA_Range.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_Level_20mA_Range.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -345,7 +345,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_OutputRange.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_OutputRange.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -359,7 +359,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_OutputRange_Default.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_OutputRange_Default.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -373,7 +373,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_ErrorHandling1.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_ErrorHandling1.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -387,7 +387,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_ErrorHandling1_Default.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_ErrorHandling1_Default.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -401,7 +401,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_HARTAddress.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_HARTAddress.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -415,7 +415,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_HARTAddress_Default.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_HARTAddress_Default.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}
@@ -429,7 +429,7 @@ namespace SELTEVAN {
 					if (mcFieldprop != null)
 					{
 						BaseConfigParam bcp = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(((McFieldProp)vFieldProp[udGroupBox0_wca_HARTAddress_Range.getIndex()]).sAppClassName, ((McFieldProp)vFieldProp[udGroupBox0_wca_HARTAddress_Range.getIndex()]).sAppClassFieldName);
-						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.MCPARAMFIELD))
+						if ((bcp != null) && (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						{
 							DrawImageInScreen(bcp);
 						}

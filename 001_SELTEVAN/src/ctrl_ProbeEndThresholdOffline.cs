@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.base_om;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN

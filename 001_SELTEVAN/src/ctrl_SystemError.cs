@@ -9,7 +9,7 @@ namespace SELTEVAN
 	/// <summary>
 	/// Summary description for ctrl_SystemError.
 	/// </summary>
-	public class ctrl_SystemError : com.obdavio.dtmgen.csguilib.UdBase
+	public partial class ctrl_SystemError : com.obdavio.dtmgen.csguilib.UdBase
 	{
 		public override void UpdateDisplayText ()
 		{

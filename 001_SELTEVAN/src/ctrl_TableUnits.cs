@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.wizard;
-using JigFDTControlLib;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN

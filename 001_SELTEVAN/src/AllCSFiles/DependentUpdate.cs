@@ -235,9 +235,9 @@ namespace SELTEVAN
             {
                 if (_instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device" && ConfigDataVar.SupervisorPasswdEnable_var.GuiVal == "0")
                 {
-                    if (_instMain.GlobalData.UserAccessLevel == (byte)AccessLevels.Supervisor)//Supervisor
+                    if (_instMain.GlobalData.UserAccessLevel == DTMGlobalData.ACCESS_LEVEL_SUPERVISOR)//Supervisor
                     {
-                        _instMain.GlobalData.UserAccessLevel = (byte)AccessLevels.Operator;//Operator
+                        _instMain.GlobalData.UserAccessLevel = DTMGlobalData.ACCESS_LEVEL_OPERATOR;//Operator
                     }
                 }
                 Hashtable hashTemp2 = new Hashtable();
@@ -267,9 +267,9 @@ namespace SELTEVAN
 
             if (_instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device" && ConfigDataVar.SupervisorPasswdEnable_var.GuiVal == "0")
             {
-                if (_instMain.GlobalData.UserAccessLevel == (byte)AccessLevels.Supervisor)//Supervisor
+                if (_instMain.GlobalData.UserAccessLevel == DTMGlobalData.ACCESS_LEVEL_SUPERVISOR)//Supervisor
                 {
-                    _instMain.GlobalData.UserAccessLevel = (byte)AccessLevels.Operator;//Operator
+                    _instMain.GlobalData.UserAccessLevel = DTMGlobalData.ACCESS_LEVEL_OPERATOR;//Operator
                 }
             }
         }
@@ -493,9 +493,9 @@ namespace SELTEVAN
                 {
                     ConfigDataVar.SnapshotValid_var.GuiVal = "0";
                 }
-                if ((ConfigDataVar.CA_ConverterOffset_var as BaseConfigParam).ValueType == BaseConfigParam.eValueType.eDisable ||
-                    (ConfigDataVar.CA_Mech_Calib_ratio_var as BaseConfigParam).ValueType == BaseConfigParam.eValueType.eDisable ||
-                    (ConfigDataVar.CA_Elec_Calib_ratio_var as BaseConfigParam).ValueType == BaseConfigParam.eValueType.eDisable)
+                if ((ConfigDataVar.CA_ConverterOffset_var as BaseConfigParam).ValueType == BaseConfigParam.eValueType.Modified ||
+                    (ConfigDataVar.CA_Mech_Calib_ratio_var as BaseConfigParam).ValueType == BaseConfigParam.eValueType.Modified ||
+                    (ConfigDataVar.CA_Elec_Calib_ratio_var as BaseConfigParam).ValueType == BaseConfigParam.eValueType.Modified)
                 {
                     ConfigDataVar.SnapshotValid_var.GuiVal = "0";
                     if (!ConfigDataVar.WizardRunning)

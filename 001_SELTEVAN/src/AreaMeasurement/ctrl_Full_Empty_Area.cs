@@ -3,12 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.plugins.cs.csGraph;
-using com.obdavio.plugins.cs.csGraph.GraphDrawing;
 using com.obdavio.dtmgen.csguilib;
-using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace SELTEVAN
 {
@@ -174,7 +169,7 @@ namespace SELTEVAN
                     if ((!param.IsAccessible) && pp.bEnabled)
                     {
                         udGroupBox0_wca_FullArea.SetReadOnly(true);
-                        udGroupBox0_wca_FullArea.SetValueType(BaseConfigParam.eValueType.CHAR);
+                        udGroupBox0_wca_FullArea.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else
                 { if (!pp.bEnabled)
@@ -204,7 +199,7 @@ namespace SELTEVAN
                     if ((!param.IsAccessible) && pp.bEnabled)
                     {
                         udGroupBox0_wca_FullArea_from.SetReadOnly(true);
-                        udGroupBox0_wca_FullArea_from.SetValueType(BaseConfigParam.eValueType.CHAR);
+                        udGroupBox0_wca_FullArea_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else
                 { if (!pp.bEnabled)
@@ -234,7 +229,7 @@ namespace SELTEVAN
                     if ((!param.IsAccessible) && pp.bEnabled)
                     {
                         udGroupBox0_wca_FullArea_to.SetReadOnly(true);
-                        udGroupBox0_wca_FullArea_to.SetValueType(BaseConfigParam.eValueType.CHAR);
+                        udGroupBox0_wca_FullArea_to.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else
                 { if (!pp.bEnabled)
@@ -265,7 +260,7 @@ namespace SELTEVAN
                     if ((!param.IsAccessible) && pp.bEnabled)
                     {
                         udGroupBox0_wca_EmptyArea.SetReadOnly(true);
-                        udGroupBox0_wca_EmptyArea.SetValueType(BaseConfigParam.eValueType.CHAR);
+                        udGroupBox0_wca_EmptyArea.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else
                 { if (!pp.bEnabled)
@@ -295,7 +290,7 @@ namespace SELTEVAN
                     if ((!param.IsAccessible) && pp.bEnabled)
                     {
                         udGroupBox0_wca_EmptyArea_from.SetReadOnly(true);
-                        udGroupBox0_wca_EmptyArea_from.SetValueType(BaseConfigParam.eValueType.CHAR);
+                        udGroupBox0_wca_EmptyArea_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else
                 { if (!pp.bEnabled)
@@ -325,7 +320,7 @@ namespace SELTEVAN
                     if ((!param.IsAccessible) && pp.bEnabled)
                     {
                         udGroupBox0_wca_EmptyArea_to.SetReadOnly(true);
-                        udGroupBox0_wca_EmptyArea_to.SetValueType(BaseConfigParam.eValueType.CHAR);
+                        udGroupBox0_wca_EmptyArea_to.SetValueType(BaseConfigParam.eValueType.Locked);
                         return;
                     }
                     else

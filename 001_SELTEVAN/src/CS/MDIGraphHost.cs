@@ -18,7 +18,7 @@ namespace SELTEVAN
                 UserDTMConversion _userDTMConverter = (UserDTMConversion) UserDTMConversion.GetUserDTMConversion();
                 double minimum = Axis.GetViewMin();
                 double maximum = Axis.GetViewMax();
-                if (Axis.AnnotationMethod == AnnotationMethodEnum.ValueLabels)
+                if (Axis.AnnotationMethod == AnnotationMethodEnum.AnnotateValueLabels)
                 {
                     string lenUnit = this.GetGraphLengthUnit(Axis);
                     if (lenUnit != null)
@@ -242,14 +242,14 @@ namespace SELTEVAN
                     case GraphName.RECORDING_INTERVAL_TDR_TREND:
                     case GraphName.RECORDING_TIME_TDR_TREND:
                     case GraphName.CONVERSION_TDR_TREND:
-                        if (this.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.RECORDING)
+                        if (this.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
                         {
                             if (this.dtmGraphCntrl.IsZoomEnabled)
                             {
-                                this.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.Primary, this.Chart.CursorCollection["X"], this.Chart.AxisCollection["Y"].GetViewMax());
+                                this.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.ONE, this.Chart.CursorCollection["X"], this.Chart.AxisCollection["Y"].GetViewMax());
                                 return;
                             }
-                            this.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.Primary, this.Chart.CursorCollection["X"], this.Chart.AxisCollection["Y"].Max);
+                            this.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.ONE, this.Chart.CursorCollection["X"], this.Chart.AxisCollection["Y"].Max);
                             return;
                         }
                         if ((this.CursorArrowPixBox != null) && this.CursorArrowPixBox.Visible)
@@ -260,9 +260,9 @@ namespace SELTEVAN
 
                     case GraphName.ERRORS_WARNINGS_FLAGS_TDR:
                     {
-                        if (this.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.RECORDING)
+                        if (this.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
                         {
-                            this.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.Primary, this.dtmGraphCntrl.CursorCollection["X"], this.dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
+                            this.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.ONE, this.dtmGraphCntrl.CursorCollection["X"], this.dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
                             return;
                         }
                         if ((this.CursorArrowPixBox != null) && this.CursorArrowPixBox.Visible)
@@ -355,7 +355,7 @@ namespace SELTEVAN
             ((Label) this._CursorInfoArray[8]).Text = GlobalHashTable.GetString("LAYER");
             base.ResumeLayout(false);
             this.panelGraphInfo.Visible = true;
-            this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.Primary, GraphTypeEnum.Line);
+            this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.XYPlot);
             this.InitCursorArrows();
             this.dtmGraphCntrl.AxisCollection["X"].Zoom = true;
             this.dtmGraphCntrl.AxisCollection["Y"].Zoom = true;
@@ -378,7 +378,7 @@ namespace SELTEVAN
                 case GraphName.RECORDING_INTERVAL_TDR_TREND:
                 case GraphName.RECORDING_TIME_TDR_TREND:
                 case GraphName.CONVERSION_TDR_TREND:
-                    this.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.Primary, this.dtmGraphCntrl.CursorCollection["X"], this.dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
+                    this.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.ONE, this.dtmGraphCntrl.CursorCollection["X"], this.dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
                     if ((this._TrendAxisType == TrendAxisEnum.RELATIVE_TIME) && (this._MainDTMObj.GraphManagerObj != null))
                     {
                         ArrayList dataBlockList = this._MainDTMObj.GraphManagerObj.DataBlockList;
@@ -552,12 +552,5 @@ namespace SELTEVAN
             }
         }
 
-        public MainDTMBase MainDTMObj
-        {
-            get
-            {
-                return this._MainDTMObj;
-            }
-        }
     }
 }

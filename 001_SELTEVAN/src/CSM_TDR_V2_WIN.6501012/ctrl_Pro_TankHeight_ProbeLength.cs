@@ -124,7 +124,7 @@ namespace SELTEVAN
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam p = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(o.sAppClassName, o.sAppClassFieldName);
 
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.UINTEGER)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(p);
                     }
@@ -139,7 +139,7 @@ namespace SELTEVAN
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam p = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(o.sAppClassName, o.sAppClassFieldName);
 
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.UINTEGER)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(p);
                     }
@@ -154,7 +154,7 @@ namespace SELTEVAN
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam p = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(o.sAppClassName, o.sAppClassFieldName);
 
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.UINTEGER)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(p);
                     }
@@ -170,7 +170,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam p = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(o.sAppClassName, o.sAppClassFieldName);
 
 
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.UINTEGER)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(p);
                     }
@@ -186,7 +186,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam p = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(o.sAppClassName, o.sAppClassFieldName);
 
 
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.UINTEGER)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(p);
                     }
@@ -202,7 +202,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam p = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(o.sAppClassName, o.sAppClassFieldName);
 
 
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.UINTEGER)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(p);
                     }

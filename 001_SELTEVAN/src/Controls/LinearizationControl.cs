@@ -6,8 +6,6 @@ using NS_DTMGraphControl;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMUtil;
-using com.obdavio.dtmgen.DTMLogManager;
-using com.obdavio.dtmgen.mxsg.mxvar;
 namespace SELTEVAN
 {
 	public class LinearizationControl : System.Windows.Forms.UserControl,com.obdavio.dtmgen.DTMOm.IHandPaintedControlInterface,com.obdavio.dtmgen.DTMOm.IParamScreenInterface
@@ -507,7 +505,7 @@ namespace SELTEVAN
 					}
 					if(this._TableGraph.SeriesCollection["Linearization"]==null)
 					{
-						this._TableGraph.DrawSeries("Linearization", temp1, System.Drawing.Color.Blue, 1,LinePatternEnum.Solid, GroupNumberEnum.FirstGroup, false); 
+						this._TableGraph.DrawSeries("Linearization", temp1, System.Drawing.Color.Blue, 1,LinePatternEnum.Solid, GroupNumberEnum.ONE, false); 
 					}
 					else
 					{
@@ -915,7 +913,7 @@ namespace SELTEVAN
 			param5 = (RangeConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData","Number_LinearTabEntry");
 			if (param5!=null)
 			{
-				if (param5.ValueType == BaseConfigParam.eValueType.eENTRY)
+				if (param5.ValueType == BaseConfigParam.eValueType.OutOfRange)
 				{
                     temp1 = param5.MaximumValue;
 					param5.GuiValWithDependency =temp1;
@@ -926,7 +924,7 @@ namespace SELTEVAN
 						baseconfigparam2.SetScreenValFromGuiVal(temp1);
 					}
 				}
-				if (param5.ValueType == BaseConfigParam.eValueType.eFIXED)
+				if (param5.ValueType == BaseConfigParam.eValueType.Locked)
 				{
 					return;
 				}
@@ -1105,7 +1103,7 @@ namespace SELTEVAN
 				else
 				{
 					this.dtmSle1.SetReadOnly(true);
-					dtmSle1.SetValueType(BaseConfigParam.eValueType.eFIXED);
+					dtmSle1.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 				
 			}

@@ -6,20 +6,11 @@ using System.Data;
 using NS_DTMGraphControl;
 
 using com.obdavio.dtmgen;
-using com.obdavio.dtmgen.dataanalyzer;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMOm.EDDProcess;
-using com.obdavio.dtmgen.DTMOm.EDDProcess.PDFReports;
-using com.obdavio.dtmgen.DTMResources;
-using com.obdavio.dtmgen.Constants;
-using com.obdavio.dtmgen.DTMAppMsgMgr;
 
 using com.obdavio.dtmgen.DTMGraphManager;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.csactionapp;
 
-using obdavio.client.jigfdt;
-using com.obdavio.dtmgen.DTMOm.EDDProcess.PDFReports.Reports;
 
 namespace SELTEVAN
 {
@@ -112,7 +103,7 @@ namespace SELTEVAN
             if (_CurrentDataBlock != null)
             {
                 GraphUtils.UpdateLabelsForErrorWarningFlags(_CurrentDataBlock, dtmGraphCntrl.AxisCollection["Y"]);
-                PlaceCursorArrows(GroupNumberEnum.Num_2, dtmGraphCntrl.CursorCollection["X"], dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
+                PlaceCursorArrows(GroupNumberEnum.TWO, dtmGraphCntrl.CursorCollection["X"], dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
             }
         }
 

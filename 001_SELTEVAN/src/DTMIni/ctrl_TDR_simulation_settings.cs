@@ -5,11 +5,8 @@ namespace SELTEVAN
     using System.Drawing;
     using System.Collections;
     using System.Text;
-    using Jigfdt;
     using com.obdavio.dtmgen.csguilib;
     using com.obdavio.dtmgen.DTMOm;
-    using com.obdavio.dtmgen.DTMOm.ImportXfdtUtil;
-    using com.obdavio.dtmgen.DTMOm.ExportUtils.XfdtUtil;
 
     public class ctrl_Min_or_Max_Value : gu_singleud, McIntParent, RangeConfigParamListenerInterface, ListConfigParamInterface, ListenerInterface
     {
@@ -194,7 +191,7 @@ namespace SELTEVAN
         {
             if (caller != null)
             {
-                if (caller.GetParamType() == BaseVar.ParamType.BOXRESONANCES)
+                if (caller.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     tx.Text = GlobalHashTable.GetString(str);
                     return;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 
-using com.obdavio.COMmonFramework;
 using com.obdavio.dtmgen.DTMOm;
 
 using NS_DTMGraphControl;
@@ -172,7 +171,7 @@ namespace SELTEVAN
 								((Label)OscilloscopeHost._LegendArray1[5]).Text = probeLenDist.ToString("f3") + "ms";
 							
 								xAxis.ClearAllLabels();
-								xAxis.AnnotationMethod		= AnnotationMethodEnum.PointsAnnotation;
+								xAxis.AnnotationMethod		= AnnotationMethodEnum.AnnotateValues;
 								xAxis.Precision				= 2;
 								SetAxisRange(xAxis, oscilloscopePoints[0].X , oscilloscopePoints[oscilloscopePoints.Length - 1].X);
 								
@@ -288,13 +287,13 @@ namespace SELTEVAN
 						
 						//Makes the X axis pass through the 0 level
 						if(OscilloscopeHost.GraphControl.SeriesCollection["Zero Line"] == null)
-							OscilloscopeHost.GraphControl.DrawSeries("Zero Line", new PointD[] {new PointD(xAxis.Min, 0), new PointD(xAxis.Max, 0)}, Color.Black, 1, LinePatternEnum.SolidLine, GroupNumberEnum.Group1, false);
+							OscilloscopeHost.GraphControl.DrawSeries("Zero Line", new PointD[] {new PointD(xAxis.Min, 0), new PointD(xAxis.Max, 0)}, Color.Black, 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						else
 							OscilloscopeHost.GraphControl.SeriesCollection["Zero Line"].DataArray = new PointD[] {new PointD(xAxis.Min, 0), new PointD(xAxis.Max, 0)};
 						
 						//Show total oscilloscope
 						if(OscilloscopeHost.GraphControl.SeriesCollection["Total Oscilloscope"] == null)
-							OscilloscopeHost.GraphControl.DrawSeries("Total Oscilloscope", oscilloscopePoints, Color.Black, 1, LinePatternEnum.SolidLine, GroupNumberEnum.Group1, false);
+							OscilloscopeHost.GraphControl.DrawSeries("Total Oscilloscope", oscilloscopePoints, Color.Black, 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						else
 							OscilloscopeHost.GraphControl.SeriesCollection["Total Oscilloscope"].DataArray = oscilloscopePoints;
 					
@@ -309,7 +308,7 @@ namespace SELTEVAN
 							OscilloscopeHost.PlaceThresholdArrows(levelThresholdTrace[0], true);
 							//Makes the Level Threshold Graph
 							if(OscilloscopeHost.GraphControl.SeriesCollection["Level Threshold"] == null)
-								OscilloscopeHost.GraphControl.DrawSeries("Level Threshold", levelThresholdTrace, Color.FromArgb(146, 179, 252), 1, LinePatternEnum.SolidLine, GroupNumberEnum.Group1, false);
+								OscilloscopeHost.GraphControl.DrawSeries("Level Threshold", levelThresholdTrace, Color.FromArgb(146, 179, 252), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 							else
 								OscilloscopeHost.GraphControl.SeriesCollection["Level Threshold"].DataArray = levelThresholdTrace;
 						}
@@ -326,7 +325,7 @@ namespace SELTEVAN
 							OscilloscopeHost.PlaceThresholdArrows(interfaceThresholdTrace[0], false);
 							//Makes the Interface Threshold graph
 							if(OscilloscopeHost.GraphControl.SeriesCollection["Interface Threshold"] == null)
-								OscilloscopeHost.GraphControl.DrawSeries("Interface Threshold", interfaceThresholdTrace, Color.FromArgb(255, 194, 0), 1, LinePatternEnum.SolidLine, GroupNumberEnum.Group1, false);
+								OscilloscopeHost.GraphControl.DrawSeries("Interface Threshold", interfaceThresholdTrace, Color.FromArgb(255, 194, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 							else
 								OscilloscopeHost.GraphControl.SeriesCollection["Interface Threshold"].DataArray = interfaceThresholdTrace;
 						}
@@ -341,7 +340,7 @@ namespace SELTEVAN
 						if(probeEndThresholdTrace != null && !OscilloscopeHost.ReferencePulseLost)
 						{
 							if(OscilloscopeHost.GraphControl.SeriesCollection["Probe End Threshold"] == null)
-								OscilloscopeHost.GraphControl.DrawSeries("Probe End Threshold", probeEndThresholdTrace, Color.FromArgb(78, 162, 78), 2, LinePatternEnum.SolidLine, GroupNumberEnum.Group1, false);
+								OscilloscopeHost.GraphControl.DrawSeries("Probe End Threshold", probeEndThresholdTrace, Color.FromArgb(78, 162, 78), 2, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 							else
 								OscilloscopeHost.GraphControl.SeriesCollection["Probe End Threshold"].DataArray = probeEndThresholdTrace;
 						}
@@ -355,7 +354,7 @@ namespace SELTEVAN
 						if(levelDistLineTrace != null && !OscilloscopeHost.ReferencePulseLost)
 						{
 							if(OscilloscopeHost.GraphControl.SeriesCollection["Level Distance Line"] == null)
-								OscilloscopeHost.GraphControl.DrawSeries("Level Distance Line", levelDistLineTrace, Color.FromArgb(146, 179, 252), 1, LinePatternEnum.SolidLine, GroupNumberEnum.Group1, false);
+								OscilloscopeHost.GraphControl.DrawSeries("Level Distance Line", levelDistLineTrace, Color.FromArgb(146, 179, 252), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 							else
 								OscilloscopeHost.GraphControl.SeriesCollection["Level Distance Line"].DataArray = levelDistLineTrace;
 						}
@@ -369,7 +368,7 @@ namespace SELTEVAN
 						if(interfaceDistLineTrace != null && !OscilloscopeHost.ReferencePulseLost)
 						{
 							if(OscilloscopeHost.GraphControl.SeriesCollection["Interface Distance Line"] == null)
-								OscilloscopeHost.GraphControl.DrawSeries("Interface Distance Line", interfaceDistLineTrace, Color.FromArgb(255, 194, 0), 1, LinePatternEnum.SolidLine, GroupNumberEnum.Group1, false);
+								OscilloscopeHost.GraphControl.DrawSeries("Interface Distance Line", interfaceDistLineTrace, Color.FromArgb(255, 194, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 							else
 								OscilloscopeHost.GraphControl.SeriesCollection["Interface Distance Line"].DataArray = interfaceDistLineTrace;
 						}
@@ -390,12 +389,12 @@ namespace SELTEVAN
 						if(!OscilloscopeHost.ReferencePulseLost)
 						{
 							if(OscilloscopeHost.GraphControl.SeriesCollection["Detection Delay Line"] == null)
-								OscilloscopeHost.GraphControl.DrawSeries("Detection Delay Line", new PointD[] {new PointD(detectionDist, yAxis.Min), new PointD(detectionDist, yAxis.Max)}, Color.Black, 1, LinePatternEnum.DashedLine, GroupNumberEnum.Group1, false);
+								OscilloscopeHost.GraphControl.DrawSeries("Detection Delay Line", new PointD[] {new PointD(detectionDist, yAxis.Min), new PointD(detectionDist, yAxis.Max)}, Color.Black, 1, LinePatternEnum.Dash, GroupNumberEnum.ONE, false);
 							else
 								OscilloscopeHost.GraphControl.SeriesCollection["Detection Delay Line"].DataArray = new PointD[] {new PointD(detectionDist, yAxis.Min), new PointD(detectionDist, yAxis.Max)};
 
 							if(OscilloscopeHost.GraphControl.LabelCollection["Detection Delay Label"] == null)
-								OscilloscopeHost.GraphControl.DrawLabel("Detection Delay Label", "DD", detectionDist, yAxis.Max - 0.2, AttachMethodEnum.DataCoordinate, LabelCompassEnum.E, Color.DeepPink, GroupNumberEnum.Group1);
+								OscilloscopeHost.GraphControl.DrawLabel("Detection Delay Label", "DD", detectionDist, yAxis.Max - 0.2, AttachMethodEnum.DataCoordinate, LabelCompassEnum.East, Color.DeepPink, GroupNumberEnum.ONE);
 							else
 							{
 								detectDelayLabel = OscilloscopeHost.GraphControl.LabelCollection["Detection Delay Label"];
@@ -412,12 +411,12 @@ namespace SELTEVAN
 							}
 
 							if(OscilloscopeHost.GraphControl.SeriesCollection["TBO Line"] == null)
-								OscilloscopeHost.GraphControl.DrawSeries("TBO Line", new PointD[] {new PointD(blindDist, yAxis.Min), new PointD(blindDist, yAxis.Max)}, Color.Black, 1, LinePatternEnum.DashedLine, GroupNumberEnum.Group1, false);
+								OscilloscopeHost.GraphControl.DrawSeries("TBO Line", new PointD[] {new PointD(blindDist, yAxis.Min), new PointD(blindDist, yAxis.Max)}, Color.Black, 1, LinePatternEnum.Dash, GroupNumberEnum.ONE, false);
 							else
 								OscilloscopeHost.GraphControl.SeriesCollection["TBO Line"].DataArray = new PointD[] {new PointD(blindDist, yAxis.Min), new PointD(blindDist, yAxis.Max)};
 
 							if(OscilloscopeHost.GraphControl.LabelCollection["Blocking Distance Label"] == null)
-								OscilloscopeHost.GraphControl.DrawLabel("Blocking Distance Label", "BD", blindDist, yAxis.Max - 0.2, AttachMethodEnum.DataCoordinate, LabelCompassEnum.W, Color.DarkGray, GroupNumberEnum.Group1);
+								OscilloscopeHost.GraphControl.DrawLabel("Blocking Distance Label", "BD", blindDist, yAxis.Max - 0.2, AttachMethodEnum.DataCoordinate, LabelCompassEnum.West, Color.DarkGray, GroupNumberEnum.ONE);
 							else
 							{
 								blindDistLabel = OscilloscopeHost.GraphControl.LabelCollection["Blocking Distance Label"];
@@ -434,12 +433,12 @@ namespace SELTEVAN
 							}
 
 							if(OscilloscopeHost.GraphControl.SeriesCollection["Probe Length Line"] == null)
-								OscilloscopeHost.GraphControl.DrawSeries("Probe Length Line", new PointD[] {new PointD(probeLenDist, yAxis.Min), new PointD(probeLenDist, yAxis.Max)}, Color.Black, 1, LinePatternEnum.DashedLine, GroupNumberEnum.Group1, false);
+								OscilloscopeHost.GraphControl.DrawSeries("Probe Length Line", new PointD[] {new PointD(probeLenDist, yAxis.Min), new PointD(probeLenDist, yAxis.Max)}, Color.Black, 1, LinePatternEnum.Dash, GroupNumberEnum.ONE, false);
 							else
 								OscilloscopeHost.GraphControl.SeriesCollection["Probe Length Line"].DataArray = new PointD[] {new PointD(probeLenDist, yAxis.Min), new PointD(probeLenDist, yAxis.Max)};
 
 							if(OscilloscopeHost.GraphControl.LabelCollection["Probe Length Label"] == null)
-								OscilloscopeHost.GraphControl.DrawLabel("Probe Length Label", "SL", probeLenDist, yAxis.Max - 0.2, AttachMethodEnum.DataCoordinate, LabelCompassEnum.W, Color.Brown, GroupNumberEnum.Group1);
+								OscilloscopeHost.GraphControl.DrawLabel("Probe Length Label", "SL", probeLenDist, yAxis.Max - 0.2, AttachMethodEnum.DataCoordinate, LabelCompassEnum.West, Color.Brown, GroupNumberEnum.ONE);
 							else
 							{
 								probeLenLabel = OscilloscopeHost.GraphControl.LabelCollection["Probe Length Label"];
@@ -527,7 +526,7 @@ namespace SELTEVAN
 							}
 							
 							if(OscilloscopeHost.GraphControl.SeriesCollection["FM snapshot"] == null)
-								OscilloscopeHost.GraphControl.DrawSeries("FM snapshot", firstMeterPoints, Color.FromArgb(128, 128, 255), 1, LinePatternEnum.SolidLine, GroupNumberEnum.Group1, false);
+								OscilloscopeHost.GraphControl.DrawSeries("FM snapshot", firstMeterPoints, Color.FromArgb(128, 128, 255), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 							else
 								OscilloscopeHost.GraphControl.SeriesCollection["FM snapshot"].DataArray = firstMeterPoints;
 					
@@ -557,9 +556,9 @@ namespace SELTEVAN
 				
 						OscilloscopeHost.GraphControl.CursorCollection["X"].X = OscilloscopeHost.GraphControl.AxisCollection["X"].Min;
 						if(OscilloscopeHost.GraphControl.IsZoomEnabled)
-							OscilloscopeHost.PlaceCursorArrows(GroupNumberEnum.Group1, OscilloscopeHost.GraphControl.CursorCollection["X"], OscilloscopeHost.GraphControl.AxisCollection["Y"].GetViewMax());
+							OscilloscopeHost.PlaceCursorArrows(GroupNumberEnum.ONE, OscilloscopeHost.GraphControl.CursorCollection["X"], OscilloscopeHost.GraphControl.AxisCollection["Y"].GetViewMax());
 						else
-							OscilloscopeHost.PlaceCursorArrows(GroupNumberEnum.Group1, OscilloscopeHost.GraphControl.CursorCollection["X"], OscilloscopeHost.GraphControl.AxisCollection["Y"].Max);
+							OscilloscopeHost.PlaceCursorArrows(GroupNumberEnum.ONE, OscilloscopeHost.GraphControl.CursorCollection["X"], OscilloscopeHost.GraphControl.AxisCollection["Y"].Max);
 				
 						OscilloscopeHost.PlacePanelsAndCheckBoxes(DataBlockToBeDisplayed);
 						OscilloscopeHost.SuspendLayout();

@@ -310,14 +310,14 @@ namespace SELTEVAN
 				BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fldProp.sAppClassName, fldProp.sAppClassFieldName);
 				if(param != null)
 				{
-					if((param.GetParamType() == BaseVar.ParamType.RC_PARAM) && (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.SATURATED_VALUE || ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.MISSING))
+					if((param.GetParamType() == BaseVar.ParamType.RangeConfigParam) && (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange))
 					{
 						if(panelParent != null)
 							panelParent.HandleInvalidValue(true);
 
 						return;
 					}
-					if((param.GetParamType() == BaseVar.ParamType.LRC_PARAM) && (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.SATURATED_VALUE || ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.MISSING))
+					if((param.GetParamType() == BaseVar.ParamType.ListConfigParam) && (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange))
 					{
 						if(panelParent != null)
 							panelParent.HandleInvalidValue(true);
@@ -691,7 +691,7 @@ namespace SELTEVAN
 				if(fldProp != null)
 				{
 					BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fldProp.sAppClassName ,fldProp.sAppClassFieldName );
-					if( param != null && param.GetParamType() == BaseVar.ParamType.LRC_PARAM)
+					if( param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{	
 						DrawImageInScreen( param);
 					}
@@ -1041,7 +1041,7 @@ namespace SELTEVAN
 					if(!parameter.IsAccessible && fldProp.bEnabled)
 					{
 						udGroupBox0_wca_Dev_Language.SetReadOnly(true);
-						udGroupBox0_wca_Dev_Language.SetValueType(BaseConfigParam.eValueType.NORMAL);
+						udGroupBox0_wca_Dev_Language.SetValueType(BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					if(!fldProp.bEnabled)

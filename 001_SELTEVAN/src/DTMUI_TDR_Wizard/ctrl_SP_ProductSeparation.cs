@@ -249,10 +249,10 @@ namespace SELTEVAN
 
 					if(localBaseConfigParam!=null)
 					{
-						if(localBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_RANGE)
+						if(localBaseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if((((RangeConfigParam)localBaseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID) || 
-							   (((RangeConfigParam)localBaseConfigParam).ValueType == BaseConfigParam.eValueType.MISSING))
+							if((((RangeConfigParam)localBaseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid) || 
+							   (((RangeConfigParam)localBaseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -261,10 +261,10 @@ namespace SELTEVAN
 							}
 						}
 
-						if(localBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_LIST)
+						if(localBaseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if((((ListConfigParam)localBaseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID) || 
-							   (((ListConfigParam)localBaseConfigParam).ValueType == BaseConfigParam.eValueType.MISSING))
+							if((((ListConfigParam)localBaseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid) || 
+							   (((ListConfigParam)localBaseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -594,7 +594,7 @@ namespace SELTEVAN
 				if(tokenFieldProp!=null)
 				{ 
 					BaseConfigParam localBaseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(tokenFieldProp.sAppClassName,tokenFieldProp.sAppClassFieldName);
-		    		if(localBaseConfigParam!=null && localBaseConfigParam.GetParamType()==BaseConfigParam.ParamType.PARAM_LIST)
+		    		if(localBaseConfigParam!=null && localBaseConfigParam.GetParamType()==BaseConfigParam.ParamType.ListConfigParam)
 		    		{
 						DrawImageInScreen(localBaseConfigParam);
 		    		}
@@ -893,7 +893,7 @@ namespace SELTEVAN
 				if(!localBaseConfigParam.IsAccessible && tokenFieldProp.bEnabled)
 				{
 					udGroupBox0_wca_ProductSeparation.SetReadOnly(true); // because the parameter could be enabled but not accessible
-					udGroupBox0_wca_ProductSeparation.SetValueType(BaseConfigParam.eValueType.NETERR);
+					udGroupBox0_wca_ProductSeparation.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 				else if(!tokenFieldProp.bEnabled)
 				{

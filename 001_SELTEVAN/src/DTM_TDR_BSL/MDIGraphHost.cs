@@ -2,11 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
-using com.obdavio.dtmgen.DTMEventLog;
-using com.obdavio.dtmgen.DTMLangResource;
-using com.obdavio.dtmgen.DTMConstants;
-using com.obdavio.dtmgen.DTMException;
-using com.obdavio.dtmgen.GlobalHashTable;
 using com.obdavio.dtmgen.DTMGraphManager;
 using com.obdavio.dtmgen.csguilib;
 using NS_DTMGraphControl;
@@ -43,6 +38,7 @@ namespace SELTEVAN
         private MainDTMBase _MainDTMObj = null;
         public ArrayList _ContentArray = null;
         public ArrayList _CursorInfoArray = null;
+        public enum TrendCursorInfo { LEVEL_VARIATION = 0, INTERFACE_VARIATION = 2 }
         private ArrayList _LegendArray = null;
         private System.Windows.Forms.Panel panel1;
         private NS_DTMGraphControl.DTMGraphControl dtmGraphCntrl;
@@ -416,7 +412,7 @@ namespace SELTEVAN
                 case GraphName.RECORDING_INTERVAL_TDR_TREND:
                 case GraphName.RECORDING_TIME_TDR_TREND:
                 case GraphName.CONVERSION_TDR_TREND:
-                    this.PlaceCursorArrows(GroupNumberEnum.GROUP_ONE,dtmGraphCntrl.CursorCollection["X"],dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
+                    this.PlaceCursorArrows(GroupNumberEnum.ONE,dtmGraphCntrl.CursorCollection["X"],dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
 
                     if(_TrendAxisType == TrendAxisEnum.RELATIVE_TIME && _MainDTMObj.GraphManagerObj != null)
                     {
@@ -490,13 +486,13 @@ namespace SELTEVAN
                 case GraphName.RECORDING_TIME_TDR_TREND:
                 case GraphName.CONVERSION_TDR_TREND:
                     if (dtmGraphCntrl.IsZoomEnabled == true)
-                        this.PlaceCursorArrows(GroupNumberEnum.GROUP_ONE, dtmGraphCntrl.CursorCollection["X"], dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
+                        this.PlaceCursorArrows(GroupNumberEnum.ONE, dtmGraphCntrl.CursorCollection["X"], dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
                     else
-                        this.PlaceCursorArrows(GroupNumberEnum.GROUP_ONE, dtmGraphCntrl.CursorCollection["X"], dtmGraphCntrl.AxisCollection["Y"].Max);
+                        this.PlaceCursorArrows(GroupNumberEnum.ONE, dtmGraphCntrl.CursorCollection["X"], dtmGraphCntrl.AxisCollection["Y"].Max);
                     break;
 
                 case GraphName.ERRORS_WARNINGS_FLAGS_TDR:
-                    this.PlaceCursorArrows(GroupNumberEnum.GROUP_ONE, dtmGraphCntrl.CursorCollection["X"], dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
+                    this.PlaceCursorArrows(GroupNumberEnum.ONE, dtmGraphCntrl.CursorCollection["X"], dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
                     //EWF Graph has scroll for more error and warning flags
                     PlaceEWFScrollBar();
                     break;
@@ -562,7 +558,7 @@ namespace SELTEVAN
 
             base.ResumeLayout(false);
             panelGraphInfo.Visible = true;
-            this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.GROUP_ONE, GraphTypeEnum.LINE);
+            this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.XYPlot);
             this.InitCursorArrows();
             this.dtmGraphCntrl.AxisCollection["X"].Zoom = true;
             this.dtmGraphCntrl.AxisCollection["Y"].Zoom = true;

@@ -8,7 +8,6 @@ using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMUtil;
 using SELTEVAN;
 using System.Drawing;
-using com.obdavio.dtmgen.DTMVar;
 using System.Text;
 
 namespace SELTEVAN
@@ -353,7 +352,7 @@ namespace SELTEVAN
             DTMGlobalData.evviraState pState = ((DTMGlobalData.evviraState)_Parent.MainDTMObject.GlobalData.DTMState);
             switch(pState)
             {
-                case DTMGlobalData.evviraState.M_DTM_STATE_SERVICE :
+                case DTMGlobalData.evviraState.Online :
 
                     EnableAllControlsOnScreen(true);
                     break;

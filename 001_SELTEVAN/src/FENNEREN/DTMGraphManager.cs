@@ -14,17 +14,14 @@ using System.Threading;
 using System.Collections;
 using Microsoft.Win32;
 
-using Reflector;
 using Reflector.UserInterface;
 using com.obdavio.dtmgen;
-using com.obdavio.dtmgen.AbstractDataObj;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMGraphManager;
 using com.obdavio.dtmgen.CyclicRefresh;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
 using NS_DTMGraphControl;
-using NS_DTMGraphControl.DTMGraph;
 
 namespace SELTEVAN
 {
@@ -1191,7 +1188,7 @@ namespace SELTEVAN
 			HandleOEMCustomizations();			
 
 			_StatusLabel.Text = GlobalHashTable.GetString(MainDTMObj.GlobalData.ConnStatusStrId);
-			if (MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.ONLINE)
+			if (MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
 			{
 				if (MainDTMObj.ProgressDlg.Visible)
 				{
@@ -1276,7 +1273,7 @@ namespace SELTEVAN
 			_CategoryGraphsList.Add(_ConversionTrendChkBox);
 			_CategoryGraphsList.Add(_MsrdValuesChkBox);
 			byte CategoryByte = (byte) 0;
-			if (MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.ONLINE)
+			if (MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
 			{
 				CategoryByte = ((MainDTM)MainDTMObj).CategoryByte;
 			}
@@ -1307,7 +1304,7 @@ namespace SELTEVAN
 		{
 
 			int i=0;
-			if(!(MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.ONLINE || dtmPlayer != null))
+			if(!(MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online || dtmPlayer != null))
 			{
 				for(;i< _UserLvlGraphsMapping.Length; i++)
 				{
@@ -1498,7 +1495,7 @@ namespace SELTEVAN
 														  ".rcf";
 
 			MainDTMObj.CyclicRefreshManager.Start();
-			MainDTMObj.GraphManagerObj.Start(GraphManager.GraphMgrModes.FOREGROUND);
+			MainDTMObj.GraphManagerObj.Start(GraphManager.GraphMgrModes.MODE_ONLINE);
 
 			if(((MainDTM)MainDTMObj).ConfigDataHashTable.Count == 0)
 			{
@@ -1597,7 +1594,7 @@ namespace SELTEVAN
                     break;
             }
 
-            if (MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.ONLINE)
+            if (MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
             {
                 if (dtmPlayer != null)
 				{
@@ -1610,7 +1607,7 @@ namespace SELTEVAN
 					dtmPlayer = null;
 					MainDTMObj.GraphManagerObj = null;
 					MainDTMObj.DataBlockCollObj = null;
-					UpdateButtonsState(Player.State.STOPPED);
+					UpdateButtonsState(Player.State.CLOSED);
 				}
 				_CyclicRefreshBtn.Enabled = true;
 
@@ -1738,7 +1735,7 @@ namespace SELTEVAN
 					dtmPlayer.ChangeInterval(interval);
 
 					_Play_PicBox.Image = _BmpPlayPressed;
-                    UpdateButtonsState(Player.State.PLAYING);
+                    UpdateButtonsState(Player.State.PLAY);
                     dtmPlayer.PlayBack();
 
 					if(MainDTMObj.MDIPanelObj != null)
@@ -1750,7 +1747,7 @@ namespace SELTEVAN
                 {
                     dtmPlayer.Pause();
                     _Play_PicBox.Image = _BmpPlayActive;
-                    UpdateButtonsState(Player.State.PAUSED);
+                    UpdateButtonsState(Player.State.PAUSE);
 					if(MainDTMObj.MDIPanelObj != null)
 					{
 						MainDTMObj.MDIPanelObj.UpdateGraphDisplay(true);
@@ -2565,7 +2562,7 @@ namespace SELTEVAN
 
 		private void EndOfPlay()
 		{
-			UpdateButtonsState(Player.State.END_OF_PLAY);
+			UpdateButtonsState(Player.State.PAUSE_LAST);
             if (MainDTMObj.MDIPanelObj != null)
             {
                 MainDTMObj.MDIPanelObj.UpdateGraphDisplay(true);
@@ -2760,7 +2757,7 @@ namespace SELTEVAN
 					_FilePropertiesDialog = null;
 				}
 
-				UpdateButtonsState(Player.State.STOPPED);
+				UpdateButtonsState(Player.State.CLOSED);
 
 				ConstructCategoryGraphsList();
 
@@ -2789,7 +2786,7 @@ namespace SELTEVAN
 					_GoToNext_PicBox.Enabled = true;
 					_GoToLast_PicBox.Enabled = true;
 					break;
-				case Player.State.PLAYING:
+				case Player.State.PLAY:
 					_SeekRandom.ReadOnly = true; 
 					_Play_PicBox.Enabled = true;
 					_GoToFirst_PicBox.Enabled = false; 
@@ -2797,7 +2794,7 @@ namespace SELTEVAN
 					_GoToNext_PicBox.Enabled = false;
 					_GoToLast_PicBox.Enabled = false; 
 					break;
-				case Player.State.PAUSED:
+				case Player.State.PAUSE:
 					_SeekRandom.ReadOnly = false; 
 					_GoToFirst_PicBox.Enabled = true;
 					_GoToPrevious_PicBox.Enabled = true; 
@@ -2805,7 +2802,7 @@ namespace SELTEVAN
 					_GoToNext_PicBox.Enabled = true;
 					_GoToLast_PicBox.Enabled = true; 
 					break;
-				case Player.State.SKIPED_TO_END:
+				case Player.State.PAUSE_FIRST:
 					_SeekRandom.ReadOnly = false; 
 					_GoToFirst_PicBox.Enabled = false;
 					_GoToPrevious_PicBox.Enabled = false; 
@@ -2813,7 +2810,7 @@ namespace SELTEVAN
 					_GoToNext_PicBox.Enabled = true;
 					_GoToLast_PicBox.Enabled = true; 
 					break;
-				case Player.State.END_OF_PLAY:
+				case Player.State.PAUSE_LAST:
 					_SeekRandom.ReadOnly = false; 
 					_GoToFirst_PicBox.Enabled = true;
 					_GoToPrevious_PicBox.Enabled = true; 
@@ -2821,7 +2818,7 @@ namespace SELTEVAN
 					_GoToNext_PicBox.Enabled = false;
 					_GoToLast_PicBox.Enabled = false; 
 					break;
-				case Player.State.STOPPED:
+				case Player.State.CLOSED:
 					_SeekRandom.ReadOnly = true; 
 					_GoToFirst_PicBox.Enabled = false;
 					_GoToPrevious_PicBox.Enabled = false; 
@@ -3303,7 +3300,7 @@ namespace SELTEVAN
 			string fileName = string.Empty;
 			if(MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.PLAYBACK)
 				fileName = openFileDialog_Record.FileName;
-			else if(MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.ONLINE)
+			else if(MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
 				fileName = MainDTMObj.GlobalData.DTMRecordFileName;
 
 			if (_FilePropertiesDialog == null)

@@ -263,9 +263,9 @@ namespace SELTEVAN
 					BaseConfigParam oldParam = (BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(fldProp.sAppClassName, fldProp.sAppClassFieldName);
 					if (oldParam != null)
 					{
-						if (oldParam.GetParamType() == BaseVar.ParamType.RANGE)
+						if (oldParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.USEREDITED_INVALID || ((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.MODULE_INVALID)
+							if (((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -274,9 +274,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						if (oldParam.GetParamType() == BaseVar.ParamType.LIST)
+						if (oldParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.USEREDITED_INVALID || ((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.MODULE_INVALID)
+							if (((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -297,9 +297,9 @@ namespace SELTEVAN
 					BaseConfigParam oldParam = (BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(fldProp.sAppClassName, fldProp.sAppClassFieldName);
 					if (oldParam != null)
 					{
-						if (oldParam.GetParamType() == BaseVar.ParamType.RANGE)
+						if (oldParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.USEREDITED_INVALID || ((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.MODULE_INVALID)
+							if (((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -308,9 +308,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						if (oldParam.GetParamType() == BaseVar.ParamType.LIST)
+						if (oldParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.USEREDITED_INVALID || ((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.MODULE_INVALID)
+							if (((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -331,9 +331,9 @@ namespace SELTEVAN
 					BaseConfigParam oldParam = (BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(fldProp.sAppClassName, fldProp.sAppClassFieldName);
 					if (oldParam != null)
 					{
-						if (oldParam.GetParamType() == BaseVar.ParamType.RANGE)
+						if (oldParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.USEREDITED_INVALID || ((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.MODULE_INVALID)
+							if (((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -342,9 +342,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						if (oldParam.GetParamType() == BaseVar.ParamType.LIST)
+						if (oldParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.USEREDITED_INVALID || ((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.MODULE_INVALID)
+							if (((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) oldParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -1021,7 +1021,7 @@ namespace SELTEVAN
 				if (fldProp != null)
 				{
 					BaseConfigParam newParam = (BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(fldProp.sAppClassName, fldProp.sAppClassFieldName);
-					if (newParam != null && newParam.GetParamType() == BaseVar.ParamType.LIST)
+					if (newParam != null && newParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(newParam);
 					}
@@ -1034,7 +1034,7 @@ namespace SELTEVAN
 				if (fldProp != null)
 				{
 					BaseConfigParam newParam = (BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(fldProp.sAppClassName, fldProp.sAppClassFieldName);
-					if (newParam != null && newParam.GetParamType() == BaseVar.ParamType.LIST)
+					if (newParam != null && newParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(newParam);
 					}
@@ -1047,7 +1047,7 @@ namespace SELTEVAN
 				if (fldProp != null)
 				{
 					BaseConfigParam newParam = (BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(fldProp.sAppClassName, fldProp.sAppClassFieldName);
-					if (newParam != null && newParam.GetParamType() == BaseVar.ParamType.LIST)
+					if (newParam != null && newParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(newParam);
 					}
@@ -1650,7 +1650,7 @@ namespace SELTEVAN
 					if (!newParam.IsAccessible && fldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_IF_Custom_Unit.SetReadOnly(true);
-						udGroupBox0_wca_IF_Custom_Unit.SetValueType(BaseConfigParam.eValueType.DEFAULT);
+						udGroupBox0_wca_IF_Custom_Unit.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (fldProp.bEnabled == false)
 					{
@@ -1684,7 +1684,7 @@ namespace SELTEVAN
 					if (!newParam.IsAccessible && fldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_IF_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_IF_Buffer.SetValueType(BaseConfigParam.eValueType.DEFAULT);
+						udGroupBox0_wca_IF_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (fldProp.bEnabled == false)
 					{
@@ -1718,7 +1718,7 @@ namespace SELTEVAN
 					if (!newParam.IsAccessible && fldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_IF_DevCustomConvUnit.SetReadOnly(true);
-						udGroupBox0_wca_IF_DevCustomConvUnit.SetValueType(BaseConfigParam.eValueType.DEFAULT);
+						udGroupBox0_wca_IF_DevCustomConvUnit.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (fldProp.bEnabled == false)
 					{

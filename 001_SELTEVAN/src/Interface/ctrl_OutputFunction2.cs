@@ -1,7 +1,6 @@
 using System;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using DTMGenTypes;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -29,7 +28,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_OutputFunction2.SetReadOnly(true);
-                        udGroupBox0_wca_OutputFunction2.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_OutputFunction2.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -68,7 +67,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_OutputFunction2_Default.SetReadOnly(true);
-                        udGroupBox0_wca_OutputFunction2_Default.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_OutputFunction2_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -107,7 +106,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_Passive_InterfaceLevel_4mA.SetReadOnly(true);
-                        udGroupBox0_wca_Passive_InterfaceLevel_4mA.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_Passive_InterfaceLevel_4mA.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -145,7 +144,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_Passive_InterfaceLevel_4mA_Default.SetReadOnly(true);
-                        udGroupBox0_wca_Passive_InterfaceLevel_4mA_Default.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_Passive_InterfaceLevel_4mA_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -183,7 +182,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_Passive_InterfaceLevel_4mA_Range.SetReadOnly(true);
-                        udGroupBox0_wca_Passive_InterfaceLevel_4mA_Range.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_Passive_InterfaceLevel_4mA_Range.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -223,7 +222,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_Passive_InterfaceLevel_20mA.SetReadOnly(true);
-                        udGroupBox0_wca_Passive_InterfaceLevel_20mA.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_Passive_InterfaceLevel_20mA.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -261,7 +260,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_Passive_InterfaceLevel_20mA_Default.SetReadOnly(true);
-                        udGroupBox0_wca_Passive_InterfaceLevel_20mA_Default.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_Passive_InterfaceLevel_20mA_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -299,7 +298,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_Passive_InterfaceLevel_20mA_Range.SetReadOnly(true);
-                        udGroupBox0_wca_Passive_InterfaceLevel_20mA_Range.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_Passive_InterfaceLevel_20mA_Range.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -339,7 +338,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_OutputRange2.SetReadOnly(true);
-                        udGroupBox0_wca_OutputRange2.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_OutputRange2.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -377,7 +376,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_OutputRange2_Default.SetReadOnly(true);
-                        udGroupBox0_wca_OutputRange2_Default.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_OutputRange2_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -417,7 +416,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_ErrorHandling2.SetReadOnly(true);
-                        udGroupBox0_wca_ErrorHandling2.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_ErrorHandling2.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {
@@ -456,7 +455,7 @@ namespace SELTEVAN
                     if (xConfig.IsAccessible == false && xFieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_ErrorHandling2_Default.SetReadOnly(true);
-                        udGroupBox0_wca_ErrorHandling2_Default.SetValueType(BaseConfigParam.eValueType.UserVar);
+                        udGroupBox0_wca_ErrorHandling2_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (xFieldProp.bEnabled == false)
                     {

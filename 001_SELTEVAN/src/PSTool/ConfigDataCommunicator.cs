@@ -10,8 +10,6 @@ namespace SELTEVAN
 	using com.obdavio.dtmgen.DTMUtil;
 	using com.obdavio.dtmgen.DTMCommunicator;
 	using com.obdavio.dtmgen.DTMOm;
-	using com.obdavio.dtmgen.DTMGraphComm;
-	using com.obdavio.dtmgen.DTMGraph;
 	using com.obdavio.dtmgen.DTMGraphManager;
 	using System.Configuration;
 
@@ -191,7 +189,7 @@ namespace SELTEVAN
                         foreach (WinBase winobj in _MainDtm.GlobalData.OpenedWindowList)
                         {
                             _MainDtm.GlobalData.DTMEvents.OnProgress(_MainDtm.GlobalData.SystemTag, String.Empty, 0, false);
-                            MDIPanelForm.SendMessage(winobj.Handle, DTMEventMsg.WM_CONFIG_CHANGED_WAIT_COMPLETE, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
+                            MDIPanelForm.SendMessage(winobj.Handle, WinBase.WM_DISP_CONFIGCHK_DIALOG, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
                             if (_MainDtm.ConfigCheckDialogBox.ReturnValue == ConfigurationCheckDialogBox.DialogReturn.ButtonDevice)
                             {
                                 foreach (WinBase winobj1 in _MainDtm.GlobalData.OpenedWindowList)
@@ -338,12 +336,12 @@ namespace SELTEVAN
 
                 if (_MainDtm.GlobalData.ConfigurationChanged == true)
                 {
-                    if (_MainDtm.GlobalData.ConfigChangedAction_Flag == DTMGlobalData.ConfigChangedAction.RECIEVED_CMD_23)
+                    if (_MainDtm.GlobalData.ConfigChangedAction_Flag == DTMGlobalData.ConfigChangedAction.IGNORE)
                     {
                         _MainDtm.GlobalData.ConfigurationChanged = false;
                         return;
                     }
-                    if (_MainDtm.GlobalData.ConfigChangedAction_Flag == DTMGlobalData.ConfigChangedAction.RECIEVED_CMD_48)
+                    if (_MainDtm.GlobalData.ConfigChangedAction_Flag == DTMGlobalData.ConfigChangedAction.CHANGED)
                     {
                         hartCommunicator = (DTMHartCommunicator)_MainDtm.Communicator;
                         // 0x0013
@@ -397,7 +395,7 @@ namespace SELTEVAN
             }
             finally
             {
-                _MainDtm.GlobalData.ConfigChangedAction_Flag = DTMGlobalData.ConfigChangedAction.NOTHING;
+                _MainDtm.GlobalData.ConfigChangedAction_Flag = DTMGlobalData.ConfigChangedAction.NONE;
                 hartCommunicator.SyncCmdsMutext.ReleaseMutex();
                 // Give the CanwireMSMgr thread a chance to send the queued command 'Cmd_135'
                 Thread.Sleep(0);
@@ -490,7 +488,7 @@ namespace SELTEVAN
                         foreach (WinBase winobj in _MainDtm.GlobalData.OpenedWindowList)
                         {
                             _MainDtm.GlobalData.DTMEvents.OnProgress(_MainDtm.GlobalData.SystemTag, String.Empty, 0, false);
-                            MDIPanelForm.SendMessage(winobj.Handle, DTMEventMsg.WM_CONFIG_CHANGED_WAIT_COMPLETE, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
+                            MDIPanelForm.SendMessage(winobj.Handle, WinBase.WM_DISP_CONFIGCHK_DIALOG, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
                             if (_MainDtm.ConfigCheckDialogBox.ReturnValue == ConfigurationCheckDialogBox.DialogReturn.ButtonDevice)
                             {
                                 _MainDtm.GlobalData.DTMEvents.OnDownloadFinished(((MainDTM)_MainDtm).download_invoke_id, false);
@@ -514,10 +512,10 @@ namespace SELTEVAN
                                 {
                                     //Set the Status string on sequence tool to null.
                                     _MainDtm.GlobalData.DTMEvents.OnProgress(_MainDtm.GlobalData.SystemTag, String.Empty, 0, false);
-                                    MDIPanelForm.SendMessage(winobj.Handle, DTMEventMsg.WM_WHG_CHANGED_WAIT_COMPLETE, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
+                                    MDIPanelForm.SendMessage(winobj.Handle, WinBase.WM_DISP_WHGCHK1_DIALOG, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
                                     if (_MainDtm.WHGChkDialogBox1.ReturnValue == WHGCheckDialogBox1.DialogReturn.ButtonContinue)
                                     {
-                                        MDIPanelForm.SendMessage(winobj.Handle, DTMEventMsg.WM_WHG_CHANGED_ALERT, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
+                                        MDIPanelForm.SendMessage(winobj.Handle, WinBase.WM_DISP_WHGCHK2_DIALOG, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
                                         if (_MainDtm.WHGChkDialogBox2.ReturnValue == WHGCheckDialogBox2.DialogReturn.ButtonConfirm)
                                         {
                                             _MainDtm.GlobalData.DTMEvents.OnProgress(_MainDtm.GlobalData.SystemTag, String.Empty, 0, false);
@@ -644,7 +642,7 @@ namespace SELTEVAN
                     foreach (WinBase winobj in _MainDtm.GlobalData.OpenedWindowList)
                     {
                         _MainDtm.GlobalData.DTMEvents.OnProgress(_MainDtm.GlobalData.SystemTag, String.Empty, 0, false);
-                        MDIPanelForm.SendMessage(winobj.Handle, DTMEventMsg.WM_WHG_CHANGED_WAIT_COMPLETE, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
+                        MDIPanelForm.SendMessage(winobj.Handle, WinBase.WM_DISP_WHGCHK1_DIALOG, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
                         if (_MainDtm.WHGChkDialogBox1.ReturnValue == WHGCheckDialogBox1.DialogReturn.ButtonContinue)
                         {
                             foreach (WinBase winobj1 in _MainDtm.GlobalData.OpenedWindowList)
@@ -654,7 +652,7 @@ namespace SELTEVAN
                             }
 
                             _MainDtm.GlobalData.DTMEvents.OnProgress(_MainDtm.GlobalData.SystemTag, String.Empty, 0, false);
-                            MDIPanelForm.SendMessage(winobj.Handle, DTMEventMsg.WM_WHG_CHANGED_ALERT, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
+                            MDIPanelForm.SendMessage(winobj.Handle, WinBase.WM_DISP_WHGCHK2_DIALOG, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
                             if (_MainDtm.WHGChkDialogBox2.ReturnValue == WHGCheckDialogBox2.DialogReturn.ButtonConfirm)
                             {
                                 foreach (WinBase winobj2 in _MainDtm.GlobalData.OpenedWindowList)
@@ -729,27 +727,27 @@ namespace SELTEVAN
                 BaseConfigParam p1 = (BaseConfigParam)cde.Value;
                 if (!p1.IsDummy && p1.IsValid && p1.HasGui)
                 {
-                    if (BaseVar.ParamType.LIST_PARAM == p1.GetParamType())
+                    if (BaseVar.ParamType.ListConfigParam == p1.GetParamType())
                     {
-                        if (((ListConfigParam)p1).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_LOW)
+                        if (((ListConfigParam)p1).ValueType == BaseConfigParam.eValueType.Invalid)
                         {
                             Invalidflag = true;
                             InvalidParams = InvalidParams + GlobalHashTable.GetString(p1.ActualDesc) + "\n";
                         }
-                        else if (((ListConfigParam)p1).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_HIGH)
+                        else if (((ListConfigParam)p1).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
                             Invalidflag = true;
                             InvalidParams = InvalidParams + GlobalHashTable.GetString(p1.ActualDesc) + "\n";
                         }
                     }
-                    else if (BaseVar.ParamType.RANGE_PARAM == p1.GetParamType())
+                    else if (BaseVar.ParamType.RangeConfigParam == p1.GetParamType())
                     {
-                        if (((RangeConfigParam)p1).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_LOW)
+                        if (((RangeConfigParam)p1).ValueType == BaseConfigParam.eValueType.Invalid)
                         {
                             Invalidflag = true;
                             InvalidParams = InvalidParams + GlobalHashTable.GetString(p1.ActualDesc) + "\n";
                         }
-                        else if (((RangeConfigParam)p1).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_HIGH)
+                        else if (((RangeConfigParam)p1).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
                             Invalidflag = true;
                             InvalidParams = InvalidParams + GlobalHashTable.GetString(p1.ActualDesc) + "\n";
@@ -796,7 +794,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Writing_Config");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkWriteToDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), BundleDataCategory.VARIABLES, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Configuration Data");
-                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
+                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -819,8 +817,8 @@ namespace SELTEVAN
                 {
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Writing_ConversionTable");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
-                    Response = hartCommunicator.BulkWriteToDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), BundleDataCategory.OUTPUTS, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Conversion Table");
-                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
+                    Response = hartCommunicator.BulkWriteToDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), BundleDataCategory.ConversionTable, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Conversion Table");
+                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -848,8 +846,8 @@ namespace SELTEVAN
                 {
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Writing_LinearizationTable");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
-                    Response = hartCommunicator.BulkWriteToDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), BundleDataCategory.LIN_TABLE, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Linearization Table");
-                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
+                    Response = hartCommunicator.BulkWriteToDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), BundleDataCategory.LinearisationTable, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Linearization Table");
+                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -897,9 +895,9 @@ namespace SELTEVAN
                     ((DTMHartCommand)CmdResult).NoOfRetries = 6;
                     if (hartCommunicator.SendCommand(((DTMHartCommand)CmdResult)))
                     {
-                        double DeviceConfigVersion = Convert.ToDouble(_GlobalDTMVariableData.ConfigVersion_var.DeviceValue);
+                        double NewDeviceConfigVersion = Convert.ToDouble(_GlobalDTMVariableData.ConfigVersion_var.DeviceValue);
                         // MiddleEast - Wait only if the new configuration is being made active (read only then)
-                        if (DeviceConfigVersion - PCConfigVersion > 1) // Will be equal in case of snapshot being made only. Greater in case of new configuration being activated
+                        if (NewDeviceConfigVersion - PCConfigVersion > 1) // Will be equal in case of snapshot being made only. Greater in case of new configuration being activated
                             bshouldreread = true;
 
                         _GlobalConfigData.ConfigurationVersion_var.SetDeviceValFromDevice(_GlobalDTMVariableData.ConfigVersion_var.DeviceValue);
@@ -917,7 +915,7 @@ namespace SELTEVAN
                         DTMHartCommand command38 = (DTMHartCommand)(_MainDtm.GlobalAppDataMngr.getCmdObject("cmd_38"));
                         command38.NoOfRetries = 6; ;
                         hartCommunicator.SendCommand(command38);
-                        _MainDtm.GlobalData.ConfigChangedAction_Flag = DTMGlobalData.ConfigChangedAction.RECIEVED_CMD_48;
+                        _MainDtm.GlobalData.ConfigChangedAction_Flag = DTMGlobalData.ConfigChangedAction.CHANGED;
                     }
 
                     _GlobalConfigData.SetDeviceValFromGuiVal();
@@ -973,7 +971,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Reading_Config");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkReadFromDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), false, v4, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Configuration Data");
-                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
+                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -998,7 +996,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Reading_ConversionTable");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkReadFromDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), false, v4, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Conversion Table");
-                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
+                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -1021,7 +1019,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Reading_LinearizationTable");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkReadFromDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), false, v4, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Linearization Table");
-                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
+                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -1106,20 +1104,20 @@ namespace SELTEVAN
             while (cde.MoveNext())
             {
                 BaseConfigParam p1 = (BaseConfigParam)cde.Value;
-                if (!p1.IsDummy && p1.IsValid && BaseConfigParam.eValueType.OUT_OF_RANGE_CORRECTED != p1.ValueType &&
-                    BaseConfigParam.eValueType.OUT_OF_RANGE_HIGH != p1.ValueType &&
-                    BaseConfigParam.eValueType.OUT_OF_RANGE_LOW != p1.ValueType)
+                if (!p1.IsDummy && p1.IsValid && BaseConfigParam.eValueType.None != p1.ValueType &&
+                    BaseConfigParam.eValueType.OutOfRange != p1.ValueType &&
+                    BaseConfigParam.eValueType.Invalid != p1.ValueType)
                 {
                     switch (p1.GetParamType())
                     {
-                        case BaseVar.ParamType.LIST_PARAM:
+                        case BaseVar.ParamType.ListConfigParam:
                             {
                                 ((ListConfigParam)p1).SetValueType();
 
                             }
                             break;
 
-                        case BaseVar.ParamType.RANGE_PARAM:
+                        case BaseVar.ParamType.RangeConfigParam:
                             {
                                 ((RangeConfigParam)p1).SetValueType();
                             }

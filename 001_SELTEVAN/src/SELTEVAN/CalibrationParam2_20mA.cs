@@ -459,7 +459,7 @@ namespace SELTEVAN
 		{
 			string message = GlobalHashTable.GetString("P_Calibration_Msg1") +" "+ set_upper_calibration_point_current + GlobalHashTable.GetString("P_Calibration_Msg3");
 			
-			if (DTMPrintMessage.ShowWarningFDTUserDialog(message, _Parent.MainDTMObject) == DTMPrintMessage.ButtonPressed.BUTTON_CANCEL)
+			if (DTMPrintMessage.ShowWarningFDTUserDialog(message, _Parent.MainDTMObject) == DTMPrintMessage.ButtonPressed.CANCEL)
 				return;
 
 			Thread thr = new Thread(new ThreadStart(this.SendCommand66_ForStartCalibration));
@@ -498,9 +498,9 @@ namespace SELTEVAN
 		
 		private void but_OK_Click(object sender, EventArgs e)
 		{
-			if(Output2UpperCalibrationPointObj.ValueType == BaseConfigParam.eValueType.Status_Only)
+			if(Output2UpperCalibrationPointObj.ValueType == BaseConfigParam.eValueType.Invalid)
 				return;
-			if(Output2UpperCalibrationPointObj.ValueType == BaseConfigParam.eValueType.Read_Only)
+			if(Output2UpperCalibrationPointObj.ValueType == BaseConfigParam.eValueType.OutOfRange)
 				return;
 			
 			// OK button should be diabled untill commmand 66 gets succeeded
@@ -657,7 +657,7 @@ namespace SELTEVAN
 				else
 				{
 					dtmSle_upperCalibrationPoint.SetReadOnly(true);
-					dtmSle_upperCalibrationPoint.SetValueType(BaseConfigParam.eValueType.Invalid);
+					dtmSle_upperCalibrationPoint.SetValueType(BaseConfigParam.eValueType.Locked);
 
 					
 					//Update state of buttons here

@@ -1,11 +1,6 @@
 namespace SELTEVAN
 {
     using com.obdavio.dtmgen.DTMOm;
-    using PI.Common;
-    using PI.Common.Localize;
-    using PI.Common.Method;
-    using PI.Common.Parameter;
-    using PI.Common.Parameter.ValueCheck;
     
     
     public partial class ConfigData : DTMBaseClass

@@ -16,7 +16,6 @@ namespace SELTEVAN
     
     using com.obdavio.dtmgen.DTMOm;
     
-    using Jaldeto.XML.IODD.V11;
     
 
     public partial class ConfigData : DTMBaseClass

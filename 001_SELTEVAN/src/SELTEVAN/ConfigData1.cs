@@ -6,9 +6,7 @@ namespace SELTEVAN
 {
     public partial class ConfigData : DTMBaseClass
     {
-        public DependentUpdate updat;
 
-        private MainDTM _instMain;
         public void DependentUpdate_Length_Unit()
         {
             updat.Update_LengthUnit(this);

@@ -152,7 +152,7 @@ namespace SELTEVAN
             if (!param.IsAccessible && fieldProp.bEnabled)
             {
                 controlUD.SetReadOnly(true);
-                controlUD.SetValueType(BaseConfigParam.eValueType.ALL);
+                controlUD.SetValueType(BaseConfigParam.eValueType.Locked);
             }
             else if (!fieldProp.bEnabled)
             {
@@ -171,7 +171,7 @@ namespace SELTEVAN
             if (!param.IsAccessible && fieldProp.bEnabled)
             {
                 controlUD.SetReadOnly(true);
-                controlUD.SetValueType(BaseConfigParam.eValueType.ALL);
+                controlUD.SetValueType(BaseConfigParam.eValueType.Locked);
             }
             else if (!fieldProp.bEnabled)
             {
@@ -190,7 +190,7 @@ namespace SELTEVAN
             if (!param.IsAccessible && fieldProp.bEnabled)
             {
                 controlUD.SetReadOnly(true);
-                controlUD.SetValueType(BaseConfigParam.eValueType.ALL);
+                controlUD.SetValueType(BaseConfigParam.eValueType.Locked);
             }
             else if (!fieldProp.bEnabled)
             {

@@ -5,8 +5,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Resources;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.csguicontrol;
-using obdaVio.Dtms.EDT.NewHelpers;
 using DTMUtil = com.obdavio.dtmgen.DTMUtil;
 
 namespace SELTEVAN

@@ -1,12 +1,9 @@
 using System;
 using System.Data;
 using System.Drawing;
-using com.obdavio.dtmgen.Utils;
 using System.Windows.Forms;
 using System.Threading;
-using com.obdavio.dtmgen.LLAdap;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DB;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN

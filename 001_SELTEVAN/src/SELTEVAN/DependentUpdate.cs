@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 
-using com.obdavio.DTM.GUI;
-using com.obdavio.DTM.Common;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN
@@ -150,7 +148,7 @@ namespace SELTEVAN
 
                 ConfigDataVar.SP_PulseLoss_Tol_var.IsValid = true;
 
-                if (((BaseConfigParam)ConfigDataVar.ProductType_var).ValueType == BaseConfigParam.eValueType.Actual
+                if (((BaseConfigParam)ConfigDataVar.ProductType_var).ValueType == BaseConfigParam.eValueType.Invalid
                     && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
                     {
                         if (ConfigDataVar.ProductType_var.GuiVal == "1")
@@ -202,7 +200,7 @@ namespace SELTEVAN
                 if (ConfigDataVar.WizardRunning == true)
                     return;
 
-                if (((BaseConfigParam)ConfigDataVar.ProductType_var).ValueType == BaseConfigParam.eValueType.Actual
+                if (((BaseConfigParam)ConfigDataVar.ProductType_var).ValueType == BaseConfigParam.eValueType.Invalid
                     && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
                 {
                     if (ConfigDataVar.ProductType_var.GuiVal == "1")
@@ -344,7 +342,7 @@ namespace SELTEVAN
                 if (ConfigDataVar.AirGapFlag_var.GuiVal == "1")
                 {
                     ConfigDataVar.Gas_Er_var.IsEnabled = true;
-                    if (((BaseConfigParam)ConfigDataVar.AirGapFlag_var).ValueType == BaseConfigParam.eValueType.Actual
+                    if (((BaseConfigParam)ConfigDataVar.AirGapFlag_var).ValueType == BaseConfigParam.eValueType.Invalid
                     && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
                     {
                         ConfigDataVar.Gas_Er_var.GuiVal = Convert.ToString(10000);
@@ -487,7 +485,7 @@ namespace SELTEVAN
                     ConfigDataVar.ApplicationMode_var.GuiVal == "8" || //Revision_11.0.0.4
                     ConfigDataVar.ApplicationMode_var.GuiVal == "9")
                 {
-                    if (((BaseConfigParam)ConfigDataVar.ApplicationMode_var).ValueType == BaseConfigParam.eValueType.Actual 
+                    if (((BaseConfigParam)ConfigDataVar.ApplicationMode_var).ValueType == BaseConfigParam.eValueType.Invalid 
                         && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
                     {
                         ConfigDataVar.SP_Int_min_Layer_var.GuiVal = Convert.ToString(500);

@@ -85,7 +85,7 @@ namespace SELTEVAN
             }
 
             if (((WinBase)_Parent).MainDTMObject.GlobalData.DTMState ==
-                        DTMGlobalData.evviraState.DTM_SCAN)
+                        DTMGlobalData.evviraState.Online)
             {
                 InvokeCommand();
             }

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 
 using NS_DTMGraphControl;
 using Reflector.UserInterface;
-using com.obdavio.dtmgen.DTMEvntMsgLogger;
 using com.obdavio.dtmgen.DTMGraphManager;
 using com.obdavio.dtmgen.DTMUtil;
 using com.obdavio.dtmgen.csguilib;
@@ -367,13 +366,13 @@ namespace SELTEVAN
 					// Set the Left and Right positions for each type of trend chart
 					if (this.dtmGraphCntrl.IsZoomEnabled)
 					{
-						this.dtmGraphCntrl.ConvertDataCoordToCoord(GroupNumberEnum.Grp01, XAxis.GetViewMin(), 0, ref LeftPos, ref tmpCoord);
-						this.dtmGraphCntrl.ConvertDataCoordToCoord(GroupNumberEnum.Grp01, XAxis.GetViewMax(), 0, ref RightPos, ref tmpCoord);
+						this.dtmGraphCntrl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, XAxis.GetViewMin(), 0, ref LeftPos, ref tmpCoord);
+						this.dtmGraphCntrl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, XAxis.GetViewMax(), 0, ref RightPos, ref tmpCoord);
 					}
 					else
 					{
-						this.dtmGraphCntrl.ConvertDataCoordToCoord(GroupNumberEnum.Grp01, XAxis.Min, 0, ref LeftPos, ref tmpCoord);
-						this.dtmGraphCntrl.ConvertDataCoordToCoord(GroupNumberEnum.Grp01, XAxis.Max, 0, ref RightPos, ref tmpCoord);
+						this.dtmGraphCntrl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, XAxis.Min, 0, ref LeftPos, ref tmpCoord);
+						this.dtmGraphCntrl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, XAxis.Max, 0, ref RightPos, ref tmpCoord);
 					}
 
 					if (CursorXPos >= LeftPos && CursorXPos <= RightPos)
@@ -527,7 +526,7 @@ namespace SELTEVAN
 			if (_CurrentDataBlock == null)
 				return;
 
-			if (_MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.NOCONNECTION &&
+			if (_MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Offline &&
 				((MainDTM)_MainDTMObj).mdiGraphMgr.dtmPlayer != null)
 			{
 				

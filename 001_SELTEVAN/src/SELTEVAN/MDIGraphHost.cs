@@ -61,12 +61,12 @@ namespace SELTEVAN
 			panelGraphInfo.Visible = true;
 
 			dtmGraphCntrl.HideZoomScrollControls();
-			dtmGraphCntrl.SetGraphType(NS_DTMGraphControl.GroupNumberEnum.Group2, NS_DTMGraphControl.GraphTypeEnum.ByPoints);
+			dtmGraphCntrl.SetGraphType(NS_DTMGraphControl.GroupNumberEnum.ONE, NS_DTMGraphControl.GraphTypeEnum.Point);
 
 			NS_DTMGraphControl.DTMChartAxis axis = Chart.AxisCollection["Y"];
 			GraphUtils.SetAxisRange(axis, 0, 38);
 			axis.TickInterval = 2;
-			axis.AnnotationMethod = NS_DTMGraphControl.AnnotationMethodEnum.AxisLabels;
+			axis.AnnotationMethod = NS_DTMGraphControl.AnnotationMethodEnum.AnnotateValueLabels;
 			axis.AddValueLabel(2, GlobalHashTable.GetString("CURRENT_OUTPUT_SATURATED") + ":");
 			axis.AddValueLabel(4, GlobalHashTable.GetString("LEVEL_MSMT_LOST") + ":");
 			axis.AddValueLabel(6, GlobalHashTable.GetString("INT_MSMT_LOST") + ":");
@@ -173,9 +173,9 @@ namespace SELTEVAN
 			tmp1 = tmp2 = zero = 0;
 
 			NS_DTMGraphControl.DTMChartAxis axis = dtmGraphCntrl.AxisCollection["Y"];
-			dtmGraphCntrl.ConvertDataCoordToCoord(NS_DTMGraphControl.GroupNumberEnum.Group2, 0, axis.GetViewMin(),
+			dtmGraphCntrl.ConvertDataCoordToCoord(NS_DTMGraphControl.GroupNumberEnum.ONE, 0, axis.GetViewMin(),
 				ref zero, ref tmp2);
-			dtmGraphCntrl.ConvertDataCoordToCoord(NS_DTMGraphControl.GroupNumberEnum.Group2, 0, axis.GetViewMax(),
+			dtmGraphCntrl.ConvertDataCoordToCoord(NS_DTMGraphControl.GroupNumberEnum.ONE, 0, axis.GetViewMax(),
 				ref zero, ref tmp1);
 			EWFScrollBar.Left = this.Width - EWFScrollBar.Width - 21;
 			EWFScrollBar.Top = dtmGraphCntrl.Top + tmp1;
@@ -206,8 +206,8 @@ namespace SELTEVAN
 			NS_DTMGraphControl.DTMChartAxis axis = dtmGraphCntrl.AxisCollection["Y"];
 			axis.SetViewSize(tmp2, tmp1 - tmp2);
 			dtmGraphCntrl.Repaint = true;
-			if (MainDTMObj.GlobalData.DTMState != com.obdavio.dtmgen.DTMUtil.DTMGlobalData.evviraState.edsModifyingCursor)
-				PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.Group2, dtmGraphCntrl.CursorCollection["X"],
+			if (MainDTMObj.GlobalData.DTMState != com.obdavio.dtmgen.DTMUtil.DTMGlobalData.evviraState.Online)
+				PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.ONE, dtmGraphCntrl.CursorCollection["X"],
 					dtmGraphCntrl.AxisCollection["Y"].GetViewMax());
 		}
 
@@ -290,8 +290,8 @@ namespace SELTEVAN
 			ResumeLayout(false);
 
 			panelGraphInfo.Visible = true;
-			dtmGraphCntrl.SetGraphType(NS_DTMGraphControl.GroupNumberEnum.Group2, NS_DTMGraphControl.GraphTypeEnum.ByPoints);
-			dtmGraphCntrl.SetGraphType(NS_DTMGraphControl.GroupNumberEnum.Group3, NS_DTMGraphControl.GraphTypeEnum.ByPoints);
+			dtmGraphCntrl.SetGraphType(NS_DTMGraphControl.GroupNumberEnum.ONE, NS_DTMGraphControl.GraphTypeEnum.Point);
+			dtmGraphCntrl.SetGraphType(NS_DTMGraphControl.GroupNumberEnum.TWO, NS_DTMGraphControl.GraphTypeEnum.Point);
 
 			NS_DTMGraphControl.DTMChartAxis axis = Chart.AxisCollection["Y"];
 			dtmGraphCntrl.AxisCollection["Y"].Precision = 2;
@@ -378,7 +378,7 @@ namespace SELTEVAN
 			ResumeLayout(false);
 
 			panelGraphInfo.Visible = true;
-			dtmGraphCntrl.SetGraphType(NS_DTMGraphControl.GroupNumberEnum.Group2, NS_DTMGraphControl.GraphTypeEnum.ByPoints);
+			dtmGraphCntrl.SetGraphType(NS_DTMGraphControl.GroupNumberEnum.ONE, NS_DTMGraphControl.GraphTypeEnum.Point);
 
 			NS_DTMGraphControl.DTMChartAxis axis = Chart.AxisCollection["Y"];
 			axis.Precision = 2;

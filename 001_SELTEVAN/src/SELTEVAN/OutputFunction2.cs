@@ -790,7 +790,7 @@ namespace SELTEVAN {
                 else
                 {
                     simpleDTMCombo_OutputFunction2.SetReadOnly(true);
-                    simpleDTMCombo_OutputFunction2.SetValueType(BaseConfigParam.eValueType.NULL);
+                    simpleDTMCombo_OutputFunction2.SetValueType(BaseConfigParam.eValueType.Locked);
                 }
 			}
 			if (cur_4mAObj != null) {
@@ -799,7 +799,7 @@ namespace SELTEVAN {
 					dtmSle_4mAsetting.SetValueType(cur_4mAObj.ValueType);
 				} else {
 					dtmSle_4mAsetting.SetReadOnly(true);
-					dtmSle_4mAsetting.SetValueType(BaseConfigParam.eValueType.NULL);
+					dtmSle_4mAsetting.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 			if (cur_20mAObj != null) {
@@ -808,7 +808,7 @@ namespace SELTEVAN {
 					dtmSle_20mAsetting.SetValueType(cur_20mAObj.ValueType);
 				} else {
 					dtmSle_20mAsetting.SetReadOnly(true);
-					dtmSle_20mAsetting.SetValueType(BaseConfigParam.eValueType.NULL);
+					dtmSle_20mAsetting.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 
@@ -828,7 +828,7 @@ namespace SELTEVAN {
                 else
                 {
                     simpleDTMCombo_OutputRange.SetReadOnly(true);
-                    simpleDTMCombo_OutputRange.SetValueType(BaseConfigParam.eValueType.NULL);
+                    simpleDTMCombo_OutputRange.SetValueType(BaseConfigParam.eValueType.Locked);
                 }
 			}
 
@@ -850,7 +850,7 @@ namespace SELTEVAN {
                 else
                 {
 					simpleDTMCombo_ErrorHandling.SetReadOnly(true);
-					simpleDTMCombo_ErrorHandling.SetValueType(BaseConfigParam.eValueType.NULL);
+					simpleDTMCombo_ErrorHandling.SetValueType(BaseConfigParam.eValueType.Locked);
                 }
 			}
 

@@ -313,7 +313,7 @@ namespace SELTEVAN
 			Reset.GuiVal = cmd136Val;
 			DTMHartCommand cmdObj= (DTMHartCommand)_Parent.getCmdObject("cmd_136");
 			
-			_Parent.MainDTMObject.GlobalData.ConfigChangedAction_Flag = DTMGlobalData.ConfigChangedAction.ON_RATE_TABLE_CONFIG;
+			_Parent.MainDTMObject.GlobalData.ConfigChangedAction_Flag = DTMGlobalData.ConfigChangedAction.NONE;
 			_Parent.sendCommand(cmdObj);
 			if (cmdObj.CurrentResponseCode == 0) {
 				((MainDTM)_Parent.MainDTMObject)._ConfigChangedByDTM = true;

@@ -2,10 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Threading;
-using com.obdavio.dtmgen.CommandBar;
 using com.obdavio.dtmgen.DTMUtil;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.ExternalControls;
+using ExternalControls;
 using com.obdavio.dtmgen.csguilib;
 
 namespace SELTEVAN
@@ -86,7 +85,7 @@ namespace SELTEVAN
 				dtmSle_Dynamic1.SetReadOnly(true);
 			}
 
-			if(_Parent.MainDTMObject.GlobalData.DTMState == DTMGlobalData.evviraState.DTMState_Print)
+			if(_Parent.MainDTMObject.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
 			{
 				InvokeCommand();
 			}	

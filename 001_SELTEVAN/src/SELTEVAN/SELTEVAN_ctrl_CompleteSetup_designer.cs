@@ -510,7 +510,7 @@ namespace SELTEVAN
 
             VertGroupButtonList.ProgressBarInit(1, wiz_app.GetSetupStepCount(((Control)WizardTitle).Text) + 1, 1);
 
-            if (((WinBase)_Parent).MainDTMObject.GlobalData.UserAccessLevel == ACCESS_LEVELS.VIEW_ONLY)
+            if (((WinBase)_Parent).MainDTMObject.GlobalData.UserAccessLevel == com.obdavio.dtmgen.DTMUtil.DTMGlobalData.ACCESS_LEVEL_OPERATOR)
             {
                 DisableButton(0);
                 DisableButton(1);

@@ -1,23 +1,9 @@
 using System;
 using System.Collections;
-using com.obdavio.dtmgen.Interface;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.Exceptions;
-using com.obdavio.dtmgen.APIServices;
 using System.Drawing;
 using System.Windows.Forms;
-using com.obdavio.dtmgen.OmItems;
-using com.obdavio.dtmgen.handler;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DefaultImplementations;
-using com.obdavio.dtmgen.framework;
-using com.obdavio.graphLib.SDK;
-using com.obdavio.dtmgraph.SDK;
-using APIOAs.FmExports.Exports;
-using com.obdavio.dtmgen.FileInfo;
-using com.obdavio.dtmgen.Conf;
-using com.obdavio.dtmgen.Utility;
-using com.obdavio.multilanguage.ui;
 
 namespace SELTEVAN
 {
@@ -275,20 +261,20 @@ namespace SELTEVAN
 					
 					if (param != null)
 					{
-						if (param.GetParamType() == BaseVar.ParamType.BASIC)
+						if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if ( ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID ||
-								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.EMPTY)
+							if ( ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)				
 										panelParent.HandleInvalidValue(true);												
 								return;		
 							}
 						}
-						else if (param.GetParamType() == BaseVar.ParamType.LIST)
+						else if (param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if ( ((ListConfigParam)param).ValueType ==BaseConfigParam.eValueType.INVALID ||
-								((ListConfigParam)param).ValueType ==BaseConfigParam.eValueType.EMPTY)
+							if ( ((ListConfigParam)param).ValueType ==BaseConfigParam.eValueType.Invalid ||
+								((ListConfigParam)param).ValueType ==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)				
 									panelParent.HandleInvalidValue(true);
@@ -734,7 +720,7 @@ namespace SELTEVAN
 				{
 					BaseConfigParam Param = (BaseConfigParam)(this.getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName));
 					//Bug 12164: Display image as soon as user modifies the value. 
-					if (Param != null && Param.GetParamType()== BaseVar.ParamType.LIST)
+					if (Param != null && Param.GetParamType()== BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(Param);
 				}
 			}
@@ -1075,7 +1061,7 @@ namespace SELTEVAN
 						if (!(param.IsAccessible) && prop.bEnabled)
 						{
 							this.udGroupBox0_wca_SP_Linearity_actv.SetReadOnly(true);
-							this.udGroupBox0_wca_SP_Linearity_actv.SetValueType(BaseConfigParam.eValueType.ReadOnly);
+							this.udGroupBox0_wca_SP_Linearity_actv.SetValueType(BaseConfigParam.eValueType.Locked);
 
 						}
 						else if (prop.bEnabled == false)

@@ -1,10 +1,5 @@
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMPrd;
-using com.obdavio.dtmgen.DTMBuf;
-using com.obdavio.dtmgen.DTMDvm;
-using com.obdavio.dtmgen.DTMCmm;
-using com.obdavio.dtmgen.DTMSmm;
 
 namespace SELTEVAN
 {

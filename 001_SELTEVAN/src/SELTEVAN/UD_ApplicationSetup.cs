@@ -137,13 +137,13 @@ namespace SELTEVAN
             WizardTitle.Text = "Application Setup";
             union0.Controls.Clear();
 
-            ((UdBase)union0_wiz_un_inst_0).SetIsWizardChild(true); ((gu_singleud)union0_wiz_un_inst_0).setPanelParent(this);
+            union0_wiz_un_inst_0.SetIsWizardChild(true); ((gu_singleud)union0_wiz_un_inst_0).setPanelParent(this);
 
-            ((UdBase)union0_wiz_un_inst_1).SetIsWizardChild(true); ((gu_singleud)union0_wiz_un_inst_1).setPanelParent(this);
+            union0_wiz_un_inst_1.SetIsWizardChild(true); ((gu_singleud)union0_wiz_un_inst_1).setPanelParent(this);
 
-            ((UdBase)union0_wiz_un_inst_2).SetIsWizardChild(true); ((gu_singleud)union0_wiz_un_inst_2).setPanelParent(this);
+            union0_wiz_un_inst_2.SetIsWizardChild(true); ((gu_singleud)union0_wiz_un_inst_2).setPanelParent(this);
 
-            ((UdBase)union0_wiz_un_inst_3).SetIsWizardChild(true); ((gu_singleud)union0_wiz_un_inst_3).setPanelParent(this);
+            union0_wiz_un_inst_3.SetIsWizardChild(true); ((gu_singleud)union0_wiz_un_inst_3).setPanelParent(this);
 
             ((WinBase)_Parent).DisableTreeControl(false);
 

@@ -297,9 +297,9 @@ namespace SELTEVAN
 					if(Param != null)
 					{
 					
-						if(Param.GetParamType() == DTMOm.BaseVar.ParamType.RANGECONFIGPARAM && 
-							(((DTMOm.RangeConfigParam)Param).ValueType == DTMOm.BaseConfigParam.eValueType.INVALIDVALUE ||
-							((DTMOm.RangeConfigParam)Param).ValueType == DTMOm.BaseConfigParam.eValueType.OUTOFRANGE))
+						if(Param.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam && 
+							(((DTMOm.RangeConfigParam)Param).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid ||
+							((DTMOm.RangeConfigParam)Param).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange))
 						{
 							if(panelParent != null)
 							{
@@ -307,9 +307,9 @@ namespace SELTEVAN
 							}
 							return;
 						}
-						if(Param.GetParamType() == DTMOm.BaseVar.ParamType.LISTCONFIGPARAM && 
-							(((DTMOm.ListConfigParam)Param).ValueType == DTMOm.BaseConfigParam.eValueType.INVALIDVALUE ||
-							((DTMOm.ListConfigParam)Param).ValueType == DTMOm.BaseConfigParam.eValueType.OUTOFRANGE))
+						if(Param.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam && 
+							(((DTMOm.ListConfigParam)Param).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid ||
+							((DTMOm.ListConfigParam)Param).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange))
 						{
 							if(panelParent != null)
 							{
@@ -601,7 +601,7 @@ namespace SELTEVAN
 				if(prop != null)
 				{
 					DTMOm.BaseConfigParam Param = (DTMOm.BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);			
-					if(Param != null && Param.GetParamType() == DTMOm.BaseVar.ParamType.LISTCONFIGPARAM)
+					if(Param != null && Param.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(Param);
 					}
@@ -873,7 +873,7 @@ namespace SELTEVAN
 					if(Param.IsAccessible == false && prop.bEnabled == true)
 					{
 						udGroupBox0_wca_ApplicationMode.SetReadOnly(true);
-						udGroupBox0_wca_ApplicationMode.SetValueType(DTMOm.BaseConfigParam.eValueType.UNINITIALIZEDVALUE);
+						udGroupBox0_wca_ApplicationMode.SetValueType(DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else
 					{

@@ -1,8 +1,7 @@
 namespace SELTEVAN {
     using System;
     using System.Windows.Forms;
-    using Jigfdt.fdt100;
-    using CrystalDecisions.CrystalReports.Engine;
+    using Jigfdt.Fdt100;
     using com.obdavio.dtmgen.csguilib;
     using com.obdavio.dtmgen.DTMOm;
     
@@ -21,18 +20,18 @@ namespace SELTEVAN {
                 if ((curMcFieldProp != null)) {
                     BaseConfigParam curBaseConfigParam = ((BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(curMcFieldProp.sAppClassName, curMcFieldProp.sAppClassFieldName)));
                     if ((curBaseConfigParam != null)) {
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_RANGE)) {
-                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)) {
+                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
                                 return;
                             }
                         }
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_LIST)) {
-                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)) {
+                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
@@ -49,18 +48,18 @@ namespace SELTEVAN {
                 if ((curMcFieldProp != null)) {
                     BaseConfigParam curBaseConfigParam = ((BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(curMcFieldProp.sAppClassName, curMcFieldProp.sAppClassFieldName)));
                     if ((curBaseConfigParam != null)) {
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_RANGE)) {
-                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)) {
+                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
                                 return;
                             }
                         }
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_LIST)) {
-                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)) {
+                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
@@ -77,18 +76,18 @@ namespace SELTEVAN {
                 if ((curMcFieldProp != null)) {
                     BaseConfigParam curBaseConfigParam = ((BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(curMcFieldProp.sAppClassName, curMcFieldProp.sAppClassFieldName)));
                     if ((curBaseConfigParam != null)) {
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_RANGE)) {
-                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)) {
+                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
                                 return;
                             }
                         }
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_LIST)) {
-                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)) {
+                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
@@ -105,18 +104,18 @@ namespace SELTEVAN {
                 if ((curMcFieldProp != null)) {
                     BaseConfigParam curBaseConfigParam = ((BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(curMcFieldProp.sAppClassName, curMcFieldProp.sAppClassFieldName)));
                     if ((curBaseConfigParam != null)) {
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_RANGE)) {
-                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)) {
+                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
                                 return;
                             }
                         }
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_LIST)) {
-                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)) {
+                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
@@ -133,18 +132,18 @@ namespace SELTEVAN {
                 if ((curMcFieldProp != null)) {
                     BaseConfigParam curBaseConfigParam = ((BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(curMcFieldProp.sAppClassName, curMcFieldProp.sAppClassFieldName)));
                     if ((curBaseConfigParam != null)) {
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_RANGE)) {
-                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)) {
+                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
                                 return;
                             }
                         }
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_LIST)) {
-                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)) {
+                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
@@ -161,18 +160,18 @@ namespace SELTEVAN {
                 if ((curMcFieldProp != null)) {
                     BaseConfigParam curBaseConfigParam = ((BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(curMcFieldProp.sAppClassName, curMcFieldProp.sAppClassFieldName)));
                     if ((curBaseConfigParam != null)) {
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_RANGE)) {
-                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)) {
+                            if (((((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((RangeConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }
                                 return;
                             }
                         }
-                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.PARAM_LIST)) {
-                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED) 
-                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.PUSER_ENTERED_WITH_UNIT))) {
+                        if ((curBaseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)) {
+                            if (((((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || (((ListConfigParam)(curBaseConfigParam)).ValueType == BaseConfigParam.eValueType.OutOfRange))) {
                                 if ((this.panelParent != null)) {
                                     this.panelParent.HandleInvalidValue(true);
                                 }

@@ -322,20 +322,20 @@ namespace SELTEVAN
                     var = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)(win.retrieveFieldFirstLevel(mc.sAppClassName, mc.sAppClassFieldName));
                     if (var != null)
                     {
-                        if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_TYPE)
+                        if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_NEGATIVE ||
-                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_POSITIVE)
+                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_TYPE)
+                        else if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_NEGATIVE ||
-                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_POSITIVE)
+                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -356,20 +356,20 @@ namespace SELTEVAN
                     var = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)(win.retrieveFieldFirstLevel(mc.sAppClassName, mc.sAppClassFieldName));
                     if (var != null)
                     {
-                        if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_TYPE)
+                        if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_NEGATIVE ||
-                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_POSITIVE)
+                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_TYPE)
+                        else if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_NEGATIVE ||
-                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_POSITIVE)
+                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -390,20 +390,20 @@ namespace SELTEVAN
                     var = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)(win.retrieveFieldFirstLevel(mc.sAppClassName, mc.sAppClassFieldName));
                     if (var != null)
                     {
-                        if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_TYPE)
+                        if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_NEGATIVE ||
-                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_POSITIVE)
+                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_TYPE)
+                        else if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_NEGATIVE ||
-                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_POSITIVE)
+                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -424,20 +424,20 @@ namespace SELTEVAN
                     var = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)(win.retrieveFieldFirstLevel(mc.sAppClassName, mc.sAppClassFieldName));
                     if (var != null)
                     {
-                        if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_TYPE)
+                        if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_NEGATIVE ||
-                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_POSITIVE)
+                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.RangeConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_TYPE)
+                        else if (var.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_NEGATIVE ||
-                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE_POSITIVE)
+                            if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+                                ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.DTMOm.ListConfigParam)var)).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -1423,7 +1423,7 @@ namespace SELTEVAN
                 if (mc1 != null)
                 {
                     baseMc = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(mc1.sAppClassName, mc1.sAppClassFieldName);
-                    if (baseMc != null && baseMc.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_TYPE)
+                    if (baseMc != null && baseMc.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(baseMc);
                 }
             }
@@ -1434,7 +1434,7 @@ namespace SELTEVAN
                 if (mc1 != null)
                 {
                     baseMc = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(mc1.sAppClassName, mc1.sAppClassFieldName);
-                    if (baseMc != null && baseMc.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_TYPE)
+                    if (baseMc != null && baseMc.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(baseMc);
                 }
             }
@@ -1445,7 +1445,7 @@ namespace SELTEVAN
                 if (mc1 != null)
                 {
                     baseMc = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(mc1.sAppClassName, mc1.sAppClassFieldName);
-                    if (baseMc != null && baseMc.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_TYPE)
+                    if (baseMc != null && baseMc.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(baseMc);
                 }
             }
@@ -1456,7 +1456,7 @@ namespace SELTEVAN
                 if (mc1 != null)
                 {
                     baseMc = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(mc1.sAppClassName, mc1.sAppClassFieldName);
-                    if (baseMc != null && baseMc.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_TYPE)
+                    if (baseMc != null && baseMc.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(baseMc);
                 }
             }
@@ -2255,7 +2255,7 @@ namespace SELTEVAN
                     if (!baseMc1.IsAccessible && mc.bEnabled)
                     {
                         udGroupBox0_wca_Output1Level4ma.SetReadOnly(true);
-                        udGroupBox0_wca_Output1Level4ma.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VIEW_ONLY);
+                        udGroupBox0_wca_Output1Level4ma.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!mc.bEnabled)
                     {
@@ -2290,7 +2290,7 @@ namespace SELTEVAN
                     if (!baseMc1.IsAccessible && mc.bEnabled)
                     {
                         udGroupBox0_wca_Level_4mA.SetReadOnly(true);
-                        udGroupBox0_wca_Level_4mA.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VIEW_ONLY);
+                        udGroupBox0_wca_Level_4mA.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!mc.bEnabled)
                     {
@@ -2325,7 +2325,7 @@ namespace SELTEVAN
                     if (!baseMc1.IsAccessible && mc.bEnabled)
                     {
                         udGroupBox0_wca_Level_4ma_From.SetReadOnly(true);
-                        udGroupBox0_wca_Level_4ma_From.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VIEW_ONLY);
+                        udGroupBox0_wca_Level_4ma_From.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!mc.bEnabled)
                     {
@@ -2360,7 +2360,7 @@ namespace SELTEVAN
                     if (!baseMc1.IsAccessible && mc.bEnabled)
                     {
                         udGroupBox0_wca_Level_4ma_To.SetReadOnly(true);
-                        udGroupBox0_wca_Level_4ma_To.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VIEW_ONLY);
+                        udGroupBox0_wca_Level_4ma_To.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!mc.bEnabled)
                     {

@@ -287,18 +287,18 @@ namespace SELTEVAN
 					BaseConfigParam wzParam = ((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName) as BaseConfigParam;
 					if(wzParam != null)
 					{
-						if(((BaseVar)wzParam).GetParamType() == BaseVar.ParamType.COMBO)
+						if(((BaseVar)wzParam).GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||((RangeConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.INVALID_PV_LIMIT_VALUE)
+							if(((RangeConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.Invalid ||((RangeConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(this.panelParent != null)
 									this.panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(((BaseVar)wzParam).GetParamType() == BaseVar.ParamType.LIST)
+						else if(((BaseVar)wzParam).GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||((ListConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.INVALID_PV_LIMIT_VALUE)
+							if(((ListConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.Invalid ||((ListConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(this.panelParent != null)
 									this.panelParent.HandleInvalidValue(true);
@@ -318,18 +318,18 @@ namespace SELTEVAN
 					BaseConfigParam wzParam = ((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName) as BaseConfigParam;
 					if(wzParam != null)
 					{
-						if(((BaseVar)wzParam).GetParamType() == BaseVar.ParamType.COMBO)
+						if(((BaseVar)wzParam).GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||((RangeConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.INVALID_PV_LIMIT_VALUE)
+							if(((RangeConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.Invalid ||((RangeConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(this.panelParent != null)
 									this.panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(((BaseVar)wzParam).GetParamType() == BaseVar.ParamType.LIST)
+						else if(((BaseVar)wzParam).GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||((ListConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.INVALID_PV_LIMIT_VALUE)
+							if(((ListConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.Invalid ||((ListConfigParam)wzParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(this.panelParent != null)
 									this.panelParent.HandleInvalidValue(true);
@@ -869,7 +869,7 @@ namespace SELTEVAN
 			if(fProp != null)
 			{
 				BaseConfigParam bConfig = ((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName) as BaseConfigParam;
-				if(bConfig != null && ((BaseVar)bConfig).GetParamType() == BaseVar.ParamType.LIST)
+				if(bConfig != null && ((BaseVar)bConfig).GetParamType() == BaseVar.ParamType.ListConfigParam)
 				DrawImageInScreen(bConfig);	
 			}
 		}
@@ -880,7 +880,7 @@ namespace SELTEVAN
 			if(fProp != null)
 			{
 				BaseConfigParam bConfig = ((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName) as BaseConfigParam;
-				if(bConfig != null && ((BaseVar)bConfig).GetParamType() == BaseVar.ParamType.LIST)
+				if(bConfig != null && ((BaseVar)bConfig).GetParamType() == BaseVar.ParamType.ListConfigParam)
 				DrawImageInScreen(bConfig);	
 			}
 		}
@@ -1320,7 +1320,7 @@ namespace SELTEVAN
 					if(bParam.IsAccessible == false && fProp.bEnabled == true)
 					{
 						this.udGroupBox0_wca_Output1Range.SetReadOnly(true);
-						this.udGroupBox0_wca_Output1Range.SetValueType(BaseConfigParam.eValueType.NOT_VISIBLE_VALUE);
+						this.udGroupBox0_wca_Output1Range.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(fProp.bEnabled == false)
 					{
@@ -1351,7 +1351,7 @@ namespace SELTEVAN
 					if(bParam.IsAccessible == false && fProp.bEnabled == true)
 					{
 						this.udGroupBox0_wca_NamurComplianceFlag.SetReadOnly(true);
-						this.udGroupBox0_wca_NamurComplianceFlag.SetValueType(BaseConfigParam.eValueType.NOT_VISIBLE_VALUE);
+						this.udGroupBox0_wca_NamurComplianceFlag.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(fProp.bEnabled == false)
 					{

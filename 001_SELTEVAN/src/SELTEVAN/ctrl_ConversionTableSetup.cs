@@ -833,7 +833,7 @@ namespace SELTEVAN
 
 			if(Chart.SeriesCollection["Conversion"] == null)
 			{
-				Chart.DrawSeries("Conversion", finalPoints, Color.Blue, 1, NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.Group2, false);
+				Chart.DrawSeries("Conversion", finalPoints, Color.Blue, 1, NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
 
 			}
 			else

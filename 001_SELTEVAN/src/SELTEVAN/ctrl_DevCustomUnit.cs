@@ -6,9 +6,8 @@ namespace SELTEVAN
 {
     using com.obdavio.dtmgen.csguilib;
     using com.obdavio.dtmgen.DTMOm;
-    using com.obdavio.dtmgen.idtmgen;
 
-    public class ctrl_DevCustomUnit : UdBase
+    public partial class ctrl_DevCustomUnit : UdBase
     {
         #region Fields
 

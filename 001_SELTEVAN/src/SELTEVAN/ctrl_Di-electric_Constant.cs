@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.Exceptions;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN

@@ -1,6 +1,5 @@
 namespace SELTEVAN
 {
-    using Com.obdavio.CommonUtils;
     using System;
     using System.Drawing;
     using System.Windows.Forms;
@@ -143,7 +142,7 @@ namespace SELTEVAN
         {
             if ((caller != null))
             {
-                if (caller.GetParamType() == BaseVar.ParamType.STRING_PARAM)
+                if (caller.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     this.tx.Text = GlobalHashTable.GetString(str);
                 }

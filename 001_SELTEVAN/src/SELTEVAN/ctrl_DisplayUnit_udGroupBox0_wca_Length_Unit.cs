@@ -171,7 +171,7 @@ namespace SELTEVAN
         {
             if ((caller != null))
             {
-                if (caller.GetParamType() == BaseVar.ParamType.STRING_PARAM)
+                if (caller.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     this.comC.SelectedItem = GlobalHashTable.GetString(str);
                 }

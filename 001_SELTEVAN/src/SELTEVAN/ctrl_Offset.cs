@@ -3,13 +3,12 @@ using System.Collections;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.melvotix.util;
 namespace SELTEVAN
 {
 	/// <summary>
 	/// Summary description for ctrl_Offset.
 	/// </summary>
-	public class ctrl_Offset : com.obdavio.dtmgen.csguilib.UdBase
+	public partial class ctrl_Offset : com.obdavio.dtmgen.csguilib.UdBase
 	{
 		public com.obdavio.dtmgen.csguilib.gu_JPanel udGroupBox0;
 		public com.obdavio.dtmgen.csguilib.gu_text udGroupBox0_st_wca_ReferenceOffset;

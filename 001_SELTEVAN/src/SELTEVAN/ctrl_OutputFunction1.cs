@@ -21,7 +21,7 @@ namespace SELTEVAN
             McFieldProp l_FieldProp = (McFieldProp)vFieldProp[((McIntComponent)udGroupBox0.Controls[index]).getIndex()];
             if (l_FieldProp != null)
             {
-                BaseConfigParam configParam = ((WinBase)getWindowParent())
+                BaseConfigParam configParam = (BaseConfigParam)((WinBase)getWindowParent())
                     .retrieveFieldFirstLevel(l_FieldProp.sAppClassName, l_FieldProp.sAppClassFieldName);
 
                 if (configParam != null)
@@ -43,7 +43,7 @@ namespace SELTEVAN
                             (ListenerInterface)udGroupBox0.Controls[index]);
                 }
 
-                BaseConfigParam configParamOne = ((WinBase)getWindowParent()).
+                BaseConfigParam configParamOne = (BaseConfigParam)((WinBase)getWindowParent()).
                     retrieveFieldFirstLevel(l_FieldProp.sAppClassName, newFieldName);
                 if (configParamOne != null)
                 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMCentral;
 
 namespace SELTEVAN
 {
@@ -199,7 +198,7 @@ namespace SELTEVAN
     public void SetControlValue(BaseVar caller, string str)
     {
       sle.SetControlValue(caller, str);
-      if (BaseVar.ParamType.LIST == caller.GetParamType())
+      if (BaseVar.ParamType.ListConfigParam == caller.GetParamType())
       {
         sle.Enabled = ((ListConfigParam)caller).IsEnabled;
         ControlEnable = ((ListConfigParam)caller).IsEnabled;
@@ -228,14 +227,14 @@ namespace SELTEVAN
 
     public void SetValueType(BaseConfigParam.eValueType value_)
     {
-      if (value_ == BaseConfigParam.eValueType.NOT_APPLICABLE_BY_SETTINGS)
+      if (value_ == BaseConfigParam.eValueType.None)
         return;
       string str = string.Empty;
       switch (value_)
       {
-        case BaseConfigParam.eValueType.NOT_APPLICABLE_BY_ACTIVE:
-        case BaseConfigParam.eValueType.NOT_APPLICABLE_BY_SYSTEM:
-        case BaseConfigParam.eValueType.NOT_APPLICABLE_BY_INDEPENDENT:
+        case BaseConfigParam.eValueType.DeviceValue:
+        case BaseConfigParam.eValueType.GuiValue:
+        case BaseConfigParam.eValueType.ProgramDefault:
           str = "Blank_StatusIcon.bmp";
           break;
         default:
@@ -247,7 +246,7 @@ namespace SELTEVAN
       Bitmap b = new Bitmap(path + "\\Images\\" + str);
       cb.Image = b;
       ((WinBase)this.getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
-      if (value_ == BaseConfigParam.eValueType.DEFAULT || value_ == BaseConfigParam.eValueType.EDITED_DEFAULT)
+      if (value_ == BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid)
       {
         if (cPanelParent != null)
           cPanelParent.HandleInvalidValue(true);

@@ -1,5 +1,4 @@
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DTMgenException;
 using com.obdavio.dtmgen.DTMOm;
 using System.Windows.Forms;
 

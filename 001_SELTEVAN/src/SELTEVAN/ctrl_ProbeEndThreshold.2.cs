@@ -24,9 +24,9 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam objConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(FieldPropObj.sAppClassName, FieldPropObj.sAppClassFieldName);
 					if (objConfigParam != null)
 					{
-						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								//a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -34,9 +34,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 							    //a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -57,9 +57,9 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam objConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(FieldPropObj.sAppClassName, FieldPropObj.sAppClassFieldName);
 					if (objConfigParam != null)
 					{
-						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								//a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -67,9 +67,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 							    //a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -90,9 +90,9 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam objConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(FieldPropObj.sAppClassName, FieldPropObj.sAppClassFieldName);
 					if (objConfigParam != null)
 					{
-						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								//a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -100,9 +100,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 							    //a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -123,9 +123,9 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam objConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(FieldPropObj.sAppClassName, FieldPropObj.sAppClassFieldName);
 					if (objConfigParam != null)
 					{
-						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								//a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -133,9 +133,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 							    //a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -156,9 +156,9 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam objConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(FieldPropObj.sAppClassName, FieldPropObj.sAppClassFieldName);
 					if (objConfigParam != null)
 					{
-						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								//a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -166,9 +166,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 							    //a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -189,9 +189,9 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam objConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(FieldPropObj.sAppClassName, FieldPropObj.sAppClassFieldName);
 					if (objConfigParam != null)
 					{
-						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								//a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -199,9 +199,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 							    //a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -222,9 +222,9 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam objConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(FieldPropObj.sAppClassName, FieldPropObj.sAppClassFieldName);
 					if (objConfigParam != null)
 					{
-						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if (    objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								//a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)
@@ -232,9 +232,9 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if (   objConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Composite || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Arithmetic)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam) objConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 							    //a composite is found not to be a number, the wizard thread of execution should wait only if a step with update for a composite value is to be executed
 								if (panelParent != null)

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen;
-using com.obdavio.dtmgen.gmod;
 using com.obdavio.dtmgen.DTMOm;
 namespace SELTEVAN{
 public partial class ctrl_ProbeEndThreshold : com.obdavio.dtmgen.csguilib.UdBase{

@@ -1,6 +1,5 @@
 namespace SELTEVAN
 {
-    using Com.obdavio.CommonUtils;
     using System;
     using System.Text.RegularExpressions;
 
@@ -8,7 +7,7 @@ namespace SELTEVAN
     using com.obdavio.dtmgen.DTMOm;
     using System.Collections;
 
-    public class ctrl_ProbeInformation_udGroupBox0_wca_Buffr_length : gu_singletext, McIntParent, RangeConfigParamListenerInterface, ListConfigParamInterface, ListenerInterface
+    public class ctrl_ProbeInformation_udGroupBox0_wca_Buffr_length : gu_singleud, McIntParent, RangeConfigParamListenerInterface, ListConfigParamInterface, ListenerInterface
     {
         private McIntParent cParent;
         private gu_JPanel cPanelParent;
@@ -132,36 +131,17 @@ namespace SELTEVAN
 
         public void setIsModified(object sender, System.EventArgs e)
         {
-            if ((this.getPanelParent().getIsInitialized() == true) && (this.vFieldProp[this.nIndex] != null))
-            {
-                this.setIsModified(true);
-                this.getPanelParent().setIsModified(true);
-                this.getPanelParent().addModified(((McFieldProp)this.vFieldProp[this.nIndex]).tTable, this);
-                if (((gu_wizard)this.getWindowParent()).wizmgrObj.theMccWizMgrTabObjectList != null)
-                {
-                    ((gu_wizard)this.getWindowParent()).setIsModifiedMCCTabObjectList(this.getPanelParent(), this, e);
-                }
-            }
         }
 
         public void setIsInvalid()
         {
-            int index = this.vCompProp[0].tTable.colHashMap.GetColumnIndex(((McFieldProp)this.vFieldProp[this.nIndex]).sAppClassFieldName);
-            try
-            {
-                ((BaseConfigParam)(this.vCompProp[0].tTable.dataMatrix[0][index])).isValid = 1;
-            }
-            catch (System.Exception exception1)
-            {
-                TraceMessage.PlotMessage(exception1.Message);
-            }
         }
 
         public void SetControlValue(BaseVar caller, string str)
         {
             if ((caller != null))
             {
-                if (caller.GetParamType() == BaseVar.ParamType.STRING_PARAM)
+                if (caller.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     this.tx.Text = GlobalHashTable.GetString(str);
                 }
@@ -184,7 +164,6 @@ namespace SELTEVAN
 
         public void setToAttr()
         {
-            this.associateValues(this.tx.Text);
         }
 
         public string GetErrorsIfAny()

@@ -3,12 +3,9 @@ using System.Threading;
 
 using System.Windows.Forms;
 
-using com.obdavio.dtmgen.DTMAdapter;
-using com.obdavio.dtmgen.DTMGlobal;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
 
-using Obdavio.JigFdt;
 
 namespace SELTEVAN
 {
@@ -158,7 +155,7 @@ namespace SELTEVAN
 				if (vFP_udGroupBox0_wca_Threshold != null)
 				{
 					BaseConfigParam objBase = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFP_udGroupBox0_wca_Threshold.sAppClassName, vFP_udGroupBox0_wca_Threshold.sAppClassFieldName);
-					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.BASE_TYPE)
+					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(objBase);
 					}
@@ -171,7 +168,7 @@ namespace SELTEVAN
 				if (vFP_udGroupBox0_wca_Threshold_from != null)
 				{
 					BaseConfigParam objBase = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFP_udGroupBox0_wca_Threshold_from.sAppClassName, vFP_udGroupBox0_wca_Threshold_from.sAppClassFieldName);
-					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.BASE_TYPE)
+					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(objBase);
 					}
@@ -184,7 +181,7 @@ namespace SELTEVAN
 				if (vFP_udGroupBox0_wca_Threshold_to != null)
 				{
 					BaseConfigParam objBase = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFP_udGroupBox0_wca_Threshold_to.sAppClassName, vFP_udGroupBox0_wca_Threshold_to.sAppClassFieldName);
-					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.BASE_TYPE)
+					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(objBase);
 					}
@@ -197,7 +194,7 @@ namespace SELTEVAN
 				if (vFP_udGroupBox0_wca_Product_Buffer != null)
 				{
 					BaseConfigParam objBase = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFP_udGroupBox0_wca_Product_Buffer.sAppClassName, vFP_udGroupBox0_wca_Product_Buffer.sAppClassFieldName);
-					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.BASE_TYPE)
+					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(objBase);
 					}
@@ -210,7 +207,7 @@ namespace SELTEVAN
 				if (vFP_udGroupBox0_wca_Gain != null)
 				{
 					BaseConfigParam objBase = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFP_udGroupBox0_wca_Gain.sAppClassName, vFP_udGroupBox0_wca_Gain.sAppClassFieldName);
-					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.BASE_TYPE)
+					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(objBase);
 					}
@@ -223,7 +220,7 @@ namespace SELTEVAN
 				if (vFP_udGroupBox0_wca_Gain_from != null)
 				{
 					BaseConfigParam objBase = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFP_udGroupBox0_wca_Gain_from.sAppClassName, vFP_udGroupBox0_wca_Gain_from.sAppClassFieldName);
-					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.BASE_TYPE)
+					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(objBase);
 					}
@@ -236,7 +233,7 @@ namespace SELTEVAN
 				if (vFP_udGroupBox0_wca_Gain_to != null)
 				{
 					BaseConfigParam objBase = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFP_udGroupBox0_wca_Gain_to.sAppClassName, vFP_udGroupBox0_wca_Gain_to.sAppClassFieldName);
-					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.BASE_TYPE)
+					if (objBase != null && objBase.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(objBase);
 					}

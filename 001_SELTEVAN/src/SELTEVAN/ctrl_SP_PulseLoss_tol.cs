@@ -278,20 +278,20 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam parm=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFProp.sAppClassName,vFProp.sAppClassFieldName);
 					if(parm!=null)
 					{
-						if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE)
+						if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE
-								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_DEFINED)
+							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+						else if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE
-								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_DEFINED)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
@@ -309,20 +309,20 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam parm=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFProp.sAppClassName,vFProp.sAppClassFieldName);
 					if(parm!=null)
 					{
-						if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE)
+						if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE
-								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_DEFINED)
+							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+						else if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE
-								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_DEFINED)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
@@ -340,20 +340,20 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam parm=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(vFProp.sAppClassName,vFProp.sAppClassFieldName);
 					if(parm!=null)
 					{
-						if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE)
+						if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE
-								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_DEFINED)
+							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+						else if(parm.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE
-								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_DEFINED)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)parm).ValueType==com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
@@ -1141,7 +1141,7 @@ namespace SELTEVAN
 				if(wcaProp != null)
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam parm = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(wcaProp.sAppClassName, wcaProp.sAppClassFieldName);
-					if(parm != null && parm.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+					if(parm != null && parm.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(parm);
 					}
@@ -1154,7 +1154,7 @@ namespace SELTEVAN
 				if(wcaProp != null)
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam parm = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(wcaProp.sAppClassName, wcaProp.sAppClassFieldName);
-					if(parm != null && parm.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+					if(parm != null && parm.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(parm);
 					}
@@ -1167,7 +1167,7 @@ namespace SELTEVAN
 				if(wcaProp != null)
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam parm = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(wcaProp.sAppClassName, wcaProp.sAppClassFieldName);
-					if(parm != null && parm.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+					if(parm != null && parm.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(parm);
 					}
@@ -1786,7 +1786,7 @@ namespace SELTEVAN
 					if(!parm.IsAccessible && wcaProp.bEnabled)
 					{
 						udGroupBox0_wca_SP_PulseLoss_Tol.SetReadOnly(true);
-						udGroupBox0_wca_SP_PulseLoss_Tol.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+						udGroupBox0_wca_SP_PulseLoss_Tol.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if(!wcaProp.bEnabled)
 					{
@@ -1814,7 +1814,7 @@ namespace SELTEVAN
 					if(!parm_0.IsAccessible && wcaProp.bEnabled)
 					{
 						udGroupBox0_wca_SP_PulseLoss_Tol_from.SetReadOnly(true);
-						udGroupBox0_wca_SP_PulseLoss_Tol_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+						udGroupBox0_wca_SP_PulseLoss_Tol_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if(!wcaProp.bEnabled)
 					{
@@ -1842,7 +1842,7 @@ namespace SELTEVAN
 					if(!parm_1.IsAccessible && wcaProp.bEnabled)
 					{
 						udGroupBox0_wca_SP_PulseLoss_Tol_to.SetReadOnly(true);
-						udGroupBox0_wca_SP_PulseLoss_Tol_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+						udGroupBox0_wca_SP_PulseLoss_Tol_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					else if(!wcaProp.bEnabled)

@@ -176,7 +176,7 @@ namespace SELTEVAN
 		public void SetControlValue(BaseVar caller,string str)
 		{
 			sle.SetControlValue (caller,str);
-			if(BaseVar.ParamType.PARAM_RULE == caller.GetParamType())
+			if(BaseVar.ParamType.ListConfigParam == caller.GetParamType())
 			{
 				sle.Enabled =((ListConfigParam)caller).IsEnabled;
 				this.ControlEnable = ((ListConfigParam)caller).IsEnabled;
@@ -200,15 +200,15 @@ namespace SELTEVAN
 		}
 		public void SetValueType(BaseConfigParam.eValueType value_)	
 		{		
-			if( value_==BaseConfigParam.eValueType.VALUE_NOTHING ){
+			if( value_==BaseConfigParam.eValueType.None ){
 				return;
 			}
 
 			String    fname = String.Empty;
 			switch( value_){
-			case BaseConfigParam.eValueType.VALUE_HEADER:		
-			case BaseConfigParam.eValueType.VALUE_GROUP_UNUSED:
-			case BaseConfigParam.eValueType.VALUE_MANDATORY:	
+			case BaseConfigParam.eValueType.DeviceValue:		
+			case BaseConfigParam.eValueType.GuiValue:
+			case BaseConfigParam.eValueType.ProgramDefault:	
 				fname="Blank_StatusIcon.bmp";
 				break;
 			default:
@@ -218,7 +218,7 @@ namespace SELTEVAN
 			Bitmap img1 =new Bitmap(path+"\\Images\\"+fname);
 			cb.Image=img1;
 			((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).WindowShortToolTip.SetToolTip(cb,GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
-			if (value_==BaseConfigParam.eValueType.VALUE_INVALID || value_ == BaseConfigParam.eValueType.VALUE_MANDATORYUNFILLED )
+			if (value_==BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid )
 			{
 				if(cPanelParent!=null)
 					cPanelParent.HandleInvalidValue (true);

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.DTM.common.communicationmanager;
+using ctrl_wca_specific = com.obdavio.dtmgen.csguilib.gu_JPanel;
 
 namespace SELTEVAN
 {
@@ -25,9 +25,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -36,9 +36,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -60,9 +60,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -71,9 +71,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -95,9 +95,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -106,9 +106,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -129,9 +129,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -140,9 +140,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -163,9 +163,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -174,9 +174,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -197,9 +197,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -208,9 +208,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -231,9 +231,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -242,9 +242,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -265,9 +265,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -276,9 +276,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -299,9 +299,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -310,9 +310,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -333,9 +333,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -344,9 +344,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -367,9 +367,9 @@ public void DetectInvalidParams()
 			BaseConfigParam baseConfigParam=(BaseConfigParam)(((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName)) ;
 			if(baseConfigParam!=null)
 			{
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RANGE)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.RangeConfigParam)
 				{
-					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{
@@ -378,9 +378,9 @@ public void DetectInvalidParams()
 						return;
 					}
 				}
-				if(baseConfigParam.GetParamType()==BaseVar.ParamType.LIST)
+				if(baseConfigParam.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
-					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_UD || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.VALUETYPE_NONE)
+					if(((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType==BaseConfigParam.eValueType.OutOfRange)
 					{
 						if(panelParent!=null)
 						{

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMLib;
 using com.obdavio.dtmgen.csguilib;
 
 namespace SELTEVAN
@@ -197,7 +196,7 @@ namespace SELTEVAN
 					if ( !dataField.IsAccessible  && oFP.bEnabled)
 					{
 						udGroupBox0_wca_levelThreshold.SetReadOnly (true);
-						udGroupBox0_wca_levelThreshold.SetValueType(BaseConfigParam.eValueType.READONLY);						
+						udGroupBox0_wca_levelThreshold.SetValueType(BaseConfigParam.eValueType.Locked);						
 					}
 					else if (!oFP.bEnabled)
 					{
@@ -238,7 +237,7 @@ namespace SELTEVAN
 					if ( !dataField.IsAccessible  && oFP.bEnabled)
 					{
 						udGroupBox0_wca_levelThreshold_from.SetReadOnly (true);
-						udGroupBox0_wca_levelThreshold_from.SetValueType(BaseConfigParam.eValueType.READONLY);						
+						udGroupBox0_wca_levelThreshold_from.SetValueType(BaseConfigParam.eValueType.Locked);						
 					}
 					else if (!oFP.bEnabled)
 					{
@@ -279,7 +278,7 @@ namespace SELTEVAN
 					if ( !dataField.IsAccessible  && oFP.bEnabled)
 					{
 						udGroupBox0_wca_levelThreshold_to.SetReadOnly (true);
-						udGroupBox0_wca_levelThreshold_to.SetValueType(BaseConfigParam.eValueType.READONLY);						
+						udGroupBox0_wca_levelThreshold_to.SetValueType(BaseConfigParam.eValueType.Locked);						
 					}
 					else if (!oFP.bEnabled)
 					{
@@ -320,7 +319,7 @@ namespace SELTEVAN
 					if ( !dataField.IsAccessible  && oFP.bEnabled)
 					{
 						udGroupBox0_wca_levelThreshold_buffer.SetReadOnly (true);
-						udGroupBox0_wca_levelThreshold_buffer.SetValueType(BaseConfigParam.eValueType.READONLY);						
+						udGroupBox0_wca_levelThreshold_buffer.SetValueType(BaseConfigParam.eValueType.Locked);						
 					}
 					else if (!oFP.bEnabled)
 					{
@@ -361,7 +360,7 @@ namespace SELTEVAN
 					if ( !dataField.IsAccessible  && oFP.bEnabled)
 					{
 						udGroupBox0_wca_InterfaceThreshold.SetReadOnly (true);
-						udGroupBox0_wca_InterfaceThreshold.SetValueType(BaseConfigParam.eValueType.READONLY);						
+						udGroupBox0_wca_InterfaceThreshold.SetValueType(BaseConfigParam.eValueType.Locked);						
 					}
 					else if (!oFP.bEnabled)
 					{
@@ -402,7 +401,7 @@ namespace SELTEVAN
 					if ( !dataField.IsAccessible  && oFP.bEnabled)
 					{
 						udGroupBox0_wca_InterfaceThreshold_from.SetReadOnly (true);
-						udGroupBox0_wca_InterfaceThreshold_from.SetValueType(BaseConfigParam.eValueType.READONLY);						
+						udGroupBox0_wca_InterfaceThreshold_from.SetValueType(BaseConfigParam.eValueType.Locked);						
 					}
 					else if (!oFP.bEnabled)
 					{
@@ -443,7 +442,7 @@ namespace SELTEVAN
 					if ( !dataField.IsAccessible  && oFP.bEnabled)
 					{
 						udGroupBox0_wca_InterfaceThreshold_to.SetReadOnly (true);
-						udGroupBox0_wca_InterfaceThreshold_to.SetValueType(BaseConfigParam.eValueType.READONLY);						
+						udGroupBox0_wca_InterfaceThreshold_to.SetValueType(BaseConfigParam.eValueType.Locked);						
 					}
 					else if (!oFP.bEnabled)
 					{

@@ -37,7 +37,7 @@ namespace SELTEVAN
             int index = 0;
             string temphex = string.Empty;
             string paramID = string.Empty;
-            BaseVar.ParamType WholeTableType = BaseVar.ParamType.TEXT;
+            BaseVar.ParamType WholeTableType = BaseVar.ParamType.BaseVar;
 
             while (index != byteArray.Length)
             {
@@ -53,7 +53,7 @@ namespace SELTEVAN
                 string datatype = param.DataType;
                 Int32 datalen = param.DataLength;
                 string format = param.Format;
-                if (BaseVar.ParamType.TABLE == param.GetParamType())
+                if (BaseVar.ParamType.TableTypeConfigParam == param.GetParamType())
                 {
                     if (paramID == "5C07")
                     {
@@ -84,7 +84,7 @@ namespace SELTEVAN
 
                     }
                 }
-                else if (BaseVar.ParamType.ARRAY == param.GetParamType())
+                else if (BaseVar.ParamType.ArrayConfigParam == param.GetParamType())
                 {
                     if (paramID == "5C0A")
                     {
@@ -140,11 +140,11 @@ namespace SELTEVAN
             {
                 GlobalVar.NewDependencies = true;
             }
-            if (WholeTableType == BaseVar.ParamType.LIST_OF_CODES || WholeTableType == BaseVar.ParamType.LIST_OF_RANGES)
+            if (WholeTableType == BaseVar.ParamType.ListConfigParam || WholeTableType == BaseVar.ParamType.RangeConfigParam)
             {
                 updat.UpdateAllDependencies(this, BundleDataCategory.Configuration_data);
             }
-            else if (WholeTableType == BaseVar.ParamType.TABLE)
+            else if (WholeTableType == BaseVar.ParamType.TableTypeConfigParam)
             {
                 updat.UpdateAllDependencies(this, BundleDataCategory.OperationalData);
             }
@@ -159,7 +159,7 @@ namespace SELTEVAN
             int index = 0;
             string temphex = string.Empty;
             string paramID = string.Empty;
-            BaseVar.ParamType WholeTableType = BaseVar.ParamType.TEXT;
+            BaseVar.ParamType WholeTableType = BaseVar.ParamType.BaseVar;
 
             while (index != byteArray.Length)
             {
@@ -177,12 +177,12 @@ namespace SELTEVAN
                 string datatype = param.DataType;
                 Int32 datalen = param.DataLength;
                 string format = param.Format;
-                if (BaseVar.ParamType.TABLE == param.GetParamType())
+                if (BaseVar.ParamType.TableTypeConfigParam == param.GetParamType())
                 {
                     switch (WholeTableType)
                     {
-                        case BaseVar.ParamType.TEXT:
-                        case BaseVar.ParamType.TABLE:
+                        case BaseVar.ParamType.BaseVar:
+                        case BaseVar.ParamType.TableTypeConfigParam:
                             break;
                         default:
                             updat.UpdateAllDependencies(this, BundleDataCategory.Configuration_data);
@@ -210,7 +210,7 @@ namespace SELTEVAN
 
                     }
                 }
-                else if (BaseVar.ParamType.ARRAY == param.GetParamType())
+                else if (BaseVar.ParamType.ArrayConfigParam == param.GetParamType())
                 {
                     if (paramID == "5C0A")
                     {
@@ -254,11 +254,11 @@ namespace SELTEVAN
                 WholeTableType = param.GetParamType();
             }
             
-            if (WholeTableType == BaseVar.ParamType.LIST_OF_CODES || WholeTableType == BaseVar.ParamType.LIST_OF_RANGES)
+            if (WholeTableType == BaseVar.ParamType.ListConfigParam || WholeTableType == BaseVar.ParamType.RangeConfigParam)
             {
                 updat.UpdateAllDependencies(this, BundleDataCategory.Configuration_data);
             }
-            else if (WholeTableType == BaseVar.ParamType.TABLE)
+            else if (WholeTableType == BaseVar.ParamType.TableTypeConfigParam)
             {
                 updat.UpdateAllDependencies(this, BundleDataCategory.OperationalData);
             }
@@ -281,7 +281,7 @@ namespace SELTEVAN
             {
                 try
                 {
-                    if (bundle_cat != BundleDataCategory.COMPLETE_DATA)
+                    if (bundle_cat != BundleDataCategory.All)
                     {
                         if ((param.BundleCategory != bundle_cat)|| (param.UserLevel > _instMain.GlobalData.UserAccessLevel))
                         {
@@ -289,7 +289,7 @@ namespace SELTEVAN
                         }
                         if (!_instMain.bWriteAllParameters &&
                             _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device" &&
-                            param.ValueType != BaseConfigParam.eValueType.VALUE_TYPE_WRITE)
+                            param.ValueType != BaseConfigParam.eValueType.Modified)
                         {
                             continue;
                         }   
@@ -298,7 +298,7 @@ namespace SELTEVAN
                
                     if (!(param.IsDummy))// if param is real
                     {
-                        if (BaseVar.ParamType.TABLE == param.GetParamType())
+                        if (BaseVar.ParamType.TableTypeConfigParam == param.GetParamType())
                         {
                             Packet = Packet + UserDTMConversion.ReverseString(param.TransmitterId);
                             for (int a = 0; a < ((TableTypeConfigParam)param).NumberOfElements; a++)
@@ -309,7 +309,7 @@ namespace SELTEVAN
                                 }
                             }
                         }
-                        else if (BaseVar.ParamType.ARRAY == param.GetParamType())
+                        else if (BaseVar.ParamType.ArrayConfigParam == param.GetParamType())
                         {
                             Packet = Packet + UserDTMConversion.ReverseString(param.TransmitterId);
                             if (param.TransmitterId == "5C0A")
@@ -350,7 +350,7 @@ namespace SELTEVAN
 
         public byte[] ToByteArray()
         {
-            string byteSream = this.BundleData(BundleDataCategory.COMPLETE_DATA);
+            string byteSream = this.BundleData(BundleDataCategory.All);
             byte[] byteArray = new byte[byteSream.Length];
             for (int i = 0; i < byteSream.Length; i++)
             {
@@ -372,17 +372,17 @@ namespace SELTEVAN
             while (config_Node_enum.MoveNext())
             {
                 param = ((BaseConfigParam)config_Node_enum.Value);
-                if (param.GetParamType() != BaseVar.ParamType.ARRAY
-                                && param.GetParamType() != BaseVar.ParamType.TABLE)
+                if (param.GetParamType() != BaseVar.ParamType.ArrayConfigParam
+                                && param.GetParamType() != BaseVar.ParamType.TableTypeConfigParam)
                 {
                     string rv = string.Empty;
                     param.GetDeviceVal(out rv);
-                    if (param.GetParamType() == BaseVar.ParamType.LIST_OF_CODES)
+                    if (param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         ((ListConfigParam)param).DBValue = rv;
                         ((ListConfigParam)param).SetValueType();
                     }
-                    else if (param.GetParamType() == BaseVar.ParamType.LIST_OF_RANGES)
+                    else if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                     {
                         ((RangeConfigParam)param).DBValue = rv;
                         ((RangeConfigParam)param).SetValueType();

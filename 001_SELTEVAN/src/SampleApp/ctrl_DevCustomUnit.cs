@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.csguilib.guiinfra;
-using com.obdavio.dtmgen.csguilib.guiprocessor;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.misc;
 
 namespace SELTEVAN {
     public partial class ctrl_ReferenceThresholdOffline : UdBase {

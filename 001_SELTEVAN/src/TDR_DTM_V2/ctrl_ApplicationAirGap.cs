@@ -24,10 +24,10 @@ namespace SELTEVAN
 					if (physoParam != null)
 					{
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_RangeConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL 
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_RANGE )	
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid 
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange )	
 						
 							{
 								if (panelParent != null)
@@ -39,11 +39,11 @@ namespace SELTEVAN
 						}
 
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_ListConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
 								
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_LIST
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange
 								) 
 							{
 								if (panelParent != null)
@@ -68,10 +68,10 @@ namespace SELTEVAN
 					if (physoParam != null)
 					{
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_RangeConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL 
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_RANGE )	
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid 
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange )	
 						
 							{
 								if (panelParent != null)
@@ -83,11 +83,11 @@ namespace SELTEVAN
 						}
 
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_ListConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
 								
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_LIST
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange
 								) 
 							{
 								if (panelParent != null)
@@ -112,10 +112,10 @@ namespace SELTEVAN
 					if (physoParam != null)
 					{
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_RangeConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL 
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_RANGE )	
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid 
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange )	
 						
 							{
 								if (panelParent != null)
@@ -127,11 +127,11 @@ namespace SELTEVAN
 						}
 
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_ListConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
 								
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_LIST
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange
 								) 
 							{
 								if (panelParent != null)
@@ -156,10 +156,10 @@ namespace SELTEVAN
 					if (physoParam != null)
 					{
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_RangeConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL 
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_RANGE )	
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid 
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange )	
 						
 							{
 								if (panelParent != null)
@@ -171,11 +171,11 @@ namespace SELTEVAN
 						}
 
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_ListConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
 								
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_LIST
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange
 								) 
 							{
 								if (panelParent != null)
@@ -200,10 +200,10 @@ namespace SELTEVAN
 					if (physoParam != null)
 					{
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_RangeConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL 
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_RANGE )	
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid 
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange )	
 						
 							{
 								if (panelParent != null)
@@ -215,11 +215,11 @@ namespace SELTEVAN
 						}
 
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_ListConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
 								
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_LIST
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange
 								) 
 							{
 								if (panelParent != null)
@@ -244,10 +244,10 @@ namespace SELTEVAN
 					if (physoParam != null)
 					{
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_RangeConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL 
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_RANGE )	
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid 
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange )	
 						
 							{
 								if (panelParent != null)
@@ -259,11 +259,11 @@ namespace SELTEVAN
 						}
 
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_ListConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
 								
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_LIST
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange
 								) 
 							{
 								if (panelParent != null)
@@ -288,10 +288,10 @@ namespace SELTEVAN
 					if (physoParam != null)
 					{
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_RangeConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL 
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_RANGE )	
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid 
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange )	
 						
 							{
 								if (panelParent != null)
@@ -303,11 +303,11 @@ namespace SELTEVAN
 						}
 
 						if (((com.obdavio.dtmgen.DTMOm.BaseVar)(physoParam)).GetParamType()
-							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.PT_ListConfigParam)
+							== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_INVALID_VAL
+							if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
 								
-							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.The_OUTTA_LIST
+							||	((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam) physoParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange
 								) 
 							{
 								if (panelParent != null)

@@ -3,7 +3,7 @@ using System.Text;
 
 namespace SELTEVAN
 {
-    public class DeviceError
+    public partial class DeviceError
     {
         private const int BYTE_ARRAY_SIZE = 14;
 

@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DTMUI;
-using com.obdavio.dtmgen.DTMUI.CommonCtrl;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
-using com.obdavio.dtmgen.DTMLMI;
 
 namespace SELTEVAN
 {

@@ -3,7 +3,6 @@ namespace SELTEVAN
     #region Using Directives
 
     using System;
-    using com.obdavio.dtmgen.lxglib;
     using com.obdavio.dtmgen.csguilib;
     using System.Resources;
     using System.Drawing;
@@ -34,7 +33,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_TankHeight.SetReadOnly(true);
-                        udGroupBox0_wca_TankHeight.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_TankHeight.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -68,7 +67,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_TankHeigth_from.SetReadOnly(true);
-                        udGroupBox0_wca_TankHeigth_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_TankHeigth_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -102,7 +101,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_TankHeight_to.SetReadOnly(true);
-                        udGroupBox0_wca_TankHeight_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_TankHeight_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -136,7 +135,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_TankHeight_Buffer.SetReadOnly(true);
-                        udGroupBox0_wca_TankHeight_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_TankHeight_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -170,7 +169,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_Probe_Length.SetReadOnly(true);
-                        udGroupBox0_wca_Probe_Length.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_Probe_Length.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -204,7 +203,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_ProbeLenModified_from.SetReadOnly(true);
-                        udGroupBox0_wca_ProbeLenModified_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_ProbeLenModified_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -238,7 +237,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_ProbeLenModified_to.SetReadOnly(true);
-                        udGroupBox0_wca_ProbeLenModified_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_ProbeLenModified_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -273,7 +272,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_ProbeLenModified_Buffer.SetReadOnly(true);
-                        udGroupBox0_wca_ProbeLenModified_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_ProbeLenModified_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -307,7 +306,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_Blocking_Distance.SetReadOnly(true);
-                        udGroupBox0_wca_Blocking_Distance.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_Blocking_Distance.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -341,7 +340,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_Blocking_Distance_from.SetReadOnly(true);
-                        udGroupBox0_wca_Blocking_Distance_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_Blocking_Distance_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fieldProps.bEnabled)
                     {
@@ -375,7 +374,7 @@ namespace SELTEVAN
                     if ((!ObjConf.IsAccessible) && (fieldProps.bEnabled))
                     {
                         udGroupBox0_wca_Blocking_Distance_to.SetReadOnly(true);
-                        udGroupBox0_wca_Blocking_Distance_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.undefined);
+                        udGroupBox0_wca_Blocking_Distance_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                         return;
                     }
                     if (!fieldProps.bEnabled)

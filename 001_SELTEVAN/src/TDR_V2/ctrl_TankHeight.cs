@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.MdiBase;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN

@@ -507,7 +507,7 @@ namespace SELTEVAN
 				else
 				{
 					this.simpleDTMCombo_InstallationType.SetReadOnly(true);
-					this.simpleDTMCombo_InstallationType.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NO_CHANGE);
+					this.simpleDTMCombo_InstallationType.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 			}
 			if (this.cur_installation_height != null)
@@ -520,7 +520,7 @@ namespace SELTEVAN
 				else
 				{
 					this.dtmSle_InstallationTypeHeight.SetReadOnly(true);
-					this.dtmSle_InstallationTypeHeight.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NO_CHANGE);
+					this.dtmSle_InstallationTypeHeight.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 			}
 			if (this.cur_installation_diameter != null)
@@ -533,7 +533,7 @@ namespace SELTEVAN
 				else
 				{
 					this.dtmSle_InstallationTypeDiameter.SetReadOnly(true);
-					this.dtmSle_InstallationTypeDiameter.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NO_CHANGE);
+					this.dtmSle_InstallationTypeDiameter.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 			}
 		}

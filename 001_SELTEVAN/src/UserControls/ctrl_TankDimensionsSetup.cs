@@ -336,7 +336,7 @@ namespace SELTEVAN
             foreach (string str in tmp_ConfigParams)
             {
                 tmp_ConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData_Setup", str);
-                if (tmp_ConfigParam.ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Resultinsufficient || tmp_ConfigParam.ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid)
+                if (tmp_ConfigParam.ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange || tmp_ConfigParam.ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid)
                 {
                     IsInvalid = true;
                 }

@@ -268,9 +268,9 @@ namespace SELTEVAN
 					BaseConfigParam param=(BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fldProp.sAppClassName,fldProp.sAppClassFieldName);
 					if(param != null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.RANGE)
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if( ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID ||  ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.RECEIVED_BUT_NOT_VALID)
+							if( ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||  ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -280,9 +280,9 @@ namespace SELTEVAN
 								return;
 							}
 						}				
-						if(param.GetParamType() == BaseVar.ParamType.ENUM)
+						if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if( ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID ||  ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.RECEIVED_BUT_NOT_VALID)
+							if( ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||  ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -304,9 +304,9 @@ namespace SELTEVAN
 					BaseConfigParam param=(BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fldProp.sAppClassName,fldProp.sAppClassFieldName);
 					if(param != null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.RANGE)
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if( ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID ||  ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.RECEIVED_BUT_NOT_VALID)
+							if( ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||  ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -316,9 +316,9 @@ namespace SELTEVAN
 								return;
 							}
 						}				
-						if(param.GetParamType() == BaseVar.ParamType.ENUM)
+						if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if( ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID ||  ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.RECEIVED_BUT_NOT_VALID)
+							if( ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||  ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -340,9 +340,9 @@ namespace SELTEVAN
 					BaseConfigParam param=(BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fldProp.sAppClassName,fldProp.sAppClassFieldName);
 					if(param != null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.RANGE)
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if( ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID ||  ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.RECEIVED_BUT_NOT_VALID)
+							if( ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||  ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -352,9 +352,9 @@ namespace SELTEVAN
 								return;
 							}
 						}				
-						if(param.GetParamType() == BaseVar.ParamType.ENUM)
+						if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if( ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID ||  ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.RECEIVED_BUT_NOT_VALID)
+							if( ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||  ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -1197,7 +1197,7 @@ namespace SELTEVAN
 				if(oldFieldProp != null )
 				{
 					BaseConfigParam param=(BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(oldFieldProp.sAppClassName,oldFieldProp.sAppClassFieldName);
-					if(param != null && param.GetParamType() == BaseVar.ParamType.ENUM)
+					if(param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);
 					}
@@ -1211,7 +1211,7 @@ namespace SELTEVAN
 				if(oldFieldProp != null )
 				{
 					BaseConfigParam param=(BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(oldFieldProp.sAppClassName,oldFieldProp.sAppClassFieldName);
-					if(param != null && param.GetParamType() == BaseVar.ParamType.ENUM)
+					if(param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);
 					}
@@ -1225,7 +1225,7 @@ namespace SELTEVAN
 				if(oldFieldProp != null )
 				{
 					BaseConfigParam param=(BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(oldFieldProp.sAppClassName,oldFieldProp.sAppClassFieldName);
-					if(param != null && param.GetParamType() == BaseVar.ParamType.ENUM)
+					if(param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);
 					}
@@ -1905,7 +1905,7 @@ namespace SELTEVAN
 					if(param.IsAccessible!=true && oldFieldProp.bEnabled==true)
 					{
 						this.udGroupBox0_wca_Level_20mA.SetReadOnly(true);
-						this.udGroupBox0_wca_Level_20mA.SetValueType(BaseConfigParam.eValueType.HIDDEN);	
+						this.udGroupBox0_wca_Level_20mA.SetValueType(BaseConfigParam.eValueType.Locked);	
 					}
 					else if(oldFieldProp.bEnabled ==false)
 					{
@@ -1940,7 +1940,7 @@ namespace SELTEVAN
 					if(param1.IsAccessible!=true && oldFieldProp.bEnabled==true)
 					{
 						this.udGroupBox0_wca_Level_20mADefault.SetReadOnly(true);
-						this.udGroupBox0_wca_Level_20mADefault.SetValueType(BaseConfigParam.eValueType.HIDDEN);	
+						this.udGroupBox0_wca_Level_20mADefault.SetValueType(BaseConfigParam.eValueType.Locked);	
 					}
 					else if(oldFieldProp.bEnabled ==false)
 					{
@@ -1975,7 +1975,7 @@ namespace SELTEVAN
 					if(param2.IsAccessible!=true && oldFieldProp.bEnabled==true)
 					{
 						this.udGroupBox0_wca_Level_20mARange.SetReadOnly(true);
-						this.udGroupBox0_wca_Level_20mARange.SetValueType(BaseConfigParam.eValueType.HIDDEN);	
+						this.udGroupBox0_wca_Level_20mARange.SetValueType(BaseConfigParam.eValueType.Locked);	
 					}
 					else if(oldFieldProp.bEnabled ==false)
 					{

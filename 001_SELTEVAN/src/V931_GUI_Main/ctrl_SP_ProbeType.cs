@@ -4,8 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
-using DTMGenLib;
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 using System.Drawing.Imaging;
 
 namespace SELTEVAN
@@ -285,7 +284,7 @@ namespace SELTEVAN
 					if (!vUserClass.IsAccessible && fp.bEnabled)
 					{
 						udGroupBox0_wca_SP_ProbeType.SetReadOnly(true);
-						udGroupBox0_wca_SP_ProbeType.SetValueType(BaseConfigParam.eValueType.NONE);
+						udGroupBox0_wca_SP_ProbeType.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!fp.bEnabled)
 					{
@@ -323,7 +322,7 @@ namespace SELTEVAN
 					if (!vUserClass.IsAccessible && fp.bEnabled)
 					{
 						udGroupBox0_wca_SP_ProbeType_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_SP_ProbeType_Buffer.SetValueType(BaseConfigParam.eValueType.NONE);
+						udGroupBox0_wca_SP_ProbeType_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!fp.bEnabled)
 					{
@@ -361,7 +360,7 @@ namespace SELTEVAN
 					if (!vUserClass.IsAccessible && fp.bEnabled)
 					{
 						udGroupBox0_wca_CounterWeightType.SetReadOnly(true);
-						udGroupBox0_wca_CounterWeightType.SetValueType(BaseConfigParam.eValueType.NONE);
+						udGroupBox0_wca_CounterWeightType.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!fp.bEnabled)
 					{
@@ -399,7 +398,7 @@ namespace SELTEVAN
 					if (!vUserClass.IsAccessible && fp.bEnabled)
 					{
 						udGroupBox0_wca_CounterWeightType_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_CounterWeightType_Buffer.SetValueType(BaseConfigParam.eValueType.NONE);
+						udGroupBox0_wca_CounterWeightType_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!fp.bEnabled)
 					{
@@ -437,7 +436,7 @@ namespace SELTEVAN
 					if (!vUserClass.IsAccessible && fp.bEnabled)
 					{
 						udGroupBox0_wca_ProbeEndPulse.SetReadOnly(true);
-						udGroupBox0_wca_ProbeEndPulse.SetValueType(BaseConfigParam.eValueType.NONE);
+						udGroupBox0_wca_ProbeEndPulse.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!fp.bEnabled)
 					{
@@ -475,7 +474,7 @@ namespace SELTEVAN
 					if (!vUserClass.IsAccessible && fp.bEnabled)
 					{
 						udGroupBox0_wca_ProbeEndPulse_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_ProbeEndPulse_Buffer.SetValueType(BaseConfigParam.eValueType.NONE);
+						udGroupBox0_wca_ProbeEndPulse_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!fp.bEnabled)
 					{
@@ -513,7 +512,7 @@ namespace SELTEVAN
 					if (!vUserClass.IsAccessible && fp.bEnabled)
 					{
 						udGroupBox0_wca_SP_ProbeCoating.SetReadOnly(true);
-						udGroupBox0_wca_SP_ProbeCoating.SetValueType(BaseConfigParam.eValueType.NONE);
+						udGroupBox0_wca_SP_ProbeCoating.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!fp.bEnabled)
 					{

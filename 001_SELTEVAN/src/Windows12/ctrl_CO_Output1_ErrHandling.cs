@@ -226,9 +226,9 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam tmpParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).retrieveFieldFirstLevel(tmpProp.sAppClassName,tmpProp.sAppClassFieldName);
 					if(tmpParam != null)
 					{					
-						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.SCALAR)
+						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE)
+							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -237,9 +237,9 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ENUM)
+						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -260,9 +260,9 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam tmpParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).retrieveFieldFirstLevel(tmpProp.sAppClassName,tmpProp.sAppClassFieldName);
 					if(tmpParam != null)
 					{					
-						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.SCALAR)
+						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE)
+							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -271,9 +271,9 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ENUM)
+						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OUT_OF_RANGE)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)tmpParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -753,7 +753,7 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam tmpParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).retrieveFieldFirstLevel(tmpProp.sAppClassName,tmpProp.sAppClassFieldName);
 					if(tmpParam!=null)
 					{			
-						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ENUM)
+						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(tmpParam);
 						}
@@ -769,7 +769,7 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam tmpParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).retrieveFieldFirstLevel(tmpProp.sAppClassName,tmpProp.sAppClassFieldName);
 					if(tmpParam!=null)
 					{			
-						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ENUM)
+						if(tmpParam.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(tmpParam);
 						}
@@ -1205,7 +1205,7 @@ namespace SELTEVAN
 					if(!tmpParam.IsAccessible && tmpProp.bEnabled)
 					{
 						udGroupBox0_wca_OutputHart.SetReadOnly(true);
-						udGroupBox0_wca_OutputHart.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.HIDDEN);
+						udGroupBox0_wca_OutputHart.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if(!tmpProp.bEnabled)
 					{
@@ -1240,7 +1240,7 @@ namespace SELTEVAN
 					if(!tmpParam.IsAccessible && tmpProp.bEnabled)
 					{
 						udGroupBox0_wca_ErrorCurrentValue.SetReadOnly(true);
-						udGroupBox0_wca_ErrorCurrentValue.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.HIDDEN);
+						udGroupBox0_wca_ErrorCurrentValue.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if(!tmpProp.bEnabled)
 					{

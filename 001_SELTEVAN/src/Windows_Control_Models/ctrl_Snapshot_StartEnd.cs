@@ -28,10 +28,10 @@ namespace SELTEVAN
 
                     if (v_params != null)
                     {
-                        if (v_params.GetParamType() == BaseVar.ParamType.RANGE)
+                        if (v_params.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -41,10 +41,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (v_params.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (v_params.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -70,10 +70,10 @@ namespace SELTEVAN
 
                     if (v_params != null)
                     {
-                        if (v_params.GetParamType() == BaseVar.ParamType.RANGE)
+                        if (v_params.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -83,10 +83,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (v_params.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (v_params.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -112,10 +112,10 @@ namespace SELTEVAN
 
                     if (v_params != null)
                     {
-                        if (v_params.GetParamType() == BaseVar.ParamType.RANGE)
+                        if (v_params.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -125,10 +125,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (v_params.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (v_params.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -154,10 +154,10 @@ namespace SELTEVAN
 
                     if (v_params != null)
                     {
-                        if (v_params.GetParamType() == BaseVar.ParamType.RANGE)
+                        if (v_params.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -167,10 +167,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (v_params.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (v_params.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -196,10 +196,10 @@ namespace SELTEVAN
 
                     if (v_params != null)
                     {
-                        if (v_params.GetParamType() == BaseVar.ParamType.RANGE)
+                        if (v_params.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -209,10 +209,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (v_params.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (v_params.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -238,10 +238,10 @@ namespace SELTEVAN
 
                     if (v_params != null)
                     {
-                        if (v_params.GetParamType() == BaseVar.ParamType.RANGE)
+                        if (v_params.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((RangeConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -251,10 +251,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (v_params.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (v_params.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.INVALID ||
-                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.NOT_ACCESSED)
+                            if (((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                ((ListConfigParam)v_params).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {

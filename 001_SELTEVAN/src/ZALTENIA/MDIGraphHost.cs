@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using com.obdavio.DTM.Data;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
 using NS_DTMGraphControl;
@@ -69,7 +68,7 @@ namespace SELTEVAN
 					{
 						chtGraph.DrawSeries("MiddleLine", new PointD[2] {new PointD(0, 0), 
 																				new PointD(Xaxis.Max, 0)}, Color.Black, 2, 
-																				LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+																				LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 					{
@@ -83,7 +82,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["LevelAmplitude"] == null)
 						{
 							chtGraph.DrawSeries("LevelAmplitude", PointsListLevelAmplitude, Color.FromArgb(146, 179, 252), 1, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+								LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -93,7 +92,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["LevelGain"] == null)
 						{
 							chtGraph.DrawSeries("LevelGain", PointsListLevelGain, Color.FromArgb(146, 179, 252), 2, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP2, false);
+								LinePatternEnum.Solid, GroupNumberEnum.TWO, false);
 						}
 						else
 						{
@@ -127,7 +126,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["InterfaceAmplitude"] == null)
 						{
 							chtGraph.DrawSeries("InterfaceAmplitude", PointsListInterfaceAmplitude, Color.FromArgb(181, 0, 109), 1, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+								LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -137,7 +136,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["InterfaceGain"] == null)
 						{
 							chtGraph.DrawSeries("InterfaceGain", PointsListInterfaceGain, Color.FromArgb(181, 0, 109), 2, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP2, false);
+								LinePatternEnum.Solid, GroupNumberEnum.TWO, false);
 						}
 						else
 						{
@@ -171,7 +170,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["ProbeEndAmplitude"] == null)
 						{
 							chtGraph.DrawSeries("ProbeEndAmplitude", PointsListProbeEndAmplitude, Color.FromArgb(78, 162, 78), 1, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+								LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -181,7 +180,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["ProbeEndGain"] == null)
 						{
 							chtGraph.DrawSeries("ProbeEndGain", PointsListProbeEndtGain, Color.FromArgb(78, 162, 78), 2, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP2, false);
+								LinePatternEnum.Solid, GroupNumberEnum.TWO, false);
 						}
 						else
 						{
@@ -241,19 +240,19 @@ namespace SELTEVAN
 						chtGraph.AxisCollection["Y"].GetViewMin(), chtGraph.AxisCollection["Y"].GetViewMax());
 				}
 
-				if(!(GraphHost.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.STATE_NORMALMONITOR))
+				if(!(GraphHost.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online))
 				{
 					double XDataPt = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 					chtGraph.CursorCollection["X"].X = XDataPt;
 
 					if (chtGraph.IsZoomEnabled)
 					{
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP1, chtGraph.CursorCollection["X"], 
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, chtGraph.CursorCollection["X"], 
 							chtGraph.AxisCollection["Y"].GetViewMax());
 					}
 					else
 					{
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP1, chtGraph.CursorCollection["X"], 
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, chtGraph.CursorCollection["X"], 
 							chtGraph.AxisCollection["Y"].Max);
 					}					
 				}
@@ -351,7 +350,7 @@ namespace SELTEVAN
 					{
 						chtGraph.DrawSeries("MiddleLine", new PointD[2] {new PointD(0, 0), 
 																				new PointD(Xaxis.Max, 0)}, Color.Black, 2, 
-																				LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+																				LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 					{
@@ -365,7 +364,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["LevelAmplitude"] == null)
 						{
 							chtGraph.DrawSeries("LevelAmplitude", PointsListLevelAmplitude, Color.FromArgb(146, 179, 252), 1, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+								LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -395,7 +394,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["InterfaceAmplitude"] == null)
 						{
 							chtGraph.DrawSeries("InterfaceAmplitude", PointsListInterfaceAmplitude, Color.FromArgb(181, 0, 109), 1, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+								LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -425,7 +424,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["ProbeEndAmplitude"] == null)
 						{
 							chtGraph.DrawSeries("ProbeEndAmplitude", PointsListProbeEndAmplitude, Color.FromArgb(78, 162, 78), 1, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+								LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -481,19 +480,19 @@ namespace SELTEVAN
 						chtGraph.AxisCollection["Y"].GetViewMin(), chtGraph.AxisCollection["Y"].GetViewMax());
 				}
 
-				if(!(GraphHost.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.STATE_NORMALMONITOR))
+				if(!(GraphHost.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online))
 				{
 					double XDataPt = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 					chtGraph.CursorCollection["X"].X = XDataPt;
 
 					if (chtGraph.IsZoomEnabled)
 					{
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP1, chtGraph.CursorCollection["X"], 
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, chtGraph.CursorCollection["X"], 
 							chtGraph.AxisCollection["Y"].GetViewMax());
 					}
 					else
 					{
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP1, chtGraph.CursorCollection["X"], 
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, chtGraph.CursorCollection["X"], 
 							chtGraph.AxisCollection["Y"].Max);
 					}
 				}
@@ -541,7 +540,7 @@ namespace SELTEVAN
 					{
 						chtGraph.DrawSeries("MiddleLine", new PointD[2] {new PointD(0, 0), 
 																				new PointD(Xaxis.Max, 0)}, Color.Black, 2, 
-																				LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+																				LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 					{
@@ -553,7 +552,7 @@ namespace SELTEVAN
 					if(chtGraph.SeriesCollection["EmittedAmplitude"] == null)
 					{
 						chtGraph.DrawSeries("EmittedAmplitude", PointsListEmittedAmplitude, Color.FromArgb(181, 0, 109), 1, 
-							LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+							LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 					{
@@ -563,7 +562,7 @@ namespace SELTEVAN
 					if(chtGraph.SeriesCollection["EmittedGain"] == null)
 					{
 						chtGraph.DrawSeries("EmittedGain", PointsListEmittedGain, Color.FromArgb(181, 0, 109), 2, 
-							LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP2, false);
+							LinePatternEnum.Solid, GroupNumberEnum.TWO, false);
 					}
 					else
 					{
@@ -585,7 +584,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["FlangeAmplitude"] == null)
 						{
 							chtGraph.DrawSeries("FlangeAmplitude", PointsListFlangeAmplitude, Color.FromArgb(78, 162, 78), 1, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP1, false);
+								LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -595,7 +594,7 @@ namespace SELTEVAN
 						if(chtGraph.SeriesCollection["FlangeGain"] == null)
 						{
 							chtGraph.DrawSeries("FlangeGain", PointsListFlangeGain, Color.FromArgb(78, 162, 78), 2, 
-								LinePatternEnum.SOLID_LINE, GroupNumberEnum.GROUP2, false);
+								LinePatternEnum.Solid, GroupNumberEnum.TWO, false);
 						}
 						else
 						{
@@ -654,19 +653,19 @@ namespace SELTEVAN
 						chtGraph.AxisCollection["Y"].GetViewMin(), chtGraph.AxisCollection["Y"].GetViewMax());
 				}
 
-				if(!(GraphHost.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.STATE_NORMALMONITOR))
+				if(!(GraphHost.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online))
 				{
 					double XDataPt = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 					chtGraph.CursorCollection["X"].X = XDataPt;
 
 					if (chtGraph.IsZoomEnabled)
 					{
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP1, chtGraph.CursorCollection["X"], 
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, chtGraph.CursorCollection["X"], 
 							chtGraph.AxisCollection["Y"].GetViewMax());
 					}
 					else
 					{
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP1, chtGraph.CursorCollection["X"], 
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, chtGraph.CursorCollection["X"], 
 							chtGraph.AxisCollection["Y"].Max);
 					}
 				}

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using JigF.Utils;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN
@@ -27,9 +26,9 @@ namespace SELTEVAN
                     param_ref = (BaseConfigParam)(object)window_parent.retrieveFieldFirstLevel(param.sAppClassName, param.sAppClassFieldName);
                     if (param_ref != null)
                     {
-                        if (param_ref.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (param_ref.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)param_ref).ValueType == BaseConfigParam.eValueType.MIN || ((RangeConfigParam)param_ref).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((RangeConfigParam)param_ref).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)param_ref).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -38,9 +37,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (param_ref.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (param_ref.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)param_ref).ValueType == BaseConfigParam.eValueType.MIN || ((ListConfigParam)param_ref).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((ListConfigParam)param_ref).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)param_ref).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -62,9 +61,9 @@ namespace SELTEVAN
                     param_ref_1 = (BaseConfigParam)(object)window_parent.retrieveFieldFirstLevel(param.sAppClassName, param.sAppClassFieldName);
                     if (param_ref_1 != null)
                     {
-                        if (param_ref_1.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (param_ref_1.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)param_ref_1).ValueType == BaseConfigParam.eValueType.MIN || ((RangeConfigParam)param_ref_1).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((RangeConfigParam)param_ref_1).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)param_ref_1).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -73,9 +72,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (param_ref_1.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (param_ref_1.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)param_ref_1).ValueType == BaseConfigParam.eValueType.MIN || ((ListConfigParam)param_ref_1).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((ListConfigParam)param_ref_1).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)param_ref_1).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -97,9 +96,9 @@ namespace SELTEVAN
                     param_ref_2 = (BaseConfigParam)(object)window_parent.retrieveFieldFirstLevel(param.sAppClassName, param.sAppClassFieldName);
                     if (param_ref_2 != null)
                     {
-                        if (param_ref_2.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (param_ref_2.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)param_ref_2).ValueType == BaseConfigParam.eValueType.MIN || ((RangeConfigParam)param_ref_2).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((RangeConfigParam)param_ref_2).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)param_ref_2).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -108,9 +107,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (param_ref_2.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (param_ref_2.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)param_ref_2).ValueType == BaseConfigParam.eValueType.MIN || ((ListConfigParam)param_ref_2).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((ListConfigParam)param_ref_2).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)param_ref_2).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -132,9 +131,9 @@ namespace SELTEVAN
                     param_ref_3 = (BaseConfigParam)(object)window_parent.retrieveFieldFirstLevel(param.sAppClassName, param.sAppClassFieldName);
                     if (param_ref_3 != null)
                     {
-                        if (param_ref_3.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (param_ref_3.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)param_ref_3).ValueType == BaseConfigParam.eValueType.MIN || ((RangeConfigParam)param_ref_3).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((RangeConfigParam)param_ref_3).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)param_ref_3).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -143,9 +142,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (param_ref_3.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (param_ref_3.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)param_ref_3).ValueType == BaseConfigParam.eValueType.MIN || ((ListConfigParam)param_ref_3).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((ListConfigParam)param_ref_3).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)param_ref_3).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -167,9 +166,9 @@ namespace SELTEVAN
                     param_ref_4 = (BaseConfigParam)(object)window_parent.retrieveFieldFirstLevel(param.sAppClassName, param.sAppClassFieldName);
                     if (param_ref_4 != null)
                     {
-                        if (param_ref_4.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (param_ref_4.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)param_ref_4).ValueType == BaseConfigParam.eValueType.MIN || ((RangeConfigParam)param_ref_4).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((RangeConfigParam)param_ref_4).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)param_ref_4).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -178,9 +177,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (param_ref_4.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (param_ref_4.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)param_ref_4).ValueType == BaseConfigParam.eValueType.MIN || ((ListConfigParam)param_ref_4).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((ListConfigParam)param_ref_4).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)param_ref_4).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -202,9 +201,9 @@ namespace SELTEVAN
                     param_ref_5 = (BaseConfigParam)(object)window_parent.retrieveFieldFirstLevel(param.sAppClassName, param.sAppClassFieldName);
                     if (param_ref_5 != null)
                     {
-                        if (param_ref_5.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (param_ref_5.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)param_ref_5).ValueType == BaseConfigParam.eValueType.MIN || ((RangeConfigParam)param_ref_5).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((RangeConfigParam)param_ref_5).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)param_ref_5).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -213,9 +212,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (param_ref_5.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (param_ref_5.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)param_ref_5).ValueType == BaseConfigParam.eValueType.MIN || ((ListConfigParam)param_ref_5).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((ListConfigParam)param_ref_5).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)param_ref_5).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -237,9 +236,9 @@ namespace SELTEVAN
                     param_ref_6 = (BaseConfigParam)(object)window_parent.retrieveFieldFirstLevel(param.sAppClassName, param.sAppClassFieldName);
                     if (param_ref_6 != null)
                     {
-                        if (param_ref_6.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (param_ref_6.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)param_ref_6).ValueType == BaseConfigParam.eValueType.MIN || ((RangeConfigParam)param_ref_6).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((RangeConfigParam)param_ref_6).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)param_ref_6).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -248,9 +247,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (param_ref_6.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (param_ref_6.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)param_ref_6).ValueType == BaseConfigParam.eValueType.MIN || ((ListConfigParam)param_ref_6).ValueType == BaseConfigParam.eValueType.MAX)
+                            if (((ListConfigParam)param_ref_6).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)param_ref_6).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {

@@ -198,7 +198,7 @@ namespace SELTEVAN
         {
             sle.SetControlValue(caller, str);
 
-            if (BaseVar.ParamType.USERDEFINED == caller.GetParamType())
+            if (BaseVar.ParamType.ListConfigParam == caller.GetParamType())
             {
                 sle.Enabled = ((ListConfigParam)(object)caller).IsEnabled;
                 ControlEnable = ((ListConfigParam)(object)caller).IsEnabled;
@@ -222,21 +222,21 @@ namespace SELTEVAN
         }
         public void SetValueType(BaseConfigParam.eValueType value_)
         {
-            if (value_ == BaseConfigParam.eValueType.eNotCreated)
+            if (value_ == BaseConfigParam.eValueType.None)
                 return;
 
             String str = String.Empty;
 
-            if (value_ == BaseConfigParam.eValueType.eDefault
-                || value_ == BaseConfigParam.eValueType.eInstance
-                || value_ == BaseConfigParam.eValueType.eValid)
+            if (value_ == BaseConfigParam.eValueType.ProgramDefault
+                || value_ == BaseConfigParam.eValueType.GuiValue
+                || value_ == BaseConfigParam.eValueType.DeviceValue)
                 str = "Blank_StatusIcon.bmp";
             else
                 str = BaseConfigParam.GetImageName(value_);
             Bitmap bnImage = new Bitmap(path + @"\Images\" + str);
             cb.Image = (Image)bnImage;
             ((WinBase)getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
-            if (value_ == BaseConfigParam.eValueType.eWarning || value_ == BaseConfigParam.eValueType.eError)
+            if (value_ == BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid)
             {
                 if (cPanelParent != null)
                     cPanelParent.HandleInvalidValue(true);

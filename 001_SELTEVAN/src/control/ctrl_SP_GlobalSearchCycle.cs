@@ -273,20 +273,20 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam FI_Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FI_McFieldProp.sAppClassName,FI_McFieldProp.sAppClassFieldName);
 					if(FI_Param!=null)
 					{
-						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.e_paramTypeRangeDependent)
+						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_invalid
-								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_settable_invalid)
+							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.e_paramTypeList)
+						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_invalid
-								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_settable_invalid)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
@@ -303,20 +303,20 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam FI_Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FI_McFieldProp.sAppClassName,FI_McFieldProp.sAppClassFieldName);
 					if(FI_Param!=null)
 					{
-						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.e_paramTypeRangeDependent)
+						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_invalid
-								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_settable_invalid)
+							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.e_paramTypeList)
+						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_invalid
-								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_settable_invalid)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
@@ -333,20 +333,20 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam FI_Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FI_McFieldProp.sAppClassName,FI_McFieldProp.sAppClassFieldName);
 					if(FI_Param!=null)
 					{
-						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.e_paramTypeRangeDependent)
+						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_invalid
-								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_settable_invalid)
+							if(((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.e_paramTypeList)
+						if(FI_Param.GetParamType()== com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_invalid
-								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_settable_invalid)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.ListConfigParam)FI_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
@@ -1120,7 +1120,7 @@ namespace SELTEVAN
 				if(lFieldProp!=null)
 				{
 					lParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(lFieldProp.sAppClassName,lFieldProp.sAppClassFieldName);
-					if(lParam!=null && lParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.e_paramTypeList)
+					if(lParam!=null && lParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(lParam);
 					}
@@ -1133,7 +1133,7 @@ namespace SELTEVAN
 				if(lFieldProp!=null)
 				{
 					lParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(lFieldProp.sAppClassName,lFieldProp.sAppClassFieldName);
-					if(lParam!=null && lParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.e_paramTypeList)
+					if(lParam!=null && lParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(lParam);
 					}
@@ -1146,7 +1146,7 @@ namespace SELTEVAN
 				if(lFieldProp!=null)
 				{
 					lParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(lFieldProp.sAppClassName,lFieldProp.sAppClassFieldName);
-					if(lParam!=null && lParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.e_paramTypeList)
+					if(lParam!=null && lParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(lParam);
 					}
@@ -1672,7 +1672,7 @@ namespace SELTEVAN
 					if(!Param.IsAccessible && lFieldProp.bEnabled== true)
 					{
 						udGroupBox0_wca_SP_GlobalSearchCycle.SetReadOnly (true);
-						udGroupBox0_wca_SP_GlobalSearchCycle.SetValueType (com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_inaccessible);
+						udGroupBox0_wca_SP_GlobalSearchCycle.SetValueType (com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}	
 					else if(lFieldProp.bEnabled == false)
 					{
@@ -1702,7 +1702,7 @@ namespace SELTEVAN
 					if(!Param.IsAccessible && lFieldProp.bEnabled== true)
 					{
 						udGroupBox0_wca_SP_GlobalSearchCycle_from.SetReadOnly (true);
-						udGroupBox0_wca_SP_GlobalSearchCycle_from.SetValueType (com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_inaccessible);
+						udGroupBox0_wca_SP_GlobalSearchCycle_from.SetValueType (com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}	
 					else if(lFieldProp.bEnabled == false)
 					{
@@ -1732,7 +1732,7 @@ namespace SELTEVAN
 					if(!Param.IsAccessible && lFieldProp.bEnabled== true)
 					{
 						udGroupBox0_wca_SP_GlobalSearchCycle_to.SetReadOnly (true);
-						udGroupBox0_wca_SP_GlobalSearchCycle_to.SetValueType (com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.e_inaccessible);
+						udGroupBox0_wca_SP_GlobalSearchCycle_to.SetValueType (com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}	
 					else if(lFieldProp.bEnabled == false)
 					{

@@ -1,6 +1,5 @@
 using System.Resources;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.Log;
 
 namespace SELTEVAN
 {

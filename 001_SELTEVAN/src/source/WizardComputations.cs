@@ -10,7 +10,7 @@ using com.obdavio.dtmgen.DTMUtil;
 
 namespace SELTEVAN
 {
-    public class WizardComputations
+    public partial class WizardComputations
     {
         public struct SetupInfo
         {

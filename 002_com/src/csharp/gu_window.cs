@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using System.Resources;
 
 using com.obdavio.dtmgen.DTMUtil;
+using com.obdavio.dtmgen.DTMCommunicator;
 
 namespace com.obdavio.dtmgen.csguilib
 {
@@ -25,7 +26,7 @@ namespace com.obdavio.dtmgen.csguilib
 		public MCAppDataMngr cAppDataMgr;
 		public ArrayList vOp;
 		public gu_JPanel panel;
-		public int nCurrMode = 0;
+		protected int _nCurrMode = 0;
 		public bool bItemCheckStatus = true;
 
 		public gu_window()
@@ -40,6 +41,72 @@ namespace com.obdavio.dtmgen.csguilib
 		public MCAppDataMngr getAppDataMngr()  
 		{		
 			return cAppDataMgr; 
+		}
+
+		public int nCurrMode
+		{
+			get { return _nCurrMode; }
+			set { _nCurrMode = value; }
+		}
+
+		// A window without its own DTM takes these from the window that holds it.
+		public virtual MainDTMBase MainDTMObject
+		{
+			get { return cParent != null ? cParent.MainDTMObject : null; }
+		}
+
+		public virtual string DTMInstalledPath
+		{
+			get { return cParent != null ? cParent.DTMInstalledPath : ""; }
+		}
+
+		public virtual ToolTip WindowShortToolTip
+		{
+			get { return cParent != null ? cParent.WindowShortToolTip : null; }
+		}
+
+		public virtual bool sendCommand(DTMCommand cmd)
+		{
+			return cParent != null && cParent.sendCommand(cmd);
+		}
+
+		public virtual void SetHelpKeyword(Control ctl, string keyword)
+		{
+			if(cParent != null) cParent.SetHelpKeyword(ctl, keyword);
+		}
+
+		public virtual void DisableTreeControl(bool _value) {}
+
+		public virtual void SelectParentNode() {}
+
+		// local updateField method when used within the Win classes , for a quick access to the variables.
+		public void updateField (string sClassName, string sFieldName, object sVal)
+		{
+			if (sVal != null)
+			{
+				cAppDataMgr.updateField(sClassName, sFieldName, sVal);
+			}
+		}
+
+		// local updateField method when used within the Win classes , for a quick access to the variables.
+		public void updateField (int nRow, int nCol, string sClassName, string sFieldName, object sVal)
+		{
+			if (sVal != null)
+			{
+				cAppDataMgr.updateField(nRow, nCol, sClassName, sFieldName, sVal.ToString());
+			}
+		}
+
+		// local getCmdObject method when used within the Win classes , for a quick access of commands objects.
+		public DTMCommand getCmdObject(string sCmdName) // return the command of command name sCmdName
+		{
+			return cAppDataMgr.getCmdObject(sCmdName);
+		}
+
+		// local retrieveFieldFirstLevel method when used within the Win classes , for a quick access to the variables.
+		public virtual object retrieveFieldFirstLevel(string sClassName, string sFieldName)
+		{
+			return cAppDataMgr.retrieveFieldFirstLevel(sClassName, sFieldName);
 		}
 		
 		public void setAppDataMngr(MCAppDataMngr c)
@@ -64,7 +131,7 @@ namespace com.obdavio.dtmgen.csguilib
 		
 		public virtual void setVisibility(gu_JPanel cPanel,
                                           McIntComponent cControl,
-                                          gu_text cText)
+                                          gu_text cText = null)
 		{
 		}
 

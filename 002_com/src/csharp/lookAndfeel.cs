@@ -85,6 +85,19 @@ namespace com.obdavio.dtmgen.csguilib
 		private DTMUtil.DTMProgressDialog		_ProgressDlg = new DTMProgressDialog();
 
 		public ListConfigParam.StringDelegate GetStringDlgt = null;
+
+		/// <summary>
+		/// The levels a user logs in with, as GlobalData.UserAccessLevel holds them
+		/// </summary>
+		public class AccessLevel
+		{
+			public readonly byte OPERATOR_LEVEL = DTMGlobalData.ACCESS_LEVEL_OPERATOR;
+			public readonly byte SUPERVISOR_LEVEL = DTMGlobalData.ACCESS_LEVEL_SUPERVISOR;
+			public readonly byte SERVICE_LEVEL = DTMGlobalData.ACCESS_LEVEL_SERVICE;
+			public readonly byte MASTER_LEVEL = DTMGlobalData.ACCESS_LEVEL_MASTER;
+		}
+		public readonly AccessLevel clsAccessLevel = new AccessLevel();
+
 		public MainDTMBase()
 		{
 			Constants.ResourceFile = "Label_In_Language"; 

@@ -325,6 +325,34 @@ namespace com.obdavio.dtmgen.DTMUtil
         }
 
         /// <summary>
+        /// Converts a float to the 8 character hex string of its IEEE-754 single precision
+        /// bits, most significant byte first, as HART sends a float.
+        /// </summary>
+        /// <param name="input">
+        /// The value to be converted
+        /// </param>
+        /// <returns></returns>
+        public static String float_to_hex(float input)
+        {
+            int bits = BitConverter.ToInt32(BitConverter.GetBytes(input), 0);
+            return bits.ToString("X8");
+        }
+
+        /// <summary>
+        /// Converts the 8 character hex string of an IEEE-754 single precision value,
+        /// most significant byte first, to the float.
+        /// </summary>
+        /// <param name="str">
+        /// The hex string
+        /// </param>
+        /// <returns></returns>
+        public static float ascii_to_float(String str)
+        {
+            int bits = int.Parse(str, System.Globalization.NumberStyles.AllowHexSpecifier);
+            return BitConverter.ToSingle(BitConverter.GetBytes(bits), 0);
+        }
+
+        /// <summary>
         /// Converts a hex string to a short.
         /// </summary>
         /// <param name="str">

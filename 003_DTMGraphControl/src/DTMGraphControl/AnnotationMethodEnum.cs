@@ -4,6 +4,7 @@ namespace NS_DTMGraphControl
     {
         AnnotateTimeLabels,
         AnnotateValueLabels,
-        AnnotateValues
+        AnnotateValues,
+        NoAnnotation
     }
 }

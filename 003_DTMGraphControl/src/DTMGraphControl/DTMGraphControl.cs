@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Dundas.Charting.WinControl;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace NS_DTMGraphControl
 {
@@ -444,7 +445,7 @@ namespace NS_DTMGraphControl
 		/// <param name="SeriesData"></param>
 		/// <param name="SeriesColor"></param>
 		/// <param name="Thickness"></param>
-		public void DrawSeries(string SeriesName,PointD[] SeriesData,Color SeriesColor, int Thickness,LinePatternEnum LineStyle,GroupNumberEnum GroupNo,bool LegendEntry)
+		public void DrawSeries(string SeriesName,PointD[] SeriesData,Color SeriesColor, int Thickness = 1,LinePatternEnum LineStyle = LinePatternEnum.Solid,GroupNumberEnum GroupNo = GroupNumberEnum.ONE,bool LegendEntry = false)
 		{
 
 			DTMChartDataSeries tempSeries = _SeriesCollection.AddNewSeries(GroupNo);
@@ -726,7 +727,7 @@ namespace NS_DTMGraphControl
 
 			double MinTickInterval;
 
-			if(Axis.AnnotationMethod == DateTimeIntervalType.Days)
+			if(Axis.AnnotationMethod == AnnotationMethodEnum.AnnotateTimeLabels)
 			{
 				if(Diff > 10)
 				{
@@ -961,7 +962,7 @@ namespace NS_DTMGraphControl
 					
 					SetAxisTickInterval(xAxis);
 					
-					if(xAxis.AnnotationMethod == DateTimeIntervalType.Days)  
+					if(xAxis.AnnotationMethod == AnnotationMethodEnum.AnnotateTimeLabels)  
 					{
 						xAxis._D1Axis.View.Position = System.Math.Floor(xAxis._D1Axis.View.Position / (xAxis._D1Axis.LabelStyle.Interval/(60*24*60))) * (xAxis._D1Axis.LabelStyle.Interval/(60*24*60));
 					}
@@ -1046,7 +1047,7 @@ namespace NS_DTMGraphControl
 
 				SetAxisTickInterval(xAxis);
 				
-				if(xAxis.AnnotationMethod == DateTimeIntervalType.Days)  
+				if(xAxis.AnnotationMethod == AnnotationMethodEnum.AnnotateTimeLabels)  
 				{
 					xAxis._D1Axis.View.Position = System.Math.Round(xAxis._D1Axis.View.Position / (xAxis._D1Axis.LabelStyle.Interval/(60*24*60))) * (xAxis._D1Axis.LabelStyle.Interval/(60*24*60));
 				}
@@ -1083,7 +1084,7 @@ namespace NS_DTMGraphControl
 
 				SetAxisTickInterval(yAxis);
 
-				if(yAxis.AnnotationMethod == DateTimeIntervalType.Days)  
+				if(yAxis.AnnotationMethod == AnnotationMethodEnum.AnnotateTimeLabels)  
 				{
 					yAxis._D1Axis.View.Position = System.Math.Round(yAxis._D1Axis.View.Position / (yAxis._D1Axis.LabelStyle.Interval/(60*24*60))) * (yAxis._D1Axis.LabelStyle.Interval/(60*24*60));
 				}
@@ -1265,7 +1266,7 @@ namespace NS_DTMGraphControl
 				
 				SetAxisTickInterval(_AxisCollection[XAXIS_STR]);
 				
-				if(Axis.AnnotationMethod == DateTimeIntervalType.Days)  
+				if(Axis.AnnotationMethod == AnnotationMethodEnum.AnnotateTimeLabels)  
 				{
 					Axis._D1Axis.View.Position = System.Math.Floor(Axis._D1Axis.View.Position / (Axis._D1Axis.LabelStyle.Interval/(60*24*60))) * (Axis._D1Axis.LabelStyle.Interval/(60*24*60));
 				}
@@ -1718,7 +1719,7 @@ namespace NS_DTMGraphControl
 
 			double viewDiffInSec = (maxPos - minPos);
 
-			if(Axis.AnnotationMethod == DateTimeIntervalType.Days)
+			if(Axis.AnnotationMethod == AnnotationMethodEnum.AnnotateTimeLabels)
 			{
 				viewDiffInSec *= 24 * 60 * 60;
 			}
@@ -1755,7 +1756,7 @@ namespace NS_DTMGraphControl
 				Axis.TickInterval = System.Math.Floor(DiffInSecOrDays/Axis.MinLabelInterval) * Axis.MinLabelInterval;
 			}
 
-			if(Axis.AnnotationMethod == DateTimeIntervalType.Days)
+			if(Axis.AnnotationMethod == AnnotationMethodEnum.AnnotateTimeLabels)
 			{
 				e.NewSize = e.NewSize + (e.NewPosition - System.Math.Floor(e.NewPosition / (Axis._D1Axis.LabelStyle.Interval/(60*24*60))) * (Axis._D1Axis.LabelStyle.Interval/(60*24*60)));
 				e.NewPosition = System.Math.Floor(e.NewPosition / (Axis._D1Axis.LabelStyle.Interval/(60*24*60))) * (Axis._D1Axis.LabelStyle.Interval/(60*24*60));
@@ -1822,7 +1823,7 @@ namespace NS_DTMGraphControl
 			{
 				pos = xAxis.Min;
 			}
-			if(xAxis.AnnotationMethod == DateTimeIntervalType.Days)
+			if(xAxis.AnnotationMethod == AnnotationMethodEnum.AnnotateTimeLabels)
 			{
 				this._CurrentViewPositionForX = xAxis._D1Axis.View.Position = System.Math.Floor(pos / (xAxis._D1Axis.LabelStyle.Interval/(60*24*60))) * (xAxis._D1Axis.LabelStyle.Interval/(60*24*60));
 				if(xPosition >= xAxis.Max  && (this._CurrentViewPositionForX+xAxis._D1Axis.View.Size < xAxis.Max))

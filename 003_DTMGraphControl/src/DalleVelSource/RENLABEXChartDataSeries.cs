@@ -1,22 +1,22 @@
-namespace NS_DalleVel
+namespace NS_DTMGraphControl
 {
 	using System;
 	using System.Collections;
 	using System.Drawing;
 
-	public class RENLABEXChartDataSeries
+	public class DTMChartDataSeries
 	{
 		internal const double			_Hole			= -Double.MaxValue;
-		internal Dundas.Charting.WinControl.Series		_Series;					// base RENLABEXChartDataSeries
-		internal DalleVel		GraphCntrl		= null;
+		internal Dundas.Charting.WinControl.Series		_Series;					// base DTMChartDataSeries
+		internal DTMGraphControl		GraphCntrl		= null;
 		public int						_GroupIndex		= 0;
 		public int						_SeriesId		= 0;
 
 		private bool					_LegendEntry	= false;
 		internal ArrayList				_SeriesList		= null;
 
-		internal RENLABEXChartDataSeries(
-			GroupNumberEnum GroupNumber, DalleVel GraphControl, int SeriesId)
+		internal DTMChartDataSeries(
+			GroupNumberEnum GroupNumber, DTMGraphControl GraphControl, int SeriesId)
 		{
 			int GroupIndex = (int)GroupNumber;
 
@@ -71,7 +71,7 @@ namespace NS_DalleVel
 				{
 					// Create a separate chart area
 					GraphCntrl.GroupTwoChartArea    
-						= DalleVel.CreateGrp2ChartArea(GraphCntrl.dundasChart);
+						= DTMGraphControl.CreateGrp2ChartArea(GraphCntrl.dundasChart);
 
 					_Series.ChartArea = "GrpTwoChartArea";
 					

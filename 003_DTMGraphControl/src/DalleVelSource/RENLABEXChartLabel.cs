@@ -1,15 +1,15 @@
-namespace NS_DalleVel
+namespace NS_DTMGraphControl
 {
 	using Dundas.Charting.WinControl;
 
 
-	public class RENLABEXChartLabel
+	public class DTMChartLabel
 	{
 		private DataPoint		_Point;
 		private string			_Name;
 		private int				_LabelId	= 0;
 
-		internal RENLABEXChartLabel(Series LabelSeries)
+		internal DTMChartLabel(Series LabelSeries)
 		{
 			 _LabelId	= LabelSeries.Points.AddXY( 0.0, 0.0);
 			_Point	= LabelSeries.Points[_LabelId];

@@ -1,17 +1,17 @@
-namespace NS_DalleVel
+namespace NS_DTMGraphControl
 {
 	using System;
 	using System.Drawing;
 	using Dundas.Charting.WinControl;
 
-	public class RENLABEXChartZone
+	public class DTMChartZone
 	{
 		private Dundas.Charting.WinControl.StripLine		_d1Zone;
 		private Dundas.Charting.WinControl.Axis				_D1Axis;
 		private string					_Name;
 		private int						_ZoneId						= 0;
 
-		internal RENLABEXChartZone(
+		internal DTMChartZone(
 			Axis D1Axis , string Name, int ZoneId)
 		{
 			_D1Axis				= D1Axis;

@@ -1,16 +1,16 @@
-namespace NS_DalleVel
+namespace NS_DTMGraphControl
 {
 	using System;
 	using System.Drawing;
 
 	using Dundas.Charting.WinControl;
     
-	public class RENLABEXCursor
+	public class DTMCursor
 	{
 		private Dundas.Charting.WinControl.Cursor _D1Marker;
 		private string _Name;
 
-		internal RENLABEXCursor(Dundas.Charting.WinControl.Cursor D1Marker, string Name)
+		internal DTMCursor(Dundas.Charting.WinControl.Cursor D1Marker, string Name)
 		{
 			_D1Marker		= D1Marker;
 			_Name			= Name;

@@ -1,13 +1,13 @@
-namespace NS_DalleVel
+namespace NS_DTMGraphControl
 {
 	using System;
 	using System.Collections;
 
-	public class RENLABEXCursorCollection :  ReadOnlyCollectionBase
+	public class DTMCursorCollection :  ReadOnlyCollectionBase
 	{
 		private Dundas.Charting.WinControl.Chart _dundasChart;
 
-		public RENLABEXCursorCollection(Dundas.Charting.WinControl.Chart dundasChart)
+		public DTMCursorCollection(Dundas.Charting.WinControl.Chart dundasChart)
 		{
 			_dundasChart		= dundasChart;
 			
@@ -27,34 +27,34 @@ namespace NS_DalleVel
 			D2CrossHair.Interval		= 0;
 
 			// RENLABEXCursors are tied to the DUNDAS crosshair markers;
-			RENLABEXCursor	d1CrossHair      = new RENLABEXCursor(D1CrossHair    , "X");
-			RENLABEXCursor   d2CrossHair      = new RENLABEXCursor(D2CrossHair    , "Y");
+			DTMCursor	d1CrossHair      = new DTMCursor(D1CrossHair    , "X");
+			DTMCursor   d2CrossHair      = new DTMCursor(D2CrossHair    , "Y");
 
 			this.InnerList.Add(d1CrossHair);
 			this.InnerList.Add(d2CrossHair);
 
 		}
    
-		public RENLABEXCursor this[int Index]
+		public DTMCursor this[int Index]
 		{
 			get 
 			{
 				if (Index < 0 || Index >= this.InnerList.Count)
 					return null;
 				
-				return (RENLABEXCursor)this.InnerList[Index];
+				return (DTMCursor)this.InnerList[Index];
 			}
 
 		}
 
-		public RENLABEXCursor this[string RENLABEXCursorName]
+		public DTMCursor this[string DTMCursorName]
 		{
 			get
 			{
 				for (int i = 0; i < this.InnerList.Count; i++)
 				{
-					if (((RENLABEXCursor) this.InnerList[i]).Name == RENLABEXCursorName)
-						return	(RENLABEXCursor) this.InnerList[i];
+					if (((DTMCursor) this.InnerList[i]).Name == DTMCursorName)
+						return	(DTMCursor) this.InnerList[i];
 
 				}
 				return null;

@@ -520,7 +520,7 @@ namespace ExternalControls
 		}
 		public void SetValueType(BaseConfigParam.eValueType value_)
 		{
-			if(value_ == BaseConfigParam.eValueType.INVALID  )
+			if(value_ == BaseConfigParam.eValueType.Invalid  )
 			{
 				smallbitmap.Image = null ;
 				return ;
@@ -529,9 +529,8 @@ namespace ExternalControls
 			string imgnm = string.Empty ;
 			switch(value_)
 			{
-				case BaseConfigParam.eValueType.USER_DEFINED :
-				case BaseConfigParam.eValueType.TABLE :
-				case BaseConfigParam.eValueType.SIMPLE :
+				case BaseConfigParam.eValueType.GuiValue :
+				case BaseConfigParam.eValueType.None :
 					imgnm = "Blank_StatusIcon.bmp" ;
 					break;
 				default :

@@ -143,7 +143,7 @@ namespace SELTEVAN
 
                     if (objARref != null)
                     {
-                        if (objARref.GetParamType() == BaseVar.ParamType.PRODUCT)
+                        if (objARref.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(objARref);
                         }
@@ -160,7 +160,7 @@ namespace SELTEVAN
                     objARref = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                     if (objARref != null)
                     {
-                        if (objARref.GetParamType() == BaseVar.ParamType.PRODUCT)
+                        if (objARref.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(objARref);
                         }
@@ -177,7 +177,7 @@ namespace SELTEVAN
                     objARref = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                     if (objARref != null)
                     {
-                        if (objARref.GetParamType() == BaseVar.ParamType.PRODUCT)
+                        if (objARref.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(objARref);
                         }
@@ -194,7 +194,7 @@ namespace SELTEVAN
                     objARref = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                     if (objARref != null)
                     {
-                        if (objARref.GetParamType() == BaseVar.ParamType.PRODUCT)
+                        if (objARref.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(objARref);
                         }
@@ -211,7 +211,7 @@ namespace SELTEVAN
                     objARref = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                     if (objARref != null)
                     {
-                        if (objARref.GetParamType() == BaseVar.ParamType.PRODUCT)
+                        if (objARref.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(objARref);
                         }
@@ -228,7 +228,7 @@ namespace SELTEVAN
                     objARref = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                     if (objARref != null)
                     {
-                        if (objARref.GetParamType() == BaseVar.ParamType.PRODUCT)
+                        if (objARref.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(objARref);
                         }
@@ -245,7 +245,7 @@ namespace SELTEVAN
                     objARref = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                     if (objARref != null)
                     {
-                        if (objARref.GetParamType() == BaseVar.ParamType.PRODUCT)
+                        if (objARref.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(objARref);
                         }

@@ -1,7 +1,5 @@
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.localsession;
 using com.obdavio.dtmgen.csguilib;
-using MarksCommonUtils;
 using System.Collections;
 using System;
 using System.Windows.Forms;
@@ -261,10 +259,10 @@ namespace SELTEVAN
 						retrieveFieldFirstLevel(property.sAppClassName,property.sAppClassFieldName);
 					if(retVal != null)
 					{
-						if(retVal.GetParamType() == BaseVar.ParamType.RANGE)
+						if(retVal.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) retVal).ValueType == BaseConfigParam.eValueType.INVALID ||
-								((RangeConfigParam)retVal).ValueType == BaseConfigParam.eValueType.HELD_INVALID)
+							if (((RangeConfigParam) retVal).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((RangeConfigParam)retVal).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -273,10 +271,10 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						else if(retVal.GetParamType() == BaseVar.ParamType.LIST)
+						else if(retVal.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) retVal).ValueType == BaseConfigParam.eValueType.INVALID ||
-								((ListConfigParam)retVal).ValueType == BaseConfigParam.eValueType.HELD_INVALID)
+							if (((ListConfigParam) retVal).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((ListConfigParam)retVal).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -620,7 +618,7 @@ namespace SELTEVAN
 				{
 					BaseConfigParam  param = (BaseConfigParam) ((WinBase)this.getWindowParent()).
 						retrieveFieldFirstLevel(property.sAppClassName,property.sAppClassFieldName);
-					if(param != null && param.GetParamType() == BaseVar.ParamType.LIST)
+					if(param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);
 					}
@@ -944,7 +942,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && property.bEnabled)
 					{
 						udGroupBox0_wca_AutoProbeLengthActivation.SetReadOnly(true);
-						udGroupBox0_wca_AutoProbeLengthActivation.SetValueType(BaseConfigParam.eValueType.RESTRICTED);
+						udGroupBox0_wca_AutoProbeLengthActivation.SetValueType(BaseConfigParam.eValueType.Locked);
 						return;
 					}
 						

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using com.obdavio.dtmgen.Boss;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DTMGenVar;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN

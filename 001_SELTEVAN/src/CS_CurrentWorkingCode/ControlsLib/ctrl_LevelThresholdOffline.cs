@@ -1,7 +1,6 @@
 using System;
 
 using com.obdavio.dtmgen;
-using com.obdavio.dtmgen.dm;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
 using System.Windows.Forms;
@@ -31,10 +30,10 @@ namespace SELTEVAN
                     BaseConfigParam scalingParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(objField.sAppClassName, objField.sAppClassFieldName);
                     if (scalingParam != null)
                     {
-                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_RANGE)
+                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -43,10 +42,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_LIST)
+                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -68,10 +67,10 @@ namespace SELTEVAN
                     BaseConfigParam scalingParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(objField.sAppClassName, objField.sAppClassFieldName);
                     if (scalingParam != null)
                     {
-                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_RANGE)
+                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -80,10 +79,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_LIST)
+                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -105,10 +104,10 @@ namespace SELTEVAN
                     BaseConfigParam scalingParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(objField.sAppClassName, objField.sAppClassFieldName);
                     if (scalingParam != null)
                     {
-                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_RANGE)
+                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -117,10 +116,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_LIST)
+                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -142,10 +141,10 @@ namespace SELTEVAN
                     BaseConfigParam scalingParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(objField.sAppClassName, objField.sAppClassFieldName);
                     if (scalingParam != null)
                     {
-                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_RANGE)
+                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -154,10 +153,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_LIST)
+                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -179,10 +178,10 @@ namespace SELTEVAN
                     BaseConfigParam scalingParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(objField.sAppClassName, objField.sAppClassFieldName);
                     if (scalingParam != null)
                     {
-                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_RANGE)
+                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -191,10 +190,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_LIST)
+                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -216,10 +215,10 @@ namespace SELTEVAN
                     BaseConfigParam scalingParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(objField.sAppClassName, objField.sAppClassFieldName);
                     if (scalingParam != null)
                     {
-                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_RANGE)
+                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -228,10 +227,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_LIST)
+                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -253,10 +252,10 @@ namespace SELTEVAN
                     BaseConfigParam scalingParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(objField.sAppClassName, objField.sAppClassFieldName);
                     if (scalingParam != null)
                     {
-                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_RANGE)
+                        if (scalingParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((RangeConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -265,10 +264,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.CONFIG_PARAM_LIST)
+                        else if (scalingParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Dependent
-                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Calculable)
+                            if (((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.Invalid
+                                || ((ListConfigParam)scalingParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {

@@ -24,7 +24,7 @@ namespace SELTEVAN {
             DTMUtil.DTMGlobalData.eInvokeIdStatus maintained_state = (DTMUtil.DTMGlobalData.eInvokeIdStatus)_instMain.GlobalData.RunningFunctions[invoke_id];
             _instMain.GlobalData.RunningFunctions.Remove(invoke_id);
 
-            if (maintained_state == DTMUtil.DTMGlobalData.eInvokeIdStatus.ABORT) {
+            if (maintained_state == DTMUtil.DTMGlobalData.eInvokeIdStatus.Cancelled) {
                 return;
             }
             _instMain.GlobalData.DTMEvents.OnDownloadFinished(invoke_id, result);
@@ -42,7 +42,7 @@ namespace SELTEVAN {
             DTMUtil.DTMGlobalData.eInvokeIdStatus maintained_state = (DTMUtil.DTMGlobalData.eInvokeIdStatus)_instMain.GlobalData.RunningFunctions[invoke_id];
             _instMain.GlobalData.RunningFunctions.Remove(invoke_id);
 
-            if (maintained_state == DTMUtil.DTMGlobalData.eInvokeIdStatus.ABORT) {
+            if (maintained_state == DTMUtil.DTMGlobalData.eInvokeIdStatus.Cancelled) {
                 return;
             }
             _instMain.GlobalData.DTMEvents.OnUploadFinished(invoke_id, result);

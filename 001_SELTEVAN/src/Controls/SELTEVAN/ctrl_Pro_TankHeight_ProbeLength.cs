@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.cslib;
 
 namespace SELTEVAN
 {
@@ -228,7 +227,7 @@ namespace SELTEVAN
 					if ( !( tmpBaseMem.IsAccessible ) && ( oMcFieldProp.bEnabled == true ) ) 
 					{
 						udGroupBox0_wca_TankHeight.SetReadOnly(true);
-						udGroupBox0_wca_TankHeight.SetValueType(BaseConfigParam.eValueType.ULONG);
+						udGroupBox0_wca_TankHeight.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if ( oMcFieldProp.bEnabled == false  ) 
 					{
@@ -256,7 +255,7 @@ namespace SELTEVAN
 					if ( !( tmpBaseMem.IsAccessible ) && ( oMcFieldProp.bEnabled == true ) ) 
 					{
 						udGroupBox0_wca_TankHeight_from.SetReadOnly(true);
-						udGroupBox0_wca_TankHeight_from.SetValueType(BaseConfigParam.eValueType.ULONG);
+						udGroupBox0_wca_TankHeight_from.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if ( oMcFieldProp.bEnabled == false  ) 
 					{
@@ -284,7 +283,7 @@ namespace SELTEVAN
 					if ( !( tmpBaseMem.IsAccessible ) && ( oMcFieldProp.bEnabled == true ) ) 
 					{
 						udGroupBox0_wca_TankHeight_to.SetReadOnly(true);
-						udGroupBox0_wca_TankHeight_to.SetValueType(BaseConfigParam.eValueType.ULONG);
+						udGroupBox0_wca_TankHeight_to.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if ( oMcFieldProp.bEnabled == false  ) 
 					{
@@ -312,7 +311,7 @@ namespace SELTEVAN
 					if ( !( tmpBaseMem.IsAccessible ) && ( oMcFieldProp.bEnabled == true ) ) 
 					{
 						udGroupBox0_wca_ProbeLength.SetReadOnly(true);
-						udGroupBox0_wca_ProbeLength.SetValueType(BaseConfigParam.eValueType.ULONG);
+						udGroupBox0_wca_ProbeLength.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if ( oMcFieldProp.bEnabled == false  ) 
 					{
@@ -340,7 +339,7 @@ namespace SELTEVAN
 					if ( !( tmpBaseMem.IsAccessible ) && ( oMcFieldProp.bEnabled == true ) ) 
 					{
 						udGroupBox0_wca_ProbeLength_from.SetReadOnly(true);
-						udGroupBox0_wca_ProbeLength_from.SetValueType(BaseConfigParam.eValueType.ULONG);
+						udGroupBox0_wca_ProbeLength_from.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if ( oMcFieldProp.bEnabled == false  ) 
 					{
@@ -368,7 +367,7 @@ namespace SELTEVAN
 					if ( !( tmpBaseMem.IsAccessible ) && ( oMcFieldProp.bEnabled == true ) ) 
 					{
 						udGroupBox0_wca_ProbeLength_to.SetReadOnly(true);
-						udGroupBox0_wca_ProbeLength_to.SetValueType(BaseConfigParam.eValueType.ULONG);
+						udGroupBox0_wca_ProbeLength_to.SetValueType(BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					if ( oMcFieldProp.bEnabled == false  ) 

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 
 namespace SELTEVAN
 {

@@ -139,7 +139,7 @@ namespace SELTEVAN {
 		}
 		public void SetControlValue(BaseVar caller, string str) {
 			sle.SetControlValue(caller, str);
-			if(ListConfigParam.ParamType.LIST_CONFIG_PARAM == caller.GetParamType())
+			if(ListConfigParam.ParamType.ListConfigParam == caller.GetParamType())
 			{
 				sle.Enabled = ((ListConfigParam)caller).IsEnabled;
 				this.ControlEnable =  ((ListConfigParam)caller).IsEnabled;
@@ -159,14 +159,14 @@ namespace SELTEVAN {
 			sle.SetShortTipText(GlobalHashTable.GetString(shortTipText_));
 		}
 		public void SetValueType(BaseConfigParam.eValueType value_) {
-			if (value_ == BaseConfigParam.eValueType.VALUE_NOT_CHANGED) {
+			if (value_ == BaseConfigParam.eValueType.None) {
 				return;
 			}
 			string imgName = string.Empty;
 			switch (value_) {
-				case BaseConfigParam.eValueType.VALUE_READ_FROM_DEVICE:
-				case BaseConfigParam.eValueType.VALUE_OUT_OF_SYNC:
-				case BaseConfigParam.eValueType.VALUE_DEFAULT:
+				case BaseConfigParam.eValueType.DeviceValue:
+				case BaseConfigParam.eValueType.GuiValue:
+				case BaseConfigParam.eValueType.ProgramDefault:
 					imgName = "Blank_StatusIcon.bmp";
 					break;
 				default:
@@ -178,7 +178,7 @@ namespace SELTEVAN {
 		
 			((WinBase)getWindowParent()).WindowShortToolTip.
 				SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
-			if (value_ == BaseConfigParam.eValueType.INV_REQ || value_ == BaseConfigParam.eValueType.INV_OPT) {
+			if (value_ == BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid) {
 				if (cPanelParent != null)
 					cPanelParent.HandleInvalidValue(true);
 			} else {

@@ -23,9 +23,9 @@ public void DetectInvalidParams()
                     DTMOm.BaseConfigParam baseInfo = (DTMOm.BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(appClassFieldProp.sAppClassName, appClassFieldProp.sAppClassFieldName);
                     if (baseInfo != null)
                     {
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -33,9 +33,9 @@ public void DetectInvalidParams()
                             }
 
                         }
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -52,9 +52,9 @@ public void DetectInvalidParams()
                     DTMOm.BaseConfigParam baseInfo = (DTMOm.BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(appClassFieldProp.sAppClassName, appClassFieldProp.sAppClassFieldName);
                     if (baseInfo != null)
                     {
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -62,9 +62,9 @@ public void DetectInvalidParams()
                             }
 
                         }
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -81,9 +81,9 @@ public void DetectInvalidParams()
                     DTMOm.BaseConfigParam baseInfo = (DTMOm.BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(appClassFieldProp.sAppClassName, appClassFieldProp.sAppClassFieldName);
                     if (baseInfo != null)
                     {
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -91,9 +91,9 @@ public void DetectInvalidParams()
                             }
 
                         }
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -110,9 +110,9 @@ public void DetectInvalidParams()
                     DTMOm.BaseConfigParam baseInfo = (DTMOm.BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(appClassFieldProp.sAppClassName, appClassFieldProp.sAppClassFieldName);
                     if (baseInfo != null)
                     {
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -120,9 +120,9 @@ public void DetectInvalidParams()
                             }
 
                         }
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -139,9 +139,9 @@ public void DetectInvalidParams()
                     DTMOm.BaseConfigParam baseInfo = (DTMOm.BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(appClassFieldProp.sAppClassName, appClassFieldProp.sAppClassFieldName);
                     if (baseInfo != null)
                     {
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -149,9 +149,9 @@ public void DetectInvalidParams()
                             }
 
                         }
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -168,9 +168,9 @@ public void DetectInvalidParams()
                     DTMOm.BaseConfigParam baseInfo = (DTMOm.BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(appClassFieldProp.sAppClassName, appClassFieldProp.sAppClassFieldName);
                     if (baseInfo != null)
                     {
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -178,9 +178,9 @@ public void DetectInvalidParams()
                             }
 
                         }
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -197,9 +197,9 @@ public void DetectInvalidParams()
                     DTMOm.BaseConfigParam baseInfo = (DTMOm.BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(appClassFieldProp.sAppClassName, appClassFieldProp.sAppClassFieldName);
                     if (baseInfo != null)
                     {
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.RangeConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -207,9 +207,9 @@ public void DetectInvalidParams()
                             }
 
                         }
-                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        if (baseInfo.GetParamType() == DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.UNDEFINED_VALUE || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.HIDDEN_VALUE)
+                            if (((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.Invalid || ((DTMOm.ListConfigParam)baseInfo).ValueType == DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);

@@ -8,7 +8,6 @@ using ExternalControls;
 using com.obdavio.dtmgen;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using CrystalDecisions.CrystalReports.Engine;
 #endregion //-- using directives --
 namespace SELTEVAN
 {

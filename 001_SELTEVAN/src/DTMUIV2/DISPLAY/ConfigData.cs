@@ -123,68 +123,6 @@ namespace SELTEVAN
         private RangeConfigParam StillwellHeight;
 
         private RangeConfigParam Output1LowerCalibrationPoint4mA;
-        private RangeConfigParam Output2LowerCalibrationPoint4mA;
-        private RangeConfigParam Output1UpperCalibrationPoint20mA;
-        private RangeConfigParam Output2UpperCalibrationPoint20mA;
-  
-        private ListConfigParam LinearTableUnit;
-        private ListConfigParam CurrentUnit_mA;
-
-        private RangeConfigParam TankHeight;
-
-        private RangeConfigParam ProbeEndGain1;
-        private RangeConfigParam SP_ReferenceGain;
-        private RangeConfigParam SP_Option4;
-        private RangeConfigParam ProbeEndThreshold2;
-        private RangeConfigParam SP_Option3;
-
-        private RangeConfigParam IndexToTime;
-        private RangeConfigParam FullArea;
-        private RangeConfigParam RectangleTopWidth;
-        private RangeConfigParam RectangleMiddleWidth;
-        private RangeConfigParam RectangleBottomWidth;
-        private RangeConfigParam RectangleTopDepth;
-        private RangeConfigParam RectangleMiddleDepth;
-        private RangeConfigParam RectangleBottomDepth;
-        private RangeConfigParam TankTopDiameter;
-        private RangeConfigParam TankMiddleDiameter;
-        private RangeConfigParam TankBottomDiameter;
-        private RangeConfigParam SystemTime;
-        private RangeConfigParam DelayBeforeCurrentError;
-        private ListConfigParam TankMiddleShape;
-        private RangeConfigParam TankTopHeight;
-        private RangeConfigParam TankMiddleHeight;
-        private RangeConfigParam TankBottomHeight;
-        private RangeConfigParam AngleOfInclination;
-        private RangeConfigParam ThresholdDistance;
-        private RangeConfigParam ThresholdAmplitude;
-        private RangeConfigParam Thickness;
-        private ListConfigParam AngleUnit;
-
-        private RangeConfigParam DielectricConstant;
-        private RangeConfigParam DistanceOfDevice;
-
-        private TableTypeConfigParam ConversionTable;
-        private TableTypeConfigParam LinearizationTable;
-
-        private RangeConfigParam CalibCurrentValueMaxPoint;
-        
-
-        private RangeConfigParam CalibCurrentValueMinPoint;
-       
-        private RangeConfigParam PassiveCalibrationCurrentValueMaxPoint;
-        
-        private RangeConfigParam PassiveCalibrationCurrentValueMinPoint;
-
-        private RangeConfigParam DummyTestOutputVol;
-
-        private RangeConfigParam DummyTestOutputLen;
-
-        private RangeConfigParam DummyTestOutputMass;
-
-        private RangeConfigParam DummyTestOutputNoUnit;
-
-        private RangeConfigParam TankMiddleBottomHeight;
 
         private void addUnits()
         {

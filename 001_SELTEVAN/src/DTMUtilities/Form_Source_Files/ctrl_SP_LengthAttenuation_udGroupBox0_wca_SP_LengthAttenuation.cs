@@ -292,7 +292,7 @@ namespace SELTEVAN
 
             this.sle.SetControlValue(caller, str);
 
-            if (caller.GetParamType() == BaseVar.ParamType.LISTCONFPARAM)
+            if (caller.GetParamType() == BaseVar.ParamType.ListConfigParam)
             {
                 string newstr = ((ListConfigParam)caller).Convert_from_code_to_display_string(str);
                 this.sle.SetControlValue(caller, GlobalHashTable.GetString(newstr));
@@ -302,7 +302,7 @@ namespace SELTEVAN
 
 
             }
-            else if (BaseVar.ParamType.RANGECONFPARAM == caller.GetParamType())
+            else if (BaseVar.ParamType.RangeConfigParam == caller.GetParamType())
             {
                 this.sle.SetControlValue(caller, str);
                 sle.Enabled = ((RangeConfigParam)caller).IsEnabled;
@@ -349,7 +349,7 @@ namespace SELTEVAN
         /// <param name="value_">BaseConfigParam.eValueType value for config parameter</param>
         public void SetValueType(BaseConfigParam.eValueType value_)
         {
-            if (BaseConfigParam.eValueType.VT_NEW == value_)
+            if (BaseConfigParam.eValueType.None == value_)
             {
                 return;
             }
@@ -360,10 +360,10 @@ namespace SELTEVAN
 
             switch (value_)
             {
-                case BaseConfigParam.eValueType.VT_USER:
+                case BaseConfigParam.eValueType.GuiValue:
 
-                case BaseConfigParam.eValueType.VT_OFF:
-                case BaseConfigParam.eValueType.VT_DEFAULT:
+                case BaseConfigParam.eValueType.DeviceValue:
+                case BaseConfigParam.eValueType.ProgramDefault:
                     {
                         img = "Blank_StatusIcon.bmp";
                     }
@@ -379,7 +379,7 @@ namespace SELTEVAN
             this.cb.Image = bitmap;
             ((WinBase)(object)this.getWindowParent()).WindowShortToolTip.SetToolTip(this.cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
 
-            if (value_ == BaseConfigParam.eValueType.VT_CONFLICT || value_ == BaseConfigParam.eValueType.VT_INVALID)
+            if (value_ == BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid)
             {
                 if (this.cPanelParent != null)
                 {

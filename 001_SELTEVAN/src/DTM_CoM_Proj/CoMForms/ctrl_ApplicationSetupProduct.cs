@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.ProductServices;
 
 namespace SELTEVAN {
 
@@ -239,18 +238,18 @@ namespace SELTEVAN {
 					if(vField != null) {
 							BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vField.sAppClassName, vField.sAppClassFieldName);
 							if(baseConfigParam !=	null) {
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM) {
-									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
 											return;
 									}
 								}
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
-									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
@@ -267,18 +266,18 @@ namespace SELTEVAN {
 					if(vField != null) {
 							BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vField.sAppClassName, vField.sAppClassFieldName);
 							if(baseConfigParam !=	null) {
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM) {
-									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
 											return;
 									}
 								}
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
-									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
@@ -295,18 +294,18 @@ namespace SELTEVAN {
 					if(vField != null) {
 							BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vField.sAppClassName, vField.sAppClassFieldName);
 							if(baseConfigParam !=	null) {
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM) {
-									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
 											return;
 									}
 								}
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
-									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
@@ -323,18 +322,18 @@ namespace SELTEVAN {
 					if(vField != null) {
 							BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vField.sAppClassName, vField.sAppClassFieldName);
 							if(baseConfigParam !=	null) {
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM) {
-									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
 											return;
 									}
 								}
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
-									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
@@ -351,18 +350,18 @@ namespace SELTEVAN {
 					if(vField != null) {
 							BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vField.sAppClassName, vField.sAppClassFieldName);
 							if(baseConfigParam !=	null) {
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM) {
-									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+									if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
 											return;
 									}
 								}
-								if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
-									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE ||
-										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_DEFAULT_VALUE) {
+								if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+									if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+										((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 											if(panelParent != null) {
 												panelParent.HandleInvalidValue(true);
 											}
@@ -1341,7 +1340,7 @@ namespace SELTEVAN {
 				field = (McFieldProp)vFieldProp[udGroupBox0_wca_ApplicationKind.getIndex()];
 				if(field != null) {
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
-					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
+					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(baseConfigParam);
 					}
 				}
@@ -1353,7 +1352,7 @@ namespace SELTEVAN {
 				field = (McFieldProp)vFieldProp[udGroupBox0_wca_ProductType.getIndex()];
 				if(field != null) {
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
-					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
+					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(baseConfigParam);
 					}
 				}
@@ -1365,7 +1364,7 @@ namespace SELTEVAN {
 				field = (McFieldProp)vFieldProp[udGroupBox0_wca_Buffer.getIndex()];
 				if(field != null) {
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
-					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
+					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(baseConfigParam);
 					}
 				}
@@ -1377,7 +1376,7 @@ namespace SELTEVAN {
 				field = (McFieldProp)vFieldProp[udGroupBox0_wca_Air_Gas.getIndex()];
 				if(field != null) {
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
-					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
+					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(baseConfigParam);
 					}
 				}
@@ -1389,7 +1388,7 @@ namespace SELTEVAN {
 				field = (McFieldProp)vFieldProp[udGroupBox0_wca_AirGapFlag.getIndex()];
 				if(field != null) {
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
-					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM) {
+					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(baseConfigParam);
 					}
 				}
@@ -2148,7 +2147,7 @@ namespace SELTEVAN {
 				if(param != null) {
 					if (!param.IsAccessible && vField.bEnabled) {
 						udGroupBox0_wca_ApplicationKind.SetReadOnly(true);
-						udGroupBox0_wca_ApplicationKind.SetValueType(BaseConfigParam.eValueType.HIDDEN_VALUE);
+						udGroupBox0_wca_ApplicationKind.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
 					else if (!vField.bEnabled) {
 						udGroupBox0_wca_ApplicationKind.SetReadOnly(true);
@@ -2175,7 +2174,7 @@ namespace SELTEVAN {
 				if(param != null) {
 					if (!param.IsAccessible && vField.bEnabled) {
 						udGroupBox0_wca_ProductType.SetReadOnly(true);
-						udGroupBox0_wca_ProductType.SetValueType(BaseConfigParam.eValueType.HIDDEN_VALUE);
+						udGroupBox0_wca_ProductType.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
 					else if (!vField.bEnabled) {
 						udGroupBox0_wca_ProductType.SetReadOnly(true);
@@ -2202,7 +2201,7 @@ namespace SELTEVAN {
 				if(param != null) {
 					if (!param.IsAccessible && vField.bEnabled) {
 						udGroupBox0_wca_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_Buffer.SetValueType(BaseConfigParam.eValueType.HIDDEN_VALUE);
+						udGroupBox0_wca_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
 					else if (!vField.bEnabled) {
 						udGroupBox0_wca_Buffer.SetReadOnly(true);
@@ -2229,7 +2228,7 @@ namespace SELTEVAN {
 				if(param != null) {
 					if (!param.IsAccessible && vField.bEnabled) {
 						udGroupBox0_wca_Air_Gas.SetReadOnly(true);
-						udGroupBox0_wca_Air_Gas.SetValueType(BaseConfigParam.eValueType.HIDDEN_VALUE);
+						udGroupBox0_wca_Air_Gas.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
 					else if (!vField.bEnabled) {
 						udGroupBox0_wca_Air_Gas.SetReadOnly(true);
@@ -2256,7 +2255,7 @@ namespace SELTEVAN {
 				if(param != null) {
 					if (!param.IsAccessible && vField.bEnabled) {
 						udGroupBox0_wca_AirGapFlag.SetReadOnly(true);
-						udGroupBox0_wca_AirGapFlag.SetValueType(BaseConfigParam.eValueType.HIDDEN_VALUE);
+						udGroupBox0_wca_AirGapFlag.SetValueType(BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					if (!vField.bEnabled) {

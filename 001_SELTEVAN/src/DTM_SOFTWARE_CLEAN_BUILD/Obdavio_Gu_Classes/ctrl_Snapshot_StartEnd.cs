@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using DTMEventCalbacks;
 using Microsoft.Win32;
 
 namespace SELTEVAN

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.Collections;
 using com.obdavio.dtmgen.csguilib;
 using System.Threading;
-using com.obdavio.dtmgen.Axis;
-using com.obdavio.dtmgen.Record;
-using com.obdavio.dtmgen.DSOm;
 using com.obdavio.dtmgen.DTMOm;
 namespace SELTEVAN 
 {
@@ -285,9 +282,9 @@ namespace SELTEVAN
                    BaseConfigParam par = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName);
                     if(par != null)
                     {
-                        if(par.GetParamType() == BaseVar.ParamType.RANGE_PARAM)
+                        if(par.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if((((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE)||(((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.UNINITIALISED))
+                            if((((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.Invalid)||(((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent != null)
                                 {
@@ -296,9 +293,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if(par.GetParamType() == BaseVar.ParamType.LIST_PARAM)
+                        if(par.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if((((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE)||(((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.UNINITIALISED))
+                            if((((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.Invalid)||(((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent != null)
                                 {
@@ -319,9 +316,9 @@ namespace SELTEVAN
                    BaseConfigParam par = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName);
                     if(par != null)
                     {
-                        if(par.GetParamType() == BaseVar.ParamType.RANGE_PARAM)
+                        if(par.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if((((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE)||(((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.UNINITIALISED))
+                            if((((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.Invalid)||(((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent != null)
                                 {
@@ -330,9 +327,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if(par.GetParamType() == BaseVar.ParamType.LIST_PARAM)
+                        if(par.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if((((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE)||(((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.UNINITIALISED))
+                            if((((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.Invalid)||(((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent != null)
                                 {
@@ -353,9 +350,9 @@ namespace SELTEVAN
                    BaseConfigParam par = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName);
                     if(par != null)
                     {
-                        if(par.GetParamType() == BaseVar.ParamType.RANGE_PARAM)
+                        if(par.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if((((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE)||(((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.UNINITIALISED))
+                            if((((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.Invalid)||(((RangeConfigParam)par).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent != null)
                                 {
@@ -364,9 +361,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if(par.GetParamType() == BaseVar.ParamType.LIST_PARAM)
+                        if(par.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if((((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE)||(((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.UNINITIALISED))
+                            if((((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.Invalid)||(((ListConfigParam)par).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent != null)
                                 {
@@ -1101,7 +1098,7 @@ namespace SELTEVAN
                    BaseConfigParam param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName);
                    if(param != null)
                    {
-                    	if(param.GetParamType() == BaseVar.ParamType.LIST_PARAM)
+                    	if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 	                    {
                             DrawImageInScreen(param);
                         }
@@ -1117,7 +1114,7 @@ namespace SELTEVAN
                    BaseConfigParam param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName);
                    if(param != null)
                    {
-                    	if(param.GetParamType() == BaseVar.ParamType.LIST_PARAM)
+                    	if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 	                    {
                             DrawImageInScreen(param);
                         }
@@ -1133,7 +1130,7 @@ namespace SELTEVAN
                    BaseConfigParam param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fProp.sAppClassName, fProp.sAppClassFieldName);
                    if(param != null)
                    {
-                    	if(param.GetParamType() == BaseVar.ParamType.LIST_PARAM)
+                    	if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 	                    {
                             DrawImageInScreen(param);
                         }
@@ -1768,7 +1765,7 @@ namespace SELTEVAN
                     if(!par.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Nozzle_Height.SetReadOnly(true);
-                        udGroupBox0_wca_Nozzle_Height.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+                        udGroupBox0_wca_Nozzle_Height.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if(!fProp.bEnabled)
                     {
@@ -1803,7 +1800,7 @@ namespace SELTEVAN
                     if(!par.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Pro_NozzleHeight_from.SetReadOnly(true);
-                        udGroupBox0_wca_Pro_NozzleHeight_from.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+                        udGroupBox0_wca_Pro_NozzleHeight_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if(!fProp.bEnabled)
                     {
@@ -1838,7 +1835,7 @@ namespace SELTEVAN
                     if(!par.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Pro_NozzleHeight_to.SetReadOnly(true);
-                        udGroupBox0_wca_Pro_NozzleHeight_to.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+                        udGroupBox0_wca_Pro_NozzleHeight_to.SetValueType(BaseConfigParam.eValueType.Locked);
                         return;
                     }
                     if(!fProp.bEnabled)

@@ -4,10 +4,6 @@ using System.Windows.Forms;
 
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMGenLib;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace SELTEVAN
 {
@@ -172,7 +168,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -183,7 +179,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -194,7 +190,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -205,7 +201,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -216,7 +212,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -227,7 +223,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -238,7 +234,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -249,7 +245,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -260,7 +256,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -271,7 +267,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}
@@ -282,7 +278,7 @@ namespace SELTEVAN
 				if(Field != null)
 				{
 					BaseConfigParam tempOm = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(Field.sAppClassName,Field.sAppClassFieldName);
-					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.OUT_TYPE_WC0))
+					if((tempOm!= null) && (tempOm.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					DrawImageInScreen(tempOm);
 				}
 			}

@@ -191,7 +191,7 @@ namespace SELTEVAN
 			McFieldProp fieldProp = (McFieldProp)vFieldProp[((McIntComponent)udGroupBox0.Controls[index]).getIndex()];
             if (fieldProp != null)
 			{
-                BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+                BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 				if (param != null)
 				{
 					if (attrType == "DefaultValue")
@@ -206,7 +206,7 @@ namespace SELTEVAN
 						param.UnRegisterCallBacks((ListenerInterface)udGroupBox0.Controls[index]);
 				}
 
-				param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,newFieldName);
+				param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,newFieldName);
 				if (param != null)
 				{
 					if (attrType == "DefaultValue")
@@ -297,20 +297,20 @@ namespace SELTEVAN
 							fieldProp = (McFieldProp)vFieldProp[nIndex];
 						if (fieldProp != null)
 						{
-							BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+							BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 							if (param != null)
 							{
-								if (param.GetParamType() == BaseVar.ParamType.RangeConfigVar &&
+								if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam &&
 									(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid
-									|| ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Insufficient))
+									|| ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent != null)
 										panelParent.HandleInvalidValue(true);
 									return;
 								}
-								if (param.GetParamType() == BaseVar.ParamType.ListVar &&
+								if (param.GetParamType() == BaseVar.ParamType.ListConfigParam &&
 									(((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
-									((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Insufficient))
+									((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent != null)
 										panelParent.HandleInvalidValue(true);
@@ -324,20 +324,20 @@ namespace SELTEVAN
 							fieldProp = (McFieldProp)vFieldProp[nIndex];
 						if (fieldProp != null)
 						{
-							BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+							BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 							if (param != null)
 							{
-								if (param.GetParamType() == BaseVar.ParamType.RangeConfigVar &&
+								if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam &&
 									(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid
-									|| ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Insufficient))
+									|| ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent != null)
 										panelParent.HandleInvalidValue(true);
 									return;
 								}
-								if (param.GetParamType() == BaseVar.ParamType.ListVar &&
+								if (param.GetParamType() == BaseVar.ParamType.ListConfigParam &&
 									(((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
-									((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Insufficient))
+									((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent != null)
 										panelParent.HandleInvalidValue(true);
@@ -351,20 +351,20 @@ namespace SELTEVAN
 							fieldProp = (McFieldProp)vFieldProp[nIndex];
 						if (fieldProp != null)
 						{
-							BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+							BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 							if (param != null)
 							{
-								if (param.GetParamType() == BaseVar.ParamType.RangeConfigVar &&
+								if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam &&
 									(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid
-									|| ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Insufficient))
+									|| ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent != null)
 										panelParent.HandleInvalidValue(true);
 									return;
 								}
-								if (param.GetParamType() == BaseVar.ParamType.ListVar &&
+								if (param.GetParamType() == BaseVar.ParamType.ListConfigParam &&
 									(((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
-									((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Insufficient))
+									((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent != null)
 										panelParent.HandleInvalidValue(true);
@@ -450,7 +450,7 @@ namespace SELTEVAN
 					if (_IsWizardChild == true)
 					{
 						string AppName_Setup = chkIterationString[0] + "_Setup";
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 						if (param != null)
 						{
 							udGroupBox0_wca_SP_EmptyArea.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param));
@@ -459,7 +459,7 @@ namespace SELTEVAN
 					}
 					else
 					{
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 						if (param != null)
 						{
 							udGroupBox0_wca_SP_EmptyArea.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param));
@@ -481,7 +481,7 @@ namespace SELTEVAN
 					if (_IsWizardChild == true)
 					{
 						string AppName_Setup = chkIterationString[0] + "_Setup";
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 						if (param != null)
 						{
 							udGroupBox0_wca_SP_EmptyArea.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param));
@@ -490,7 +490,7 @@ namespace SELTEVAN
 					}
 					else
 					{
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 						if (param != null)
 						{
 							udGroupBox0_wca_SP_EmptyArea.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param));
@@ -511,7 +511,7 @@ namespace SELTEVAN
 					if (_IsWizardChild == true)
 					{
 						string AppName_Setup = chkIterationString[0] + "_Setup";
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 						if (param != null)
 						{
 							udGroupBox0_wca_SP_EmptyArea.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param));
@@ -520,7 +520,7 @@ namespace SELTEVAN
 					}
 					else
 					{
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 						if (param != null)
 						{
 							udGroupBox0_wca_SP_EmptyArea.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param));
@@ -541,7 +541,7 @@ namespace SELTEVAN
 					if (_IsWizardChild == true)
 					{
 						string AppName_Setup = chkIterationString[0] + "_Setup";
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 						if (param != null)
 						{
 							udGroupBox0_wca_SP_EmptyArea.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param));
@@ -550,7 +550,7 @@ namespace SELTEVAN
 					}
 					else
 					{
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 						if (param != null)
 						{
 							udGroupBox0_wca_SP_EmptyArea.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param));
@@ -573,7 +573,7 @@ namespace SELTEVAN
 					if (_IsWizardChild == true)
 					{
 						string AppName_Setup = chkIterationString[0] + "_Setup";
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 						udGroupBox0_wca_SP_EmptyArea.AppClassName = AppName_Setup;
 						udGroupBox0_wca_SP_EmptyArea.AppFieldName = chkIterationString[1];
 						if (param != null)
@@ -584,7 +584,7 @@ namespace SELTEVAN
 					}
 					else
 					{
-						param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+						param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 						udGroupBox0_wca_SP_EmptyArea.AppClassName = chkIterationString[0];
 						udGroupBox0_wca_SP_EmptyArea.AppFieldName = chkIterationString[1];
 						if (param != null)
@@ -641,7 +641,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param1 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_from.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param1));
@@ -650,7 +650,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param1 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_from.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param1));
@@ -672,7 +672,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param1 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_from.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param1));
@@ -681,7 +681,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param1 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_from.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param1));
@@ -702,7 +702,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param1 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_from.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param1));
@@ -711,7 +711,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param1 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_from.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param1));
@@ -732,7 +732,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param1 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_from.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param1));
@@ -741,7 +741,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param1 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_from.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param1));
@@ -764,7 +764,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea_from.AppClassName = AppName_Setup;
 							udGroupBox0_wca_SP_EmptyArea_from.AppFieldName = chkIterationString[1];
 							if (param1 != null)
@@ -775,7 +775,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea_from.AppClassName = chkIterationString[0];
 							udGroupBox0_wca_SP_EmptyArea_from.AppFieldName = chkIterationString[1];
 							if (param1 != null)
@@ -832,7 +832,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param2 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_to.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param2));
@@ -841,7 +841,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param2 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_to.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param2));
@@ -863,7 +863,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param2 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_to.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param2));
@@ -872,7 +872,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param2 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_to.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param2));
@@ -893,7 +893,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param2 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_to.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param2));
@@ -902,7 +902,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param2 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_to.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param2));
@@ -923,7 +923,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param2 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_to.setIndex(setApp(AppName_Setup, chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param2));
@@ -932,7 +932,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param2 != null)
 							{
 								udGroupBox0_wca_SP_EmptyArea_to.setIndex(setApp(chkIterationString[0], chkIterationString[1], isMandatory[i], isEnabled[i], isReadOnly[i], isReadOnly[i], config[i], ((gu_window)(WinBase)this.getWindowParent()).nCurrMode, param2));
@@ -955,7 +955,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea_to.AppClassName = AppName_Setup;
 							udGroupBox0_wca_SP_EmptyArea_to.AppFieldName = chkIterationString[1];
 							if (param2 != null)
@@ -966,7 +966,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea_to.AppClassName = chkIterationString[0];
 							udGroupBox0_wca_SP_EmptyArea_to.AppFieldName = chkIterationString[1];
 							if (param2 != null)
@@ -1094,7 +1094,7 @@ namespace SELTEVAN
                 if (fieldProp != null)
 				{
 					param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
-					if (param != null && param.GetParamType() == BaseVar.ParamType.ListVar)
+					if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);
 					}
@@ -1107,7 +1107,7 @@ namespace SELTEVAN
                 if (fieldProp != null)
 				{
 					param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
-					if (param != null && param.GetParamType() == BaseVar.ParamType.ListVar)
+					if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);
 					}
@@ -1120,7 +1120,7 @@ namespace SELTEVAN
                 if (fieldProp != null)
 				{
 					param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
-					if (param != null && param.GetParamType() == BaseVar.ParamType.ListVar)
+					if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);
 					}
@@ -1232,7 +1232,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param != null)
 							{
 								param.RegisterCallBacksForDefault((ListenerInterface)udGroupBox0_wca_SP_EmptyArea);				
@@ -1240,7 +1240,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param != null)
 							{
 								param.RegisterCallBacksForDefault((ListenerInterface)udGroupBox0_wca_SP_EmptyArea);				
@@ -1256,7 +1256,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param != null)
 							{
 								param.RegisterCallBacksForRange((ListenerInterface)udGroupBox0_wca_SP_EmptyArea);				
@@ -1264,7 +1264,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param != null)
 							{
 								param.RegisterCallBacksForRange((ListenerInterface)udGroupBox0_wca_SP_EmptyArea);				
@@ -1280,7 +1280,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param != null)
 							{
 								param.RegisterCallBacksForMin((ListenerInterface)udGroupBox0_wca_SP_EmptyArea);				
@@ -1288,7 +1288,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param != null)
 							{
 								param.RegisterCallBacksForMin((ListenerInterface)udGroupBox0_wca_SP_EmptyArea);				
@@ -1304,7 +1304,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param != null)
 							{
 								param.RegisterCallBacksForMax((ListenerInterface)udGroupBox0_wca_SP_EmptyArea);				
@@ -1312,7 +1312,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param != null)
 							{
 								param.RegisterCallBacksForMax((ListenerInterface)udGroupBox0_wca_SP_EmptyArea);				
@@ -1333,7 +1333,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea.AppClassName = AppName_Setup;
 							udGroupBox0_wca_SP_EmptyArea.AppFieldName = chkIterationString[1];
 							if (param != null)
@@ -1343,7 +1343,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea.AppClassName = chkIterationString[0];
 							udGroupBox0_wca_SP_EmptyArea.AppFieldName = chkIterationString[1];
 							if (param != null)
@@ -1371,7 +1371,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param1 != null)
 							{
 								param1.RegisterCallBacksForDefault((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_from);				
@@ -1379,7 +1379,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param1 != null)
 							{
 								param1.RegisterCallBacksForDefault((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_from);				
@@ -1395,7 +1395,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param1 != null)
 							{
 								param1.RegisterCallBacksForRange((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_from);				
@@ -1403,7 +1403,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param1 != null)
 							{
 								param1.RegisterCallBacksForRange((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_from);				
@@ -1419,7 +1419,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param1 != null)
 							{
 								param1.RegisterCallBacksForMin((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_from);				
@@ -1427,7 +1427,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param1 != null)
 							{
 								param1.RegisterCallBacksForMin((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_from);				
@@ -1443,7 +1443,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param1 != null)
 							{
 								param1.RegisterCallBacksForMax((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_from);				
@@ -1451,7 +1451,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param1 != null)
 							{
 								param1.RegisterCallBacksForMax((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_from);				
@@ -1472,7 +1472,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea_from.AppClassName = AppName_Setup;
 							udGroupBox0_wca_SP_EmptyArea_from.AppFieldName = chkIterationString[1];
 							if (param1 != null)
@@ -1482,7 +1482,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param1 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea_from.AppClassName = chkIterationString[0];
 							udGroupBox0_wca_SP_EmptyArea_from.AppFieldName = chkIterationString[1];
 							if (param1 != null)
@@ -1510,7 +1510,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param2 != null)
 							{
 								param2.RegisterCallBacksForDefault((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_to);				
@@ -1518,7 +1518,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param2 != null)
 							{
 								param2.RegisterCallBacksForDefault((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_to);				
@@ -1534,7 +1534,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param2 != null)
 							{
 								param2.RegisterCallBacksForRange((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_to);				
@@ -1542,7 +1542,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param2 != null)
 							{
 								param2.RegisterCallBacksForRange((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_to);				
@@ -1558,7 +1558,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param2 != null)
 							{
 								param2.RegisterCallBacksForMin((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_to);				
@@ -1566,7 +1566,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param2 != null)
 							{
 								param2.RegisterCallBacksForMin((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_to);				
@@ -1582,7 +1582,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							if (param2 != null)
 							{
 								param2.RegisterCallBacksForMax((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_to);				
@@ -1590,7 +1590,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							if (param2 != null)
 							{
 								param2.RegisterCallBacksForMax((ListenerInterface)udGroupBox0_wca_SP_EmptyArea_to);				
@@ -1611,7 +1611,7 @@ namespace SELTEVAN
 						if (_IsWizardChild == true)
 						{
 							string AppName_Setup = chkIterationString[0] + "_Setup";
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(AppName_Setup,chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea_to.AppClassName = AppName_Setup;
 							udGroupBox0_wca_SP_EmptyArea_to.AppFieldName = chkIterationString[1];
 							if (param2 != null)
@@ -1621,7 +1621,7 @@ namespace SELTEVAN
 						}
 						else
 						{
-							param2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
+							param2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(chkIterationString[0],chkIterationString[1]);
 							udGroupBox0_wca_SP_EmptyArea_to.AppClassName = chkIterationString[0];
 							udGroupBox0_wca_SP_EmptyArea_to.AppFieldName = chkIterationString[1];
 							if (param2 != null)
@@ -1657,7 +1657,7 @@ namespace SELTEVAN
 				fieldProp = (McFieldProp)vFieldProp[nIndex];
 			if (fieldProp != null)
 			{
-				BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+				BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 				if (param != null)
 				{
 					if (tableRow[k] == "DefaultValue")
@@ -1678,7 +1678,7 @@ namespace SELTEVAN
 				fieldProp = (McFieldProp)vFieldProp[nIndex];
 			if (fieldProp != null)
 			{
-				BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+				BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 				if (param != null)
 				{
 					if (tableRow[k] == "DefaultValue")
@@ -1699,7 +1699,7 @@ namespace SELTEVAN
 				fieldProp = (McFieldProp)vFieldProp[nIndex];
 			if (fieldProp != null)
 			{
-				BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+				BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 				if (param != null)
 				{
 					if (tableRow[k] == "DefaultValue")
@@ -1726,13 +1726,13 @@ namespace SELTEVAN
 					fieldProp = (McFieldProp)vFieldProp[nIndex];
 				if (fieldProp != null)
 				{
-					BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+					BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 					if (param != null)
 					{
 						if (!param.IsAccessible && fieldProp.bEnabled)
 						{
 							udGroupBox0_wca_SP_EmptyArea.SetReadOnly(true);
-							udGroupBox0_wca_SP_EmptyArea.SetValueType(BaseConfigParam.eValueType.Display);
+							udGroupBox0_wca_SP_EmptyArea.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
                         else if (!fieldProp.bEnabled)
 						{
@@ -1757,13 +1757,13 @@ namespace SELTEVAN
 					fieldProp = (McFieldProp)vFieldProp[nIndex];
 				if (fieldProp != null)
 				{
-					BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+					BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 					if (param != null)
 					{
 						if (!param.IsAccessible && fieldProp.bEnabled)
 						{
 							udGroupBox0_wca_SP_EmptyArea_from.SetReadOnly(true);
-							udGroupBox0_wca_SP_EmptyArea_from.SetValueType(BaseConfigParam.eValueType.Display);
+							udGroupBox0_wca_SP_EmptyArea_from.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
                         else if (!fieldProp.bEnabled)
 						{
@@ -1788,13 +1788,13 @@ namespace SELTEVAN
 					fieldProp = (McFieldProp)vFieldProp[nIndex];
 				if (fieldProp != null)
 				{
-					BaseConfigParam param = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
+					BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 					if (param != null)
 					{
 						if (!param.IsAccessible && fieldProp.bEnabled)
 						{
 							udGroupBox0_wca_SP_EmptyArea_to.SetReadOnly(true);
-							udGroupBox0_wca_SP_EmptyArea_to.SetValueType(BaseConfigParam.eValueType.Display);
+							udGroupBox0_wca_SP_EmptyArea_to.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
                         else if (!fieldProp.bEnabled)
 						{

@@ -24,7 +24,7 @@ namespace SELTEVAN
 
 		public override void  Init(com.obdavio.dtmgen.csguilib.McIntParent Parent, string ScreenTitle)
         {
-            double fwVer;
+            string fwVer;
             string str = string.Empty;		
             base.Init(Parent, ScreenTitle);
             RemoveDistanceparam();
@@ -70,7 +70,7 @@ namespace SELTEVAN
                 _RefThresholdGainObj.RegisterCallBacksForMax((ListenerInterface)this.dtmLabel_To_Param2);
             }
 
-            if (_Parent.MainDTMObject.GlobalData.DTMState == DTMGlobalData.evviraState.evviraRunning)
+            if (_Parent.MainDTMObject.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
             {
                 InvokeCommand();
             }
@@ -127,7 +127,7 @@ namespace SELTEVAN
 
         private void InvokeCommand()
         {
-            double fwVer;
+            string fwVer;
 
             DTMVariable _PulseTypeVariableObj = ((DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "PulseType"));
             DTMVariable _AmplitudeVariableObj = ((DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "Amplitude"));
@@ -185,7 +185,7 @@ namespace SELTEVAN
                 if (_RefthresholdAmpObj.IsAccessible == false)
                 {
                     dtmSle_Param1.SetReadOnly(true);//Added for #3578, Operator Lockout.
-                    dtmSle_Param1.SetValueType(DTMOm.BaseConfigParam.eValueType.evviraNone);//Added for EngLockout.
+                    dtmSle_Param1.SetValueType(DTMOm.BaseConfigParam.eValueType.Locked);//Added for EngLockout.
                 }
                 else
                 {
@@ -207,7 +207,7 @@ namespace SELTEVAN
                 if (_RefThresholdGainObj.IsAccessible == false)
                 {
                     dtmSle_Param2.SetReadOnly(true);//Added for #3578, Operator Lockout.
-                    dtmSle_Param2.SetValueType(DTMOm.BaseConfigParam.eValueType.evviraNone);//Added for EngLockout.
+                    dtmSle_Param2.SetValueType(DTMOm.BaseConfigParam.eValueType.Locked);//Added for EngLockout.
                 }
                 else
                 {

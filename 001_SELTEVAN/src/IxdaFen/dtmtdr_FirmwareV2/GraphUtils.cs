@@ -9,17 +9,10 @@ using System.Data.OleDb;
 using System.Linq;
 
 using com.obdavio.dtmgen.CyclicRefresh;
-using com.obdavio.dtmgen.DataAccessLayer;
-using com.obdavio.dtmgen.GeneralClasses;
 using com.obdavio.dtmgen.DTMUtil;
-using com.obdavio.dtmgen.Hardware_Data_Structures;
-using com.obdavio.dtmgen.CyclicRefresh.SpecialDownload;
 
-using Jigfdt;
 using NS_DTMGraphControl;
 
-using GenLib;
-using CommonLib;
 
 
 namespace SELTEVAN
@@ -86,14 +79,14 @@ namespace SELTEVAN
                     YAxis.TickInterval = Math.Round(((YAxis.Max - YAxis.Min) / 8), YAxis.Precision);
 
                     if (DTMChart.SeriesCollection["MiddleLine"] == null)
-                        DTMChart.DrawSeries("MiddleLine", new PointD[] { new PointD(0, 0), new PointD(XAxis.Max, 0) }, Color.Black, 2, LinePatternEnum.Solid, GroupNumberEnum.Group1, false);
+                        DTMChart.DrawSeries("MiddleLine", new PointD[] { new PointD(0, 0), new PointD(XAxis.Max, 0) }, Color.Black, 2, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
                     else
                         DTMChart.SeriesCollection["MiddleLine"].DataArray = new PointD[] { new PointD(XAxis.Min, 0), new PointD(XAxis.Max, 0) };
 
                     if (IsEmittedPulseDataExists)
                     {
                         if (DTMChart.SeriesCollection["EmittedAmplitude"] == null)
-                            DTMChart.DrawSeries("EmittedAmplitude", EmittedPulseData_RS, Color.FromArgb(181, 0, 109), 1, LinePatternEnum.Solid, GroupNumberEnum.Group1, false);
+                            DTMChart.DrawSeries("EmittedAmplitude", EmittedPulseData_RS, Color.FromArgb(181, 0, 109), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
                         else
                             DTMChart.SeriesCollection["EmittedAmplitude"].DataArray = EmittedPulseData_RS;
 
@@ -111,7 +104,7 @@ namespace SELTEVAN
                     if (IsFlangePulseDataExists)
                     {
                         if (DTMChart.SeriesCollection["FlangeAmplitude"] == null)
-                            DTMChart.DrawSeries("FlangeAmplitude", FlangePulseData_RS, Color.FromArgb(78, 162, 78), 1, LinePatternEnum.Solid, GroupNumberEnum.Group1, false);
+                            DTMChart.DrawSeries("FlangeAmplitude", FlangePulseData_RS, Color.FromArgb(78, 162, 78), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
                         else
                             DTMChart.SeriesCollection["FlangeAmplitude"].DataArray = FlangePulseData_RS;
 
@@ -150,16 +143,16 @@ namespace SELTEVAN
                     DTMChart.PlaceZoomScrollControls(DTMChart.AxisCollection["X"].GetViewMin(), DTMChart.AxisCollection["X"].GetViewMax(), DTMChart.AxisCollection["Y"].GetViewMin(), DTMChart.AxisCollection["Y"].GetViewMax());
 
                 #region [Setting Crosshair Cursor]
-                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.STATE_GRAPH_ONLY)
+                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
                 {
                     double XDataPnt = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 
                     DTMChart.CursorCollection["X"].X = XDataPnt;
 
                     if (DTMChart.IsZoomEnabled)
-                        GraphHost.PlaceCursorArrows(GroupNumberEnum.Group1, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].GetViewMax());
+                        GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].GetViewMax());
                     else
-                        GraphHost.PlaceCursorArrows(GroupNumberEnum.Group1, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].Max);
+                        GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].Max);
                 }
                 else
                 {
@@ -229,7 +222,7 @@ namespace SELTEVAN
                         #region [Line Graph]
 
                         if (DTMChart.SeriesCollection["Recording Time"] == null)
-                            DTMChart.DrawSeries("Recording Time", RecordTime, Color.Black, 1, LinePatternEnum.Solid, GroupNumberEnum.Group1, false);
+                            DTMChart.DrawSeries("Recording Time", RecordTime, Color.Black, 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
                         else
                             DTMChart.SeriesCollection["Recording Time"].DataArray = RecordTime;
                         #endregion
@@ -257,16 +250,16 @@ namespace SELTEVAN
                     DTMChart.PlaceZoomScrollControls(DTMChart.AxisCollection["X"].GetViewMin(), DTMChart.AxisCollection["X"].GetViewMax(), DTMChart.AxisCollection["Y"].GetViewMin(), DTMChart.AxisCollection["Y"].GetViewMax());
 
                 #region [Setting Crosshair Cursor]
-                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.STATE_GRAPH_ONLY)
+                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
                 {
                     double XDataPnt = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 
                     DTMChart.CursorCollection["X"].X = XDataPnt;
 
                     if (DTMChart.IsZoomEnabled)
-                        GraphHost.PlaceCursorArrows(GroupNumberEnum.Group1, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].GetViewMax());
+                        GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].GetViewMax());
                     else
-                        GraphHost.PlaceCursorArrows(GroupNumberEnum.Group1, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].Max);
+                        GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].Max);
                 }
                 else
                 {
@@ -355,7 +348,7 @@ namespace SELTEVAN
 
                         #region [Line Graph]
                         if (DTMChart.SeriesCollection["Recording Interval"] == null)
-                            DTMChart.DrawSeries("Recording Interval", RecordingInterval, Color.Black, 1, LinePatternEnum.Solid, GroupNumberEnum.Group1, false);
+                            DTMChart.DrawSeries("Recording Interval", RecordingInterval, Color.Black, 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
                         else
                             DTMChart.SeriesCollection["Recording Interval"].DataArray = RecordingInterval;
                         #endregion
@@ -382,16 +375,16 @@ namespace SELTEVAN
                     DTMChart.PlaceZoomScrollControls(DTMChart.AxisCollection["X"].GetViewMin(), DTMChart.AxisCollection["X"].GetViewMax(), DTMChart.AxisCollection["Y"].GetViewMin(), DTMChart.AxisCollection["Y"].GetViewMax());
 
                 #region [Setting Crosshair Cursor]
-                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.STATE_GRAPH_ONLY)
+                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
                 {
                     double XDataPnt = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 
                     DTMChart.CursorCollection["X"].X = XDataPnt;
 
                     if (DTMChart.IsZoomEnabled)
-                        GraphHost.PlaceCursorArrows(GroupNumberEnum.Group1, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].GetViewMax());
+                        GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].GetViewMax());
                     else
-                        GraphHost.PlaceCursorArrows(GroupNumberEnum.Group1, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].Max);
+                        GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].Max);
                 }
                 else
                 {
@@ -608,14 +601,14 @@ namespace SELTEVAN
                     if (DTMChart.SeriesCollection["Dielctric Constant"] != null)
                         DTMChart.SeriesCollection["Dielctric Constant"].DataArray = DielectricData_RS;
                     else
-                        DTMChart.DrawSeries("Dielctric Constant", DielectricData_RS, DLeftAxis.AxisColor, 1, LinePatternEnum.Solid, GroupNumberEnum.Group1, false);
+                        DTMChart.DrawSeries("Dielctric Constant", DielectricData_RS, DLeftAxis.AxisColor, 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
                     #endregion
 
                     #region [Calculation Method Graph]
                     if (DTMChart.SeriesCollection["Calculation Method"] != null)
                         DTMChart.SeriesCollection["Calculation Method"].DataArray = CalcMethodData_RS;
                     else
-                        DTMChart.DrawSeries("Calculation Method", CalcMethodData_RS, DRightAxis.AxisColor, 1, LinePatternEnum.Solid, GroupNumberEnum.Group2, false);
+                        DTMChart.DrawSeries("Calculation Method", CalcMethodData_RS, DRightAxis.AxisColor, 1, LinePatternEnum.Solid, GroupNumberEnum.TWO, false);
                     #endregion
 
                     if (DTMChart.IsZoomEnabled)
@@ -640,16 +633,16 @@ namespace SELTEVAN
                     DTMChart.PlaceZoomScrollControls(DTMChart.AxisCollection["X"].GetViewMin(), DTMChart.AxisCollection["X"].GetViewMax(), DTMChart.AxisCollection["Y"].GetViewMin(), DTMChart.AxisCollection["Y"].GetViewMax());
 
                 #region [Setting Crosshair Cursor]
-                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.STATE_GRAPH_ONLY)
+                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
                 {
                     double XDataPnt = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 
                     DTMChart.CursorCollection["X"].X = XDataPnt;
 
                     if (DTMChart.IsZoomEnabled)
-                        GraphHost.PlaceCursorArrows(GroupNumberEnum.Group1, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].GetViewMax());
+                        GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].GetViewMax());
                     else
-                        GraphHost.PlaceCursorArrows(GroupNumberEnum.Group1, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].Max);
+                        GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, DTMChart.CursorCollection["X"], DTMChart.AxisCollection["Y"].Max);
                 }
                 else
                 {

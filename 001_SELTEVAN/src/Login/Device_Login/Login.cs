@@ -8,7 +8,6 @@ using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMCommunicator;
 using com.obdavio.dtmgen.DTMUtil;
-using Jigfdt;
 
 
 namespace SELTEVAN

@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using com.obdavio.DeviceCommLib;
 using Microsoft.Win32;
-using com.obdavio.fdt;
-using DTMCrystalReportLib;
 namespace SELTEVAN
 {
 	/// <summary>

@@ -27,9 +27,9 @@ namespace SELTEVAN {
 	
 					if (dep1 != null)
 					{
-						if (dep1.GetParamType() == BaseVar.ParamType.paramRange)
+						if (dep1.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -39,9 +39,9 @@ namespace SELTEVAN {
 								return;
 							}	
 						}
-						else if (dep1.GetParamType() == BaseVar.ParamType.paramList)
+						else if (dep1.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 							
 								if (panelParent != null)
@@ -68,9 +68,9 @@ namespace SELTEVAN {
 	
 					if (dep1 != null)
 					{
-						if (dep1.GetParamType() == BaseVar.ParamType.paramRange)
+						if (dep1.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -80,9 +80,9 @@ namespace SELTEVAN {
 								return;
 							}	
 						}
-						else if (dep1.GetParamType() == BaseVar.ParamType.paramList)
+						else if (dep1.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 							
 								if (panelParent != null)
@@ -109,9 +109,9 @@ namespace SELTEVAN {
 	
 					if (dep1 != null)
 					{
-						if (dep1.GetParamType() == BaseVar.ParamType.paramRange)
+						if (dep1.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -121,9 +121,9 @@ namespace SELTEVAN {
 								return;
 							}	
 						}
-						else if (dep1.GetParamType() == BaseVar.ParamType.paramList)
+						else if (dep1.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 							
 								if (panelParent != null)
@@ -150,9 +150,9 @@ namespace SELTEVAN {
 	
 					if (dep1 != null)
 					{
-						if (dep1.GetParamType() == BaseVar.ParamType.paramRange)
+						if (dep1.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -162,9 +162,9 @@ namespace SELTEVAN {
 								return;
 							}	
 						}
-						else if (dep1.GetParamType() == BaseVar.ParamType.paramList)
+						else if (dep1.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 							
 								if (panelParent != null)
@@ -191,9 +191,9 @@ namespace SELTEVAN {
 	
 					if (dep1 != null)
 					{
-						if (dep1.GetParamType() == BaseVar.ParamType.paramRange)
+						if (dep1.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -203,9 +203,9 @@ namespace SELTEVAN {
 								return;
 							}	
 						}
-						else if (dep1.GetParamType() == BaseVar.ParamType.paramList)
+						else if (dep1.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 							
 								if (panelParent != null)
@@ -232,9 +232,9 @@ namespace SELTEVAN {
 	
 					if (dep1 != null)
 					{
-						if (dep1.GetParamType() == BaseVar.ParamType.paramRange)
+						if (dep1.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -244,9 +244,9 @@ namespace SELTEVAN {
 								return;
 							}	
 						}
-						else if (dep1.GetParamType() == BaseVar.ParamType.paramList)
+						else if (dep1.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.InvalidValue || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Idle)
+							if (((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)dep1).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 							
 								if (panelParent != null)

@@ -16,7 +16,7 @@ namespace SELTEVAN
         /// </summary>
         public MeasurandStatus[] GetAvailableMeasurands(string ApplicationMode, string ConversionFlag, string MeasuringMode)
         {
-            MeasurandStatus[] MeasurandArray = new MeasurandStatus[9];
+            MeasurandStatus[] MeasurandArray = new MeasurandStatus[Enum.GetValues(typeof(TDRMeasurands)).Length];
 
             for (int i = 0; i < 9; i++)
             {
@@ -223,10 +223,10 @@ namespace SELTEVAN
         /// <summary>
         /// This function computes the bounds for the two axis of a zoom level.
         /// </summary>
-        private void ConvertOscilloscopeAxisUnits(DTMDataBlock DataBlk, DTMGraphControl.DTMChartAxis XAxis, DTMGraphControl.ZoomLevelCollection ZoomLevelColl, OscilloscopeAxisType OscAxisType, ConfigData ConfigDataObj)
+        private void ConvertOscilloscopeAxisUnits(DTMDataBlock DataBlk, NS_DTMGraphControl.DTMChartAxis XAxis, NS_DTMGraphControl.ZoomLevelCollection ZoomLevelColl, OscilloscopeAxisType OscAxisType, ConfigData ConfigDataObj)
         {
-            DTMGraphControl.PointD[] ZoomLevelBoundsCopy = new DTMGraphControl.PointD[ZoomLevelColl.Count];
-            DTMGraphControl.PointD[] ZoomLevelConverted = new DTMGraphControl.PointD[ZoomLevelColl.Count];
+            NS_DTMGraphControl.PointD[] ZoomLevelBoundsCopy = new NS_DTMGraphControl.PointD[ZoomLevelColl.Count];
+            NS_DTMGraphControl.PointD[] ZoomLevelConverted = new NS_DTMGraphControl.PointD[ZoomLevelColl.Count];
 
             for (int i = 0; i < ZoomLevelBoundsCopy.Length; i++)
             {
@@ -310,10 +310,10 @@ namespace SELTEVAN
         /// <summary>
         /// This function computes the bounds for the axis of a zoom level when the trend axis type is changed.
         /// </summary>
-        private void ConvertTrendAxisUnits(ArrayList DataBlkArray, DTMGraphControl.DTMChartAxis TrendAxis, DTMGraphControl.ZoomLevelCollection ZoomLevelColl, TrendAxisEnum FromTrendAxisType, TrendAxisEnum ToTrendAxisType)
+        private void ConvertTrendAxisUnits(ArrayList DataBlkArray, NS_DTMGraphControl.DTMChartAxis TrendAxis, NS_DTMGraphControl.ZoomLevelCollection ZoomLevelColl, TrendAxisEnum FromTrendAxisType, TrendAxisEnum ToTrendAxisType)
         {
-            DTMGraphControl.PointD[] ZoomLevelBoundsCopy = new DTMGraphControl.PointD[ZoomLevelColl.Count];
-            DTMGraphControl.PointD[] ZoomLevelConverted = new DTMGraphControl.PointD[ZoomLevelColl.Count];
+            NS_DTMGraphControl.PointD[] ZoomLevelBoundsCopy = new NS_DTMGraphControl.PointD[ZoomLevelColl.Count];
+            NS_DTMGraphControl.PointD[] ZoomLevelConverted = new NS_DTMGraphControl.PointD[ZoomLevelColl.Count];
 
             //First entry denotes Min and second for Max
             bool[,] IsConverted = new bool[ZoomLevelColl.Count, 2];
@@ -345,7 +345,7 @@ namespace SELTEVAN
             IsConverted[0, 0] = true;
             IsConverted[0, 1] = true;
 
-            if (FromTrendAxisType == TrendAxisEnum.DATA_BLOCK && ToTrendAxisType == TrendAxisEnum.ABSOLUTE_TIME)
+            if (FromTrendAxisType == TrendAxisEnum.ABSOLUTE_DATABLOCK_NUMBER && ToTrendAxisType == TrendAxisEnum.ABSOLUTE_TIME)
             {
                 for (int j = 0; j < DataBlkArray.Count; j++)
                 {
@@ -371,7 +371,7 @@ namespace SELTEVAN
                     }
                 }
             }
-            else if (FromTrendAxisType == TrendAxisEnum.DATA_BLOCK && ToTrendAxisType == TrendAxisEnum.RELATIVE_TIME)
+            else if (FromTrendAxisType == TrendAxisEnum.ABSOLUTE_DATABLOCK_NUMBER && ToTrendAxisType == TrendAxisEnum.RELATIVE_TIME)
             {
                 FirstDate = (DateTime)((DataBlock)DataBlkArray[0]).PCTimeStamp;
                 for (int j = 0; j < DataBlkArray.Count; j++)
@@ -427,7 +427,7 @@ namespace SELTEVAN
                     }
                 }
             }
-            else if (FromTrendAxisType == TrendAxisEnum.RELATIVE_TIME && ToTrendAxisType == TrendAxisEnum.DATA_BLOCK)
+            else if (FromTrendAxisType == TrendAxisEnum.RELATIVE_TIME && ToTrendAxisType == TrendAxisEnum.ABSOLUTE_DATABLOCK_NUMBER)
             {
                 FirstDate = (DateTime)((DataBlock)DataBlkArray[0]).PCTimeStamp;
                 for (int j = 0; j < DataBlkArray.Count; j++)
@@ -458,7 +458,7 @@ namespace SELTEVAN
                     }
                 }
             }
-            else if (FromTrendAxisType == TrendAxisEnum.ABSOLUTE_TIME && ToTrendAxisType == TrendAxisEnum.DATA_BLOCK)
+            else if (FromTrendAxisType == TrendAxisEnum.ABSOLUTE_TIME && ToTrendAxisType == TrendAxisEnum.ABSOLUTE_DATABLOCK_NUMBER)
             {
                 for (int j = 0; j < DataBlkArray.Count; j++)
                 {
@@ -521,7 +521,7 @@ namespace SELTEVAN
 		{
             lock (GraphHost.Chart)
             {
-                DTMGraphControl.DTMGraphControl Chart;
+                NS_DTMGraphControl.DTMGraphControl Chart;
 
                 Chart = GraphHost.Chart;
 
@@ -529,11 +529,11 @@ namespace SELTEVAN
                 {
                     Chart.Repaint = false;
 
-                    DTMGraphControl.PointD[] Output1Copy = new DTMGraphControl.PointD[DataBlkArray.Count];
-                    DTMGraphControl.PointD[] Output2Copy = new DTMGraphControl.PointD[DataBlkArray.Count];
+                    NS_DTMGraphControl.PointD[] Output1Copy = new NS_DTMGraphControl.PointD[DataBlkArray.Count];
+                    NS_DTMGraphControl.PointD[] Output2Copy = new NS_DTMGraphControl.PointD[DataBlkArray.Count];
                     GetCurrentOutputData(DataBlkArray, CurrentIndex, Output1Copy, Output2Copy, TrendAxisType);
 
-                    DTMGraphControl.DTMChartAxis TrendAxis = Chart.AxisCollection["X"];
+                    NS_DTMGraphControl.DTMChartAxis TrendAxis = Chart.AxisCollection["X"];
                     SetTrendAxisProperties(DataBlkArray, CurrentIndex, GraphHost.Chart, TrendAxis, TrendAxisType);
 
                     if (Chart.SeriesCollection["Current Output 1"] != null) // exists
@@ -543,7 +543,7 @@ namespace SELTEVAN
                     else
                     {
                         GraphHost.Chart.DrawSeries("Current Output 1", Output1Copy, Color.FromArgb(255, 169, 255), 1,
-                            DTMGraphControl.LinePatternEnum.None, DTMGraphControl.GroupNumberEnum.LeftYAxis, false);
+                            NS_DTMGraphControl.LinePatternEnum.None, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
                     }
 
                     if (GraphHost.ConfigDataObj.Output2PresentFlag_var.GuiVal == "1")
@@ -555,13 +555,13 @@ namespace SELTEVAN
                         else
                         {
                             GraphHost.Chart.DrawSeries("Current Output 2", Output2Copy, Color.Brown, 1,
-                                DTMGraphControl.LinePatternEnum.None, DTMGraphControl.GroupNumberEnum.LeftYAxis, false);
+                                NS_DTMGraphControl.LinePatternEnum.None, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
                         }
                     }
 
                     Chart.AxisCollection["Y"].Zoom = true;
 
-                    DTMGraphControl.DTMChartAxis XAxis;
+                    NS_DTMGraphControl.DTMChartAxis XAxis;
                     XAxis = Chart.AxisCollection["X"];
                     XAxis.Zoom = true;
 
@@ -576,7 +576,7 @@ namespace SELTEVAN
                 {
                     GraphHost.Chart.Repaint = false;
 
-                    DTMGraphControl.DTMChartAxis XAxis;
+                    NS_DTMGraphControl.DTMChartAxis XAxis;
                     XAxis = GraphHost.Chart.AxisCollection["X"];
                     ModifyRelativeTimeLabels(XAxis, DataBlkArray, CurrentIndex, XAxis.Min, XAxis.Max);
 
@@ -594,7 +594,7 @@ namespace SELTEVAN
                                     Chart.AxisCollection["Y"].GetViewMin(), Chart.AxisCollection["Y"].GetViewMax());
                 }
 
-                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMState.TDR_MEASUREMENT)
+                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMState.Online)
                 {
                     double dPosition;
                     
@@ -603,11 +603,11 @@ namespace SELTEVAN
 
                     if (Chart.IsZoomEnabled)
                     {
-                        GraphHost.PlaceCursorArrows(DTMGraphControl.GroupNumberEnum.LeftYAxis, Chart.CursorCollection["X"], Chart.AxisCollection["Y"].GetViewMax());
+                        GraphHost.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.ONE, Chart.CursorCollection["X"], Chart.AxisCollection["Y"].GetViewMax());
                     }
                     else
                     {
-                        GraphHost.PlaceCursorArrows(DTMGraphControl.GroupNumberEnum.LeftYAxis, Chart.CursorCollection["X"], Chart.AxisCollection["Y"].Max);
+                        GraphHost.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.ONE, Chart.CursorCollection["X"], Chart.AxisCollection["Y"].Max);
                     }
                 }
                 else
@@ -623,7 +623,7 @@ namespace SELTEVAN
 		{
             lock (GraphHost.Chart)
             {
-                DTMGraphControl.DTMGraphControl Chart;
+                NS_DTMGraphControl.DTMGraphControl Chart;
 
                 Chart = GraphHost.Chart;
 
@@ -631,8 +631,8 @@ namespace SELTEVAN
                 {
                     Chart.Repaint = false;
 
-                    DTMGraphControl.PointD[] ConvertPercentageArray = new DTMGraphControl.PointD[DataBlkArray.Count];
-                    DTMGraphControl.PointD[] PeakAlphaPercentageArray = new DTMGraphControl.PointD[DataBlkArray.Count];
+                    NS_DTMGraphControl.PointD[] ConvertPercentageArray = new NS_DTMGraphControl.PointD[DataBlkArray.Count];
+                    NS_DTMGraphControl.PointD[] PeakAlphaPercentageArray = new NS_DTMGraphControl.PointD[DataBlkArray.Count];
                     bool ConvertPercentSeriesVisbl = false, PAlphaPercentSeriesVisbl = false;
 
                     double MaxPercentage = GetConversionData(DataBlkArray, CurrentIndex, ConvertPercentageArray, PeakAlphaPercentageArray,
@@ -640,7 +640,7 @@ namespace SELTEVAN
                                                             ref ConvertPercentSeriesVisbl, ref PAlphaPercentSeriesVisbl);
 
                     double Scale;
-                    DTMGraphControl.DTMChartAxis YAxis = Chart.AxisCollection["Y"];
+                    NS_DTMGraphControl.DTMChartAxis YAxis = Chart.AxisCollection["Y"];
                     YAxis.Precision = 2;
 
                     if (MaxPercentage == 0 || MaxPercentage == double.MinValue)
@@ -685,7 +685,7 @@ namespace SELTEVAN
                     }
                     YAxis.Text = "[" + GetConversionType(GraphHost.ConfigDataObj) + "(" + ConvUnit + ")]";
 
-                    DTMGraphControl.DTMChartAxis XAxis;
+                    NS_DTMGraphControl.DTMChartAxis XAxis;
                     XAxis = Chart.AxisCollection["X"];
                     SetTrendAxisProperties(DataBlkArray, CurrentIndex, GraphHost.Chart, XAxis, TrendAxisType);
 
@@ -694,7 +694,7 @@ namespace SELTEVAN
                         if (Chart.SeriesCollection["LevelConversion"] == null) // Not exists
                         {
                             Chart.DrawSeries("LevelConversion", ConvertPercentageArray, Color.FromArgb(146, 179, 252), 1,
-                                                DTMGraphControl.LinePatternEnum.None, DTMGraphControl.GroupNumberEnum.LeftYAxis, false);
+                                                NS_DTMGraphControl.LinePatternEnum.None, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
                         }
                         else // Already exists
                         {
@@ -714,7 +714,7 @@ namespace SELTEVAN
                         if (Chart.SeriesCollection["InterfaceConversion"] == null) // Not exists
                         {
                             Chart.DrawSeries("InterfaceConversion", PeakAlphaPercentageArray, Color.FromArgb(181, 0, 109), 1,
-                                                DTMGraphControl.LinePatternEnum.None, DTMGraphControl.GroupNumberEnum.LeftYAxis, false);
+                                                NS_DTMGraphControl.LinePatternEnum.None, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
                         }
                         else // Already exists
                         {
@@ -740,7 +740,7 @@ namespace SELTEVAN
                 {
                     GraphHost.Chart.Repaint = false;
 
-                    DTMGraphControl.DTMChartAxis XAxis;
+                    NS_DTMGraphControl.DTMChartAxis XAxis;
                     XAxis = GraphHost.Chart.AxisCollection["X"];
                     ModifyRelativeTimeLabels(XAxis, DataBlkArray, CurrentIndex, XAxis.Min, XAxis.Max);
                     GraphHost.Chart.Repaint = true;
@@ -757,7 +757,7 @@ namespace SELTEVAN
                                 Chart.AxisCollection["Y"].GetViewMin(), Chart.AxisCollection["Y"].GetViewMax());
                 }
 
-                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMState.TDR_MEASUREMENT)
+                if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMState.Online)
                 {
                     double dPosition;
                     dPosition = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
@@ -765,11 +765,11 @@ namespace SELTEVAN
 
                     if (Chart.IsZoomEnabled)
                     {
-                        GraphHost.PlaceCursorArrows(DTMGraphControl.GroupNumberEnum.LeftYAxis, Chart.CursorCollection["X"], Chart.AxisCollection["Y"].GetViewMax());
+                        GraphHost.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.ONE, Chart.CursorCollection["X"], Chart.AxisCollection["Y"].GetViewMax());
                     }
                     else
                     {
-                        GraphHost.PlaceCursorArrows(DTMGraphControl.GroupNumberEnum.LeftYAxis, Chart.CursorCollection["X"], Chart.AxisCollection["Y"].Max);
+                        GraphHost.PlaceCursorArrows(NS_DTMGraphControl.GroupNumberEnum.ONE, Chart.CursorCollection["X"], Chart.AxisCollection["Y"].Max);
                     }
                 }
                 else

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using com.obdavio.dtmgen;
 using com.obdavio.dtmgen.csguilib;
-using SELTEVAN.DAO;
-using SELTEVAN.DTM;
 
 namespace SELTEVAN
 {
@@ -25,18 +23,18 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(oField.sAppClassName, oField.sAppClassFieldName);
                     if (Param != null)
                     {
-                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -53,18 +51,18 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(oField.sAppClassName, oField.sAppClassFieldName);
                     if (Param != null)
                     {
-                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -81,18 +79,18 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(oField.sAppClassName, oField.sAppClassFieldName);
                     if (Param != null)
                     {
-                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -109,18 +107,18 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(oField.sAppClassName, oField.sAppClassFieldName);
                     if (Param != null)
                     {
-                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -137,18 +135,18 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(oField.sAppClassName, oField.sAppClassFieldName);
                     if (Param != null)
                     {
-                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -165,18 +163,18 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(oField.sAppClassName, oField.sAppClassFieldName);
                     if (Param != null)
                     {
-                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE_PARAM)
+                        if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST_PARAM)
+                        else if (Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_MASKED || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.VALUETYPE_NOTAPPLIED)
+                            if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using System.Collections;
-using com.obdavio.dtmgen.Controller;
 using com.obdavio.dtmgen.DTMOm;
 using SELTEVAN;
 
@@ -303,9 +302,9 @@ namespace SELTEVAN
                     BaseConfigParam oParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                     if (oParam != null)
                     {
-                        if (oParam.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (oParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueInvalid || ((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueReadOnlyInvalid)
+                            if (((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -314,9 +313,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (oParam.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (oParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueInvalid || ((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueReadOnlyInvalid)
+                            if (((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -338,9 +337,9 @@ namespace SELTEVAN
                     BaseConfigParam oParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                     if (oParam != null)
                     {
-                        if (oParam.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (oParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueInvalid || ((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueReadOnlyInvalid)
+                            if (((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -349,9 +348,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (oParam.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (oParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueInvalid || ((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueReadOnlyInvalid)
+                            if (((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -373,9 +372,9 @@ namespace SELTEVAN
                     BaseConfigParam oParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                     if (oParam != null)
                     {
-                        if (oParam.GetParamType() == BaseConfigParam.ParamType.RANGE)
+                        if (oParam.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueInvalid || ((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueReadOnlyInvalid)
+                            if (((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)oParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -384,9 +383,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (oParam.GetParamType() == BaseConfigParam.ParamType.LIST)
+                        if (oParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueInvalid || ((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.ParameterValueReadOnlyInvalid)
+                            if (((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)oParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -1168,7 +1167,7 @@ namespace SELTEVAN
                   
                     BaseConfigParam oParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                    
-                    if (oParam.GetParamType() == BaseConfigParam.ParamType.LIST)
+                    if (oParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                     {
                         if (oParam != null)
                         {
@@ -1186,7 +1185,7 @@ namespace SELTEVAN
                   
                     BaseConfigParam oParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                    
-                    if (oParam.GetParamType() == BaseConfigParam.ParamType.LIST)
+                    if (oParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                     {
                         if (oParam != null)
                         {
@@ -1204,7 +1203,7 @@ namespace SELTEVAN
                   
                     BaseConfigParam oParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
                    
-                    if (oParam.GetParamType() == BaseConfigParam.ParamType.LIST)
+                    if (oParam.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                     {
                         if (oParam != null)
                         {
@@ -1871,7 +1870,7 @@ namespace SELTEVAN
                     if (oParam.IsAccessible == false && fprop.bEnabled == true)
                     {
                         udGroupBox0_wca_StillwellHeight.SetReadOnly(true);
-                        udGroupBox0_wca_StillwellHeight.SetValueType(BaseConfigParam.eValueType.ParameterValueInvisible);
+                        udGroupBox0_wca_StillwellHeight.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (fprop.bEnabled == false)
                     {
@@ -1907,7 +1906,7 @@ namespace SELTEVAN
                     if (oParam.IsAccessible == false && fprop.bEnabled == true)
                     {
                         udGroupBox0_wa_stillwell_from.SetReadOnly(true);
-                        udGroupBox0_wa_stillwell_from.SetValueType(BaseConfigParam.eValueType.ParameterValueInvisible);
+                        udGroupBox0_wa_stillwell_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (fprop.bEnabled == false)
                     {
@@ -1943,7 +1942,7 @@ namespace SELTEVAN
                     if (oParam.IsAccessible == false && fprop.bEnabled == true)
                     {
                         udGroupBox0_wca_Stillwell_to.SetReadOnly(true);
-                        udGroupBox0_wca_Stillwell_to.SetValueType(BaseConfigParam.eValueType.ParameterValueInvisible);
+                        udGroupBox0_wca_Stillwell_to.SetValueType(BaseConfigParam.eValueType.Locked);
                         return;
                     }
                     else if (fprop.bEnabled == false)

@@ -260,10 +260,10 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if(param!=null)
 					{
-						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE)
+						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if((param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-								(param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ENTERED)
+							if((param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+								(param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 								{
@@ -272,10 +272,10 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if((param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-								(param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ENTERED)
+							if((param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+								(param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 								{
@@ -297,10 +297,10 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if(param!=null)
 					{
-						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE)
+						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if((param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-								(param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ENTERED)
+							if((param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+								(param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 								{
@@ -309,10 +309,10 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if((param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-								(param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ENTERED)
+							if((param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+								(param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 								{
@@ -334,10 +334,10 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if(param!=null)
 					{
-						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGE)
+						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
-							if((param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-								(param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ENTERED)
+							if((param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+								(param as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 								{
@@ -346,10 +346,10 @@ namespace SELTEVAN
 								return ;
 							}
 						}
-						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+						if(param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
-							if((param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-								(param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ENTERED)
+							if((param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+								(param as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 								{
@@ -1157,7 +1157,7 @@ namespace SELTEVAN
 				if(prop!=null)
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam configParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-					if(configParam!=null && configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+					if(configParam!=null && configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(configParam);
 					}
@@ -1170,7 +1170,7 @@ namespace SELTEVAN
 				if(prop!=null)
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam configParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-					if(configParam!=null && configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+					if(configParam!=null && configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(configParam);
 					}
@@ -1183,7 +1183,7 @@ namespace SELTEVAN
 				if(prop!=null)
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam configParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-					if(configParam!=null && configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LIST)
+					if(configParam!=null && configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(configParam);
 					}
@@ -1838,7 +1838,7 @@ namespace SELTEVAN
 					if (!configParam.IsAccessible && prop.bEnabled)
 					{
 						udGroupBox0_wca_TimeConstant.SetReadOnly(true);
-						udGroupBox0_wca_TimeConstant.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_AUTHORISED);
+						udGroupBox0_wca_TimeConstant.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!prop.bEnabled)
 					{
@@ -1874,7 +1874,7 @@ namespace SELTEVAN
 					if (!configParam.IsAccessible && prop.bEnabled)
 					{
 						udGroupBox0_wca_TimeConstant_from.SetReadOnly(true);
-						udGroupBox0_wca_TimeConstant_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_AUTHORISED);
+						udGroupBox0_wca_TimeConstant_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!prop.bEnabled)
 					{
@@ -1910,7 +1910,7 @@ namespace SELTEVAN
 					if (!configParam.IsAccessible && prop.bEnabled)
 					{
 						udGroupBox0_wca_TimeConstant_to.SetReadOnly(true);
-						udGroupBox0_wca_TimeConstant_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_AUTHORISED);
+						udGroupBox0_wca_TimeConstant_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!prop.bEnabled)
 					{

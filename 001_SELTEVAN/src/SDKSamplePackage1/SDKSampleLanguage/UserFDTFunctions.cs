@@ -59,28 +59,28 @@ namespace SELTEVAN
 
                 if (!baseParam.IsDummy && baseParam.IsValid && baseParam.HasGui)
                 {
-                    if (BaseVar.ParamType.PT_LIST_GENERIC == baseParam.GetParamType())
+                    if (BaseVar.ParamType.ListConfigParam == baseParam.GetParamType())
                     {
 
-                        if (((ListConfigParam)baseParam).ValueType == BaseConfigParam.eValueType.e_Faulty)
+                        if (((ListConfigParam)baseParam).ValueType == BaseConfigParam.eValueType.Invalid)
                         {
                             Invalid = true;
                             ParameterNames += string.Concat(GlobalHashTable.GetString(baseParam.ActualDesc), "\n");
                         }
-                        else if (((ListConfigParam)baseParam).ValueType == BaseConfigParam.eValueType.e_Invalid)
+                        else if (((ListConfigParam)baseParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
                             Invalid = true;
                             ParameterNames += string.Concat(GlobalHashTable.GetString(baseParam.ActualDesc), "\n");
                         }
                     }
-                    else if (BaseVar.ParamType.PT_RANGE_FLOAT == baseParam.GetParamType())
+                    else if (BaseVar.ParamType.RangeConfigParam == baseParam.GetParamType())
                     {
-                        if (((RangeConfigParam)baseParam).ValueType == BaseConfigParam.eValueType.e_Faulty)
+                        if (((RangeConfigParam)baseParam).ValueType == BaseConfigParam.eValueType.Invalid)
                         {
                             Invalid = true;
                             ParameterNames += string.Concat(GlobalHashTable.GetString(baseParam.ActualDesc), "\n");
                         }
-                        else if (((RangeConfigParam)baseParam).ValueType == BaseConfigParam.eValueType.e_Invalid)
+                        else if (((RangeConfigParam)baseParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
                             Invalid = true;
                             ParameterNames += string.Concat(GlobalHashTable.GetString(baseParam.ActualDesc), "\n");
@@ -120,7 +120,7 @@ namespace SELTEVAN
                     return;
                 }
 
-                bundledData = cData.BundleData(BundleDataCategory.BDC_ALL_PARAMETERS);
+                bundledData = cData.BundleData(BundleDataCategory.All);
                 bundleDataLength = bundledData.Length;
 
 
@@ -924,7 +924,7 @@ namespace SELTEVAN
             ConfigData cData = (ConfigData)_AppDM.getAppObject("ConfigData");
             if (cData != null)
             {
-                bundledData = cData.BundleData(BundleDataCategory.BDC_ALL_PARAMETERS);
+                bundledData = cData.BundleData(BundleDataCategory.All);
                 bundleDataLength = bundledData.Length;
 
 

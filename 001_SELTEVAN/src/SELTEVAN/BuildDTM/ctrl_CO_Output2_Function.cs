@@ -4,7 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 
 namespace SELTEVAN
 {
@@ -311,18 +311,18 @@ namespace SELTEVAN
                     BaseConfigParam tempParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(tempField.sAppClassName, tempField.sAppClassFieldName);
                     if (tempParam != null)
                     {
-                        if (tempParam.GetParamType() == BaseVar.ParamType.RANGE)
+                        if (tempParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if ((((RangeConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.INVALID) || (((RangeConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.DERIVED_INVALID))
+                            if ((((RangeConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.Invalid) || (((RangeConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (tempParam.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (tempParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if ((((ListConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.INVALID) || (((ListConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.DERIVED_INVALID))
+                            if ((((ListConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.Invalid) || (((ListConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -341,18 +341,18 @@ namespace SELTEVAN
                     BaseConfigParam tempParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(tempField.sAppClassName, tempField.sAppClassFieldName);
                     if (tempParam != null)
                     {
-                        if (tempParam.GetParamType() == BaseVar.ParamType.RANGE)
+                        if (tempParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if ((((RangeConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.INVALID) || (((RangeConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.DERIVED_INVALID))
+                            if ((((RangeConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.Invalid) || (((RangeConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (tempParam.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (tempParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if ((((ListConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.INVALID) || (((ListConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.DERIVED_INVALID))
+                            if ((((ListConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.Invalid) || (((ListConfigParam)tempParam).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -882,7 +882,7 @@ namespace SELTEVAN
 				{
 					tempParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 
-					if(tempParam != null && tempParam.GetParamType() == BaseVar.ParamType.LIST)
+					if(tempParam != null && tempParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(tempParam);
 					}		
@@ -898,7 +898,7 @@ namespace SELTEVAN
 				{
 					tempParam = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName,fieldProp.sAppClassFieldName);
 
-					if(tempParam != null && tempParam.GetParamType() == BaseVar.ParamType.LIST)
+					if(tempParam != null && tempParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(tempParam);
 					}		
@@ -1404,7 +1404,7 @@ namespace SELTEVAN
 					if ((tempParam.IsAccessible) == false && (tempField.bEnabled == true))
 					{
 						udGroupBox0_wca_Output2Function.SetReadOnly(true);
-						udGroupBox0_wca_Output2Function.SetValueType(BaseConfigParam.eValueType.ACCESS_ERROR);
+						udGroupBox0_wca_Output2Function.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (tempField.bEnabled == false)
 					{
@@ -1438,7 +1438,7 @@ namespace SELTEVAN
 					if ((tempParam.IsAccessible) == false && (tempField.bEnabled == true))
 					{
 						udGroupBox0_wca_OutputFunction2.SetReadOnly(true);
-						udGroupBox0_wca_OutputFunction2.SetValueType(BaseConfigParam.eValueType.ACCESS_ERROR);
+						udGroupBox0_wca_OutputFunction2.SetValueType(BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					else if (tempField.bEnabled == false)

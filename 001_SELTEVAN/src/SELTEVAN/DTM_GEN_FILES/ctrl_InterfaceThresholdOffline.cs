@@ -5,22 +5,11 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-using CommandBar;
 using Dundas.Charting.WinControl;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.Shared;
 
-using com.obdavio.dtmgen.common;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.csguilib.WinForm;
-using com.obdavio.dtmgen.fdh;
-using com.obdavio.dtmgen.gcf;
-using com.obdavio.dtmgen.pe;
-using DTMGraphControl;
-using MdtAvLib;
-using MForm_AxMSCommLib;
+using NS_DTMGraphControl;
 
 namespace SELTEVAN
 {
@@ -155,7 +144,7 @@ namespace SELTEVAN
                 if (fpTmp != null)  
                 {
                     BaseConfigParam objBCParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fpTmp.sAppClassName, fpTmp.sAppClassFieldName);
-                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.Param)
+                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(objBCParam);
                     }
@@ -169,7 +158,7 @@ namespace SELTEVAN
                 if (fpTmp != null)  
                 {
                     BaseConfigParam objBCParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fpTmp.sAppClassName, fpTmp.sAppClassFieldName);
-                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.Param)
+                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(objBCParam);
                     }
@@ -183,7 +172,7 @@ namespace SELTEVAN
                 if (fpTmp != null)  
                 {
                     BaseConfigParam objBCParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fpTmp.sAppClassName, fpTmp.sAppClassFieldName);
-                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.Param)
+                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(objBCParam);
                     }
@@ -197,7 +186,7 @@ namespace SELTEVAN
                 if (fpTmp != null)  
                 {
                     BaseConfigParam objBCParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fpTmp.sAppClassName, fpTmp.sAppClassFieldName);
-                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.Param)
+                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(objBCParam);
                     }
@@ -211,7 +200,7 @@ namespace SELTEVAN
                 if (fpTmp != null)  
                 {
                     BaseConfigParam objBCParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fpTmp.sAppClassName, fpTmp.sAppClassFieldName);
-                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.Param)
+                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(objBCParam);
                     }
@@ -225,7 +214,7 @@ namespace SELTEVAN
                 if (fpTmp != null)  
                 {
                     BaseConfigParam objBCParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fpTmp.sAppClassName, fpTmp.sAppClassFieldName);
-                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.Param)
+                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(objBCParam);
                     }
@@ -239,7 +228,7 @@ namespace SELTEVAN
                 if (fpTmp != null)  
                 {
                     BaseConfigParam objBCParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fpTmp.sAppClassName, fpTmp.sAppClassFieldName);
-                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.Param)
+                    if (objBCParam != null && objBCParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(objBCParam);
                     }

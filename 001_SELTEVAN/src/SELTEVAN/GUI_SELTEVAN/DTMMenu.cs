@@ -12,11 +12,8 @@ namespace SELTEVAN
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Threading;
-	using Reflector;
 	using Reflector.UserInterface;
 	using com.obdavio.dtmgen.csguilib;
-	using com.obdavio.dtmgen.csapplib;
-	using com.obdavio.dtmgen.csdevicelib;
 
 #region -------DTMMenu CLASS-------
 	public partial class DTMMenu : WinBase

@@ -426,7 +426,7 @@ namespace SELTEVAN
         {
             string message2 = GlobalHashTable.GetString("P_Calibration_Msg2") + set_lower_calibration_point_current + GlobalHashTable.GetString("P_Calibration_Msg3");
 
-            if (DTMPrintMessage.ShowWarningFDTUserDialog(message2, _Parent.MainDTMObject) == DTMPrintMessage.ButtonPressed.FDT_NOCHANGE)
+            if (DTMPrintMessage.ShowWarningFDTUserDialog(message2, _Parent.MainDTMObject) == DTMPrintMessage.ButtonPressed.CANCEL)
             {
                 return;
             }
@@ -462,9 +462,9 @@ namespace SELTEVAN
 
         private void but_OK_Click(object sender, System.EventArgs e)
         {
-            if (Output1LowerCalibrationPointObj.ValueType == BaseConfigParam.eValueType.LOCALIZED_STRING_VALUE)
+            if (Output1LowerCalibrationPointObj.ValueType == BaseConfigParam.eValueType.Invalid)
                 return;
-            if (Output1LowerCalibrationPointObj.ValueType == BaseConfigParam.eValueType.USERLIST_VALUE)
+            if (Output1LowerCalibrationPointObj.ValueType == BaseConfigParam.eValueType.OutOfRange)
                 return;
             if (but_SetToLowerCalibrationPoint.Enabled == true)
                 return;
@@ -590,7 +590,7 @@ namespace SELTEVAN
         {
             DTMGlobalData.evviraState state = _Parent.MainDTMObject.GlobalData.DTMState;
             //adjust the button enable states 
-            if (state==DTMGlobalData.evviraState.ACTION_STATE)
+            if (state==DTMGlobalData.evviraState.Online)
             {
                 this.but_SetToLowerCalibrationPoint.Enabled = true;
                 this.but_OK.Enabled = false;
@@ -646,7 +646,7 @@ namespace SELTEVAN
                 else
                 {
                     dtmSle_lowerCalibrationPoint.SetReadOnly(true);
-                    dtmSle_lowerCalibrationPoint.SetValueType(BaseConfigParam.eValueType.DO_NOT_SHOW);
+                    dtmSle_lowerCalibrationPoint.SetValueType(BaseConfigParam.eValueType.Locked);
                     but_SetToLowerCalibrationPoint.Enabled = false;
                     but_OK.Enabled = false;
                     but_Cancel.Enabled = false;

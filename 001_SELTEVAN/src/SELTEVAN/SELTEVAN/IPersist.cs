@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMCommunicator;
-using com.obdavio.dtmgen.fmd.device;
 
 namespace SELTEVAN
 {

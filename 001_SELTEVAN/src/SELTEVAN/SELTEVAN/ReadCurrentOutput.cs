@@ -404,7 +404,7 @@ namespace SELTEVAN
         {
             DTMGlobalData.evviraState dtmState = _Parent.MainDTMObject.GlobalData.DTMState;
 
-            if (dtmState == DTMGlobalData.evviraState.DEV_CONNECT_USER) EnableAllControlsOnScreen(true);
+            if (dtmState == DTMGlobalData.evviraState.Online) EnableAllControlsOnScreen(true);
             else EnableAllControlsOnScreen(false);
 
         }

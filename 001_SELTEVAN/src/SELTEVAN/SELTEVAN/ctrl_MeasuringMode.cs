@@ -1,7 +1,5 @@
 namespace SELTEVAN
 {
-    using CrystalDecisions.CrystalReports.Engine;
-    using CrystalDecisions.Shared;
     using com.obdavio.dtmgen.csguilib;
     using com.obdavio.dtmgen.DTMOm;
     using System;
@@ -233,7 +231,7 @@ namespace SELTEVAN
                 }
                 if ((prop != null) && ((use_param = (BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName)) != null))
                 {
-                    if ((use_param.GetParamType() == BaseVar.ParamType.RANGE) && ((((RangeConfigParam) use_param).ValueType == BaseConfigParam.eValueType.INVALID) || (((RangeConfigParam) use_param).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE)))
+                    if ((use_param.GetParamType() == BaseVar.ParamType.RangeConfigParam) && ((((RangeConfigParam) use_param).ValueType == BaseConfigParam.eValueType.Invalid) || (((RangeConfigParam) use_param).ValueType == BaseConfigParam.eValueType.OutOfRange)))
                     {
                         if (this.panelParent != null)
                         {
@@ -241,7 +239,7 @@ namespace SELTEVAN
                         }
                         return;
                     }
-                    if ((use_param.GetParamType() == BaseVar.ParamType.LIST) && ((((ListConfigParam) use_param).ValueType == BaseConfigParam.eValueType.INVALID) || (((ListConfigParam) use_param).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE)))
+                    if ((use_param.GetParamType() == BaseVar.ParamType.ListConfigParam) && ((((ListConfigParam) use_param).ValueType == BaseConfigParam.eValueType.Invalid) || (((ListConfigParam) use_param).ValueType == BaseConfigParam.eValueType.OutOfRange)))
                     {
                         if (this.panelParent != null)
                         {
@@ -530,7 +528,7 @@ namespace SELTEVAN
                     if (prop != null)
                     {
                         BaseConfigParam param = (BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-                        if ((param != null) && (param.GetParamType() == BaseVar.ParamType.LIST))
+                        if ((param != null) && (param.GetParamType() == BaseVar.ParamType.ListConfigParam))
                         {
                             this.DrawImageInScreen(param);
                         }
@@ -799,7 +797,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && prop.bEnabled)
                     {
                         this.udGroupBox0_wca_MeasuringMode.SetReadOnly(true);
-                        this.udGroupBox0_wca_MeasuringMode.SetValueType(BaseConfigParam.eValueType.READ_ONLY);
+                        this.udGroupBox0_wca_MeasuringMode.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                     {

@@ -321,10 +321,10 @@ udGroupBox0_wca_Offline_Text.setDomain("d_String", 256);
                     if (Param != null)
                     {
 
-                        if (Param.GetParamType() == BaseConfigParam.ParamType.RANGE_TYPE)
+                        if (Param.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if ((((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.vtInvalid) ||
-                                (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.vtInconsistent))
+                            if ((((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid) ||
+                                (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if (panelParent != null)
                                 {
@@ -335,10 +335,10 @@ udGroupBox0_wca_Offline_Text.setDomain("d_String", 256);
                             }
                         }
 
-                        if (Param.GetParamType() == BaseConfigParam.ParamType.LIST_TYPE)
+                        if (Param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if ((((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.vtInvalid) ||
-                                (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.vtInconsistent))
+                            if ((((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid) ||
+                                (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if (panelParent != null)
                                 {
@@ -362,10 +362,10 @@ udGroupBox0_wca_Offline_Text.setDomain("d_String", 256);
                     if (Param != null)
                     {
 
-                        if (Param.GetParamType() == BaseConfigParam.ParamType.RANGE_TYPE)
+                        if (Param.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
                         {
-                            if ((((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.vtInvalid) ||
-                                (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.vtInconsistent))
+                            if ((((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid) ||
+                                (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if (panelParent != null)
                                 {
@@ -376,10 +376,10 @@ udGroupBox0_wca_Offline_Text.setDomain("d_String", 256);
                             }
                         }
 
-                        if (Param.GetParamType() == BaseConfigParam.ParamType.LIST_TYPE)
+                        if (Param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                         {
-                            if ((((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.vtInvalid) ||
-                                (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.vtInconsistent))
+                            if ((((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid) ||
+                                (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if (panelParent != null)
                                 {
@@ -858,7 +858,7 @@ udGroupBox0_wca_Offline_Image.setToAttr();
 		if (prop != null)
 		{
 		  BaseConfigParam Param= (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName); 
-		  if (Param != null && Param.GetParamType() == BaseConfigParam.ParamType.LIST_TYPE)
+		  if (Param != null && Param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 		  {
 		      DrawImageInScreen(Param);
 		  }
@@ -871,7 +871,7 @@ udGroupBox0_wca_Offline_Text.setToAttr();
 		if (prop != null)
 		{
 		  BaseConfigParam Param= (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName); 
-		  if (Param != null && Param.GetParamType() == BaseConfigParam.ParamType.LIST_TYPE)
+		  if (Param != null && Param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 		  {
 		      DrawImageInScreen(Param);
 		  }
@@ -1371,7 +1371,7 @@ btnObj = sender;
                     if (!param.IsAccessible && prop.bEnabled)
                     {
                         udGroupBox0_wca_Offline_Image.SetReadOnly(true);
-                        udGroupBox0_wca_Offline_Image.SetValueType(BaseConfigParam.eValueType.vtAuthorized);
+                        udGroupBox0_wca_Offline_Image.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                         udGroupBox0_wca_Offline_Image.SetReadOnly(true);
@@ -1399,7 +1399,7 @@ btnObj = sender;
                     if (!param.IsAccessible && prop.bEnabled)
                     {
                         udGroupBox0_wca_Offline_Text.SetReadOnly(true);
-                        udGroupBox0_wca_Offline_Text.SetValueType(BaseConfigParam.eValueType.vtAuthorized);
+                        udGroupBox0_wca_Offline_Text.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                         udGroupBox0_wca_Offline_Text.SetReadOnly(true);

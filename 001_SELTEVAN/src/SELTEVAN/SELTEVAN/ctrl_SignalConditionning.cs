@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Resources;
-using Jigfdt;
 using ExternalControls;
-using DTMGraphControl;
+using NS_DTMGraphControl;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
 
@@ -512,7 +511,7 @@ namespace SELTEVAN
                 else
                 {
                     this.simpleDTMCombo_FilterType.SetReadOnly(true);
-                    this.simpleDTMCombo_FilterType.SetValueType(BaseConfigParam.eValueType.Unknown);
+                    this.simpleDTMCombo_FilterType.SetValueType(BaseConfigParam.eValueType.Locked);
                 }
             }
             if (cur_peak_detection_count != null)
@@ -525,7 +524,7 @@ namespace SELTEVAN
                 else
                 {
                     dtm_Sle_PeakDetectionCount.SetReadOnly(true);
-                    dtm_Sle_PeakDetectionCount.SetValueType(BaseConfigParam.eValueType.Unknown);
+                    dtm_Sle_PeakDetectionCount.SetValueType(BaseConfigParam.eValueType.Locked);
                 }
             }
             if (cur_filter_size != null)
@@ -538,7 +537,7 @@ namespace SELTEVAN
                 else
                 {
                     dtm_Sle_FilterSize.SetReadOnly(true);
-                    dtm_Sle_FilterSize.SetValueType(BaseConfigParam.eValueType.Unknown);
+                    dtm_Sle_FilterSize.SetValueType(BaseConfigParam.eValueType.Locked);
                 }
             }
             

@@ -6,7 +6,6 @@ using System.Threading;
 
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.csdatalib;
 
 namespace SELTEVAN
 {

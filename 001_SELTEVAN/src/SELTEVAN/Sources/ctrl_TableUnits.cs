@@ -7,20 +7,11 @@ namespace SELTEVAN
 	/// <summary>
 	/// Summary description for ctrl_TableUnits.
 	/// </summary>
-	public class ctrl_TableUnits : UdBase
+	public partial class ctrl_TableUnits : UdBase
 	{
 
-		public	ctrl_DisplayUnit_udGroupBox0_wca_Length_Unit	udGroupBox0_wca_Table_LengthUnit;
-		public	ctrl_ProbeInformation_udGroupBox0_wca_Buffr_length	udGroupBox0_wca_Table_LengthUnit_Buffer;
-		public	ctrl_OutputFunction1_udGroupBox0_wca_OutputRange	udGroupBox0_wca_Table_ConversionUnit;
-		public	ctrl_ProbeInformation_udGroupBox0_wca_Buffr_length	udGroupBox0_wca_Table_ConversionUnit_Buffer;
-		public ctrl_TableUnits_udGroupBox0_wca_Density	udGroupBox0_wca_Density;
-		public ctrl_DevCustomUnit_udGroupBox0_wca_CustomLengthRatio_from	udGroupBox0_wca_Density_from;
-		public ctrl_DevCustomUnit_udGroupBox0_wca_CustomLengthRatio_from	udGroupBox0_wca_Density_to;
 
-		public com.obdavio.dtmgen.csguilib.gu_vertGroupButtonList		VertGroupButtonList;
 
-		public com.obdavio.dtmgen.csguilib.gu_JPanel panelParent;
 
 		public void Clear()
 		{
@@ -140,7 +131,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam bp
 						=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(objField1.sAppClassName,objField1.sAppClassFieldName);
-					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.DISPLAY_TYPE)
+					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(bp);
 					}
@@ -154,7 +145,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam bp
 						=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(objField1.sAppClassName,objField1.sAppClassFieldName);
-					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.DISPLAY_TYPE)
+					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(bp);
 					}
@@ -168,7 +159,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam bp
 						=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(objField1.sAppClassName,objField1.sAppClassFieldName);
-					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.DISPLAY_TYPE)
+					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(bp);
 					}
@@ -182,7 +173,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam bp
 						=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(objField1.sAppClassName,objField1.sAppClassFieldName);
-					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.DISPLAY_TYPE)
+					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(bp);
 					}
@@ -196,7 +187,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam bp
 						=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(objField1.sAppClassName,objField1.sAppClassFieldName);
-					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.DISPLAY_TYPE)
+					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(bp);
 					}
@@ -210,7 +201,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam bp
 						=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(objField1.sAppClassName,objField1.sAppClassFieldName);
-					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.DISPLAY_TYPE)
+					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(bp);
 					}
@@ -224,7 +215,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam bp
 						=(com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).retrieveFieldFirstLevel(objField1.sAppClassName,objField1.sAppClassFieldName);
-					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.DISPLAY_TYPE)
+					if(bp!=null && bp.GetParamType()==com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(bp);
 					}
@@ -265,7 +256,6 @@ namespace SELTEVAN
 			VertGroupButtonList.makeAllViewOnly();
 		}
 
-		private bool _IsWizardChild	=false;
 		public override void HandleInvalidValue(bool IsInvalid)
 		{
 			if(_IsWizardChild && panelParent!=null)
@@ -276,7 +266,6 @@ namespace SELTEVAN
 
 		#region workaround for a button case
 
-		private Object btnObj;
 
 		public override void processButtonClick(Object sender)
 		{

@@ -7,7 +7,6 @@ namespace SELTEVAN
 	using System.Data.OleDb;
 	using com.obdavio.dtmgen.csguilib;
 	using com.obdavio.dtmgen.DTMOm;
-	using com.obdavio.dtmgen.DTMDataHandler;
 	
 	
 

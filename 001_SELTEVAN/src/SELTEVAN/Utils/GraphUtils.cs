@@ -26,7 +26,7 @@ namespace SELTEVAN
                 case "47":
                 case "44":
                     Axis.ClearAllLabels();
-                    Axis.AnnotationMethod = AnnotationMethodEnum.ValueLabels;
+                    Axis.AnnotationMethod = AnnotationMethodEnum.AnnotateValueLabels;
                     Axis.LengthUnit = GlobalHashTable.GetString(GlobalHashTable.GetStringId(LengthUnit.TransmitterId, LengthUnit.DeviceVal));
                     Axis.Text = "[" + GlobalHashTable.GetString(GlobalHashTable.GetStringId(LengthUnit.TransmitterId, LengthUnit.DeviceVal)) + "]";
                     switch (LengthUnit.DeviceVal)
@@ -90,7 +90,7 @@ namespace SELTEVAN
                 case "240":
                 case "241":
                     Axis.ClearAllLabels();
-                    Axis.AnnotationMethod = AnnotationMethodEnum.StringLabels;
+                    Axis.AnnotationMethod = AnnotationMethodEnum.AnnotateValueLabels;
                     SetAxisRange(Axis, Min, Max);
                     Axis.Precision = 0;
                     if (LengthUnit.DeviceVal == "240")
@@ -149,7 +149,7 @@ namespace SELTEVAN
 
                 case "242":
                     Axis.ClearAllLabels();
-                    Axis.AnnotationMethod = AnnotationMethodEnum.ValueLabels;
+                    Axis.AnnotationMethod = AnnotationMethodEnum.AnnotateValueLabels;
                     SetAxisRange(Axis, Min, Max);
                     Axis.Precision = 0;
                     Axis.MinLabelInterval = 1;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using DTMGenLib;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN

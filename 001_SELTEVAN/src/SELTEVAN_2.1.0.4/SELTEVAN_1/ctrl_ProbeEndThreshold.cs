@@ -202,7 +202,7 @@ namespace SELTEVAN
 					if(!baseVar.IsAccessible && oMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_ProbeEndThreshold.SetReadOnly(true);	// disable the control
-						udGroupBox0_wca_ProbeEndThreshold.SetValueType(BaseConfigParam.eValueType.eNEUTRAL);
+						udGroupBox0_wca_ProbeEndThreshold.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!oMcFieldProp.bEnabled)
 					{
@@ -233,7 +233,7 @@ namespace SELTEVAN
 					if(!baseVar.IsAccessible && oMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_ProbeEndThreshold_from.SetReadOnly(true);	// disable the control
-						udGroupBox0_wca_ProbeEndThreshold_from.SetValueType(BaseConfigParam.eValueType.eNEUTRAL);
+						udGroupBox0_wca_ProbeEndThreshold_from.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!oMcFieldProp.bEnabled)
 					{
@@ -264,7 +264,7 @@ namespace SELTEVAN
 					if(!baseVar.IsAccessible && oMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_ProbeEndThreshold_to.SetReadOnly(true);	// disable the control
-						udGroupBox0_wca_ProbeEndThreshold_to.SetValueType(BaseConfigParam.eValueType.eNEUTRAL);
+						udGroupBox0_wca_ProbeEndThreshold_to.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!oMcFieldProp.bEnabled)
 					{
@@ -295,7 +295,7 @@ namespace SELTEVAN
 					if(!baseVar.IsAccessible && oMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_ProbeEndThreshold_Buffer.SetReadOnly(true);	// disable the control
-						udGroupBox0_wca_ProbeEndThreshold_Buffer.SetValueType(BaseConfigParam.eValueType.eNEUTRAL);
+						udGroupBox0_wca_ProbeEndThreshold_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!oMcFieldProp.bEnabled)
 					{
@@ -326,7 +326,7 @@ namespace SELTEVAN
 					if(!baseVar.IsAccessible && oMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_ProbeEndGain1.SetReadOnly(true);	// disable the control
-						udGroupBox0_wca_ProbeEndGain1.SetValueType(BaseConfigParam.eValueType.eNEUTRAL);
+						udGroupBox0_wca_ProbeEndGain1.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!oMcFieldProp.bEnabled)
 					{
@@ -357,7 +357,7 @@ namespace SELTEVAN
 					if(!baseVar.IsAccessible && oMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_ProbeEndGain1_from.SetReadOnly(true);	// disable the control
-						udGroupBox0_wca_ProbeEndGain1_from.SetValueType(BaseConfigParam.eValueType.eNEUTRAL);
+						udGroupBox0_wca_ProbeEndGain1_from.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!oMcFieldProp.bEnabled)
 					{
@@ -388,7 +388,7 @@ namespace SELTEVAN
 					if(!baseVar.IsAccessible && oMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_ProbeEndGain1_to.SetReadOnly(true);	// disable the control
-						udGroupBox0_wca_ProbeEndGain1_to.SetValueType(BaseConfigParam.eValueType.eNEUTRAL);
+						udGroupBox0_wca_ProbeEndGain1_to.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!oMcFieldProp.bEnabled)
 					{

@@ -3,11 +3,8 @@ using System.Collections;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.IO.Ports;
-using com.obdavio.dtmgen.wizardextensions;
 using System.Windows.Forms;
 
-using MJCEOM;
-using Mediators;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
 namespace SELTEVAN
@@ -276,22 +273,22 @@ namespace SELTEVAN
 					BaseConfigParam ap = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 					if (ap != null)
 					{
-						if (ap.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (ap.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
 							if ((object)ap != null
-								&& (((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.NOT_AVAILABLE
-								|| ((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.TENTATIVE))
+								&& (((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.Invalid
+								|| ((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if (ap.GetParamType() == BaseVar.ParamType.CONFIG_LIST_PARAM)
+						else if (ap.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							if ((object)ap != null
-								&& (((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.NOT_AVAILABLE
-								|| ((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.TENTATIVE))
+								&& (((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.Invalid
+								|| ((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -310,22 +307,22 @@ namespace SELTEVAN
 					BaseConfigParam ap = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 					if (ap != null)
 					{
-						if (ap.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (ap.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
 							if ((object)ap != null
-								&& (((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.NOT_AVAILABLE
-								|| ((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.TENTATIVE))
+								&& (((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.Invalid
+								|| ((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if (ap.GetParamType() == BaseVar.ParamType.CONFIG_LIST_PARAM)
+						else if (ap.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							if ((object)ap != null
-								&& (((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.NOT_AVAILABLE
-								|| ((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.TENTATIVE))
+								&& (((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.Invalid
+								|| ((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -344,22 +341,22 @@ namespace SELTEVAN
 					BaseConfigParam ap = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 					if (ap != null)
 					{
-						if (ap.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (ap.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
 							if ((object)ap != null
-								&& (((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.NOT_AVAILABLE
-								|| ((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.TENTATIVE))
+								&& (((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.Invalid
+								|| ((RangeConfigParam)ap).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if (ap.GetParamType() == BaseVar.ParamType.CONFIG_LIST_PARAM)
+						else if (ap.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							if ((object)ap != null
-								&& (((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.NOT_AVAILABLE
-								|| ((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.TENTATIVE))
+								&& (((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.Invalid
+								|| ((ListConfigParam)ap).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -1165,7 +1162,7 @@ i++;
 				if (prop != null)
 				{
 					BaseConfigParam ap = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-					if (ap != null && ap.GetParamType() == BaseVar.ParamType.CONFIG_LIST_PARAM)
+					if (ap != null && ap.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(ap);
 
 
@@ -1181,7 +1178,7 @@ i++;
 				if (prop != null)
 				{
 					BaseConfigParam ap = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-					if (ap != null && ap.GetParamType() == BaseVar.ParamType.CONFIG_LIST_PARAM)
+					if (ap != null && ap.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(ap);
 
 
@@ -1197,7 +1194,7 @@ i++;
 				if (prop != null)
 				{
 					BaseConfigParam ap = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-					if (ap != null && ap.GetParamType() == BaseVar.ParamType.CONFIG_LIST_PARAM)
+					if (ap != null && ap.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						DrawImageInScreen(ap);
 
 
@@ -1843,7 +1840,7 @@ BaseConfigParam ap = null;
 					if (ap.IsAccessible == false && prop.bEnabled)
 					{
 						udGroupBox0_wca_CA_ConverterOffset.SetReadOnly(true);
-						udGroupBox0_wca_CA_ConverterOffset.SetValueType(BaseConfigParam.eValueType.MASKED);
+						udGroupBox0_wca_CA_ConverterOffset.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (prop.bEnabled == false)
 					{
@@ -1875,7 +1872,7 @@ BaseConfigParam ap = null;
 					if (ap.IsAccessible == false && prop.bEnabled)
 					{
 						udGroupBox0_wca_CA_ConverterOffset_from.SetReadOnly(true);
-						udGroupBox0_wca_CA_ConverterOffset_from.SetValueType(BaseConfigParam.eValueType.MASKED);
+						udGroupBox0_wca_CA_ConverterOffset_from.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (prop.bEnabled == false)
 					{
@@ -1907,7 +1904,7 @@ BaseConfigParam ap = null;
 					if (ap.IsAccessible == false && prop.bEnabled)
 					{
 						udGroupBox0_wca_CA_ConverterOffset_to.SetReadOnly(true);
-						udGroupBox0_wca_CA_ConverterOffset_to.SetValueType(BaseConfigParam.eValueType.MASKED);
+						udGroupBox0_wca_CA_ConverterOffset_to.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (prop.bEnabled == false)
 					{

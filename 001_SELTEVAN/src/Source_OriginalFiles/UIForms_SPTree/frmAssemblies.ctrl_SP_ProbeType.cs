@@ -5,11 +5,6 @@ using System.Windows.Forms;
 
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using csDLLForDefaults;
-using csDLLForRange;
-using csDLLForMin;
-using csDLLForMax;
-using csDLLForApply;
 
 
 #endregion
@@ -49,7 +44,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType != null)
@@ -60,7 +55,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType != null)
                         {
@@ -77,7 +72,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType != null)
@@ -88,7 +83,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType != null)
                         {
@@ -104,7 +99,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType != null)
@@ -115,7 +110,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType != null)
                         {
@@ -131,7 +126,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType != null)
@@ -142,7 +137,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType != null)
                         {
@@ -161,7 +156,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                 {
                     if (_IsWizardChild)
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         udGroupBox0_wca_SP_ProbeType.AppClassName = wizardResolvedString0;
@@ -174,7 +169,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         udGroupBox0_wca_SP_ProbeType.AppClassName = resolvedString[0];
                         udGroupBox0_wca_SP_ProbeType.AppFieldName = resolvedString[1];
@@ -205,7 +200,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType_Buffer != null)
@@ -216,7 +211,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType_Buffer != null)
                         {
@@ -233,7 +228,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType_Buffer != null)
@@ -244,7 +239,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType_Buffer != null)
                         {
@@ -260,7 +255,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType_Buffer != null)
@@ -271,7 +266,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType_Buffer != null)
                         {
@@ -287,7 +282,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType_Buffer != null)
@@ -298,7 +293,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeType_Buffer != null)
                         {
@@ -314,7 +309,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                 {
                     if (_IsWizardChild)
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         udGroupBox0_wca_SP_ProbeType_Buffer.AppClassName = wizardResolvedString0;
@@ -327,7 +322,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         udGroupBox0_wca_SP_ProbeType_Buffer.AppClassName = resolvedString[0];
                         udGroupBox0_wca_SP_ProbeType_Buffer.AppFieldName = resolvedString[1];
@@ -361,7 +356,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType != null)
@@ -372,7 +367,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType != null)
                         {
@@ -389,7 +384,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType != null)
@@ -400,7 +395,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType != null)
                         {
@@ -416,7 +411,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType != null)
@@ -427,7 +422,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType != null)
                         {
@@ -443,7 +438,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType != null)
@@ -454,7 +449,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType != null)
                         {
@@ -473,7 +468,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                 {
                     if (_IsWizardChild)
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         udGroupBox0_wca_CounterWeightType.AppClassName = wizardResolvedString0;
@@ -486,7 +481,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         udGroupBox0_wca_CounterWeightType.AppClassName = resolvedString[0];
                         udGroupBox0_wca_CounterWeightType.AppFieldName = resolvedString[1];
@@ -517,7 +512,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType_Buffer != null)
@@ -528,7 +523,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType_Buffer != null)
                         {
@@ -545,7 +540,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType_Buffer != null)
@@ -556,7 +551,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType_Buffer != null)
                         {
@@ -572,7 +567,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType_Buffer != null)
@@ -583,7 +578,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType_Buffer != null)
                         {
@@ -599,7 +594,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType_Buffer != null)
@@ -610,7 +605,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_CounterWeightType_Buffer != null)
                         {
@@ -626,7 +621,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                 {
                     if (_IsWizardChild)
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         udGroupBox0_wca_CounterWeightType_Buffer.AppClassName = wizardResolvedString0;
@@ -639,7 +634,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_CounterWeightType_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         udGroupBox0_wca_CounterWeightType_Buffer.AppClassName = resolvedString[0];
                         udGroupBox0_wca_CounterWeightType_Buffer.AppFieldName = resolvedString[1];
@@ -673,7 +668,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse != null)
@@ -684,7 +679,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse != null)
                         {
@@ -701,7 +696,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse != null)
@@ -712,7 +707,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse != null)
                         {
@@ -728,7 +723,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse != null)
@@ -739,7 +734,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse != null)
                         {
@@ -755,7 +750,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse != null)
@@ -766,7 +761,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse != null)
                         {
@@ -785,7 +780,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                 {
                     if (_IsWizardChild)
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         udGroupBox0_wca_ProbeEndPulse.AppClassName = wizardResolvedString0;
@@ -798,7 +793,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         udGroupBox0_wca_ProbeEndPulse.AppClassName = resolvedString[0];
                         udGroupBox0_wca_ProbeEndPulse.AppFieldName = resolvedString[1];
@@ -829,7 +824,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse_Buffer != null)
@@ -840,7 +835,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse_Buffer != null)
                         {
@@ -857,7 +852,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse_Buffer != null)
@@ -868,7 +863,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse_Buffer != null)
                         {
@@ -884,7 +879,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse_Buffer != null)
@@ -895,7 +890,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse_Buffer != null)
                         {
@@ -911,7 +906,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse_Buffer != null)
@@ -922,7 +917,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_ProbeEndPulse_Buffer != null)
                         {
@@ -938,7 +933,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                 {
                     if (_IsWizardChild)
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         udGroupBox0_wca_ProbeEndPulse_Buffer.AppClassName = wizardResolvedString0;
@@ -951,7 +946,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_ProbeEndPulse_Buffer = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         udGroupBox0_wca_ProbeEndPulse_Buffer.AppClassName = resolvedString[0];
                         udGroupBox0_wca_ProbeEndPulse_Buffer.AppFieldName = resolvedString[1];
@@ -985,7 +980,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeCoating != null)
@@ -996,7 +991,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeCoating != null)
                         {
@@ -1013,7 +1008,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeCoating != null)
@@ -1024,7 +1019,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeCoating != null)
                         {
@@ -1040,7 +1035,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeCoating != null)
@@ -1051,7 +1046,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeCoating != null)
                         {
@@ -1067,7 +1062,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                     if (_IsWizardChild)
                     {
 
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeCoating != null)
@@ -1078,7 +1073,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         if (InstBaseConfigParam0_wca_SP_ProbeCoating != null)
                         {
@@ -1097,7 +1092,7 @@ public partial class ctrl_SP_ProbeType : UdBase
                 {
                     if (_IsWizardChild)
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         string wizardResolvedString0 = resolvedString[0] + "_Setup";
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(wizardResolvedString0, resolvedString[1]);
                         udGroupBox0_wca_SP_ProbeCoating.AppClassName = wizardResolvedString0;
@@ -1110,7 +1105,7 @@ public partial class ctrl_SP_ProbeType : UdBase
 
                     else
                     {
-                        m_WinBase = getWindowParent();
+                        m_WinBase = (WinBase)getWindowParent();
                         InstBaseConfigParam0_wca_SP_ProbeCoating = (BaseConfigParam)m_WinBase.retrieveFieldFirstLevel(resolvedString[0], resolvedString[1]);
                         udGroupBox0_wca_SP_ProbeCoating.AppClassName = resolvedString[0];
                         udGroupBox0_wca_SP_ProbeCoating.AppFieldName = resolvedString[1];

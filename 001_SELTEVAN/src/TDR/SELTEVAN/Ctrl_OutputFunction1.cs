@@ -1,17 +1,14 @@
 using System.Drawing;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using System.Xml.XPath;
 using System.Resources;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.csgenlib;
 namespace SELTEVAN
 {
 	/// <summary>
 	/// Parameter page for output function 1.
 	/// </summary>
-	public class ctrl_OutputFunction1 : UdBase
+	public partial class ctrl_OutputFunction1 : UdBase
 	{		
 		public gu_JPanel udGroupBox0;
 		public gu_text udGroupBox0_st_wca_OutputFunction1;

@@ -3,13 +3,7 @@ using System.Threading;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.Global;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.winformlib.common;
-using com.obdavio.dtmgen.DBAccess;
-using SELTEVAN.guImage;
-using SELTEVAN.guLabel;
-using SELTEVAN.guIntComponent;
 
 namespace SELTEVAN 
 {
@@ -122,7 +116,7 @@ namespace SELTEVAN
 				{
 					b = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(udFieldProp.sAppClassName, udFieldProp.sAppClassFieldName);
 					if (b != null)
-						if (b.GetParamType() == BaseConfigParam.ParamType.ENUM)
+						if (b.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 							DrawImageInScreen(b);
 				}
 			}
@@ -134,7 +128,7 @@ namespace SELTEVAN
 				{
 					b = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(udFieldProp.sAppClassName, udFieldProp.sAppClassFieldName);
 					if (b != null)
-						if (b.GetParamType() == BaseConfigParam.ParamType.ENUM)
+						if (b.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 							DrawImageInScreen(b);
 				}
 			}
@@ -146,7 +140,7 @@ namespace SELTEVAN
 				{
 					b = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(udFieldProp.sAppClassName, udFieldProp.sAppClassFieldName);
 					if (b != null)
-						if (b.GetParamType() == BaseConfigParam.ParamType.ENUM)
+						if (b.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 							DrawImageInScreen(b);
 				}
 			}
@@ -158,7 +152,7 @@ namespace SELTEVAN
 				{
 					b = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(udFieldProp.sAppClassName, udFieldProp.sAppClassFieldName);
 					if (b != null)
-						if (b.GetParamType() == BaseConfigParam.ParamType.ENUM)
+						if (b.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 							DrawImageInScreen(b);
 				}
 			}
@@ -170,7 +164,7 @@ namespace SELTEVAN
 				{
 					b = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(udFieldProp.sAppClassName, udFieldProp.sAppClassFieldName);
 					if (b != null)
-						if (b.GetParamType() == BaseConfigParam.ParamType.ENUM)
+						if (b.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 							DrawImageInScreen(b);
 				}
 			}
@@ -182,7 +176,7 @@ namespace SELTEVAN
 				{
 					b = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(udFieldProp.sAppClassName, udFieldProp.sAppClassFieldName);
 					if (b != null)
-						if (b.GetParamType() == BaseConfigParam.ParamType.ENUM)
+						if (b.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 							DrawImageInScreen(b);
 				}
 			}

@@ -5,7 +5,6 @@ namespace SELTEVAN
 	using System.Drawing;
 	using System.Collections;
 	using com.obdavio.dtmgen.DTMOm;
-	using com.obdavio.dtmgen.DTMWin;
 	using com.obdavio.dtmgen.DTMUtil;
 	using System.IO.Ports;
 	using NS_DTMGraphControl;
@@ -60,7 +59,7 @@ namespace SELTEVAN
 						StoredMsmtMode = MsmtMode;
 						availableMsmtStatus = GetAvailableMeasurands(StoredApplMode, StoredConvFlag, StoredMsmtMode);
 					}
-					if (availableMsmtStatus[(int)MeasurandsEnum.LevelConversion] == MeasurandStatus.AVAILABLE)
+					if (availableMsmtStatus[(int)TDRMeasurands.LEVEL_CONVERSION] == MeasurandStatus.AVAILABLE)
 					{
 						IsLevConvDrawn = true;
 						LevelConversionData[i].X = XDataPoint;
@@ -111,7 +110,7 @@ namespace SELTEVAN
 						LevelConversionData[i].X = DTMChartDataSeries.Hole;
 						LevelConversionData[i].Y = DTMChartDataSeries.Hole;
 					}
-					if (availableMsmtStatus[(int)MeasurandsEnum.InterfaceConversion] ==
+					if (availableMsmtStatus[(int)TDRMeasurands.INTERFACE_CONVERSION] ==
 						MeasurandStatus.AVAILABLE)
 					{
 						IsIntConvDrawn = true;
@@ -199,7 +198,7 @@ namespace SELTEVAN
 					{	
 						if (TrendGraph.SeriesCollection["Probe End Pulse Position"] == null)
 						{
-							TrendGraph.DrawSeries("Probe End Pulse Position", ProbeEndPos, Color.Black, 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+							TrendGraph.DrawSeries("Probe End Pulse Position", ProbeEndPos, Color.Black, 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -232,15 +231,15 @@ namespace SELTEVAN
 						, TrendGraph.AxisCollection["X"].GetViewMax()
 						, TrendGraph.AxisCollection["Y"].GetViewMin()
 						, TrendGraph.AxisCollection["Y"].GetViewMax());
-				if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.dtmStateSimulationOn)
+				if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
 				{
 					double CursorXDataPnt = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndx, CurrentIndx, TrendAxisType);
 					TrendGraph.CursorCollection["X"].X = CursorXDataPnt;
 					if (TrendGraph.IsZoomEnabled)
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.Group_1, TrendGraph.CursorCollection["X"], 
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, TrendGraph.CursorCollection["X"], 
 							TrendGraph.AxisCollection["Y"].GetViewMax());
 					else
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.Group_1, TrendGraph.CursorCollection["X"], 
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, TrendGraph.CursorCollection["X"], 
 							TrendGraph.AxisCollection["Y"].Max);
 				}
 				else
@@ -344,126 +343,126 @@ namespace SELTEVAN
 					}
 					if (TrendGraph.SeriesCollection["CurrentOutputSaturated"] == null)
 					{
-						TrendGraph.DrawSeries("CurrentOutputSaturated", CurrentOutputSaturated, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("CurrentOutputSaturated", CurrentOutputSaturated, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["CurrentOutputSaturated"].DataArray = CurrentOutputSaturated;
 
 					if (TrendGraph.SeriesCollection["LevelMeasurementLost"] == null)
 					{
-						TrendGraph.DrawSeries("LevelMeasurementLost", LevelMsmtLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("LevelMeasurementLost", LevelMsmtLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["LevelMeasurementLost"].DataArray = LevelMsmtLost;
 
 					if (TrendGraph.SeriesCollection["InterfaceMeasurementLost"] == null)
 					{
-						TrendGraph.DrawSeries("InterfaceMeasurementLost", InterfaceMsmtLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("InterfaceMeasurementLost", InterfaceMsmtLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["InterfaceMeasurementLost"].DataArray = InterfaceMsmtLost;
 
 					if (TrendGraph.SeriesCollection["MeasurementLow"] == null)
 					{
-						TrendGraph.DrawSeries("MeasurementLow", MsmtLow, Color.FromArgb(0, 255, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("MeasurementLow", MsmtLow, Color.FromArgb(0, 255, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["MeasurementLow"].DataArray = MsmtLow;
 
 					if (TrendGraph.SeriesCollection["LayerMeasurementLow"] == null)
 					{
-						TrendGraph.DrawSeries("LayerMeasurementLow", LayerMsmtLow, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("LayerMeasurementLow", LayerMsmtLow, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["LayerMeasurementLow"].DataArray = LayerMsmtLow;
 
 					if (TrendGraph.SeriesCollection["ReferencePulseLow"] == null)
 					{
-						TrendGraph.DrawSeries("ReferencePulseLow", ReferencePulseLow, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("ReferencePulseLow", ReferencePulseLow, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["ReferencePulseLow"].DataArray = ReferencePulseLow;
 
 					if (TrendGraph.SeriesCollection["FlangePulseLost"] == null)
 					{
-						TrendGraph.DrawSeries("FlangePulseLost", FlangePulseLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("FlangePulseLost", FlangePulseLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["FlangePulseLost"].DataArray = FlangePulseLost;
 
 					if (TrendGraph.SeriesCollection["LevelPulseLost"] == null)
 					{
-						TrendGraph.DrawSeries("LevelPulseLost", LevelPulseLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("LevelPulseLost", LevelPulseLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["LevelPulseLost"].DataArray = LevelPulseLost;
 
 					if (TrendGraph.SeriesCollection["InterfacePulseLost"] == null)
 					{
-						TrendGraph.DrawSeries("InterfacePulseLost", InterfacePulseLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("InterfacePulseLost", InterfacePulseLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["InterfacePulseLost"].DataArray = InterfacePulseLost;
 
 					if (TrendGraph.SeriesCollection["ProbeEndPulseLost"] == null)
 					{
-						TrendGraph.DrawSeries("ProbeEndPulseLost", ProbeEndPulseLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("ProbeEndPulseLost", ProbeEndPulseLost, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["ProbeEndPulseLost"].DataArray = ProbeEndPulseLost;
 
 					if (TrendGraph.SeriesCollection["LargeParasitePulse"] == null)
 					{
-						TrendGraph.DrawSeries("LargeParasitePulse", LargeParasitePulse, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("LargeParasitePulse", LargeParasitePulse, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["LargeParasitePulse"].DataArray = LargeParasitePulse;
 
 					if (TrendGraph.SeriesCollection["EpsilonROutOfRange"] == null)
 					{
-						TrendGraph.DrawSeries("EpsilonROutOfRange", EpsilonROutOfRange, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("EpsilonROutOfRange", EpsilonROutOfRange, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["EpsilonROutOfRange"].DataArray = EpsilonROutOfRange;
 
 					if (TrendGraph.SeriesCollection["DepositFactorOutOfRange"] == null)
 					{
-						TrendGraph.DrawSeries("DepositFactorOutOfRange", DepositFactorOutOfRange, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("DepositFactorOutOfRange", DepositFactorOutOfRange, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["DepositFactorOutOfRange"].DataArray = DepositFactorOutOfRange;
 
 					if (TrendGraph.SeriesCollection["ElectronicOffsetOutOfrange"] == null)
 					{
-						TrendGraph.DrawSeries("ElectronicOffsetOutOfrange", ElectronicOffsetOutOfrange, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("ElectronicOffsetOutOfrange", ElectronicOffsetOutOfrange, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["ElectronicOffsetOutOfrange"].DataArray = ElectronicOffsetOutOfrange;
 
 					if (TrendGraph.SeriesCollection["SensorHardwareError"] == null)
 					{
-						TrendGraph.DrawSeries("SensorHardwareError", SensorHardwareError, Color.FromArgb(255, 0, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("SensorHardwareError", SensorHardwareError, Color.FromArgb(255, 0, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["SensorHardwareError"].DataArray = SensorHardwareError;
 
 					if (TrendGraph.SeriesCollection["TemperatureOutOfRange"] == null)
 					{
-						TrendGraph.DrawSeries("TemperatureOutOfRange", TemperatureOutOfRange, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("TemperatureOutOfRange", TemperatureOutOfRange, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["TemperatureOutOfRange"].DataArray = TemperatureOutOfRange;
 
 					if (TrendGraph.SeriesCollection["TankOverfill"] == null)
 					{
-						TrendGraph.DrawSeries("TankOverfill", TankOverfill, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("TankOverfill", TankOverfill, Color.FromArgb(255, 146, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["TankOverfill"].DataArray = TankOverfill;
 
 					if (TrendGraph.SeriesCollection["ReferencePulseLost"] == null)
 					{
-						TrendGraph.DrawSeries("ReferencePulseLost", ReferencePulseLost, Color.FromArgb(255, 0, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.Group_1, false);
+						TrendGraph.DrawSeries("ReferencePulseLost", ReferencePulseLost, Color.FromArgb(255, 0, 0), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 						TrendGraph.SeriesCollection["ReferencePulseLost"].DataArray = ReferencePulseLost;
@@ -486,11 +485,11 @@ namespace SELTEVAN
 				//Modifying the labels of the Y_Axis to render the required flag states
 				UpdateLabelsForErrorWarningFlags((DTMDataBlock)DataBlkArray[CurrentIndex], TrendGraph.AxisCollection["Y"]);
 
-				if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.dtmStateSimulationOn)
+				if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
 				{
 					double CursorXDataPnt = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 					TrendGraph.CursorCollection["X"].X = CursorXDataPnt;
-					GraphHost.PlaceCursorArrows(GroupNumberEnum.Group_1, TrendGraph.CursorCollection["X"], TrendGraph.AxisCollection["Y"].GetViewMax());
+					GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, TrendGraph.CursorCollection["X"], TrendGraph.AxisCollection["Y"].GetViewMax());
 				}
 				else
 				{

@@ -3,13 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using com.obdavio.dtmgen.DTMGraphControl;
+using NS_DTMGraphControl;
 using NS_DTMGraphControl;
 using com.obdavio.dtmgen.DTMGraphManager;
-using com.obdavio.dtmgen.DTMUI;
 using com.obdavio.dtmgen.csguilib;
 using System.Collections;
-using Logger;
 
 
 namespace SELTEVAN

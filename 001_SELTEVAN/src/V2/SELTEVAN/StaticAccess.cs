@@ -4,7 +4,7 @@ namespace SELTEVAN {
 
 	using com.obdavio.dtmgen.csguilib;
 	using com.obdavio.dtmgen.DTMOm;
-	using DTM_BGLIB;
+	using com.obdavio.dtmgen.DTMUtil;
 
 	/// <summary>
 	/// StaticAccess holds the static variables of the DTM_B_Sol. Anyhting that needs to be accessed across different Forms 

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-using DTM_BGLIB;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.common;
 using com.obdavio.dtmgen.DTMOm;
 
 namespace SELTEVAN
@@ -189,7 +187,7 @@ namespace SELTEVAN
                 if (ucpData != null) {
                     if (!ucpData.IsAccessible && data.bEnabled) {
                         udGroupBox0_wca_ReferenceOffset.SetReadOnly (true);
-                        udGroupBox0_wca_ReferenceOffset.SetValueType (BaseConfigParam.eValueType.SspInvisible);
+                        udGroupBox0_wca_ReferenceOffset.SetValueType (BaseConfigParam.eValueType.Locked);
                     } else if (!data.bEnabled)
                         udGroupBox0_wca_ReferenceOffset.SetReadOnly (true);
                     else {
@@ -212,7 +210,7 @@ namespace SELTEVAN
                 if (ucpData != null) {
                     if (!ucpData.IsAccessible && data.bEnabled) {
                         udGroupBox0_wca_ReferenceOffset_from.SetReadOnly (true);
-                        udGroupBox0_wca_ReferenceOffset_from.SetValueType (BaseConfigParam.eValueType.SspInvisible);
+                        udGroupBox0_wca_ReferenceOffset_from.SetValueType (BaseConfigParam.eValueType.Locked);
                     } else if (!data.bEnabled)
                         udGroupBox0_wca_ReferenceOffset_from.SetReadOnly (true);
                     else {
@@ -235,7 +233,7 @@ namespace SELTEVAN
                 if (ucpData != null) {
                     if (!ucpData.IsAccessible && data.bEnabled) {
                         udGroupBox0_wca_ReferenceOffset_to.SetReadOnly (true);
-                        udGroupBox0_wca_ReferenceOffset_to.SetValueType (BaseConfigParam.eValueType.SspInvisible);
+                        udGroupBox0_wca_ReferenceOffset_to.SetValueType (BaseConfigParam.eValueType.Locked);
                     } else if (!data.bEnabled)
                         udGroupBox0_wca_ReferenceOffset_to.SetReadOnly (true);
                     else {
@@ -258,7 +256,7 @@ namespace SELTEVAN
                 if (ucpData != null) {
                     if (!ucpData.IsAccessible && data.bEnabled) {
                         udGroupBox0_wca_ReferenceOffset_Buffer.SetReadOnly (true);
-                        udGroupBox0_wca_ReferenceOffset_Buffer.SetValueType (BaseConfigParam.eValueType.SspInvisible);
+                        udGroupBox0_wca_ReferenceOffset_Buffer.SetValueType (BaseConfigParam.eValueType.Locked);
                     } else if (!data.bEnabled)
                         udGroupBox0_wca_ReferenceOffset_Buffer.SetReadOnly (true);
                     else {
@@ -280,7 +278,7 @@ namespace SELTEVAN
                 if (ucpData != null) {
                     if (!ucpData.IsAccessible && data.bEnabled) {
                         udGroupBox0_wca_TBO.SetReadOnly (true);
-                        udGroupBox0_wca_TBO.SetValueType (BaseConfigParam.eValueType.SspInvisible);
+                        udGroupBox0_wca_TBO.SetValueType (BaseConfigParam.eValueType.Locked);
                     } else if (!data.bEnabled)
                         udGroupBox0_wca_TBO.SetReadOnly (true);
                     else {
@@ -303,7 +301,7 @@ namespace SELTEVAN
                 if (ucpData != null) {
                     if (!ucpData.IsAccessible && data.bEnabled) {
                         udGroupBox0_wca_TBO_from.SetReadOnly (true);
-                        udGroupBox0_wca_TBO_from.SetValueType (BaseConfigParam.eValueType.SspInvisible);
+                        udGroupBox0_wca_TBO_from.SetValueType (BaseConfigParam.eValueType.Locked);
                     } else if (!data.bEnabled)
                         udGroupBox0_wca_TBO_from.SetReadOnly (true);
                     else {
@@ -326,7 +324,7 @@ namespace SELTEVAN
                 if (ucpData != null) {
                     if (!ucpData.IsAccessible && data.bEnabled) {
                         udGroupBox0_wca_TBO_to.SetReadOnly (true);
-                        udGroupBox0_wca_TBO_to.SetValueType (BaseConfigParam.eValueType.SspInvisible);
+                        udGroupBox0_wca_TBO_to.SetValueType (BaseConfigParam.eValueType.Locked);
                     } else if (!data.bEnabled)
                         udGroupBox0_wca_TBO_to.SetReadOnly (true);
                     else {

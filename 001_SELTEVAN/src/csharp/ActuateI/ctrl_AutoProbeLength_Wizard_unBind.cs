@@ -4,10 +4,7 @@ using System.Xml.Serialization;
 using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using DTMGraphControl;
-using DescriptorFile;
-using DTMGenLib;
-using Osc;
+using NS_DTMGraphControl;
 namespace SELTEVAN 
 {
 	public class ctrl_AutoProbeLength_Wizard : UdBase
@@ -151,7 +148,7 @@ namespace SELTEVAN
 			
 			_Parent.DisableTreeControl( false );
 			        
-			WizardComputations Computation  = (WizardComputations)((DTMFrontEnd)_Parent).MainDTMObject.GlobalAppDataMngr.getAppObject("WizardComputations");
+			WizardComputations Computation  = (WizardComputations)((WinBase)_Parent).MainDTMObject.GlobalAppDataMngr.getAppObject("WizardComputations");
 			if(Computation != null)
 			{
 				//AdjustParameterValues gets called in the following function
@@ -255,7 +252,7 @@ namespace SELTEVAN
             VertGroupButtonList.ProgressBarInit(1, Computation.GetSetupStepCount(this.WizardTitle.Text)+1, 1);
 
 
-			if( _Parent.MainDTMObject.GlobalData.UserAccessLevel == (int)UserAccessLevel.OPERATOR )
+			if( _Parent.MainDTMObject.GlobalData.UserAccessLevel == com.obdavio.dtmgen.DTMUtil.DTMGlobalData.ACCESS_LEVEL_OPERATOR )
 			{
 				this.DisableButton(0);
 				this.DisableButton(1);

@@ -292,18 +292,18 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
 					if (baseConfigParam != null)
 					{
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -320,18 +320,18 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
 					if (baseConfigParam != null)
 					{
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -348,18 +348,18 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
 					if (baseConfigParam != null)
 					{
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -376,18 +376,18 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
 					if (baseConfigParam != null)
 					{
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -404,18 +404,18 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
 					if (baseConfigParam != null)
 					{
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RANGE_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM)
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.WRONG_VALUE || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.UNKNOWN_VALUE)
+							if (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -1629,7 +1629,7 @@ namespace SELTEVAN
 				if (FieldProp != null)
 				{
 					BaseConfigParam Param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
-					if (Param != null && Param.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM)
+					if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if (Param != null)
 						{
@@ -1645,7 +1645,7 @@ namespace SELTEVAN
 				if (FieldProp != null)
 				{
 					BaseConfigParam Param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
-					if (Param != null && Param.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM)
+					if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if (Param != null)
 						{
@@ -1661,7 +1661,7 @@ namespace SELTEVAN
 				if (FieldProp != null)
 				{
 					BaseConfigParam Param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
-					if (Param != null && Param.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM) 
+					if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam) 
 					{
 						if (Param != null)
 						{
@@ -1677,7 +1677,7 @@ namespace SELTEVAN
 				if (FieldProp != null)
 				{
 					BaseConfigParam Param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
-					if (Param != null && Param.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM)
+					if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if (Param != null)
 						{
@@ -1693,7 +1693,7 @@ namespace SELTEVAN
 				if (FieldProp != null)
 				{
 					BaseConfigParam Param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
-					if (Param != null && Param.GetParamType() == BaseVar.ParamType.LIST_CFG_PARAM)
+					if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if (Param != null)
 						{
@@ -2620,7 +2620,7 @@ namespace SELTEVAN
 					if (baseConfigParam.IsAccessible == false && FieldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_JaldetoOrderNumber.SetReadOnly(true);
-						udGroupBox0_wca_JaldetoOrderNumber.SetValueType(BaseConfigParam.eValueType.INSUFFICIENT_ATTR);
+						udGroupBox0_wca_JaldetoOrderNumber.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (FieldProp.bEnabled == false)
 					{	udGroupBox0_wca_JaldetoOrderNumber.SetReadOnly(true);
@@ -2650,7 +2650,7 @@ namespace SELTEVAN
 					if (baseConfigParam.IsAccessible == false && FieldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_V_Number.SetReadOnly(true);
-						udGroupBox0_wca_V_Number.SetValueType(BaseConfigParam.eValueType.INSUFFICIENT_ATTR);
+						udGroupBox0_wca_V_Number.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (FieldProp.bEnabled == false)
 					{	udGroupBox0_wca_V_Number.SetReadOnly(true);
@@ -2680,7 +2680,7 @@ namespace SELTEVAN
 					if (baseConfigParam.IsAccessible == false && FieldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_ServiceNumber.SetReadOnly(true);
-						udGroupBox0_wca_ServiceNumber.SetValueType(BaseConfigParam.eValueType.INSUFFICIENT_ATTR);
+						udGroupBox0_wca_ServiceNumber.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (FieldProp.bEnabled == false)
 					{	udGroupBox0_wca_ServiceNumber.SetReadOnly(true);
@@ -2710,7 +2710,7 @@ namespace SELTEVAN
 					if (baseConfigParam.IsAccessible == false && FieldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_MainCPU_Active_FirmwareVer.SetReadOnly(true);
-						udGroupBox0_wca_MainCPU_Active_FirmwareVer.SetValueType(BaseConfigParam.eValueType.INSUFFICIENT_ATTR);
+						udGroupBox0_wca_MainCPU_Active_FirmwareVer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (FieldProp.bEnabled == false)
 					{	udGroupBox0_wca_MainCPU_Active_FirmwareVer.SetReadOnly(true);
@@ -2740,7 +2740,7 @@ namespace SELTEVAN
 					if (baseConfigParam.IsAccessible == false && FieldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_CompCPU_ActiveFirmwareVer.SetReadOnly(true);
-						udGroupBox0_wca_CompCPU_ActiveFirmwareVer.SetValueType(BaseConfigParam.eValueType.INSUFFICIENT_ATTR);
+						udGroupBox0_wca_CompCPU_ActiveFirmwareVer.SetValueType(BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					if (FieldProp.bEnabled == false)

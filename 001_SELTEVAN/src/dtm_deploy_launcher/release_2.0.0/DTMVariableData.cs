@@ -8,7 +8,6 @@ using System.Data;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
 using com.obdavio.dtmgen.DTMCommunicator;
-using com.obdavio.dtmgen.GUIInteractionLib;
 
 namespace SELTEVAN
 {
@@ -1762,7 +1761,7 @@ namespace SELTEVAN
                 int datalength = param.DataLength;
                 string format = param.Format;
 
-                if (BaseVar.ParamType.TABLE_TYPE == param.GetParamType())
+                if (BaseVar.ParamType.TableTypeConfigParam == param.GetParamType())
                 {
                     for (int i = 0; i < ((TableTypeConfigParam)param).NumberOfElements; ++i)
                     {
@@ -1781,7 +1780,7 @@ namespace SELTEVAN
                         }
                     }
                 }
-                else if (BaseVar.ParamType.ARRAY_TYPE == param.GetParamType())
+                else if (BaseVar.ParamType.ArrayConfigParam == param.GetParamType())
                 {
                     if (LSBUpValue == "5C0A")
                     {
@@ -1842,7 +1841,7 @@ namespace SELTEVAN
 				int datalength = param.DataLength;
 				string format = param.Format;
 
-				if(BaseVar.ParamType.TABLE_TYPE == param.GetParamType() )
+				if(BaseVar.ParamType.TableTypeConfigParam == param.GetParamType() )
 				{
 					for(int i = 0; i < ((TableTypeConfigParam) param).NumberOfElements; ++i)
 					{
@@ -1861,7 +1860,7 @@ namespace SELTEVAN
 						}
 					}
 				}
-				else if (BaseVar.ParamType.ARRAY_TYPE == param.GetParamType())
+				else if (BaseVar.ParamType.ArrayConfigParam == param.GetParamType())
 				{
                     if (LSBUpValue == "5C0A")
                     {
@@ -1905,11 +1904,11 @@ namespace SELTEVAN
 			DTMHartCommunicator commObj = new DTMHartCommunicator();
 			foreach(BaseConfigParam param in ParamArray)
 			{
-                if (bundle_cat == BundleDataCategory.NONE || param.BundleCategory == bundle_cat)
+                if (bundle_cat == BundleDataCategory.All || param.BundleCategory == bundle_cat)
                 {
                     if (!param.IsDummy)
                     {
-                        if (BaseVar.ParamType.TABLE_TYPE == param.GetParamType())
+                        if (BaseVar.ParamType.TableTypeConfigParam == param.GetParamType())
                         {
                             byteArray += UserDTMConversion.ReverseString(param.TransmitterId);
                             for (int i = 0; i < ((TableTypeConfigParam)param).NumberOfElements; ++i)
@@ -1920,7 +1919,7 @@ namespace SELTEVAN
                                 }
                             }
                         }
-                        else if (BaseVar.ParamType.ARRAY_TYPE == param.GetParamType())
+                        else if (BaseVar.ParamType.ArrayConfigParam == param.GetParamType())
                         {
                             byteArray += UserDTMConversion.ReverseString(param.TransmitterId);
                             if ((param.TransmitterId) == "5C0A")
@@ -1961,7 +1960,7 @@ namespace SELTEVAN
         {
             string s = string.Empty;
 
-            s = BundleData(BundleDataCategory.NONE);
+            s = BundleData(BundleDataCategory.All);
 			
 			byte[] ret_arr_bytes = new byte[s.Length];
 			

@@ -317,7 +317,7 @@ namespace SELTEVAN
 					BaseConfigParam param = getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName) as BaseConfigParam;
 					if(param != null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.RANGECONFIGPARAM && ((((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID) || (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OUT_FOF_RANGE)))
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam && ((((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) || (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)))
 						{
 							if(panelParent!=null)
 							{
@@ -325,7 +325,7 @@ namespace SELTEVAN
 							}
 							return;
 						}
-						if(param.GetParamType() == BaseVar.ParamType.LISTCONFIGPARAM && ((((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID) || (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OUT_FOF_RANGE)))
+						if(param.GetParamType() == BaseVar.ParamType.ListConfigParam && ((((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) || (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)))
 						{
 							if(panelParent!=null)
 							{
@@ -343,7 +343,7 @@ namespace SELTEVAN
 					BaseConfigParam param = getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName) as BaseConfigParam;
 					if(param != null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.RANGECONFIGPARAM && ((((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID) || (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OUT_FOF_RANGE)))
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam && ((((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) || (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)))
 						{
 							if(panelParent!=null)
 							{
@@ -351,7 +351,7 @@ namespace SELTEVAN
 							}
 							return;
 						}
-						if(param.GetParamType() == BaseVar.ParamType.LISTCONFIGPARAM && ((((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID) || (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OUT_FOF_RANGE)))
+						if(param.GetParamType() == BaseVar.ParamType.ListConfigParam && ((((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) || (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)))
 						{
 							if(panelParent!=null)
 							{
@@ -369,7 +369,7 @@ namespace SELTEVAN
 					BaseConfigParam param = getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName) as BaseConfigParam;
 					if(param != null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.RANGECONFIGPARAM && ((((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID) || (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OUT_FOF_RANGE)))
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam && ((((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) || (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)))
 						{
 							if(panelParent!=null)
 							{
@@ -377,7 +377,7 @@ namespace SELTEVAN
 							}
 							return;
 						}
-						if(param.GetParamType() == BaseVar.ParamType.LISTCONFIGPARAM && ((((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.INVALID) || (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OUT_FOF_RANGE)))
+						if(param.GetParamType() == BaseVar.ParamType.ListConfigParam && ((((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) || (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)))
 						{
 							if(panelParent!=null)
 							{
@@ -1153,7 +1153,7 @@ true
 				if(prop != null)
 				{
 					BaseConfigParam param = getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName) as BaseConfigParam;
-					if(param != null && param.GetParamType() == BaseVar.ParamType.LISTCONFIGPARAM)
+					if(param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);   
 					}
@@ -1166,7 +1166,7 @@ true
 				if(prop != null)
 				{
 					BaseConfigParam param = getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName) as BaseConfigParam;
-					if(param != null && param.GetParamType() == BaseVar.ParamType.LISTCONFIGPARAM)
+					if(param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);   
 					}
@@ -1179,7 +1179,7 @@ true
 				if(prop != null)
 				{
 					BaseConfigParam param = getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName) as BaseConfigParam;
-					if(param != null && param.GetParamType() == BaseVar.ParamType.LISTCONFIGPARAM)
+					if(param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(param);   
 					}
@@ -1764,7 +1764,7 @@ true
 				if(param.IsAccessible == false && prop.bEnabled)
 				{
 					udGroupBox0_wca_Blocking_Distance.SetReadOnly(true);
-					udGroupBox0_wca_Blocking_Distance.SetValueType(BaseConfigParam.eValueType.INACCEESSIBLE);
+					udGroupBox0_wca_Blocking_Distance.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 				else if(!prop.bEnabled)
 				{
@@ -1796,7 +1796,7 @@ true
 				if(param.IsAccessible == false && prop.bEnabled)
 				{
 					udGroupBox0_wca_Blocking_Distance_default.SetReadOnly(true);
-					udGroupBox0_wca_Blocking_Distance_default.SetValueType(BaseConfigParam.eValueType.INACCEESSIBLE);
+					udGroupBox0_wca_Blocking_Distance_default.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 				else if(!prop.bEnabled)
 				{
@@ -1828,7 +1828,7 @@ true
 				if(param.IsAccessible == false && prop.bEnabled)
 				{
 					udGroupBox0_wca_Blocking_Distance_Range.SetReadOnly(true);
-					udGroupBox0_wca_Blocking_Distance_Range.SetValueType(BaseConfigParam.eValueType.INACCEESSIBLE);
+					udGroupBox0_wca_Blocking_Distance_Range.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 				else if(!prop.bEnabled)
 				{

@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.common.adapter;
-using com.obdavio.dtmgen.appres;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.datacomm;
 
 namespace SELTEVAN
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Resources;
 
 namespace SELTEVAN
 {
@@ -133,7 +132,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
                     //ファイル参照時には、画像パスを表示する処理を実行する。
                     if (baseConfigParam != null &&
-                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.FILE_IN_PATH)
+                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(baseConfigParam);
                     }
@@ -150,7 +149,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
                     //ファイル参照時には、画像パスを表示する処理を実行する。
                     if (baseConfigParam != null &&
-                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.FILE_IN_PATH)
+                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(baseConfigParam);
                     }
@@ -166,7 +165,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
                     //ファイル参照時には、画像パスを表示する処理を実行する。
                     if (baseConfigParam != null &&
-                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.FILE_IN_PATH)
+                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(baseConfigParam);
                     }
@@ -182,7 +181,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
                     //ファイル参照時には、画像パスを表示する処理を実行する。
                     if (baseConfigParam != null &&
-                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.FILE_IN_PATH)
+                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(baseConfigParam);
                     }
@@ -199,7 +198,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
                     //ファイル参照時には、画像パスを表示する処理を実行する。
                     if (baseConfigParam != null &&
-                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.FILE_IN_PATH)
+                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(baseConfigParam);
                     }
@@ -215,7 +214,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
                     //ファイル参照時には、画像パスを表示する処理を実行する。
                     if (baseConfigParam != null &&
-                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.FILE_IN_PATH)
+                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(baseConfigParam);
                     }
@@ -231,7 +230,7 @@ namespace SELTEVAN
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
                     //ファイル参照時には、画像パスを表示する処理を実行する。
                     if (baseConfigParam != null &&
-                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.FILE_IN_PATH)
+                        baseConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(baseConfigParam);
                     }

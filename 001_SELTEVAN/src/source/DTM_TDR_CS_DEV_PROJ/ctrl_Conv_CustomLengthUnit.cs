@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.csgenlib;
 using com.obdavio.dtmgen.csguilib;
 
 namespace SELTEVAN
@@ -125,7 +124,7 @@ namespace SELTEVAN
                 if (f != null)
                 {
                     var o = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName);
-                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ENUM))
+                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
                     {
                         DrawImageInScreen(o);
                     }
@@ -138,7 +137,7 @@ namespace SELTEVAN
                 if (f != null)
                 {
                     var o = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName);
-                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ENUM))
+                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
                     {
                         DrawImageInScreen(o);
                     }
@@ -151,7 +150,7 @@ namespace SELTEVAN
                 if (f != null)
                 {
                     var o = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName);
-                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ENUM))
+                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
                     {
                         DrawImageInScreen(o);
                     }
@@ -164,7 +163,7 @@ namespace SELTEVAN
                 if (f != null)
                 {
                     var o = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName);
-                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ENUM))
+                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
                     {
                         DrawImageInScreen(o);
                     }
@@ -177,7 +176,7 @@ namespace SELTEVAN
                 if (f != null)
                 {
                     var o = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName);
-                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ENUM))
+                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
                     {
                         DrawImageInScreen(o);
                     }
@@ -190,7 +189,7 @@ namespace SELTEVAN
                 if (f != null)
                 {
                     var o = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName);
-                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ENUM))
+                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
                     {
                         DrawImageInScreen(o);
                     }
@@ -203,7 +202,7 @@ namespace SELTEVAN
                 if (f != null)
                 {
                     var o = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName);
-                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ENUM))
+                    if ((o != null) && (o.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
                     {
                         DrawImageInScreen(o);
                     }

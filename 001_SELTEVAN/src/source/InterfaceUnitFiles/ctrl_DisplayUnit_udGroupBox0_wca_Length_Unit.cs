@@ -202,7 +202,7 @@ namespace SELTEVAN
         public void SetControlValue(BaseVar caller, string str)
         {
             sle.SetControlValue(caller, str);
-            if (caller.GetParamType() == BaseVar.ParamType.Configuration)
+            if (caller.GetParamType() == BaseVar.ParamType.ListConfigParam)
             {
                 sle.Enabled = ((BaseConfigParam)((ListConfigParam)caller)).IsEnabled;
                 ControlEnable = ((BaseConfigParam)((ListConfigParam)caller)).IsEnabled;
@@ -229,15 +229,15 @@ namespace SELTEVAN
         }
         public void SetValueType(BaseConfigParam.eValueType value_)
         {
-            if (value_ == BaseConfigParam.eValueType.Parameter)
+            if (value_ == BaseConfigParam.eValueType.None)
                 return;
             string imgName = string.Empty;
             switch (value_)
             {
 
-                case BaseConfigParam.eValueType.Blank:
-                case BaseConfigParam.eValueType.NotAllowedIllegalValue:
-                case BaseConfigParam.eValueType.NotAvailable:
+                case BaseConfigParam.eValueType.DeviceValue:
+                case BaseConfigParam.eValueType.GuiValue:
+                case BaseConfigParam.eValueType.ProgramDefault:
                     imgName = "Blank_StatusIcon.bmp";
                     break;
                 default:
@@ -247,7 +247,7 @@ namespace SELTEVAN
             Bitmap cVar = new Bitmap(path+"\\Images\\" + imgName);
             cb.Image = cVar;
             ((WinBase)getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
-            if (value_ == BaseConfigParam.eValueType.Conflict || value_ == BaseConfigParam.eValueType.Invalid)
+            if (value_ == BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid)
             {
                 if (cPanelParent != null)
                     cPanelParent.HandleInvalidValue(true);

@@ -1,11 +1,9 @@
-using Pelvato.DeltaVOnDemand.TDR;
 using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Pelvato.DeltaVOnDemand;
 namespace SELTEVAN
 {
 public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
@@ -300,13 +298,13 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (ParamObj != null)
 				{
 
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eRange) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
 						return;
 					}
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
@@ -327,13 +325,13 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (ParamObj != null)
 				{
 
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eRange) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
 						return;
 					}
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
@@ -354,13 +352,13 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (ParamObj != null)
 				{
 
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eRange) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
 						return;
 					}
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
@@ -381,13 +379,13 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (ParamObj != null)
 				{
 
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eRange) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
 						return;
 					}
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
@@ -408,13 +406,13 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (ParamObj != null)
 				{
 
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eRange) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam) && ((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
 						return;
 					}
-					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eBlind) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eWarning)))
+					if ((ParamObj.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) && ((((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid) || (((com.obdavio.dtmgen.DTMOm.ListConfigParam)ParamObj).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)))
 					{
 						if (panelParent != null)
 							panelParent.HandleInvalidValue(true);
@@ -1492,7 +1490,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 			if (MyFields != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam MyParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).retrieveFieldFirstLevel(MyFields.sAppClassName, MyFields.sAppClassFieldName);
-				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList))
+				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam))
 				{
 					DrawImageInScreen(MyParam);
 				}
@@ -1505,7 +1503,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 			if (MyFields != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam MyParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).retrieveFieldFirstLevel(MyFields.sAppClassName, MyFields.sAppClassFieldName);
-				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList))
+				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam))
 				{
 					DrawImageInScreen(MyParam);
 				}
@@ -1518,7 +1516,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 			if (MyFields != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam MyParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).retrieveFieldFirstLevel(MyFields.sAppClassName, MyFields.sAppClassFieldName);
-				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList))
+				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam))
 				{
 					DrawImageInScreen(MyParam);
 				}
@@ -1531,7 +1529,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 			if (MyFields != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam MyParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).retrieveFieldFirstLevel(MyFields.sAppClassName, MyFields.sAppClassFieldName);
-				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList))
+				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam))
 				{
 					DrawImageInScreen(MyParam);
 				}
@@ -1544,7 +1542,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 			if (MyFields != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam MyParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).retrieveFieldFirstLevel(MyFields.sAppClassName, MyFields.sAppClassFieldName);
-				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.eList))
+				if ((MyParam != null) && (MyParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam))
 				{
 					DrawImageInScreen(MyParam);
 				}
@@ -2512,7 +2510,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (!MyParam.IsAccessible && MyFields.bEnabled)
 				{
 					udGroupBox0_wca_SP_PulseSearch_Full.SetReadOnly(true);
-					udGroupBox0_wca_SP_PulseSearch_Full.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eHideInBasic);
+					udGroupBox0_wca_SP_PulseSearch_Full.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 				else if (!MyFields.bEnabled)
 				{
@@ -2548,7 +2546,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (!MyParam.IsAccessible && MyFields.bEnabled)
 				{
 					udGroupBox0_wca_SP_PulseSearch_Full_Buffer.SetReadOnly(true);
-					udGroupBox0_wca_SP_PulseSearch_Full_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eHideInBasic);
+					udGroupBox0_wca_SP_PulseSearch_Full_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 				else if (!MyFields.bEnabled)
 				{
@@ -2584,7 +2582,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (!MyParam.IsAccessible && MyFields.bEnabled)
 				{
 					udGroupBox0_wca_SP_PulseSearch_Empty.SetReadOnly(true);
-					udGroupBox0_wca_SP_PulseSearch_Empty.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eHideInBasic);
+					udGroupBox0_wca_SP_PulseSearch_Empty.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 				else if (!MyFields.bEnabled)
 				{
@@ -2620,7 +2618,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (!MyParam.IsAccessible && MyFields.bEnabled)
 				{
 					udGroupBox0_wca_SP_PulseSearch_Empty_Buffer.SetReadOnly(true);
-					udGroupBox0_wca_SP_PulseSearch_Empty_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eHideInBasic);
+					udGroupBox0_wca_SP_PulseSearch_Empty_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 				else if (!MyFields.bEnabled)
 				{
@@ -2656,7 +2654,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 				if (!MyParam.IsAccessible && MyFields.bEnabled)
 				{
 					udGroupBox0_wca_SP_PulseSearch_NoPulse.SetReadOnly(true);
-					udGroupBox0_wca_SP_PulseSearch_NoPulse.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eHideInBasic);
+					udGroupBox0_wca_SP_PulseSearch_NoPulse.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 				else if (!MyFields.bEnabled)
 				{
@@ -2762,7 +2760,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
     {
         string strImageName = String.Empty;
         Bitmap bmp = null;
-        Pelvato.DeltaVOnDemand.TDR.UserDTMConversion ObjConversion = (Pelvato.DeltaVOnDemand.TDR.UserDTMConversion)Pelvato.DeltaVOnDemand.TDR.UserDTMConversion.GetUserDTMConversion();
+        SELTEVAN.UserDTMConversion ObjConversion = (SELTEVAN.UserDTMConversion)SELTEVAN.UserDTMConversion.GetUserDTMConversion();
         bmp = ObjConversion.DrawImageInScreen(Param, path);
         parameterImage.Image = bmp;
     }

@@ -33,33 +33,33 @@ namespace SELTEVAN
 
             AvailableMeasurandCount = 0;
 
-            if ((measurandStatus[0] == MeasurandStatus.Available))
+            if ((measurandStatus[0] == MeasurandStatus.AVAILABLE))
             {
                 Measurandlist.Add("Level");
                 AvailableMeasurandCount++;
             }
 
-            if ((measurandStatus[1] == MeasurandStatus.Available))
+            if ((measurandStatus[1] == MeasurandStatus.AVAILABLE))
             {
                 Measurandlist.Add("Distance");
                 AvailableMeasurandCount++;
             }
-            if ((measurandStatus[2] == MeasurandStatus.Available))
+            if ((measurandStatus[2] == MeasurandStatus.AVAILABLE))
             {
                 Measurandlist.Add("Interface Distance");
                 AvailableMeasurandCount++;
             }
-            if ((measurandStatus[3] == MeasurandStatus.Available))
+            if ((measurandStatus[3] == MeasurandStatus.AVAILABLE))
             {
                 Measurandlist.Add("Interface Level");
                 AvailableMeasurandCount++;
             }
-            if ((measurandStatus[4] == MeasurandStatus.Available))
+            if ((measurandStatus[4] == MeasurandStatus.AVAILABLE))
             {
                 Measurandlist.Add("Layer");
                 AvailableMeasurandCount++;
             }
-            if ((measurandStatus[5] == MeasurandStatus.Available))
+            if ((measurandStatus[5] == MeasurandStatus.AVAILABLE))
             {
                 if (ConversionFlag_local.DeviceVal == "0")
                     Measurandlist.Add("Level Volume");
@@ -71,7 +71,7 @@ namespace SELTEVAN
                     Measurandlist.Add("Level Volume and Density");
                 AvailableMeasurandCount++;
             }
-            if ((measurandStatus[6] == MeasurandStatus.Available))
+            if ((measurandStatus[6] == MeasurandStatus.AVAILABLE))
             {
                 if (ConversionFlag_local.DeviceVal == "0")
                     Measurandlist.Add("Distance Volume");
@@ -84,7 +84,7 @@ namespace SELTEVAN
 
                 AvailableMeasurandCount++;
             }
-            if ((measurandStatus[7] == MeasurandStatus.Available))
+            if ((measurandStatus[7] == MeasurandStatus.AVAILABLE))
             {
                 if (ConversionFlag_local.DeviceVal == "0")
                     Measurandlist.Add("Interface Volume");
@@ -97,7 +97,7 @@ namespace SELTEVAN
 
                 AvailableMeasurandCount++;
             }
-            if ((measurandStatus[8] == MeasurandStatus.Available))
+            if ((measurandStatus[8] == MeasurandStatus.AVAILABLE))
             {
                 if (ConversionFlag_local.DeviceVal == "0")
                     Measurandlist.Add("Layer Volume");
@@ -151,7 +151,7 @@ namespace SELTEVAN
 
             com.obdavio.dtmgen.DTMOm.ListConfigParam ApplicationMode_local = GraphHost.ConfigDataObj.ApplicationMode_var;
 
-            com.obdavio.dtmgen.DTMOm.ListConfigParam Product_Er_local = GraphHost.ConfigDataObj.Product_Er_var;
+            com.obdavio.dtmgen.DTMOm.RangeConfigParam Product_Er_local = GraphHost.ConfigDataObj.Product_Er_var;
 
             com.obdavio.dtmgen.DTMOm.ListConfigParam ConversionFlag_local = GraphHost.ConfigDataObj.ConversionFlag_var;
 
@@ -270,7 +270,7 @@ namespace SELTEVAN
             {
                 NumericParameters Params = Analysis_data.NumericData;
 
-                if (measurementStatus[0] == MeasurandStatus.Available)
+                if (measurementStatus[0] == MeasurandStatus.AVAILABLE)
                 {
                     String level_str = GlobalHashTable.GetString("PV_0_1401_0") + ":   ";
                     temp_string = UserDTMConversion.GetUserDTMConversion().ConvertToDisplayUnit(Params.Level.ToString(), "mm/10", Length_Unit_local.DeviceVal, "", ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)GraphHost.ConfigDataObj.Custom_Unit_var).CustomUnitFactor);
@@ -291,7 +291,7 @@ namespace SELTEVAN
 
                 }
 
-                if (measurementStatus[1] == MeasurandStatus.Available)
+                if (measurementStatus[1] == MeasurandStatus.AVAILABLE)
                 {
 
                     String distance_str = GlobalHashTable.GetString("PV_3_1401_2") + ":   ";
@@ -312,7 +312,7 @@ namespace SELTEVAN
                     NumberOfSeriesPoint++;
 
                 }
-                if (measurementStatus[2] == MeasurandStatus.Available)
+                if (measurementStatus[2] == MeasurandStatus.AVAILABLE)
                 {
 
                     String interface_distance_str = GlobalHashTable.GetString("PV_5_1401_4") + ":   ";
@@ -332,7 +332,7 @@ namespace SELTEVAN
 
                     NumberOfSeriesPoint++;
                 }
-                if (measurementStatus[3] == MeasurandStatus.Available)
+                if (measurementStatus[3] == MeasurandStatus.AVAILABLE)
                 {
 
                     String interface_level_str = GlobalHashTable.GetString("PV_4_1401_3") + ":   ";
@@ -353,7 +353,7 @@ namespace SELTEVAN
                     NumberOfSeriesPoint++;
 
                 }
-                if (measurementStatus[4] == MeasurandStatus.Available)
+                if (measurementStatus[4] == MeasurandStatus.AVAILABLE)
                 {
 
                     String layer_str = GlobalHashTable.GetString("PV_9_1401_7") + ":   ";
@@ -374,7 +374,7 @@ namespace SELTEVAN
                     NumberOfSeriesPoint++;
 
                 }
-                if (measurementStatus[5] == MeasurandStatus.Available)
+                if (measurementStatus[5] == MeasurandStatus.AVAILABLE)
                 {
                     if (ConversionFlag_local.DeviceVal == "0")
                     {
@@ -414,7 +414,7 @@ namespace SELTEVAN
                     }
                 }
 
-                if (measurementStatus[6] == MeasurandStatus.Available)
+                if (measurementStatus[6] == MeasurandStatus.AVAILABLE)
                 {
                     if (ConversionFlag_local.DeviceVal == "0")
                     {
@@ -455,7 +455,7 @@ namespace SELTEVAN
                     }
                 }
 
-                if (measurementStatus[7] == MeasurandStatus.Available)
+                if (measurementStatus[7] == MeasurandStatus.AVAILABLE)
                 {
                     if (ConversionFlag_local.DeviceVal == "0")
                     {
@@ -495,7 +495,7 @@ namespace SELTEVAN
                     }
                 }
 
-                if (measurementStatus[8] == MeasurandStatus.Available)
+                if (measurementStatus[8] == MeasurandStatus.AVAILABLE)
                 {
                     if (ConversionFlag_local.DeviceVal == "0")
                     {
@@ -673,11 +673,11 @@ namespace SELTEVAN
 
             if (series != null)
             {
-                series.DataArray = (object)MeasuredOutput;
+                series.DataArray = MeasuredOutput;
             }
             else
             {
-                GraphHost.Chart.DrawSeries("Measured Values", MeasuredOutput, System.Drawing.Color.LightGray, 1, NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.Group1, false);
+                GraphHost.Chart.DrawSeries("Measured Values", MeasuredOutput, System.Drawing.Color.LightGray, 1, NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
                 GraphHost.Chart.SeriesCollection["Measured Values"].BorderColor = System.Drawing.Color.White;
             }
             series = GraphHost.Chart.SeriesCollection["Measured Values"];

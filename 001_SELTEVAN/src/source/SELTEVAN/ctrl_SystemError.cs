@@ -240,7 +240,7 @@ namespace SELTEVAN
 					if((!configparm.IsAccessible) && fieldProp.bEnabled)
 					{				 	
 						udGroupBox0_wca_Display_Unit_Label.SetReadOnly(true);
-						udGroupBox0_wca_Display_Unit_Label.SetValueType(BaseConfigParam.eValueType.VALUE);
+						udGroupBox0_wca_Display_Unit_Label.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!fieldProp.bEnabled)
 					{
@@ -271,7 +271,7 @@ namespace SELTEVAN
 					if((!configparm.IsAccessible) && fieldProp.bEnabled)
 					{				 	
 						udGroupBox0_wca_Length_Unit.SetReadOnly(true);
-						udGroupBox0_wca_Length_Unit.SetValueType(BaseConfigParam.eValueType.VALUE);
+						udGroupBox0_wca_Length_Unit.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!fieldProp.bEnabled)
 					{
@@ -302,7 +302,7 @@ namespace SELTEVAN
 					if((!configparm.IsAccessible) && fieldProp.bEnabled)
 					{				 	
 						udGroupBox0_wca_Length_Unit_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_Length_Unit_Buffer.SetValueType(BaseConfigParam.eValueType.VALUE);
+						udGroupBox0_wca_Length_Unit_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!fieldProp.bEnabled)
 					{
@@ -333,7 +333,7 @@ namespace SELTEVAN
 					if((!configparm.IsAccessible) && fieldProp.bEnabled)
 					{				 	
 						udGroupBox0_wca_DevVolumeUnit.SetReadOnly(true);
-						udGroupBox0_wca_DevVolumeUnit.SetValueType(BaseConfigParam.eValueType.VALUE);
+						udGroupBox0_wca_DevVolumeUnit.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!fieldProp.bEnabled)
 					{
@@ -364,7 +364,7 @@ namespace SELTEVAN
 					if((!configparm.IsAccessible) && fieldProp.bEnabled)
 					{				 	
 						udGroupBox0_wca_DevVolumeUnit_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_DevVolumeUnit_Buffer.SetValueType(BaseConfigParam.eValueType.VALUE);
+						udGroupBox0_wca_DevVolumeUnit_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!fieldProp.bEnabled)
 					{
@@ -395,7 +395,7 @@ namespace SELTEVAN
 					if((!configparm.IsAccessible) && fieldProp.bEnabled)
 					{				 	
 						udGroupBox0_wca_DevMassUnit.SetReadOnly(true);
-						udGroupBox0_wca_DevMassUnit.SetValueType(BaseConfigParam.eValueType.VALUE);
+						udGroupBox0_wca_DevMassUnit.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!fieldProp.bEnabled)
 					{

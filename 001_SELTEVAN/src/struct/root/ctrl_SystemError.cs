@@ -7,7 +7,6 @@ using System.Drawing;
 
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMRes;
 
 namespace SELTEVAN
 {

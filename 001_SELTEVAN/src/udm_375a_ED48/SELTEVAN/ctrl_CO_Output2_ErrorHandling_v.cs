@@ -294,9 +294,9 @@ namespace SELTEVAN
 
 					if(Param != null)
 					{
-						if(Param.GetParamType() == BaseVar.ParamType.RANGE)
+						if(Param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.UNKNOWN || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.CUSTOM)
+							if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -304,9 +304,9 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if(Param.GetParamType() == BaseVar.ParamType.DISCRETE)
+						else if(Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.UNKNOWN || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.CUSTOM)
+							if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -328,9 +328,9 @@ namespace SELTEVAN
 
 					if(Param != null)
 					{
-						if(Param.GetParamType() == BaseVar.ParamType.RANGE)
+						if(Param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.UNKNOWN || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.CUSTOM)
+							if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -338,9 +338,9 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if(Param.GetParamType() == BaseVar.ParamType.DISCRETE)
+						else if(Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.UNKNOWN || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.CUSTOM)
+							if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -870,7 +870,7 @@ namespace SELTEVAN
 					Param = (BaseConfigParam) ((gu_window) this.getWindowParent()).retrieveFieldFirstLevel(m.sAppClassName , m.sAppClassFieldName);
 					if(Param != null )
 					{
-						if(Param.GetParamType() == BaseVar.ParamType.DISCRETE)
+						if(Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(Param);
 						}
@@ -887,7 +887,7 @@ namespace SELTEVAN
 					Param = (BaseConfigParam) ((gu_window) this.getWindowParent()).retrieveFieldFirstLevel(m.sAppClassName , m.sAppClassFieldName);
 					if(Param != null )
 					{
-						if(Param.GetParamType() == BaseVar.ParamType.DISCRETE)
+						if(Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(Param);
 						}
@@ -1387,7 +1387,7 @@ namespace SELTEVAN
 					if((!Param.IsAccessible)&&(m.bEnabled == true))
 					{
 						udGroupBox0_wca_Output2Passive.SetReadOnly(true);
-						udGroupBox0_wca_Output2Passive.SetValueType(BaseConfigParam.eValueType.HIDDEN) ;
+						udGroupBox0_wca_Output2Passive.SetValueType(BaseConfigParam.eValueType.Locked) ;
 					}
 					else
 					{
@@ -1426,7 +1426,7 @@ namespace SELTEVAN
 					if((!Param.IsAccessible)&&(m.bEnabled == true))
 					{
 						udGroupBox0_wca_PassiveErrorCurrVal.SetReadOnly(true);
-						udGroupBox0_wca_PassiveErrorCurrVal.SetValueType(BaseConfigParam.eValueType.HIDDEN) ;
+						udGroupBox0_wca_PassiveErrorCurrVal.SetValueType(BaseConfigParam.eValueType.Locked) ;
 					}
 					else
 					{

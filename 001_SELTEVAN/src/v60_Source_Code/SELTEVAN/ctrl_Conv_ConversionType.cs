@@ -295,20 +295,20 @@ namespace SELTEVAN
 					BaseConfigParam Field = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
 					if(Field != null)
 					{
-						if(Field.GetParamType() == BaseConfigParam.ParamType.framework_config_conf_RangeConfigParam)
+						if(Field.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)Field).ValueType == BaseConfigParam.eValueType.DataInvalid ||
-								((RangeConfigParam)Field).ValueType == BaseConfigParam.eValueType.DataForced)
+							if(((RangeConfigParam)Field).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((RangeConfigParam)Field).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return ;
 							}                                    
 						}
-						if(Field.GetParamType() == BaseConfigParam.ParamType.framework_config_conf_ListConfigParam)
+						if(Field.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)Field).ValueType == BaseConfigParam.eValueType.DataInvalid ||
-								((ListConfigParam)Field).ValueType == BaseConfigParam.eValueType.DataForced)
+							if(((ListConfigParam)Field).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((ListConfigParam)Field).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -326,20 +326,20 @@ namespace SELTEVAN
 					BaseConfigParam Field = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
 					if(Field != null)
 					{
-						if(Field.GetParamType() == BaseConfigParam.ParamType.framework_config_conf_RangeConfigParam)
+						if(Field.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)Field).ValueType == BaseConfigParam.eValueType.DataInvalid ||
-								((RangeConfigParam)Field).ValueType == BaseConfigParam.eValueType.DataForced)
+							if(((RangeConfigParam)Field).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((RangeConfigParam)Field).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return ;
 							}                                    
 						}
-						if(Field.GetParamType() == BaseConfigParam.ParamType.framework_config_conf_ListConfigParam)
+						if(Field.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)Field).ValueType == BaseConfigParam.eValueType.DataInvalid ||
-								((ListConfigParam)Field).ValueType == BaseConfigParam.eValueType.DataForced)
+							if(((ListConfigParam)Field).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((ListConfigParam)Field).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -847,7 +847,7 @@ namespace SELTEVAN
 				if(FieldProp != null)
 				{
 				    BaseConfigParam Field = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
-					if(Field != null && Field.GetParamType() == BaseConfigParam.ParamType.framework_config_conf_ListConfigParam)
+					if(Field != null && Field.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(Field);
 					}
@@ -862,7 +862,7 @@ namespace SELTEVAN
 				if(FieldProp != null)
 				{
 					BaseConfigParam Field = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
-					if(Field != null && Field.GetParamType() == BaseConfigParam.ParamType.framework_config_conf_ListConfigParam)
+					if(Field != null && Field.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(Field);
 					}
@@ -1309,7 +1309,7 @@ namespace SELTEVAN
 					if(!Field.IsAccessible && FieldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_Conv_ConversionTypeLabel.SetReadOnly(true);
-						udGroupBox0_wca_Conv_ConversionTypeLabel.SetValueType(BaseConfigParam.eValueType.Inactive);
+						udGroupBox0_wca_Conv_ConversionTypeLabel.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(FieldProp.bEnabled == false)
 					{
@@ -1339,7 +1339,7 @@ namespace SELTEVAN
 					if(!Field.IsAccessible && FieldProp.bEnabled == true)
 					{
 						udGroupBox0_wca_ConversionTableType.SetReadOnly(true);
-						udGroupBox0_wca_ConversionTableType.SetValueType(BaseConfigParam.eValueType.Inactive);
+						udGroupBox0_wca_ConversionTableType.SetValueType(BaseConfigParam.eValueType.Locked);
 						return ;
 					}
 					if(FieldProp.bEnabled == false)

@@ -275,10 +275,10 @@ namespace SELTEVAN
                     BaseConfigParam objCfgParam = ((BaseConfigParam)(this.getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName, mfp.sAppClassFieldName)));
                     if ((objCfgParam != null))
                     {
-                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
-                            if ((((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.NULL_VALUE) 
-                                        || ((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE)))
+                            if ((((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || ((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)))
                             {
                                 if ((panelParent != null))
                                 {
@@ -287,10 +287,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.LIST))
+                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.ListConfigParam))
                         {
-                            if ((((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.NULL_VALUE) 
-                                        || ((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE)))
+                            if ((((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || ((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)))
                             {
                                 if ((panelParent != null))
                                 {
@@ -312,10 +312,10 @@ namespace SELTEVAN
                     BaseConfigParam objCfgParam = ((BaseConfigParam)(this.getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName, mfp.sAppClassFieldName)));
                     if ((objCfgParam != null))
                     {
-                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
-                            if ((((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.NULL_VALUE) 
-                                        || ((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE)))
+                            if ((((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || ((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)))
                             {
                                 if ((panelParent != null))
                                 {
@@ -324,10 +324,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.LIST))
+                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.ListConfigParam))
                         {
-                            if ((((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.NULL_VALUE) 
-                                        || ((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE)))
+                            if ((((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || ((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)))
                             {
                                 if ((panelParent != null))
                                 {
@@ -349,10 +349,10 @@ namespace SELTEVAN
                     BaseConfigParam objCfgParam = ((BaseConfigParam)(this.getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName, mfp.sAppClassFieldName)));
                     if ((objCfgParam != null))
                     {
-                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
-                            if ((((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.NULL_VALUE) 
-                                        || ((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE)))
+                            if ((((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || ((objCfgParam as RangeConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)))
                             {
                                 if ((panelParent != null))
                                 {
@@ -361,10 +361,10 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.LIST))
+                        if ((objCfgParam.GetParamType() == BaseVar.ParamType.ListConfigParam))
                         {
-                            if ((((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.NULL_VALUE) 
-                                        || ((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.INVALID_VALUE)))
+                            if ((((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.Invalid) 
+                                        || ((objCfgParam as ListConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)))
                             {
                                 if ((panelParent != null))
                                 {
@@ -1159,7 +1159,7 @@ namespace SELTEVAN
                 {
                     objCfgParam = ((BaseConfigParam)(this.getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName, mfp.sAppClassFieldName)));
                     if (((objCfgParam != null) 
-                                && (objCfgParam.GetParamType() == BaseVar.ParamType.LIST)))
+                                && (objCfgParam.GetParamType() == BaseVar.ParamType.ListConfigParam)))
                     {
                         this.DrawImageInScreen(objCfgParam);
                     }
@@ -1173,7 +1173,7 @@ namespace SELTEVAN
                 {
                     objCfgParam = ((BaseConfigParam)(this.getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName, mfp.sAppClassFieldName)));
                     if (((objCfgParam != null) 
-                                && (objCfgParam.GetParamType() == BaseVar.ParamType.LIST)))
+                                && (objCfgParam.GetParamType() == BaseVar.ParamType.ListConfigParam)))
                     {
                         this.DrawImageInScreen(objCfgParam);
                     }
@@ -1187,7 +1187,7 @@ namespace SELTEVAN
                 {
                     objCfgParam = ((BaseConfigParam)(this.getWindowParent().retrieveFieldFirstLevel(mfp.sAppClassName, mfp.sAppClassFieldName)));
                     if (((objCfgParam != null) 
-                                && (objCfgParam.GetParamType() == BaseVar.ParamType.LIST)))
+                                && (objCfgParam.GetParamType() == BaseVar.ParamType.ListConfigParam)))
                     {
                         this.DrawImageInScreen(objCfgParam);
                     }
@@ -1858,7 +1858,7 @@ namespace SELTEVAN
                                 && (mfp.bEnabled == true)))
                     {
                         this.udGroupBox0_wca_SP_LengthAttenuation.SetReadOnly(true);
-                        this.udGroupBox0_wca_SP_LengthAttenuation.SetValueType(BaseConfigParam.eValueType.NON_ACCESSIBLE_VALUE);
+                        this.udGroupBox0_wca_SP_LengthAttenuation.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else
                     {
@@ -1897,7 +1897,7 @@ namespace SELTEVAN
                                 && (mfp.bEnabled == true)))
                     {
                         this.udGroupBox0_wca_SP_LengthAttenuation_from.SetReadOnly(true);
-                        this.udGroupBox0_wca_SP_LengthAttenuation_from.SetValueType(BaseConfigParam.eValueType.NON_ACCESSIBLE_VALUE);
+                        this.udGroupBox0_wca_SP_LengthAttenuation_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else
                     {
@@ -1936,7 +1936,7 @@ namespace SELTEVAN
                                 && (mfp.bEnabled == true)))
                     {
                         this.udGroupBox0_wca_SP_LengthAttenuation_to.SetReadOnly(true);
-                        this.udGroupBox0_wca_SP_LengthAttenuation_to.SetValueType(BaseConfigParam.eValueType.NON_ACCESSIBLE_VALUE);
+                        this.udGroupBox0_wca_SP_LengthAttenuation_to.SetValueType(BaseConfigParam.eValueType.Locked);
                         return;
                     }
                     if ((mfp.bEnabled == false))

@@ -6,7 +6,6 @@ using System.Collections;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMUtil;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtms.equipmentpage;
 using System.Text;
 namespace com.obdavio.dtmgen.DTMCommunicator
 {

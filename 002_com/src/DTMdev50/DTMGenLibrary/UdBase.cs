@@ -17,6 +17,14 @@ namespace com.obdavio.dtmgen.csguilib
     public ArrayList userVec;
     protected string _ScreenTitle = string.Empty;
 
+    // fonts of the labels of a screen: attribute labels (Min, Max, ...) and parameter names
+    protected const string STATIC_TEXT_FONTFAMILY = "Arial";
+    protected const float STATIC_TEXT_FONTSIZE = 10;
+    protected const System.Drawing.FontStyle STATIC_TEXT_FONTSTYLE = System.Drawing.FontStyle.Regular;
+    protected const string PARAM_TEXT_FONTFAMILY = "Arial";
+    protected const float PARAM_TEXT_FONTSIZE = 13;
+    protected const System.Drawing.FontStyle PARAM_TEXT_FONTSTYLE = System.Drawing.FontStyle.Bold;
+
     public UdBase()
     {
       gui_listenerList = new ArrayList();
@@ -46,26 +54,12 @@ namespace com.obdavio.dtmgen.csguilib
 
     public abstract void udClose();
 
-    public void updateField (string sClassName, string sFieldName, object sVal)
-    {
-      ((WinBase)this.getWindowParent()).updateField(sClassName, sFieldName, sVal);
-    }
-
-    public object retrieveFieldFirstLevel(string sClassName, string sFieldName)
-    {
-      return ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(sClassName, sFieldName);
-    }
-
-    public DTMCommand getCmdObject(string sCmdName) // return the command of command name sCmdName
-    {
-      return ((WinBase)this.getWindowParent()).getCmdObject(sCmdName);
-    }
-
     // The before Functions are added to support the silent GUI
     public virtual void SetEnabled (int index, bool _value) {}
     public virtual void UpdateFieldCallBacks(int index, string fieldName, string attrType) {}
     public virtual void DisableButton(int index) {}
     public virtual void EnableButton(int index) {}
     public virtual void ButtonClickActions(string buttonName) {}
+    public virtual void addValidListeners() {}
   } // end of class UdBase
 }

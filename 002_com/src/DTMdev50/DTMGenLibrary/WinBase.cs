@@ -51,7 +51,7 @@ namespace com.obdavio.dtmgen.csguilib
     public HelpProvider helpProvider1 = null;
     protected string _path = "";
 
-    public string DTMInstalledPath
+    public override string DTMInstalledPath
     {
       get
       {
@@ -59,7 +59,7 @@ namespace com.obdavio.dtmgen.csguilib
       }
     }
 
-    public MainDTMBase MainDTMObject
+    public override MainDTMBase MainDTMObject
     {
       get
       {
@@ -84,8 +84,6 @@ namespace com.obdavio.dtmgen.csguilib
     public virtual bool validateOnRefreshWindow (object ev) {return true;}
 
     public virtual bool validateOnCloseWindow (object ev) {return true;}
-
-    public virtual void DisableTreeControl(bool _value) {}
 
     //******** Implement the IDtmActiveXControl Interface *******************
 
@@ -131,7 +129,7 @@ namespace com.obdavio.dtmgen.csguilib
       helpProvider1.HelpNamespace = chmFilename;
     }
 
-    public void SetHelpKeyword(Control ctl,string keyword)
+    public override void SetHelpKeyword(Control ctl,string keyword)
     {
       if(helpProvider1.GetHelpKeyword(ctl) == null)
       {
@@ -158,10 +156,6 @@ namespace com.obdavio.dtmgen.csguilib
     public override gu_groupbutton getGroupButton()
     {
       return null;
-    }
-
-    public virtual void SelectParentNode()
-    {
     }
 
     public virtual void openWindow (string mode, gu_window cWindow)
@@ -247,7 +241,7 @@ namespace com.obdavio.dtmgen.csguilib
       return null;
     }
 
-    public bool sendCommand(DTMCommand cmd)
+    public override bool sendCommand(DTMCommand cmd)
     {
       Type commandType = cmd.GetType();
       bool retVal = false;
@@ -289,36 +283,6 @@ namespace com.obdavio.dtmgen.csguilib
     public void InvokeAsyncMethod(string methodName, string InvokeId) // Will execute asynchronously in a new independant thread
     {
       getAppDataMngr().InvokeAsyncMethod(methodName, InvokeId);   
-    }
-
-    // local updateField method when used within the Win classes , for a quick access to the variables.
-    public void updateField (string sClassName, string sFieldName, object sVal)
-    {
-      if (sVal != null)
-      {
-        cAppDataMgr.updateField(sClassName, sFieldName, sVal);
-      }
-    }
-
-    // local updateField method when used within the Win classes , for a quick access to the variables.
-    public void updateField (int nRow, int nCol, string sClassName, string sFieldName, object sVal)
-    {
-      if (sVal != null)
-      {
-        cAppDataMgr.updateField(nRow, nCol, sClassName, sFieldName, sVal.ToString());
-      }
-    }
-
-    // local getCmdObject method when used within the Win classes , for a quick access of commands objects.
-    public DTMCommand getCmdObject(string sCmdName) // return the command of command name sCmdName
-    {
-      return cAppDataMgr.getCmdObject(sCmdName);
-    }
-
-    // local retrieveFieldFirstLevel method when used within the Win classes , for a quick access to the variables.
-    public object retrieveFieldFirstLevel(string sClassName, string sFieldName)
-    {
-      return cAppDataMgr.retrieveFieldFirstLevel(sClassName, sFieldName);
     }
 
     public virtual void ChangeLabelForInternationalization(int LanguageId)
@@ -441,7 +405,7 @@ namespace com.obdavio.dtmgen.csguilib
       _toolTip.ShowAlways= true;
     }
 
-    public ToolTip WindowShortToolTip
+    public override ToolTip WindowShortToolTip
     {
       get
       {

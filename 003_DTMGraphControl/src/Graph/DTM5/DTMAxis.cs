@@ -256,7 +256,8 @@ namespace NS_DTMGraphControl {
       }
       set {
         _annotation = value;
-        if (value == AnnotationMethodEnum.AnnotateTimes) {
+        _D1Axis.LabelStyle.Enabled = (value != AnnotationMethodEnum.NoAnnotation);
+        if (value == AnnotationMethodEnum.AnnotateTimeLabels) {
           _D1Axis.IntervalType = DateTimeIntervalType.Seconds;
         } else if (value == AnnotationMethodEnum.AnnotateValueLabels) {
           _D1Axis.IntervalType = DateTimeIntervalType.Auto;

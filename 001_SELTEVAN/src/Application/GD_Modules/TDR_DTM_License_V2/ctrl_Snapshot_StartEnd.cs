@@ -111,7 +111,7 @@ namespace SELTEVAN
 					bitem_base = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfieldprop.sAppClassName,
 						mcfieldprop.sAppClassFieldName);
 					if (bitem_base != null)
-						if (bitem_base.GetParamType() == BaseVar.ParamType.PARAM_APPLICATION)//PARAM_APPLICATION
+						if (bitem_base.GetParamType() == BaseVar.ParamType.ListConfigParam)//PARAM_APPLICATION
 						{
 							DrawImageInScreen(bitem_base);
 						}
@@ -126,7 +126,7 @@ namespace SELTEVAN
 					bitem_base = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfieldprop.sAppClassName,
 						mcfieldprop.sAppClassFieldName);
 					if (bitem_base != null)
-						if (bitem_base.GetParamType() == BaseVar.ParamType.PARAM_APPLICATION)//PARAM_APPLICATION
+						if (bitem_base.GetParamType() == BaseVar.ParamType.ListConfigParam)//PARAM_APPLICATION
 						{
 							DrawImageInScreen(bitem_base);
 						}
@@ -141,7 +141,7 @@ namespace SELTEVAN
 					bitem_base = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfieldprop.sAppClassName,
 						mcfieldprop.sAppClassFieldName);
 					if (bitem_base != null)
-						if (bitem_base.GetParamType() == BaseVar.ParamType.PARAM_APPLICATION)//PARAM_APPLICATION
+						if (bitem_base.GetParamType() == BaseVar.ParamType.ListConfigParam)//PARAM_APPLICATION
 						{
 							DrawImageInScreen(bitem_base);
 						}
@@ -156,7 +156,7 @@ namespace SELTEVAN
 					bitem_base = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfieldprop.sAppClassName,
 						mcfieldprop.sAppClassFieldName);
 					if (bitem_base != null)
-						if (bitem_base.GetParamType() == BaseVar.ParamType.PARAM_APPLICATION)//PARAM_APPLICATION
+						if (bitem_base.GetParamType() == BaseVar.ParamType.ListConfigParam)//PARAM_APPLICATION
 						{
 							DrawImageInScreen(bitem_base);
 						}
@@ -171,7 +171,7 @@ namespace SELTEVAN
 					bitem_base = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfieldprop.sAppClassName,
 						mcfieldprop.sAppClassFieldName);
 					if (bitem_base != null)
-						if (bitem_base.GetParamType() == BaseVar.ParamType.PARAM_APPLICATION)//PARAM_APPLICATION
+						if (bitem_base.GetParamType() == BaseVar.ParamType.ListConfigParam)//PARAM_APPLICATION
 						{
 							DrawImageInScreen(bitem_base);
 						}
@@ -186,7 +186,7 @@ namespace SELTEVAN
 					bitem_base = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfieldprop.sAppClassName,
 						mcfieldprop.sAppClassFieldName);
 					if (bitem_base != null)
-						if (bitem_base.GetParamType() == BaseVar.ParamType.PARAM_APPLICATION)//PARAM_APPLICATION
+						if (bitem_base.GetParamType() == BaseVar.ParamType.ListConfigParam)//PARAM_APPLICATION
 						{
 							DrawImageInScreen(bitem_base);
 						}

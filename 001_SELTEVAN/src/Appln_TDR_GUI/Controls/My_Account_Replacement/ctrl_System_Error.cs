@@ -124,7 +124,7 @@ namespace SELTEVAN
                 if (mcFieldProp != null)
                 {
                     BaseConfigParam param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.CONFIG)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(param);
                 }
             }
@@ -136,7 +136,7 @@ namespace SELTEVAN
                 if (mcFieldProp != null)
                 {
                     BaseConfigParam param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.CONFIG)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(param);
                 }
             }
@@ -148,7 +148,7 @@ namespace SELTEVAN
                 if (mcFieldProp != null)
                 {
                     BaseConfigParam param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.CONFIG)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(param);
                 }
             }
@@ -161,7 +161,7 @@ namespace SELTEVAN
                 if (mcFieldProp != null)
                 {
                     BaseConfigParam param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.CONFIG)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(param);
                 }
             }
@@ -173,7 +173,7 @@ namespace SELTEVAN
                 if (mcFieldProp != null)
                 {
                     BaseConfigParam param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.CONFIG)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(param);
                 }
             }
@@ -185,7 +185,7 @@ namespace SELTEVAN
                 if (mcFieldProp != null)
                 {
                     BaseConfigParam param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.CONFIG)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         DrawImageInScreen(param);
                 }
             }

@@ -109,7 +109,7 @@ namespace SELTEVAN
                 if (mcFP != null)
                 {
                     objParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFP.sAppClassName, mcFP.sAppClassFieldName);
-                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.CONST) DrawImageInScreen(objParam);
+                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.ListConfigParam) DrawImageInScreen(objParam);
                 }
 
             }
@@ -121,7 +121,7 @@ namespace SELTEVAN
                 if (mcFP != null)
                 {
                     objParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFP.sAppClassName, mcFP.sAppClassFieldName);
-                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.CONST) DrawImageInScreen(objParam);
+                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.ListConfigParam) DrawImageInScreen(objParam);
                 }
 
             }
@@ -133,7 +133,7 @@ namespace SELTEVAN
                 if (mcFP != null)
                 {
                     objParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFP.sAppClassName, mcFP.sAppClassFieldName);
-                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.CONST) DrawImageInScreen(objParam);
+                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.ListConfigParam) DrawImageInScreen(objParam);
                 }
 
             }
@@ -145,7 +145,7 @@ namespace SELTEVAN
                 if (mcFP != null)
                 {
                     objParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFP.sAppClassName, mcFP.sAppClassFieldName);
-                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.CONST) DrawImageInScreen(objParam);
+                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.ListConfigParam) DrawImageInScreen(objParam);
                 }
 
             }
@@ -157,7 +157,7 @@ namespace SELTEVAN
                 if (mcFP != null)
                 {
                     objParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFP.sAppClassName, mcFP.sAppClassFieldName);
-                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.CONST) DrawImageInScreen(objParam);
+                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.ListConfigParam) DrawImageInScreen(objParam);
                 }
 
             }
@@ -169,7 +169,7 @@ namespace SELTEVAN
                 if (mcFP != null)
                 {
                     objParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFP.sAppClassName, mcFP.sAppClassFieldName);
-                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.CONST) DrawImageInScreen(objParam);
+                    if (objParam != null && objParam.GetParamType() == BaseVar.ParamType.ListConfigParam) DrawImageInScreen(objParam);
                 }
 
             }

@@ -1,8 +1,7 @@
 namespace SELTEVAN
 {
-    public class DependentUpdate
+    public partial class DependentUpdate
     {
-        private MainDTM _instMain;
 
         public void Update_SP_Option2(ConfigData ConfigDataVar)
         {

@@ -7,20 +7,11 @@ using System.Data.OleDb;
 
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMHashTables;
-using com.obdavio.dtmgen.DTMUtility;
-using com.obdavio.dtmgen.DTMDataAccess;
-using com.obdavio.dtmgen.AppExceptions;
-using com.obdavio.dtmgen.AlgorithmLibrary;
-using com.obdavio.dtmgen.DTMT.DTMConstants;
-using com.obdavio.dtmgen.DynamicObjectBuilder;
-using com.obdavio.dtmgen.OptimizationProcess;
 
-using SELTEVAN.AlgoDev;
 
 namespace SELTEVAN
 {
-    public class ctrl_Full_Empty_Area : UdBase
+    public partial class ctrl_Full_Empty_Area : UdBase
     {
         public void setComponentProp()
         {

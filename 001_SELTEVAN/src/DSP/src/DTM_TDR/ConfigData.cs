@@ -1,5 +1,4 @@
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.Utility;
 using System.Windows.Forms;
 using System.Xml.XPath;
 

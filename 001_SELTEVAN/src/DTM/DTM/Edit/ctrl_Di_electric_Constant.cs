@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMGen;
 using com.obdavio.dtmgen.csguilib;
 
 namespace SELTEVAN
@@ -151,7 +150,7 @@ namespace SELTEVAN
 			if (prop != null)
 			{
 				cfgObj = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.pParam)
+				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(cfgObj);
 				}
@@ -167,7 +166,7 @@ namespace SELTEVAN
 			if (prop != null)
 			{
 				cfgObj = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.pParam)
+				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(cfgObj);
 				}
@@ -183,7 +182,7 @@ namespace SELTEVAN
 			if (prop != null)
 			{
 				cfgObj = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.pParam)
+				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(cfgObj);
 				}
@@ -199,7 +198,7 @@ namespace SELTEVAN
 			if (prop != null)
 			{
 				cfgObj = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.pParam)
+				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(cfgObj);
 				}
@@ -215,7 +214,7 @@ namespace SELTEVAN
 			if (prop != null)
 			{
 				cfgObj = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.pParam)
+				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(cfgObj);
 				}
@@ -231,7 +230,7 @@ namespace SELTEVAN
 			if (prop != null)
 			{
 				cfgObj = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.pParam)
+				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(cfgObj);
 				}
@@ -247,7 +246,7 @@ namespace SELTEVAN
 			if (prop != null)
 			{
 				cfgObj = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) ((WinBase) this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.pParam)
+				if (cfgObj != null && cfgObj.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(cfgObj);
 				}

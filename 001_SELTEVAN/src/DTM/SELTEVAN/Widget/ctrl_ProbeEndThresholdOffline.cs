@@ -27,9 +27,9 @@ namespace SELTEVAN
 					if (bcp != null)
 					{
 						//::RNG
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -41,9 +41,9 @@ namespace SELTEVAN
 						}
 
 						//::LST
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -69,9 +69,9 @@ namespace SELTEVAN
 					if (bcp != null)
 					{
 						//::RNG
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -83,9 +83,9 @@ namespace SELTEVAN
 						}
 
 						//::LST
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -111,9 +111,9 @@ namespace SELTEVAN
 					if (bcp != null)
 					{
 						//::RNG
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -125,9 +125,9 @@ namespace SELTEVAN
 						}
 
 						//::LST
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -153,9 +153,9 @@ namespace SELTEVAN
 					if (bcp != null)
 					{
 						//::RNG
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -167,9 +167,9 @@ namespace SELTEVAN
 						}
 
 						//::LST
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -195,9 +195,9 @@ namespace SELTEVAN
 					if (bcp != null)
 					{
 						//::RNG
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -209,9 +209,9 @@ namespace SELTEVAN
 						}
 
 						//::LST
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -237,9 +237,9 @@ namespace SELTEVAN
 					if (bcp != null)
 					{
 						//::RNG
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -251,9 +251,9 @@ namespace SELTEVAN
 						}
 
 						//::LST
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -279,9 +279,9 @@ namespace SELTEVAN
 					if (bcp != null)
 					{
 						//::RNG
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{
@@ -293,9 +293,9 @@ namespace SELTEVAN
 						}
 
 						//::LST
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.NO_INIT_VALUE || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.INVALIDATED_VALUE)
+							if (((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{								
 								if (panelParent != null)
 								{

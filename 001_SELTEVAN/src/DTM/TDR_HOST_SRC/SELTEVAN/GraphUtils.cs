@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using NS_DTMGraphControl;
-using TATWARIDB;
 using System.Text;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
@@ -252,7 +251,7 @@ namespace SELTEVAN
                 {
                     Chart.DrawSeries(Convert.ToString("Zero Line", DTMHashTable.ConfigFileCulture), new PointD[2]{
                          new PointD(0, yAxis.Min), new PointD(0, yAxis.Max)},
-                         Color.Black, 2, LinePatternEnum.Solid, GroupNumberEnum.GRP_1, false);
+                         Color.Black, 2, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
                 }
 
                 //Corrected Oscilloscope
@@ -264,7 +263,7 @@ namespace SELTEVAN
                 else
                 {
                     Chart.DrawSeries(Convert.ToString("Corrected Oscilloscope", DTMHashTable.ConfigFileCulture), arrData, Color.Black, 1, LinePatternEnum.Solid,
-                    GroupNumberEnum.GRP_1, false);
+                    GroupNumberEnum.ONE, false);
                 }
 
                 //Threshold
@@ -277,7 +276,7 @@ namespace SELTEVAN
                     }
                     else
                     {
-                        Chart.DrawSeries(Convert.ToString("Level Threshold", DTMHashTable.ConfigFileCulture), LevelArray, Color.FromArgb(146, 179, 252), 1, LinePatternEnum.Solid, GroupNumberEnum.GRP_1, false);
+                        Chart.DrawSeries(Convert.ToString("Level Threshold", DTMHashTable.ConfigFileCulture), LevelArray, Color.FromArgb(146, 179, 252), 1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
                     }
                 }
                 else if (Chart.SeriesCollection[Convert.ToString("Level Threshold", DTMHashTable.ConfigFileCulture)] != null)
@@ -294,7 +293,7 @@ namespace SELTEVAN
                     else
                     {
                         Chart.DrawSeries(Convert.ToString("Interface Threshold", DTMHashTable.ConfigFileCulture), InterfaceArray, Color.FromArgb(255, 194, 0),
-                            1, LinePatternEnum.Solid, GroupNumberEnum.GRP_1, false);
+                            1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
                     }
                 }
                 else if (Chart.SeriesCollection[Convert.ToString("Interface Threshold", DTMHashTable.ConfigFileCulture)] != null)
@@ -311,7 +310,7 @@ namespace SELTEVAN
                     }
                     else
                     {
-                        Chart.DrawSeries(Convert.ToString("Probe End Threshold", DTMHashTable.ConfigFileCulture), ProbeArray, Color.LightGreen, 2, LinePatternEnum.Solid, GroupNumberEnum.GRP_1
+                        Chart.DrawSeries(Convert.ToString("Probe End Threshold", DTMHashTable.ConfigFileCulture), ProbeArray, Color.LightGreen, 2, LinePatternEnum.Solid, GroupNumberEnum.ONE
                             , false);
                     }
                 }
@@ -345,7 +344,7 @@ namespace SELTEVAN
                 else
                 {
                     Chart.DrawLabel(Convert.ToString("Blocking Distance Label", DTMHashTable.ConfigFileCulture), "BD", xAxis.Max, BlkDistDSP,
-                    AttachMethodEnum.DataCoordinate, LabelCompassEnum.SouthWest, Color.DarkGray, GroupNumberEnum.GRP_1);
+                    AttachMethodEnum.DataCoordinate, LabelCompassEnum.SouthWest, Color.DarkGray, GroupNumberEnum.ONE);
                 }
 
                 if (Chart.SeriesCollection[Convert.ToString("Block Distance Line", DTMHashTable.ConfigFileCulture)] != null)
@@ -360,7 +359,7 @@ namespace SELTEVAN
                 {
                     Chart.DrawSeries(Convert.ToString("Block Distance Line", DTMHashTable.ConfigFileCulture), new PointD[2]{
                             new PointD(xAxis.Min, BlkDistDSP), new PointD(xAxis.Max, BlkDistDSP)},
-                            Color.Black, 1, LinePatternEnum.Dot, GroupNumberEnum.GRP_1, false);
+                            Color.Black, 1, LinePatternEnum.Dot, GroupNumberEnum.ONE, false);
                 }
 
                 //Sounding Length
@@ -390,7 +389,7 @@ namespace SELTEVAN
                 {
                     Chart.DrawSeries(Convert.ToString("Tank Bottom Line", DTMHashTable.ConfigFileCulture), new PointD[2]{
                             new PointD(xAxis.Min, ProbeLengthDist), new PointD(xAxis.Max, ProbeLengthDist)},
-                            Color.Black, 1, LinePatternEnum.Dot, GroupNumberEnum.GRP_1, false);
+                            Color.Black, 1, LinePatternEnum.Dot, GroupNumberEnum.ONE, false);
                 }
 
                 if (Chart.LabelCollection["Tank Bottom Label"] != null)
@@ -404,7 +403,7 @@ namespace SELTEVAN
                 {
                     Chart.DrawLabel("Tank Bottom Label", "SL", xAxis.Max, ProbeLengthDist,
                                                     AttachMethodEnum.DataCoordinate, LabelCompassEnum.NorthWest,
-                                                    Color.DarkGray, GroupNumberEnum.GRP_1);
+                                                    Color.DarkGray, GroupNumberEnum.ONE);
                 }
 
                 //Level Line
@@ -417,7 +416,7 @@ namespace SELTEVAN
                     else
                     {
                         Chart.DrawSeries(Convert.ToString("Level Distance Line", DTMHashTable.ConfigFileCulture), LevelLineArray, Color.FromArgb(146, 179, 252), 1, LinePatternEnum.Solid,
-                        GroupNumberEnum.GRP_1, false);
+                        GroupNumberEnum.ONE, false);
                     }
                 }
                 else if (Chart.SeriesCollection[Convert.ToString("Level Distance Line", DTMHashTable.ConfigFileCulture)] != null)
@@ -435,7 +434,7 @@ namespace SELTEVAN
                     else
                     {
                         Chart.DrawSeries(Convert.ToString("Interface Distance Line", DTMHashTable.ConfigFileCulture), InterfaceLineArray, Color.FromArgb(255, 194, 0), 1, LinePatternEnum.Solid,
-                        GroupNumberEnum.GRP_1, false);
+                        GroupNumberEnum.ONE, false);
                     }
                 }
                 else if (Chart.SeriesCollection[Convert.ToString("Interface Distance Line", DTMHashTable.ConfigFileCulture)] != null)
@@ -504,7 +503,7 @@ namespace SELTEVAN
                     double MinRelVal = 0;
 
                     TrendAxis.Text = "[" + GlobalHashTable.GetString("RELATIVE_TIME") + "]";
-                    TrendAxis.AnnotationMethod = AnnotationMethodEnum.ValueLabels;
+                    TrendAxis.AnnotationMethod = AnnotationMethodEnum.AnnotateValueLabels;
                     TrendAxis.Precision = 0;
                     TrendAxis.LabelInterval = 1;
 
@@ -539,7 +538,7 @@ namespace SELTEVAN
                     {
                         SetAxisRange(TrendAxis, ((DataBlock)DataBlkArray[0]).Id, ((DataBlock)DataBlkArray[DataBlkArray.Count - 1]).Id);
                     }    
-                    TrendAxis.AnnotationMethod = AnnotationMethodEnum.TickMarkLabels;
+                    TrendAxis.AnnotationMethod = AnnotationMethodEnum.AnnotateValues;
                     TrendAxis.TickInterval = Math.Ceiling(DataBlkArray.Count / Convert.ToDouble(10));
                     TrendAxis.LabelInterval = TrendAxis.TickInterval;
                     TrendAxis.Text = "[" + GlobalHashTable.GetString("DATABLK_NO") + "]";
@@ -688,7 +687,7 @@ namespace SELTEVAN
             }
             double TickBy = TimeInterval / TickCount;
 
-            TrendAxis.AnnotationMethod = AnnotationMethodEnum.DateTimeFormat;
+            TrendAxis.AnnotationMethod = AnnotationMethodEnum.AnnotateTimeLabels;
             TrendAxis.TimeFormatString = GraphFormatString;
 
             //Check To Avoid Error When Min & Max Are Equal

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using com.obdavio.dtmgen.CyclicRefresh;
-using com.obdavio.dtmgen.DTMGlobalAppDSC;
 using com.obdavio.dtmgen.DTMCommunicator;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
@@ -77,8 +76,8 @@ namespace SELTEVAN
 
             if (mainDTMObj.GlobalData.WHGStatusFlag == true)
             {
-                if (((mainDTMObj.GlobalData.UserAccessLevel == (int)DTMGlobalData.USER_LEVEL.SERVICE_PERSON) ||
-                    (mainDTMObj.GlobalData.UserAccessLevel == (int)DTMGlobalData.USER_LEVEL.STATIONARY_USER)))
+                if (((mainDTMObj.GlobalData.UserAccessLevel == DTMGlobalData.ACCESS_LEVEL_SERVICE) ||
+                    (mainDTMObj.GlobalData.UserAccessLevel == DTMGlobalData.ACCESS_LEVEL_SUPERVISOR)))
                 {
                     if ((categoryByte & CATEGORY_MASK_OSCILLOSCOPE) == CATEGORY_MASK_OSCILLOSCOPE)
                     {
@@ -259,7 +258,7 @@ namespace SELTEVAN
                             DTMHartCommand cmd_178_terminate_bulk = (DTMHartCommand)mainDTMObj.GlobalAppDataMngr.getCmdObject("cmd_178_terminate_bulk");
                             BaseVar var_NumOfBytesOut = (BaseVar)mainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("DTMVariableData", "NumberOfBytes");
                             DTMGlobalData.CommandResponse response = hartCommunicator.BulkReadFromDevice(cmd_178_start_bulk, cmd_178_actual_bulk, cmd_178_terminate_bulk, oscilloscopeData.ActualOscilloscopeDataObj, false, var_NumOfBytesOut, false, null, "");
-                            if (response == DTMGlobalData.CommandResponse.COMPLETED || response == DTMGlobalData.CommandResponse.COMPLETED_WITH_ERROR)
+                            if (response == DTMGlobalData.CommandResponse.FAILED || response == DTMGlobalData.CommandResponse.DATAERROR)
                             {
                                 isCommandPassed = false;
                                 DTMPrintMessage.LogDeviceCommunication("In GetOscilloscopeData - Oscilloscope 178 ERROR");
@@ -286,7 +285,7 @@ namespace SELTEVAN
                                     DTMHartCommand cmd_170_terminate_bulk = (DTMHartCommand)mainDTMObj.GlobalAppDataMngr.getCmdObject("cmd_170_terminate_bulk");
                                     BaseVar var_Bulk170OutBytes = (BaseVar)mainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("DTMVariableData", "NumberOfBytes");
                                     DTMGlobalData.CommandResponse response170 = hartCommunicator.BulkReadFromDevice(cmd_170_start_bulk, cmd_170_actual_bulk, cmd_170_terminate_bulk, oscilloscopeData.FM_SnapshotDataObj, false, var_Bulk170OutBytes, false, null, "");
-                                    if (response170 == DTMGlobalData.CommandResponse.COMPLETED || response170 == DTMGlobalData.CommandResponse.COMPLETED_WITH_ERROR)
+                                    if (response170 == DTMGlobalData.CommandResponse.FAILED || response170 == DTMGlobalData.CommandResponse.DATAERROR)
                                     {
                                         isCommandPassed = false;
                                         DTMPrintMessage.LogDeviceCommunication("In GetOscilloscopeData - Oscilloscope 170 ERROR");

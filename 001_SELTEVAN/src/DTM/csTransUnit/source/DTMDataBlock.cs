@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using com.obdavio.dtmgen.CyclicRefresh;
-using com.obdavio.dtmgen.DTMGlobalAppDSC;
 using com.obdavio.dtmgen.DTMUtil;
 
 

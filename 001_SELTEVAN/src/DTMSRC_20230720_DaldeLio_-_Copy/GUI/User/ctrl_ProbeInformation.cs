@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMDdl;
 using System.Collections;
 namespace SELTEVAN
 {
@@ -279,7 +278,7 @@ namespace SELTEVAN
 
                     if (Attr != null)
                     {
-                        if((Attr.GetParamType() == BaseVar.ParamType.eRangeType) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if((Attr.GetParamType() == BaseVar.ParamType.RangeConfigParam) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -288,7 +287,7 @@ namespace SELTEVAN
 
                             return;
                         }
-                        if ((Attr.GetParamType() == BaseVar.ParamType.eListType) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if ((Attr.GetParamType() == BaseVar.ParamType.ListConfigParam) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -312,7 +311,7 @@ namespace SELTEVAN
 
                     if (Attr != null)
                     {
-                        if ((Attr.GetParamType() == BaseVar.ParamType.eRangeType) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if ((Attr.GetParamType() == BaseVar.ParamType.RangeConfigParam) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -321,7 +320,7 @@ namespace SELTEVAN
 
                             return;
                         }
-                        if ((Attr.GetParamType() == BaseVar.ParamType.eListType) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if ((Attr.GetParamType() == BaseVar.ParamType.ListConfigParam) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -345,7 +344,7 @@ namespace SELTEVAN
 
                     if (Attr != null)
                     {
-                        if ((Attr.GetParamType() == BaseVar.ParamType.eRangeType) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if ((Attr.GetParamType() == BaseVar.ParamType.RangeConfigParam) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -354,7 +353,7 @@ namespace SELTEVAN
 
                             return;
                         }
-                        if ((Attr.GetParamType() == BaseVar.ParamType.eListType) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if ((Attr.GetParamType() == BaseVar.ParamType.ListConfigParam) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -378,7 +377,7 @@ namespace SELTEVAN
 
                     if (Attr != null)
                     {
-                        if ((Attr.GetParamType() == BaseVar.ParamType.eRangeType) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if ((Attr.GetParamType() == BaseVar.ParamType.RangeConfigParam) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -387,7 +386,7 @@ namespace SELTEVAN
 
                             return;
                         }
-                        if ((Attr.GetParamType() == BaseVar.ParamType.eListType) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if ((Attr.GetParamType() == BaseVar.ParamType.ListConfigParam) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -411,7 +410,7 @@ namespace SELTEVAN
 
                     if (Attr != null)
                     {
-                        if ((Attr.GetParamType() == BaseVar.ParamType.eRangeType) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if ((Attr.GetParamType() == BaseVar.ParamType.RangeConfigParam) && (((RangeConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((RangeConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -420,7 +419,7 @@ namespace SELTEVAN
 
                             return;
                         }
-                        if ((Attr.GetParamType() == BaseVar.ParamType.eListType) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
+                        if ((Attr.GetParamType() == BaseVar.ParamType.ListConfigParam) && (((ListConfigParam)Attr).ValueType == Constants.LOWER_BOUND_INVALID || ((ListConfigParam)Attr).ValueType == Constants.UPPER_BOUND_INVALID))
                         {
                             if (this.panelParent != null)
                             {
@@ -1576,7 +1575,7 @@ namespace SELTEVAN
                 if (prop != null)
                 {
                     Attr = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.eListType ))
+                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.ListConfigParam ))
                     {
                         DrawImageInScreen(Attr);
                     }
@@ -1589,7 +1588,7 @@ namespace SELTEVAN
                 if (prop != null)
                 {
                     Attr = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.eListType ))
+                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.ListConfigParam ))
                     {
                         DrawImageInScreen(Attr);
                     }
@@ -1602,7 +1601,7 @@ namespace SELTEVAN
                 if (prop != null)
                 {
                     Attr = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.eListType ))
+                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.ListConfigParam ))
                     {
                         DrawImageInScreen(Attr);
                     }
@@ -1615,7 +1614,7 @@ namespace SELTEVAN
                 if (prop != null)
                 {
                     Attr = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.eListType ))
+                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.ListConfigParam ))
                     {
                         DrawImageInScreen(Attr);
                     }
@@ -1628,7 +1627,7 @@ namespace SELTEVAN
                 if (prop != null)
                 {
                     Attr = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
-                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.eListType ))
+                    if (Attr!=null && (Attr.GetParamType() == BaseVar.ParamType.ListConfigParam ))
                     {
                         DrawImageInScreen(Attr);
                     }

@@ -308,9 +308,9 @@ namespace SELTEVAN
 					BaseConfigParam prm = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
 					if (prm != null)
 					{
-						if (prm.GetParamType() == BaseConfigParam.ParamType.RANGE_PARAM)
+						if (prm.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.ERR)
+							if (((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -319,9 +319,9 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if (prm.GetParamType() == BaseConfigParam.ParamType.LIST_PARAM)
+						if (prm.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.ERR)
+							if (((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -343,9 +343,9 @@ namespace SELTEVAN
 					BaseConfigParam prm = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
 					if (prm != null)
 					{
-						if (prm.GetParamType() == BaseConfigParam.ParamType.RANGE_PARAM)
+						if (prm.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.ERR)
+							if (((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -354,9 +354,9 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if (prm.GetParamType() == BaseConfigParam.ParamType.LIST_PARAM)
+						if (prm.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.ERR)
+							if (((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -378,9 +378,9 @@ namespace SELTEVAN
 					BaseConfigParam prm = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
 					if (prm != null)
 					{
-						if (prm.GetParamType() == BaseConfigParam.ParamType.RANGE_PARAM)
+						if (prm.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.ERR)
+							if (((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)prm).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -389,9 +389,9 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if (prm.GetParamType() == BaseConfigParam.ParamType.LIST_PARAM)
+						if (prm.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.ERR)
+							if (((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)prm).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -1213,7 +1213,7 @@ namespace SELTEVAN
 				if (prop != null)
 				{
 					BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
-					if ((param != null) && (param.GetParamType() == BaseConfigParam.ParamType.LIST_PARAM))
+					if ((param != null) && (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
 					{						
 						DrawImageInScreen(param);
 					}
@@ -1226,7 +1226,7 @@ namespace SELTEVAN
 				if (prop != null)
 				{
 					BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
-					if ((param != null) && (param.GetParamType() == BaseConfigParam.ParamType.LIST_PARAM))
+					if ((param != null) && (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
 					{						
 						DrawImageInScreen(param);
 					}
@@ -1239,7 +1239,7 @@ namespace SELTEVAN
 				if (prop != null)
 				{
 					BaseConfigParam param = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
-					if ((param != null) && (param.GetParamType() == BaseConfigParam.ParamType.LIST_PARAM))
+					if ((param != null) && (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam))
 					{						
 						DrawImageInScreen(param);
 					}
@@ -1946,7 +1946,7 @@ namespace SELTEVAN
                     if ((param.IsAccessible == false) && (prop.bEnabled == true))
                     {
                         udGroupBox0_wca_Pro_TankHeight.SetReadOnly(true);
-                        udGroupBox0_wca_Pro_TankHeight.SetValueType(BaseConfigParam.eValueType.ERR);
+                        udGroupBox0_wca_Pro_TankHeight.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (prop.bEnabled == false)
                     {
@@ -1981,7 +1981,7 @@ namespace SELTEVAN
                     if ((param.IsAccessible == false) && (prop.bEnabled == true))
                     {
                         udGroupBox0_wca_Pro_TankHeight_from.SetReadOnly(true);
-                        udGroupBox0_wca_Pro_TankHeight_from.SetValueType(BaseConfigParam.eValueType.ERR);
+                        udGroupBox0_wca_Pro_TankHeight_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (prop.bEnabled == false)
                     {
@@ -2016,7 +2016,7 @@ namespace SELTEVAN
                     if ((param.IsAccessible == false) && (prop.bEnabled == true))
                     {
                         udGroupBox0_wca_Pro_TankHeight_to.SetReadOnly(true);
-                        udGroupBox0_wca_Pro_TankHeight_to.SetValueType(BaseConfigParam.eValueType.ERR);
+                        udGroupBox0_wca_Pro_TankHeight_to.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (prop.bEnabled == false)
                     {

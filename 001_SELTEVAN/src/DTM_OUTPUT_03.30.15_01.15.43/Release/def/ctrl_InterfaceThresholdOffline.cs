@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMGenCfgMan;
 
 
 
@@ -182,7 +181,7 @@ namespace SELTEVAN
 					if( (lvP0.IsAccessible == false) && (vFP.bEnabled))
 					{
 						udGroupBox0_wca_Threshold.SetReadOnly(true);
-						udGroupBox0_wca_Threshold.SetValueType(BaseConfigParam.eValueType.Password);
+						udGroupBox0_wca_Threshold.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!vFP.bEnabled)
 					{
@@ -210,7 +209,7 @@ namespace SELTEVAN
 					if( (lvP1.IsAccessible == false) && (vFP.bEnabled))
 					{
 						udGroupBox0_wca_Threshold_from.SetReadOnly(true);
-						udGroupBox0_wca_Threshold_from.SetValueType(BaseConfigParam.eValueType.Password);
+						udGroupBox0_wca_Threshold_from.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!vFP.bEnabled)
 					{
@@ -238,7 +237,7 @@ namespace SELTEVAN
 					if( (lvP2.IsAccessible == false) && (vFP.bEnabled))
 					{
 						udGroupBox0_wca_Threshold_to.SetReadOnly(true);
-						udGroupBox0_wca_Threshold_to.SetValueType(BaseConfigParam.eValueType.Password);
+						udGroupBox0_wca_Threshold_to.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!vFP.bEnabled)
 					{
@@ -266,7 +265,7 @@ namespace SELTEVAN
 					if( (lvP3.IsAccessible == false) && (vFP.bEnabled))
 					{
 						udGroupBox0_wca_Product_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_Product_Buffer.SetValueType(BaseConfigParam.eValueType.Password);
+						udGroupBox0_wca_Product_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!vFP.bEnabled)
 					{
@@ -294,7 +293,7 @@ namespace SELTEVAN
 					if( (lvP4.IsAccessible == false) && (vFP.bEnabled))
 					{
 						udGroupBox0_wca_Gain.SetReadOnly(true);
-						udGroupBox0_wca_Gain.SetValueType(BaseConfigParam.eValueType.Password);
+						udGroupBox0_wca_Gain.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!vFP.bEnabled)
 					{
@@ -322,7 +321,7 @@ namespace SELTEVAN
 					if( (lvP5.IsAccessible == false) && (vFP.bEnabled))
 					{
 						udGroupBox0_wca_Gain_from.SetReadOnly(true);
-						udGroupBox0_wca_Gain_from.SetValueType(BaseConfigParam.eValueType.Password);
+						udGroupBox0_wca_Gain_from.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!vFP.bEnabled)
 					{
@@ -350,7 +349,7 @@ namespace SELTEVAN
 					if( (lvP6.IsAccessible == false) && (vFP.bEnabled))
 					{
 						udGroupBox0_wca_Gain_to.SetReadOnly(true);
-						udGroupBox0_wca_Gain_to.SetValueType(BaseConfigParam.eValueType.Password);
+						udGroupBox0_wca_Gain_to.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!vFP.bEnabled)
 					{

@@ -276,10 +276,10 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam par = (this.getWindowParent()as WinBase).retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName) as BaseConfigParam;
 					if(par!=null)
 					{
-						if(par.GetParamType() == BaseVar.ParamType.PARAM_RANGE)
+						if(par.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.BaseConfigParam)par as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eValueTypeUnknown
-								|| ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)par as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eValueNonApplicable
+							if(((com.obdavio.dtmgen.DTMOm.BaseConfigParam)par as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)par as com.obdavio.dtmgen.DTMOm.RangeConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange
 								)
 							{
 								if(panelParent!=null)
@@ -289,10 +289,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if(par.GetParamType() == BaseVar.ParamType.PARAM_LIST)
+						if(par.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((com.obdavio.dtmgen.DTMOm.BaseConfigParam)par as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eValueTypeUnknown
-								|| ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)par as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eValueNonApplicable
+							if(((com.obdavio.dtmgen.DTMOm.BaseConfigParam)par as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid
+								|| ((com.obdavio.dtmgen.DTMOm.BaseConfigParam)par as com.obdavio.dtmgen.DTMOm.ListConfigParam).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange
 								)
 							{
 								if(panelParent!=null)
@@ -625,7 +625,7 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam par = (this.getWindowParent()as WinBase).retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName) as BaseConfigParam;
 					if(par!=null)
 					{
-						if(par.GetParamType() == BaseVar.ParamType.PARAM_LIST)
+						if(par.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(par);
 						}
@@ -933,7 +933,7 @@ namespace SELTEVAN
 					if (!par.IsAccessible && fieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Table_LengthUnit.SetReadOnly(true);
-						udGroupBox0_wca_Table_LengthUnit.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.eValueNonAccessible);  
+						udGroupBox0_wca_Table_LengthUnit.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);  
 						return;
 					}
 					if (!fieldProp.bEnabled)

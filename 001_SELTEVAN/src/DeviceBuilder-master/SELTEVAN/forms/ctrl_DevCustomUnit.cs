@@ -307,7 +307,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && prop.bEnabled)
                     {
                         this.udGroupBox0_wca_Custom_Unit_Label.SetReadOnly(true);
-                        this.udGroupBox0_wca_Custom_Unit_Label.SetValueType(BaseConfigParam.eValueType.eUnknown);
+                        this.udGroupBox0_wca_Custom_Unit_Label.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                     {
@@ -341,7 +341,7 @@ namespace SELTEVAN
                     if (!param2.IsAccessible && prop.bEnabled)
                     {
                         this.udGroupBox0_wca_Custom_Unit.SetReadOnly(true);
-                        this.udGroupBox0_wca_Custom_Unit.SetValueType(BaseConfigParam.eValueType.eUnknown);
+                        this.udGroupBox0_wca_Custom_Unit.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                     {
@@ -375,7 +375,7 @@ namespace SELTEVAN
                     if (!param3.IsAccessible && prop.bEnabled)
                     {
                         this.udGroupBox0_wca_Custom_Unit_Buffer.SetReadOnly(true);
-                        this.udGroupBox0_wca_Custom_Unit_Buffer.SetValueType(BaseConfigParam.eValueType.eUnknown);
+                        this.udGroupBox0_wca_Custom_Unit_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                     {
@@ -409,7 +409,7 @@ namespace SELTEVAN
                     if (!param4.IsAccessible && prop.bEnabled)
                     {
                         this.udGroupBox0_wca_Custom_Length_Ratio.SetReadOnly(true);
-                        this.udGroupBox0_wca_Custom_Length_Ratio.SetValueType(BaseConfigParam.eValueType.eUnknown);
+                        this.udGroupBox0_wca_Custom_Length_Ratio.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                     {
@@ -443,7 +443,7 @@ namespace SELTEVAN
                     if (!param5.IsAccessible && prop.bEnabled)
                     {
                         this.udGroupBox0_wca_CustomLengthRatio_from.SetReadOnly(true);
-                        this.udGroupBox0_wca_CustomLengthRatio_from.SetValueType(BaseConfigParam.eValueType.eUnknown);
+                        this.udGroupBox0_wca_CustomLengthRatio_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                     {
@@ -477,7 +477,7 @@ namespace SELTEVAN
                     if (!param6.IsAccessible && prop.bEnabled)
                     {
                         this.udGroupBox0_wca_CustomLengthRatio_to.SetReadOnly(true);
-                        this.udGroupBox0_wca_CustomLengthRatio_to.SetValueType(BaseConfigParam.eValueType.eUnknown);
+                        this.udGroupBox0_wca_CustomLengthRatio_to.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                     {
@@ -511,7 +511,7 @@ namespace SELTEVAN
                     if (!param7.IsAccessible && prop.bEnabled)
                     {
                         this.udGroupBox0_wca_Custom_Length_Ratio_Buffer.SetReadOnly(true);
-                        this.udGroupBox0_wca_Custom_Length_Ratio_Buffer.SetValueType(BaseConfigParam.eValueType.eUnknown);
+                        this.udGroupBox0_wca_Custom_Length_Ratio_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                     {
@@ -545,7 +545,7 @@ namespace SELTEVAN
                     if (!param8.IsAccessible && prop.bEnabled)
                     {
                         this.udGroupBox0_wca_DevCustomConvUnit.SetReadOnly(true);
-                        this.udGroupBox0_wca_DevCustomConvUnit.SetValueType(BaseConfigParam.eValueType.eUnknown);
+                        this.udGroupBox0_wca_DevCustomConvUnit.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!prop.bEnabled)
                     {

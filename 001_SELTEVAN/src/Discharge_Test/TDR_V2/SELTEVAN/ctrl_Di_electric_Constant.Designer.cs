@@ -3,14 +3,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using DTMGraphControl;
-using CommandBar;
-using DundasWinChart;
-using DundasWinChart.Series;
-using CsDataRepresentor;
+using NS_DTMGraphControl;
 using System.Data;
-using com.obdavio.dtmgen.Nettier.SOFBridge;
-using gu;
 
 
 namespace SELTEVAN

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using DTMGen.CommonLib;
 #endregion
 
 namespace SELTEVAN

@@ -5,13 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.cs.file;
-using com.obdavio.dtmgen.fileio.exceptions;
-using com.obdavio.dtmgen.fileio.implementation;
-using com.obdavio.dtmgen.fileio.valueobject;
-using com.obdavio.dtmgen.graphic.GraphicCompoleted;
-using com.obdavio.dtmgen.resourcemanager;
-using com.obdavio.dtmgen.cs.log;
 
 namespace SELTEVAN {
     public partial class ctrl_Threshold : UdBase {
@@ -34,11 +27,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam)
                                 lobjConfigParam.RegisterCallBacksForDefault(this.udGroupBox0_wca_levelThreshold);
                         } else {
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam)
                                 lobjConfigParam.RegisterCallBacksForDefault(this.udGroupBox0_wca_levelThreshold);
                         }
@@ -47,11 +40,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam)
                                 lobjConfigParam.RegisterCallBacksForRange(this.udGroupBox0_wca_levelThreshold);
                         } else {
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam)
                                 lobjConfigParam.RegisterCallBacksForRange(this.udGroupBox0_wca_levelThreshold);
                         }
@@ -60,11 +53,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam)
                                 lobjConfigParam.RegisterCallBacksForMin(this.udGroupBox0_wca_levelThreshold);
                         } else {
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam)
                                 lobjConfigParam.RegisterCallBacksForMin(this.udGroupBox0_wca_levelThreshold);
                         }
@@ -73,11 +66,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam)
                                 lobjConfigParam.RegisterCallBacksForMax(this.udGroupBox0_wca_levelThreshold);
                         } else {
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam)
                                 lobjConfigParam.RegisterCallBacksForMax(this.udGroupBox0_wca_levelThreshold);
                         }
@@ -99,13 +92,13 @@ namespace SELTEVAN {
                     if ((lstrAppValues[0] != "" && lstrAppValues[0] != null && lstrAppValues[0] != String.Empty && lstrAppValues[1] != "" && lstrAppValues[1] != null && lstrAppValues[1] != String.Empty)) {
                         if (this._IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             udGroupBox0_wca_levelThreshold.AppClassName = lstrClassName;
                             udGroupBox0_wca_levelThreshold.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam)
                                 lobjConfigParam.RegisterCallBacks(udGroupBox0_wca_levelThreshold);
                         } else {
-                            lobjConfigParam = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             udGroupBox0_wca_levelThreshold.AppClassName = lstrAppValues[0];
                             udGroupBox0_wca_levelThreshold.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam)
@@ -127,11 +120,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam2)
                                 lobjConfigParam2.RegisterCallBacksForDefault(this.udGroupBox0_wca_levelThreshold_from);
                         } else {
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam2)
                                 lobjConfigParam2.RegisterCallBacksForDefault(this.udGroupBox0_wca_levelThreshold_from);
                         }
@@ -140,11 +133,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam2)
                                 lobjConfigParam2.RegisterCallBacksForRange(this.udGroupBox0_wca_levelThreshold_from);
                         } else {
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam2)
                                 lobjConfigParam2.RegisterCallBacksForRange(this.udGroupBox0_wca_levelThreshold_from);
                         }
@@ -153,11 +146,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam2)
                                 lobjConfigParam2.RegisterCallBacksForMin(this.udGroupBox0_wca_levelThreshold_from);
                         } else {
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam2)
                                 lobjConfigParam2.RegisterCallBacksForMin(this.udGroupBox0_wca_levelThreshold_from);
                         }
@@ -166,11 +159,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam2)
                                 lobjConfigParam2.RegisterCallBacksForMax(this.udGroupBox0_wca_levelThreshold_from);
                         } else {
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam2)
                                 lobjConfigParam2.RegisterCallBacksForMax(this.udGroupBox0_wca_levelThreshold_from);
                         }
@@ -192,13 +185,13 @@ namespace SELTEVAN {
                     if ((lstrAppValues[0] != "" && lstrAppValues[0] != null && lstrAppValues[0] != String.Empty && lstrAppValues[1] != "" && lstrAppValues[1] != null && lstrAppValues[1] != String.Empty)) {
                         if (this._IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             udGroupBox0_wca_levelThreshold_from.AppClassName = lstrClassName;
                             udGroupBox0_wca_levelThreshold_from.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam2)
                                 lobjConfigParam2.RegisterCallBacks(udGroupBox0_wca_levelThreshold_from);
                         } else {
-                            lobjConfigParam2 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam2 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             udGroupBox0_wca_levelThreshold_from.AppClassName = lstrAppValues[0];
                             udGroupBox0_wca_levelThreshold_from.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam2)
@@ -220,11 +213,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam3)
                                 lobjConfigParam3.RegisterCallBacksForDefault(this.udGroupBox0_wca_levelThreshold_to);
                         } else {
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam3)
                                 lobjConfigParam3.RegisterCallBacksForDefault(this.udGroupBox0_wca_levelThreshold_to);
                         }
@@ -233,11 +226,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam3)
                                 lobjConfigParam3.RegisterCallBacksForRange(this.udGroupBox0_wca_levelThreshold_to);
                         } else {
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam3)
                                 lobjConfigParam3.RegisterCallBacksForRange(this.udGroupBox0_wca_levelThreshold_to);
                         }
@@ -246,11 +239,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam3)
                                 lobjConfigParam3.RegisterCallBacksForMin(this.udGroupBox0_wca_levelThreshold_to);
                         } else {
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam3)
                                 lobjConfigParam3.RegisterCallBacksForMin(this.udGroupBox0_wca_levelThreshold_to);
                         }
@@ -259,11 +252,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam3)
                                 lobjConfigParam3.RegisterCallBacksForMax(this.udGroupBox0_wca_levelThreshold_to);
                         } else {
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam3)
                                 lobjConfigParam3.RegisterCallBacksForMax(this.udGroupBox0_wca_levelThreshold_to);
                         }
@@ -285,13 +278,13 @@ namespace SELTEVAN {
                     if ((lstrAppValues[0] != "" && lstrAppValues[0] != null && lstrAppValues[0] != String.Empty && lstrAppValues[1] != "" && lstrAppValues[1] != null && lstrAppValues[1] != String.Empty)) {
                         if (this._IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             udGroupBox0_wca_levelThreshold_to.AppClassName = lstrClassName;
                             udGroupBox0_wca_levelThreshold_to.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam3)
                                 lobjConfigParam3.RegisterCallBacks(udGroupBox0_wca_levelThreshold_to);
                         } else {
-                            lobjConfigParam3 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam3 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             udGroupBox0_wca_levelThreshold_to.AppClassName = lstrAppValues[0];
                             udGroupBox0_wca_levelThreshold_to.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam3)
@@ -312,11 +305,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam4)
                                 lobjConfigParam4.RegisterCallBacksForDefault(this.udGroupBox0_wca_levelThreshold_buffer);
                         } else {
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam4)
                                 lobjConfigParam4.RegisterCallBacksForDefault(this.udGroupBox0_wca_levelThreshold_buffer);
                         }
@@ -325,11 +318,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam4)
                                 lobjConfigParam4.RegisterCallBacksForRange(this.udGroupBox0_wca_levelThreshold_buffer);
                         } else {
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam4)
                                 lobjConfigParam4.RegisterCallBacksForRange(this.udGroupBox0_wca_levelThreshold_buffer);
                         }
@@ -338,11 +331,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam4)
                                 lobjConfigParam4.RegisterCallBacksForMin(this.udGroupBox0_wca_levelThreshold_buffer);
                         } else {
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam4)
                                 lobjConfigParam4.RegisterCallBacksForMin(this.udGroupBox0_wca_levelThreshold_buffer);
                         }
@@ -351,11 +344,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam4)
                                 lobjConfigParam4.RegisterCallBacksForMax(this.udGroupBox0_wca_levelThreshold_buffer);
                         } else {
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam4)
                                 lobjConfigParam4.RegisterCallBacksForMax(this.udGroupBox0_wca_levelThreshold_buffer);
                         }
@@ -365,13 +358,13 @@ namespace SELTEVAN {
                     if ((lstrAppValues[0] != "" && lstrAppValues[0] != null && lstrAppValues[0] != String.Empty && lstrAppValues[1] != "" && lstrAppValues[1] != null && lstrAppValues[1] != String.Empty)) {
                         if (this._IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             udGroupBox0_wca_levelThreshold_buffer.AppClassName = lstrClassName;
                             udGroupBox0_wca_levelThreshold_buffer.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam4)
                                 lobjConfigParam4.RegisterCallBacks(udGroupBox0_wca_levelThreshold_buffer);
                         } else {
-                            lobjConfigParam4 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam4 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             udGroupBox0_wca_levelThreshold_buffer.AppClassName = lstrAppValues[0];
                             udGroupBox0_wca_levelThreshold_buffer.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam4)
@@ -393,11 +386,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam5)
                                 lobjConfigParam5.RegisterCallBacksForDefault(this.udGroupBox0_wca_InterfaceThreshold);
                         } else {
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam5)
                                 lobjConfigParam5.RegisterCallBacksForDefault(this.udGroupBox0_wca_InterfaceThreshold);
                         }
@@ -406,11 +399,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam5)
                                 lobjConfigParam5.RegisterCallBacksForRange(this.udGroupBox0_wca_InterfaceThreshold);
                         } else {
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam5)
                                 lobjConfigParam5.RegisterCallBacksForRange(this.udGroupBox0_wca_InterfaceThreshold);
                         }
@@ -419,11 +412,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam5)
                                 lobjConfigParam5.RegisterCallBacksForMin(this.udGroupBox0_wca_InterfaceThreshold);
                         } else {
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam5)
                                 lobjConfigParam5.RegisterCallBacksForMin(this.udGroupBox0_wca_InterfaceThreshold);
                         }
@@ -432,11 +425,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam5)
                                 lobjConfigParam5.RegisterCallBacksForMax(this.udGroupBox0_wca_InterfaceThreshold);
                         } else {
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam5)
                                 lobjConfigParam5.RegisterCallBacksForMax(this.udGroupBox0_wca_InterfaceThreshold);
                         }
@@ -458,13 +451,13 @@ namespace SELTEVAN {
                     if ((lstrAppValues[0] != "" && lstrAppValues[0] != null && lstrAppValues[0] != String.Empty && lstrAppValues[1] != "" && lstrAppValues[1] != null && lstrAppValues[1] != String.Empty)) {
                         if (this._IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             udGroupBox0_wca_InterfaceThreshold.AppClassName = lstrClassName;
                             udGroupBox0_wca_InterfaceThreshold.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam5)
                                 lobjConfigParam5.RegisterCallBacks(udGroupBox0_wca_InterfaceThreshold);
                         } else {
-                            lobjConfigParam5 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam5 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             udGroupBox0_wca_InterfaceThreshold.AppClassName = lstrAppValues[0];
                             udGroupBox0_wca_InterfaceThreshold.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam5)
@@ -486,11 +479,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam6)
                                 lobjConfigParam6.RegisterCallBacksForDefault(this.udGroupBox0_wca_InterfaceThreshold_from);
                         } else {
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam6)
                                 lobjConfigParam6.RegisterCallBacksForDefault(this.udGroupBox0_wca_InterfaceThreshold_from);
                         }
@@ -499,11 +492,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam6)
                                 lobjConfigParam6.RegisterCallBacksForRange(this.udGroupBox0_wca_InterfaceThreshold_from);
                         } else {
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam6)
                                 lobjConfigParam6.RegisterCallBacksForRange(this.udGroupBox0_wca_InterfaceThreshold_from);
                         }
@@ -512,11 +505,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam6)
                                 lobjConfigParam6.RegisterCallBacksForMin(this.udGroupBox0_wca_InterfaceThreshold_from);
                         } else {
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam6)
                                 lobjConfigParam6.RegisterCallBacksForMin(this.udGroupBox0_wca_InterfaceThreshold_from);
                         }
@@ -525,11 +518,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam6)
                                 lobjConfigParam6.RegisterCallBacksForMax(this.udGroupBox0_wca_InterfaceThreshold_from);
                         } else {
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam6)
                                 lobjConfigParam6.RegisterCallBacksForMax(this.udGroupBox0_wca_InterfaceThreshold_from);
                         }
@@ -551,13 +544,13 @@ namespace SELTEVAN {
                     if ((lstrAppValues[0] != "" && lstrAppValues[0] != null && lstrAppValues[0] != String.Empty && lstrAppValues[1] != "" && lstrAppValues[1] != null && lstrAppValues[1] != String.Empty)) {
                         if (this._IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             udGroupBox0_wca_InterfaceThreshold_from.AppClassName = lstrClassName;
                             udGroupBox0_wca_InterfaceThreshold_from.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam6)
                                 lobjConfigParam6.RegisterCallBacks(udGroupBox0_wca_InterfaceThreshold_from);
                         } else {
-                            lobjConfigParam6 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam6 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             udGroupBox0_wca_InterfaceThreshold_from.AppClassName = lstrAppValues[0];
                             udGroupBox0_wca_InterfaceThreshold_from.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam6)
@@ -579,11 +572,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam7)
                                 lobjConfigParam7.RegisterCallBacksForDefault(this.udGroupBox0_wca_InterfaceThreshold_to);
                         } else {
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam7)
                                 lobjConfigParam7.RegisterCallBacksForDefault(this.udGroupBox0_wca_InterfaceThreshold_to);
                         }
@@ -592,11 +585,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam7)
                                 lobjConfigParam7.RegisterCallBacksForRange(this.udGroupBox0_wca_InterfaceThreshold_to);
                         } else {
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam7)
                                 lobjConfigParam7.RegisterCallBacksForRange(this.udGroupBox0_wca_InterfaceThreshold_to);
                         }
@@ -605,11 +598,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam7)
                                 lobjConfigParam7.RegisterCallBacksForMin(this.udGroupBox0_wca_InterfaceThreshold_to);
                         } else {
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam7)
                                 lobjConfigParam7.RegisterCallBacksForMin(this.udGroupBox0_wca_InterfaceThreshold_to);
                         }
@@ -618,11 +611,11 @@ namespace SELTEVAN {
                     if ((lstrAppValues) != null) {
                         if (_IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             if (null != lobjConfigParam7)
                                 lobjConfigParam7.RegisterCallBacksForMax(this.udGroupBox0_wca_InterfaceThreshold_to);
                         } else {
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             if (null != lobjConfigParam7)
                                 lobjConfigParam7.RegisterCallBacksForMax(this.udGroupBox0_wca_InterfaceThreshold_to);
                         }
@@ -644,13 +637,13 @@ namespace SELTEVAN {
                     if ((lstrAppValues[0] != "" && lstrAppValues[0] != null && lstrAppValues[0] != String.Empty && lstrAppValues[1] != "" && lstrAppValues[1] != null && lstrAppValues[1] != String.Empty)) {
                         if (this._IsWizardChild) {
                             String lstrClassName = lstrAppValues[0] + "_Setup";
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrClassName, lstrAppValues[1]);
                             udGroupBox0_wca_InterfaceThreshold_to.AppClassName = lstrClassName;
                             udGroupBox0_wca_InterfaceThreshold_to.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam7)
                                 lobjConfigParam7.RegisterCallBacks(udGroupBox0_wca_InterfaceThreshold_to);
                         } else {
-                            lobjConfigParam7 = ((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
+                            lobjConfigParam7 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(lstrAppValues[0], lstrAppValues[1]);
                             udGroupBox0_wca_InterfaceThreshold_to.AppClassName = lstrAppValues[0];
                             udGroupBox0_wca_InterfaceThreshold_to.AppFieldName = lstrAppValues[1];
                             if (null != lobjConfigParam7)

@@ -103,7 +103,7 @@ namespace SELTEVAN
 				ParamValueList = (McFieldProp) vFieldProp[udGroupBox0_wca_ProbeEndThreshold.getIndex()];
 				if (ParamValueList != null) {
 					ParamValue = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(ParamValueList.sAppClassName,ParamValueList.sAppClassFieldName);
-					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.PRM_TYPE_SIG_AMP) {
+					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(ParamValue);
 					}
 				}
@@ -113,7 +113,7 @@ namespace SELTEVAN
 				ParamValueList = (McFieldProp) vFieldProp[udGroupBox0_wca_ProbeEndThreshold_from.getIndex()];
 				if (ParamValueList != null) {
 					ParamValue = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(ParamValueList.sAppClassName,ParamValueList.sAppClassFieldName);
-					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.PRM_TYPE_SIG_AMP) {
+					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(ParamValue);
 					}
 				}
@@ -123,7 +123,7 @@ namespace SELTEVAN
 				ParamValueList = (McFieldProp) vFieldProp[udGroupBox0_wca_ProbeEndThreshold_to.getIndex()];
 				if (ParamValueList != null) {
 					ParamValue = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(ParamValueList.sAppClassName,ParamValueList.sAppClassFieldName);
-					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.PRM_TYPE_SIG_AMP) {
+					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(ParamValue);
 					}
 				}
@@ -133,7 +133,7 @@ namespace SELTEVAN
 				ParamValueList = (McFieldProp) vFieldProp[udGroupBox0_wca_ProbeEndThreshold_Buffer.getIndex()];
 				if (ParamValueList != null) {
 					ParamValue = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(ParamValueList.sAppClassName,ParamValueList.sAppClassFieldName);
-					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.PRM_TYPE_SIG_AMP) {
+					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(ParamValue);
 					}
 				}
@@ -143,7 +143,7 @@ namespace SELTEVAN
 				ParamValueList = (McFieldProp) vFieldProp[udGroupBox0_wca_ProbeEndGain1.getIndex()];
 				if (ParamValueList != null) {
 					ParamValue = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(ParamValueList.sAppClassName,ParamValueList.sAppClassFieldName);
-					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.PRM_TYPE_SIG_AMP) {
+					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(ParamValue);
 					}
 				}
@@ -153,7 +153,7 @@ namespace SELTEVAN
 				ParamValueList = (McFieldProp) vFieldProp[udGroupBox0_wca_ProbeEndGain1_from.getIndex()];
 				if (ParamValueList != null) {
 					ParamValue = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(ParamValueList.sAppClassName,ParamValueList.sAppClassFieldName);
-					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.PRM_TYPE_SIG_AMP) {
+					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(ParamValue);
 					}
 				}
@@ -163,7 +163,7 @@ namespace SELTEVAN
 				ParamValueList = (McFieldProp) vFieldProp[udGroupBox0_wca_ProbeEndGain1_to.getIndex()];
 				if (ParamValueList != null) {
 					ParamValue = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(ParamValueList.sAppClassName,ParamValueList.sAppClassFieldName);
-					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.PRM_TYPE_SIG_AMP) {
+					if (ParamValue != null && ParamValue.GetParamType() == BaseVar.ParamType.ListConfigParam) {
 						DrawImageInScreen(ParamValue);
 					}
 				}

@@ -297,20 +297,20 @@ namespace SELTEVAN
 				bParam = (BaseConfigParam)( this.getWindowParent().retrieveFieldFirstLevel( oFprop.sAppClassName,oFprop.sAppClassFieldName ) );
 				if( bParam != null )
 				{
-					if( bParam.GetParamType() == BaseVar.ParamType.DTM_RANGECONFIGPARAM )
+					if( bParam.GetParamType() == BaseVar.ParamType.RangeConfigParam )
 					{
-						if( ((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.INVALID_VALUE  ||
-							((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OUTOFRANGE_VALUE  )
+						if( ((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.Invalid  ||
+							((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OutOfRange  )
 						{
 							if(panelParent!=null)
 								panelParent.HandleInvalidValue(true);
 							return;
 						}
 					}
-					else if( bParam.GetParamType() == BaseVar.ParamType.DTM_LISTCONFIGPARAM )
+					else if( bParam.GetParamType() == BaseVar.ParamType.ListConfigParam )
 					{
-						if( ((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.INVALID_VALUE  ||
-							((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OUTOFRANGE_VALUE  )
+						if( ((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.Invalid  ||
+							((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OutOfRange  )
 						{
 							if(panelParent!=null)
 								panelParent.HandleInvalidValue(true);
@@ -331,20 +331,20 @@ namespace SELTEVAN
 				bParam = (BaseConfigParam)( this.getWindowParent().retrieveFieldFirstLevel( oFprop.sAppClassName,oFprop.sAppClassFieldName ) );
 				if( bParam != null )
 				{
-					if( bParam.GetParamType() == BaseVar.ParamType.DTM_RANGECONFIGPARAM )
+					if( bParam.GetParamType() == BaseVar.ParamType.RangeConfigParam )
 					{
-						if( ((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.INVALID_VALUE  ||
-							((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OUTOFRANGE_VALUE  )
+						if( ((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.Invalid  ||
+							((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OutOfRange  )
 						{
 							if(panelParent!=null)
 								panelParent.HandleInvalidValue(true);
 							return;
 						}
 					}
-					else if( bParam.GetParamType() == BaseVar.ParamType.DTM_LISTCONFIGPARAM )
+					else if( bParam.GetParamType() == BaseVar.ParamType.ListConfigParam )
 					{
-						if( ((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.INVALID_VALUE  ||
-							((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OUTOFRANGE_VALUE  )
+						if( ((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.Invalid  ||
+							((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OutOfRange  )
 						{
 							if(panelParent!=null)
 								panelParent.HandleInvalidValue(true);
@@ -365,20 +365,20 @@ namespace SELTEVAN
 				bParam = (BaseConfigParam)( this.getWindowParent().retrieveFieldFirstLevel( oFprop.sAppClassName,oFprop.sAppClassFieldName ) );
 				if( bParam != null )
 				{
-					if( bParam.GetParamType() == BaseVar.ParamType.DTM_RANGECONFIGPARAM )
+					if( bParam.GetParamType() == BaseVar.ParamType.RangeConfigParam )
 					{
-						if( ((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.INVALID_VALUE  ||
-							((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OUTOFRANGE_VALUE  )
+						if( ((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.Invalid  ||
+							((RangeConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OutOfRange  )
 						{
 							if(panelParent!=null)
 								panelParent.HandleInvalidValue(true);
 							return;
 						}
 					}
-					else if( bParam.GetParamType() == BaseVar.ParamType.DTM_LISTCONFIGPARAM )
+					else if( bParam.GetParamType() == BaseVar.ParamType.ListConfigParam )
 					{
-						if( ((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.INVALID_VALUE  ||
-							((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OUTOFRANGE_VALUE  )
+						if( ((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.Invalid  ||
+							((ListConfigParam)bParam).ValueType== BaseConfigParam.eValueType.OutOfRange  )
 						{
 							if(panelParent!=null)
 								panelParent.HandleInvalidValue(true);
@@ -1271,7 +1271,7 @@ public void Clear()
 		if( oFprop != null )
 		{
 			param = (BaseConfigParam)( this.getWindowParent().retrieveFieldFirstLevel( oFprop.sAppClassName, oFprop.sAppClassFieldName ) );
-			if( param != null && param.GetParamType() == BaseVar.ParamType.DTM_LISTCONFIGPARAM )
+			if( param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam )
 				DrawImageInScreen(param);
 		}
 	}	 
@@ -1283,7 +1283,7 @@ public void Clear()
 		if( oFprop != null )
 		{
 			param = (BaseConfigParam)( this.getWindowParent().retrieveFieldFirstLevel( oFprop.sAppClassName, oFprop.sAppClassFieldName ) );
-			if( param != null && param.GetParamType() == BaseVar.ParamType.DTM_LISTCONFIGPARAM )
+			if( param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam )
 				DrawImageInScreen(param);
 		}
 	}	 
@@ -1295,7 +1295,7 @@ public void Clear()
 		if( oFprop != null )
 		{
 			param = (BaseConfigParam)( this.getWindowParent().retrieveFieldFirstLevel( oFprop.sAppClassName, oFprop.sAppClassFieldName ) );
-			if( param != null && param.GetParamType() == BaseVar.ParamType.DTM_LISTCONFIGPARAM )
+			if( param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam )
 				DrawImageInScreen(param);
 		}
 	}	 
@@ -2008,7 +2008,7 @@ public void Clear()
 				if ( !bParam.IsAccessible && oFprop.bEnabled )
                         	 {
                                          this.udGroupBox0_wca_StillwellDiameter.SetReadOnly( true );
-					this.udGroupBox0_wca_StillwellDiameter.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);	
+					this.udGroupBox0_wca_StillwellDiameter.SetValueType(BaseConfigParam.eValueType.Locked);	
                         	 } 
                          	 else if (!oFprop.bEnabled)
 				 {
@@ -2046,7 +2046,7 @@ public void Clear()
 				if ( !bParam.IsAccessible && oFprop.bEnabled )
                         	 {
                                          this.udGroupBox0_wca_StillwellDiameter_from.SetReadOnly( true );
-					this.udGroupBox0_wca_StillwellDiameter_from.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);	
+					this.udGroupBox0_wca_StillwellDiameter_from.SetValueType(BaseConfigParam.eValueType.Locked);	
                         	 } 
                          	 else if (!oFprop.bEnabled)
 				 {
@@ -2084,7 +2084,7 @@ public void Clear()
 				if ( !bParam.IsAccessible && oFprop.bEnabled )
                         	 {
                                          this.udGroupBox0_wca_StillDiameter_to.SetReadOnly( true );
-					this.udGroupBox0_wca_StillDiameter_to.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);	
+					this.udGroupBox0_wca_StillDiameter_to.SetValueType(BaseConfigParam.eValueType.Locked);	
                         	 } 
                          	 else if (!oFprop.bEnabled)
 				 {

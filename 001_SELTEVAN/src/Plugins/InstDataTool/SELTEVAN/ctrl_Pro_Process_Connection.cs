@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMFramework;
 
 namespace SELTEVAN
 {
@@ -153,7 +152,7 @@ namespace SELTEVAN
 		*/
 		public override void UpdateFieldCallBacks(int index, String newFieldName,String attrType)
 		{
-			McFieldProp prop = (McFieldProp)vFieldProp[udGroupBox0.Controls[index].getIndex()];
+			McFieldProp prop = (McFieldProp)vFieldProp[((McIntComponent)udGroupBox0.Controls[index]).getIndex()];
 			if (prop != null)
 			{
 				BaseConfigParam prevParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
@@ -161,23 +160,23 @@ namespace SELTEVAN
 				{
 					if (attrType == "DefaultValue")
 					{
-						prevParam.UnRegisterCallBacksForDefault(udGroupBox0.Controls[index]);
+						prevParam.UnRegisterCallBacksForDefault((ListenerInterface)udGroupBox0.Controls[index]);
 					}
 					else if (attrType == "Range")
 					{
-						prevParam.UnRegisterCallBacksForRange(udGroupBox0.Controls[index]);
+						prevParam.UnRegisterCallBacksForRange((ListenerInterface)udGroupBox0.Controls[index]);
 					}
 					else if (attrType == "Min")
 					{
-						prevParam.UnRegisterCallBacksForMin(udGroupBox0.Controls[index]);
+						prevParam.UnRegisterCallBacksForMin((ListenerInterface)udGroupBox0.Controls[index]);
 					}
 					else if (attrType == "Max")
 					{
-						prevParam.UnRegisterCallBacksForMax(udGroupBox0.Controls[index]);
+						prevParam.UnRegisterCallBacksForMax((ListenerInterface)udGroupBox0.Controls[index]);
 					}
 					else
 					{
-						prevParam.UnRegisterCallBacks(udGroupBox0.Controls[index]);
+						prevParam.UnRegisterCallBacks((ListenerInterface)udGroupBox0.Controls[index]);
 					}
 				}
 				BaseConfigParam newParam = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, newFieldName);
@@ -185,23 +184,23 @@ namespace SELTEVAN
 				{
 					if (attrType == "DefaultValue")
 					{
-						newParam.RegisterCallBacksForDefault(udGroupBox0.Controls[index]);
+						newParam.RegisterCallBacksForDefault((ListenerInterface)udGroupBox0.Controls[index]);
 					}
 					else if (attrType == "Range")
 					{
-						newParam.RegisterCallBacksForRange(udGroupBox0.Controls[index]);
+						newParam.RegisterCallBacksForRange((ListenerInterface)udGroupBox0.Controls[index]);
 					}
 					else if (attrType == "Min")
 					{
-						newParam.RegisterCallBacksForMin(udGroupBox0.Controls[index]);
+						newParam.RegisterCallBacksForMin((ListenerInterface)udGroupBox0.Controls[index]);
 					}
 					else if (attrType == "Max")
 					{
-						newParam.RegisterCallBacksForMax(udGroupBox0.Controls[index]);
+						newParam.RegisterCallBacksForMax((ListenerInterface)udGroupBox0.Controls[index]);
 					}
 					else
 					{
-						newParam.RegisterCallBacks(udGroupBox0.Controls[index]);
+						newParam.RegisterCallBacks((ListenerInterface)udGroupBox0.Controls[index]);
 						DrawImageInScreen(newParam);
 					}
 				}
@@ -271,10 +270,10 @@ namespace SELTEVAN
 					BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 					if (param != null)
 					{
-						if (param.GetParamType() == BaseVar.ParamType.Range)
+						if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.DefaultValueOverflow 
-								|| ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.InvalidParam)
+							if (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid 
+								|| ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -283,10 +282,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if (param.GetParamType() == BaseVar.ParamType.List)
+						if (param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.DefaultValueOverflow 
-								|| ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.InvalidParam)
+							if (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid 
+								|| ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -623,7 +622,7 @@ namespace SELTEVAN
 					BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 					if (param != null)
 					{
-						if (param.GetParamType() == BaseVar.ParamType.List)
+						if (param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(param);
 						}
@@ -939,7 +938,7 @@ namespace SELTEVAN
 					if (!param.IsAccessible && prop.bEnabled)
 					{
 						udGroupBox0_wca_InstallationType.SetReadOnly(true);
-						udGroupBox0_wca_InstallationType.SetValueType(BaseConfigParam.eValueType.ReadProtected);
+						udGroupBox0_wca_InstallationType.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!prop.bEnabled)
 					{

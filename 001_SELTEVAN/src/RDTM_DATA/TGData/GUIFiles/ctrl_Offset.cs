@@ -8,7 +8,7 @@ using com.obdavio.dtmgen.csguilib;
 
 
 namespace SELTEVAN {
-	public class ctrl_Offset : UdBase {
+	public partial class ctrl_Offset : UdBase {
 
 		public void setComponentProp(){
 			

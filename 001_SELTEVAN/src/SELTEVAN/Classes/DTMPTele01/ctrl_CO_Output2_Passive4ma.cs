@@ -259,9 +259,9 @@ namespace SELTEVAN
 				BaseConfigParam Param     = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName);
 				if(Param != null)
 				{
-					if (Param.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+					if (Param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if (((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID_FROM_CALLBACK)
+						if (((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if (panelParent != null)
 							{
@@ -270,9 +270,9 @@ namespace SELTEVAN
 							return;
 						}
 					}
-					else if (Param.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					else if (Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if (((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID_FROM_CALLBACK)
+						if (((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if (panelParent != null)
 							{
@@ -293,9 +293,9 @@ namespace SELTEVAN
 				BaseConfigParam Param     = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName);
 				if(Param != null)
 				{
-					if (Param.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+					if (Param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if (((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID_FROM_CALLBACK)
+						if (((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if (panelParent != null)
 							{
@@ -304,9 +304,9 @@ namespace SELTEVAN
 							return;
 						}
 					}
-					else if (Param.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					else if (Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if (((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID_FROM_CALLBACK)
+						if (((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if (panelParent != null)
 							{
@@ -327,9 +327,9 @@ namespace SELTEVAN
 				BaseConfigParam Param     = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName);
 				if(Param != null)
 				{
-					if (Param.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+					if (Param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if (((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID_FROM_CALLBACK)
+						if (((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if (panelParent != null)
 							{
@@ -338,9 +338,9 @@ namespace SELTEVAN
 							return;
 						}
 					}
-					else if (Param.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					else if (Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if (((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID_FROM_CALLBACK)
+						if (((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if (panelParent != null)
 							{
@@ -361,9 +361,9 @@ namespace SELTEVAN
 				BaseConfigParam Param     = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName);
 				if(Param != null)
 				{
-					if (Param.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+					if (Param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if (((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID_FROM_CALLBACK)
+						if (((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if (panelParent != null)
 							{
@@ -372,9 +372,9 @@ namespace SELTEVAN
 							return;
 						}
 					}
-					else if (Param.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					else if (Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if (((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.INVALID_FROM_CALLBACK)
+						if (((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if (panelParent != null)
 							{
@@ -1301,7 +1301,7 @@ namespace SELTEVAN
 				if(mcFieldProp != null)
 				{
 					BaseConfigParam Param     = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName);
-					if(Param != null && Param.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					if(Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(Param);
 					}
@@ -1315,7 +1315,7 @@ namespace SELTEVAN
 				if(mcFieldProp != null)
 				{
 					BaseConfigParam Param     = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName);
-					if(Param != null && Param.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					if(Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(Param);
 					}
@@ -1329,7 +1329,7 @@ namespace SELTEVAN
 				if(mcFieldProp != null)
 				{
 					BaseConfigParam Param     = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName);
-					if(Param != null && Param.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					if(Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(Param);
 					}
@@ -1343,7 +1343,7 @@ namespace SELTEVAN
 				if(mcFieldProp != null)
 				{
 					BaseConfigParam Param     = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName);
-					if(Param != null && Param.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					if(Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(Param);
 					}
@@ -2107,7 +2107,7 @@ namespace SELTEVAN
 						if ( !Param.IsAccessible && mcFieldProp.bEnabled)
 						{
 							udGroupBox0_wca_Output2Passive.SetReadOnly(true);
-							udGroupBox0_wca_Output2Passive.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+							udGroupBox0_wca_Output2Passive.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
 						else if (!mcFieldProp.bEnabled)
 						{
@@ -2141,7 +2141,7 @@ namespace SELTEVAN
 						if ( !Param.IsAccessible && mcFieldProp.bEnabled)
 						{
 							udGroupBox0_wca_Passive_Level_4mA.SetReadOnly(true);
-							udGroupBox0_wca_Passive_Level_4mA.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+							udGroupBox0_wca_Passive_Level_4mA.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
 						else if (!mcFieldProp.bEnabled)
 						{
@@ -2175,7 +2175,7 @@ namespace SELTEVAN
 						if ( !Param.IsAccessible && mcFieldProp.bEnabled)
 						{
 							udGroupBox0_wca_Passive_4ma_From.SetReadOnly(true);
-							udGroupBox0_wca_Passive_4ma_From.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+							udGroupBox0_wca_Passive_4ma_From.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
 						else if (!mcFieldProp.bEnabled)
 						{
@@ -2209,7 +2209,7 @@ namespace SELTEVAN
 						if ( !Param.IsAccessible && mcFieldProp.bEnabled)
 						{
 							udGroupBox0_wca_Passive_4ma_To.SetReadOnly(true);
-							udGroupBox0_wca_Passive_4ma_To.SetValueType(BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+							udGroupBox0_wca_Passive_4ma_To.SetValueType(BaseConfigParam.eValueType.Locked);
 						}
 						else if (!mcFieldProp.bEnabled)
 						{

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using NS_DTMGraphControl;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
-using com.obdavio.dtmgen.TDRlib;
 using Microsoft.Win32;
 
 namespace SELTEVAN
@@ -91,14 +90,14 @@ namespace SELTEVAN
 				{
 					GraphHost.Chart.PlaceZoomScrollControls(DTMGraph1.AxisCollection[AxisPositionEnum.X.ToString()].GetViewMin(), DTMGraph1.AxisCollection[AxisPositionEnum.X.ToString()].GetViewMax(),DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].GetViewMin(),DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].GetViewMax());
 				}
-				if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.DTM_WAITING)
+				if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
 				{
 					double GraphDataSeriesXPosition = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 					GraphHost.Chart.CursorCollection["X"].X = GraphDataSeriesXPosition;
 					if (GraphHost.Chart.IsZoomEnabled == true)
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP0, GraphHost.Chart.CursorCollection["X"], DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].GetViewMax());
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, GraphHost.Chart.CursorCollection["X"], DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].GetViewMax());
 					else
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP0, GraphHost.Chart.CursorCollection["X"], DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].Max);
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, GraphHost.Chart.CursorCollection["X"], DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].Max);
 				}
 				else
 				{
@@ -241,7 +240,7 @@ namespace SELTEVAN
 					{
 						new PointD(0, 0), new PointD(XAxis.Max, 0)
 					};
-						DTMGraph1.DrawSeries("MiddleLine", data, Color.Black, 2, LinePatternEnum.LINEPATTERNSOLID, GroupNumberEnum.GROUP0, false);
+						DTMGraph1.DrawSeries("MiddleLine", data, Color.Black, 2, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 					}
 					else
 					{
@@ -257,7 +256,7 @@ namespace SELTEVAN
 						if(DTMGraph1.SeriesCollection["Level Variation"] == null)
 						{
 							DTMGraph1.DrawSeries("Level Variation", Level_Var_Trend, Color.FromArgb(146, 179, 252), 
-                                1, LinePatternEnum.LINEPATTERNSOLID, GroupNumberEnum.GROUP0, false);
+                                1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -280,7 +279,7 @@ namespace SELTEVAN
 						if(DTMGraph1.SeriesCollection["Interface Variation"] == null)
 						{
 							DTMGraph1.DrawSeries("Interface Variation", Int_Var_Trend, Color.FromArgb(181, 0, 109),
-                                1, LinePatternEnum.LINEPATTERNSOLID, GroupNumberEnum.GROUP0, false);
+                                1, LinePatternEnum.Solid, GroupNumberEnum.ONE, false);
 						}
 						else
 						{
@@ -326,14 +325,14 @@ namespace SELTEVAN
 				}
 				
 				double GraphSeriesXPos = 0;
-				if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.DTM_WAITING)
+				if (GraphHost.MainDTMObj.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
 				{					
 					GraphSeriesXPos = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex, CurrentIndex, TrendAxisType);
 					GraphHost.Chart.CursorCollection["X"].X = GraphSeriesXPos;
 					if (GraphHost.Chart.IsZoomEnabled == true)
-						GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP0, GraphHost.Chart.CursorCollection["X"], DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].GetViewMax());
+						GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, GraphHost.Chart.CursorCollection["X"], DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].GetViewMax());
 					else
-                        GraphHost.PlaceCursorArrows(GroupNumberEnum.GROUP0, GraphHost.Chart.CursorCollection["X"], DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].Max);
+                        GraphHost.PlaceCursorArrows(GroupNumberEnum.ONE, GraphHost.Chart.CursorCollection["X"], DTMGraph1.AxisCollection[AxisPositionEnum.Y.ToString()].Max);
 				}
 				else
 				{
@@ -393,13 +392,13 @@ namespace SELTEVAN
 					NumericParameters PrevNumericParameters = Prev_TDRAnalysisData.NumericData;
 					NumericParameters CurrentNumericParameters = Current_TDRAnalysisData.NumericData;
 
-					MeasurandStatus PrevMeasurandStatus_Level = PrevMeasurandStatusArray[(int)TDRComputedData.measurandID.Level];
-					MeasurandStatus PrevMeasurandStatus_Interface = PrevMeasurandStatusArray[(int)TDRComputedData.measurandID.InterfaceLevel];
+					MeasurandStatus PrevMeasurandStatus_Level = PrevMeasurandStatusArray[(int)TDRMeasurands.LEVEL];
+					MeasurandStatus PrevMeasurandStatus_Interface = PrevMeasurandStatusArray[(int)TDRMeasurands.INTERFACE_LEVEL];
 
-					MeasurandStatus CurrenMeasurandStatus_Level = CurrentMeasurandStatusArray[(int)TDRComputedData.measurandID.Level];
-					MeasurandStatus CurrenMeasurandStatus_Interface = CurrentMeasurandStatusArray[(int)TDRComputedData.measurandID.InterfaceLevel];
+					MeasurandStatus CurrenMeasurandStatus_Level = CurrentMeasurandStatusArray[(int)TDRMeasurands.LEVEL];
+					MeasurandStatus CurrenMeasurandStatus_Interface = CurrentMeasurandStatusArray[(int)TDRMeasurands.INTERFACE_LEVEL];
 
-					if((PrevMeasurandStatus_Level == MeasurandStatus.MEASURAND_OK) && (CurrenMeasurandStatus_Level == MeasurandStatus.MEASURAND_OK))
+					if((PrevMeasurandStatus_Level == MeasurandStatus.AVAILABLE) && (CurrenMeasurandStatus_Level == MeasurandStatus.AVAILABLE))
 					{
 						if(timespan.TotalMinutes != 0)
 						{
@@ -426,7 +425,7 @@ namespace SELTEVAN
 						CursorInfo_Level_Variation.Text= "NA";
 					}
 
-					if((PrevMeasurandStatus_Interface == MeasurandStatus.MEASURAND_OK) && (CurrenMeasurandStatus_Interface == MeasurandStatus.MEASURAND_OK))
+					if((PrevMeasurandStatus_Interface == MeasurandStatus.AVAILABLE) && (CurrenMeasurandStatus_Interface == MeasurandStatus.AVAILABLE))
 					{
 						if(timespan.TotalMinutes != 0)
 						{
@@ -515,18 +514,18 @@ namespace SELTEVAN
 						NumericParameters PrevNumericParameters = Prev_TDRAnalysisData.NumericData;
 						NumericParameters CurrentNumericParameters = Current_TDRAnalysisData.NumericData;
 
-						MeasurandStatus PrevMeasurandStatus_Level = CurrentMeasurandStatusArray[(int)TDRComputedData.measurandID.Level];
-						MeasurandStatus PrevMeasurandStatus_Interface = CurrentMeasurandStatusArray[(int)TDRComputedData.measurandID.InterfaceLevel];
+						MeasurandStatus PrevMeasurandStatus_Level = CurrentMeasurandStatusArray[(int)TDRMeasurands.LEVEL];
+						MeasurandStatus PrevMeasurandStatus_Interface = CurrentMeasurandStatusArray[(int)TDRMeasurands.INTERFACE_LEVEL];
 						if(Prev_ApplicationMode != Current_ApplicationMode || Prev_ConversionFlag != Current_ConversionFlag 
 							|| Prev_MeasuringMode != Current_MeasuringMode)
 						{
 							CurrentMeasurandStatusArray = GetAvailableMeasurands(Current_ApplicationMode, Current_ConversionFlag, Current_MeasuringMode);
 						}
 					
-						MeasurandStatus CurrenMeasurandStatus_Level = CurrentMeasurandStatusArray[(int)TDRComputedData.measurandID.Level];
-						MeasurandStatus CurrenMeasurandStatus_Interface = CurrentMeasurandStatusArray[(int)TDRComputedData.measurandID.InterfaceLevel];
+						MeasurandStatus CurrenMeasurandStatus_Level = CurrentMeasurandStatusArray[(int)TDRMeasurands.LEVEL];
+						MeasurandStatus CurrenMeasurandStatus_Interface = CurrentMeasurandStatusArray[(int)TDRMeasurands.INTERFACE_LEVEL];
 
-						if((PrevMeasurandStatus_Level == MeasurandStatus.MEASURAND_OK) && (CurrenMeasurandStatus_Level == MeasurandStatus.MEASURAND_OK))
+						if((PrevMeasurandStatus_Level == MeasurandStatus.AVAILABLE) && (CurrenMeasurandStatus_Level == MeasurandStatus.AVAILABLE))
 						{
 							if(timespan.TotalMinutes != 0)
 							{
@@ -544,7 +543,7 @@ namespace SELTEVAN
 							Level_Var_Trend[i].X = Level_Var_Trend[i].Y = DTMChartDataSeries.Hole;
 						}
 
-						if((PrevMeasurandStatus_Interface == MeasurandStatus.MEASURAND_OK) && (CurrenMeasurandStatus_Interface == MeasurandStatus.MEASURAND_OK))
+						if((PrevMeasurandStatus_Interface == MeasurandStatus.AVAILABLE) && (CurrenMeasurandStatus_Interface == MeasurandStatus.AVAILABLE))
 						{
 							if(timespan.TotalMinutes != 0)
 							{

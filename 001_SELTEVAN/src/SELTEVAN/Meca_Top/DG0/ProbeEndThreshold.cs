@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMGraphControlLib;
 using com.obdavio.dtmgen.DTMUtil;
 
 
@@ -58,7 +57,7 @@ namespace SELTEVAN
                 dtmLabel_To_Param2.Init(_Parent, GlobalHashTable.GetString);
                 _ProbeEndThresholdGainObj.RegisterCallBacksForMax(dtmLabel_To_Param2);  
             }
-            if (_Parent.MainDTMObject.GlobalData.DTMState == DTMGlobalData.evviraState.DTMCalibration)
+            if (_Parent.MainDTMObject.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
             {
                 InvokeCommand();
                 _ProbeEndthresholdAmpObj.SetValueType(); 

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using Drawing = System.Drawing;
 using System.Resources;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
@@ -119,7 +116,7 @@ namespace SELTEVAN
                 if (mcfp != null)
                 {
                     BaseConfigParam p = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfp.sAppClassName, mcfp.sAppClassFieldName);
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.FIXMEN)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     { DrawImageInScreen(p); }
                 }
             }
@@ -129,7 +126,7 @@ namespace SELTEVAN
                 if (mcfp != null)
                 {
                     BaseConfigParam p = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfp.sAppClassName, mcfp.sAppClassFieldName);
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.FIXMEN)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     { DrawImageInScreen(p); }
                 }
             }
@@ -139,7 +136,7 @@ namespace SELTEVAN
                 if (mcfp != null)
                 {
                     BaseConfigParam p = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfp.sAppClassName, mcfp.sAppClassFieldName);
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.FIXMEN)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     { DrawImageInScreen(p); }
                 }
             }
@@ -149,7 +146,7 @@ namespace SELTEVAN
                 if (mcfp != null)
                 {
                     BaseConfigParam p = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfp.sAppClassName, mcfp.sAppClassFieldName);
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.FIXMEN)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     { DrawImageInScreen(p); }
                 }
             }
@@ -159,7 +156,7 @@ namespace SELTEVAN
                 if (mcfp != null)
                 {
                     BaseConfigParam p = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfp.sAppClassName, mcfp.sAppClassFieldName);
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.FIXMEN)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     { DrawImageInScreen(p); }
                 }
             }
@@ -169,7 +166,7 @@ namespace SELTEVAN
                 if (mcfp != null)
                 {
                     BaseConfigParam p = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfp.sAppClassName, mcfp.sAppClassFieldName);
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.FIXMEN)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     { DrawImageInScreen(p); }
                 }
             }
@@ -179,7 +176,7 @@ namespace SELTEVAN
                 if (mcfp != null)
                 {
                     BaseConfigParam p = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfp.sAppClassName, mcfp.sAppClassFieldName);
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.FIXMEN)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     { DrawImageInScreen(p); }
                 }
             }
@@ -189,7 +186,7 @@ namespace SELTEVAN
                 if (mcfp != null)
                 {
                     BaseConfigParam p = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcfp.sAppClassName, mcfp.sAppClassFieldName);
-                    if (p != null && p.GetParamType() == BaseVar.ParamType.FIXMEN)
+                    if (p != null && p.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     { DrawImageInScreen(p); }
                 }
             }

@@ -1,19 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
 
-using com.obdavio.dtmgen.DTMCommonLib;
-using com.obdavio.dtmgen.DTMConfig;
-using com.obdavio.dtmgen.fdtLib;
-using com.obdavio.dtmgen.DTMDevice.XMLCFGLib;
-using com.obdavio.dtmgen.DTMDevice.VelledexTDRLib;
 using com.obdavio.dtmgen.DTMGraphManager;
 
 using NS_DTMGraphControl;
-using NS_DTMCommonLib;
-using NS_HashTableLib;
-using SELTEVAN.CommonFiles;
 
 namespace SELTEVAN
 {
@@ -54,8 +44,8 @@ namespace SELTEVAN
 			panelGraphInfo.Visible = true;
 			this.ResumeLayout(false);
 
-			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.GROUP1, GraphTypeEnum.LINE);
-			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.GROUP2, GraphTypeEnum.LINE);
+			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.XYPlot);
+			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.TWO, GraphTypeEnum.XYPlot);
 			
 			//Set DC Trend Axis.
 			DTMChartAxis axisYTemp = this.dtmGraphCntrl.AxisCollection["Y"];
@@ -70,7 +60,7 @@ namespace SELTEVAN
 			axisY2Temp.Precision = 2;
 			GraphUtils.SetAxisRange(axisY2Temp, 0, 120);
 			axisY2Temp.TickInterval = axisY2Temp.LabelInterval = 10;
-			axisY2Temp.AnnotationMethod = AnnotationMethodEnum.AXIS_LABEL_VALUE;
+			axisY2Temp.AnnotationMethod = AnnotationMethodEnum.AnnotateValueLabels;
 			axisY2Temp.AddValueLabel(40, GlobalHashTable.GetString("CALC_METHOD_NONE"));
 			axisY2Temp.AddValueLabel(30, GlobalHashTable.GetString("CALC_METHOD_REF_PULSE_AMP"));
 			axisY2Temp.AddValueLabel(20, GlobalHashTable.GetString("CALC_METHOD_TBF"));
@@ -111,7 +101,7 @@ namespace SELTEVAN
 			
 			panelGraphInfo.Visible = true;
 			
-			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.GROUP1, GraphTypeEnum.LINE);
+			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.XYPlot);
 
 			//Set Probe End Pulse Position Trend Axis.
 			DTMChartAxis axisYTemp = this.dtmGraphCntrl.AxisCollection["Y"];
@@ -162,7 +152,7 @@ namespace SELTEVAN
 			
 			panelGraphInfo.Visible = true;
 			
-			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.GROUP1, GraphTypeEnum.LINE);
+			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.XYPlot);
 
 			this.InitCursorArrows();
 			this.dtmGraphCntrl.AxisCollection["X"].Zoom = true;
@@ -196,7 +186,7 @@ namespace SELTEVAN
 
 			this.ResumeLayout(false);
 			panelGraphInfo.Visible = true;
-			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.GROUP1, GraphTypeEnum.LINE);
+			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.XYPlot);
 
 			InitCursorArrows();
 			dtmGraphCntrl.AxisCollection["X"].Zoom = true;
@@ -230,7 +220,7 @@ namespace SELTEVAN
 
 			this.ResumeLayout(false);
 			panelGraphInfo.Visible = true;
-			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.GROUP1, GraphTypeEnum.LINE);
+			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.XYPlot);
 
 			InitCursorArrows();
 			dtmGraphCntrl.AxisCollection["X"].Zoom = true;
@@ -270,7 +260,7 @@ namespace SELTEVAN
 			
 			this.dtmGraphCntrl.SetBorderColor = Color.White;
 			this.dtmGraphCntrl.HideZoomScrollControls();
-			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.GROUP1, GraphTypeEnum.BAR);
+			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.Bar);
 			this.dtmGraphCntrl.SetBarWidth(1);
 			this.dtmGraphCntrl.SetOutlineStatus(true);
 			
@@ -282,8 +272,8 @@ namespace SELTEVAN
 			this.dtmGraphCntrl.AxisCollection["X"].AxisColor = System.Drawing.Color.White;
 			this.dtmGraphCntrl.AxisCollection["X"].IsGridVisible = false;
 			this.dtmGraphCntrl.AxisCollection["X"].GridLineColor = System.Drawing.Color.White;
-			this.dtmGraphCntrl.AxisCollection["X"].GridLineStyle = LinePatternEnum.SOLID;
-			this.dtmGraphCntrl.AxisCollection["X"].AnnotationMethod = AnnotationMethodEnum.NO_ANNOTATION;
+			this.dtmGraphCntrl.AxisCollection["X"].GridLineStyle = LinePatternEnum.Solid;
+			this.dtmGraphCntrl.AxisCollection["X"].AnnotationMethod = AnnotationMethodEnum.NoAnnotation;
 			
 			_GraphUtilsObj.LastConfigVersionForMeasuredVals = string.Empty;
 			SetGrpBxProperties(null, _LegendArray, null, false);
@@ -350,7 +340,7 @@ namespace SELTEVAN
 
 			panelGraphInfo.Visible = true;
 
-			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.GROUP1, GraphTypeEnum.LINE);
+			this.dtmGraphCntrl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.XYPlot);
 
 			//Set Current Output Trend Axis
 			DTMChartAxis axisYTemp = this.dtmGraphCntrl.AxisCollection["Y"];

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.CSContainer.Richi;
 namespace SELTEVAN
 {
     public partial class ctrl_ProbeEndThresholdOffline : com.obdavio.dtmgen.csguilib.UdBase
@@ -202,7 +201,7 @@ namespace SELTEVAN
                     if (!lBaseVar.IsAccessible && lFieldProp.bEnabled)
                     {
                         udGroupBox0_wca_Threshold.SetReadOnly(true);
-                        udGroupBox0_wca_Threshold.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Threshold.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -233,7 +232,7 @@ namespace SELTEVAN
                     if (!lBaseVar.IsAccessible && lFieldProp.bEnabled)
                     {
                         udGroupBox0_wca_Threshold_from.SetReadOnly(true);
-                        udGroupBox0_wca_Threshold_from.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Threshold_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -264,7 +263,7 @@ namespace SELTEVAN
                     if (!lBaseVar.IsAccessible && lFieldProp.bEnabled)
                     {
                         udGroupBox0_wca_Threshold_to.SetReadOnly(true);
-                        udGroupBox0_wca_Threshold_to.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Threshold_to.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -295,7 +294,7 @@ namespace SELTEVAN
                     if (!lBaseVar.IsAccessible && lFieldProp.bEnabled)
                     {
                         udGroupBox0_wca_Product_Buffer.SetReadOnly(true);
-                        udGroupBox0_wca_Product_Buffer.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Product_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -326,7 +325,7 @@ namespace SELTEVAN
                     if (!lBaseVar.IsAccessible && lFieldProp.bEnabled)
                     {
                         udGroupBox0_wca_Gain.SetReadOnly(true);
-                        udGroupBox0_wca_Gain.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Gain.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -357,7 +356,7 @@ namespace SELTEVAN
                     if (!lBaseVar.IsAccessible && lFieldProp.bEnabled)
                     {
                         udGroupBox0_wca_Gain_from.SetReadOnly(true);
-                        udGroupBox0_wca_Gain_from.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Gain_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -388,7 +387,7 @@ namespace SELTEVAN
                     if (!lBaseVar.IsAccessible && lFieldProp.bEnabled)
                     {
                         udGroupBox0_wca_Gain_to.SetReadOnly(true);
-                        udGroupBox0_wca_Gain_to.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Gain_to.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {

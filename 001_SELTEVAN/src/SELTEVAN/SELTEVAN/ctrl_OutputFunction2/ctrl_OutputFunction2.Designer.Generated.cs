@@ -4,10 +4,7 @@ using System.Windows.Forms;
 
 // VS.NET Generated usings
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMOm.Codegen.Datatypes;
-using com.obdavio.dtmgen.DTMOm.Codegen.Repertoires;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DTMOm.StaticResources;
 // End of VS.NET Generated usings
 
 namespace SELTEVAN

@@ -4,12 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMCommon;
-using com.obdavio.dtmgen.interfaces;
-using DTM_TDR.Math;
-using com.obdavio.util;
 using System.Data.SqlClient;
-using CrystalDecisions.CrystalReports.Engine;
 
 namespace SELTEVAN
 {

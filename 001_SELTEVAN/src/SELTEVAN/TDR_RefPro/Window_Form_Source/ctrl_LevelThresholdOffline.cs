@@ -330,7 +330,7 @@ namespace SELTEVAN
                if (ct.IsAccessible == false && cwnd.bEnabled == true)
                {
                   this.udGroupBox0_wca_Threshold.SetReadOnly(true);
-                  this.udGroupBox0_wca_Threshold.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.egSTRING_TYPE);
+                  this.udGroupBox0_wca_Threshold.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                }
                else 
 			   if (cwnd.bEnabled == false)
@@ -369,7 +369,7 @@ namespace SELTEVAN
                if (ct.IsAccessible == false && cwnd.bEnabled == true)
                {
                   this.udGroupBox0_wca_Threshold_from.SetReadOnly(true);
-                  this.udGroupBox0_wca_Threshold_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.egSTRING_TYPE);
+                  this.udGroupBox0_wca_Threshold_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                }
                else 
 			   if (cwnd.bEnabled == false)
@@ -408,7 +408,7 @@ namespace SELTEVAN
                if (ct.IsAccessible == false && cwnd.bEnabled == true)
                {
                   this.udGroupBox0_wca_Threshold_to.SetReadOnly(true);
-                  this.udGroupBox0_wca_Threshold_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.egSTRING_TYPE);
+                  this.udGroupBox0_wca_Threshold_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                }
                else 
 			   if (cwnd.bEnabled == false)
@@ -447,7 +447,7 @@ namespace SELTEVAN
                if (ct.IsAccessible == false && cwnd.bEnabled == true)
                {
                   this.udGroupBox0_wca_Product_Buffer.SetReadOnly(true);
-                  this.udGroupBox0_wca_Product_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.egSTRING_TYPE);
+                  this.udGroupBox0_wca_Product_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                }
                else 
 			   if (cwnd.bEnabled == false)
@@ -486,7 +486,7 @@ namespace SELTEVAN
                if (ct.IsAccessible == false && cwnd.bEnabled == true)
                {
                   this.udGroupBox0_wca_Gain.SetReadOnly(true);
-                  this.udGroupBox0_wca_Gain.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.egSTRING_TYPE);
+                  this.udGroupBox0_wca_Gain.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                }
                else 
 			   if (cwnd.bEnabled == false)
@@ -525,7 +525,7 @@ namespace SELTEVAN
                if (ct.IsAccessible == false && cwnd.bEnabled == true)
                {
                   this.udGroupBox0_wca_Gain_from.SetReadOnly(true);
-                  this.udGroupBox0_wca_Gain_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.egSTRING_TYPE);
+                  this.udGroupBox0_wca_Gain_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                }
                else 
 			   if (cwnd.bEnabled == false)
@@ -564,7 +564,7 @@ namespace SELTEVAN
                if (ct.IsAccessible == false && cwnd.bEnabled == true)
                {
                   this.udGroupBox0_wca_Gain_to.SetReadOnly(true);
-                  this.udGroupBox0_wca_Gain_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.egSTRING_TYPE);
+                  this.udGroupBox0_wca_Gain_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                }
                else 
 			   if (cwnd.bEnabled == false)

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.dtd;
 namespace SELTEVAN
 {
 	public partial class ctrl_Di_electric_Constant : UdBase

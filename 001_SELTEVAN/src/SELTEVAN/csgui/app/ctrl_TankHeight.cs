@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
 // Modification_TB-860-022 -Starts
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
 // Modification_TB-860-022 -Ends
 
     public partial class ctrl_TankHeight: UdBase

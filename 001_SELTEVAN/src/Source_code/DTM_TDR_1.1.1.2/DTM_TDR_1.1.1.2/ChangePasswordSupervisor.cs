@@ -171,7 +171,7 @@ namespace SELTEVAN
 			FillCombo();
 		
 
-			if(_Parent.MainDTMObject.GlobalData.DTMState != DTMGlobalData.evviraState.eOffline)
+			if(_Parent.MainDTMObject.GlobalData.DTMState != DTMGlobalData.evviraState.Offline)
 			{
 				comboBox1.Enabled = false;
 				textBox1.Enabled = false;

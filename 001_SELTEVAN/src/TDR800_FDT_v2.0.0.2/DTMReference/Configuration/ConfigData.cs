@@ -1,6 +1,4 @@
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.Exchange;
-using com.obdavio.dtmgen.RunTime;
 
 
 namespace SELTEVAN

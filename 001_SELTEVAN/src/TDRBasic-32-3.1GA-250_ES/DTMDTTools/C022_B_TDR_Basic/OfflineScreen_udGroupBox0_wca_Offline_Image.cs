@@ -199,7 +199,7 @@ namespace SELTEVAN
 			if(caller !=null)
 			{
 				BaseVar.ParamType nType = caller.GetParamType();
-				if(nType == BaseVar.ParamType.INT)
+				if(nType == BaseVar.ParamType.ListConfigParam)
 				{
                     tx.Text = GlobalHashTable.GetString(str);
 				}

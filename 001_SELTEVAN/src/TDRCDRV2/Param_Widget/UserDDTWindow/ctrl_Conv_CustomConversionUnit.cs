@@ -242,7 +242,7 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
 					if (baseConfigParam != null)
 					{
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.Range && (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Unavailable || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid))
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam && (((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange || ((RangeConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid))
 						{
 							if (panelParent != null)
 							{
@@ -250,7 +250,7 @@ namespace SELTEVAN
 							}
 							return;
 						}
-						if (baseConfigParam.GetParamType() == BaseVar.ParamType.List && (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Unavailable || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid))
+						if (baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam && (((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange || ((ListConfigParam)baseConfigParam).ValueType == BaseConfigParam.eValueType.Invalid))
 						{
 							if (panelParent != null)
 							{
@@ -270,7 +270,7 @@ namespace SELTEVAN
 					BaseConfigParam baseConfigParam2 = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
 					if (baseConfigParam2 != null)
 					{
-						if (baseConfigParam2.GetParamType() == BaseVar.ParamType.Range && (((RangeConfigParam)baseConfigParam2).ValueType == BaseConfigParam.eValueType.Unavailable || ((RangeConfigParam)baseConfigParam2).ValueType == BaseConfigParam.eValueType.Invalid))
+						if (baseConfigParam2.GetParamType() == BaseVar.ParamType.RangeConfigParam && (((RangeConfigParam)baseConfigParam2).ValueType == BaseConfigParam.eValueType.OutOfRange || ((RangeConfigParam)baseConfigParam2).ValueType == BaseConfigParam.eValueType.Invalid))
 						{
 							if (panelParent != null)
 							{
@@ -278,7 +278,7 @@ namespace SELTEVAN
 							}
 							return;
 						}
-						if (baseConfigParam2.GetParamType() == BaseVar.ParamType.List && (((ListConfigParam)baseConfigParam2).ValueType == BaseConfigParam.eValueType.Unavailable || ((ListConfigParam)baseConfigParam2).ValueType == BaseConfigParam.eValueType.Invalid))
+						if (baseConfigParam2.GetParamType() == BaseVar.ParamType.ListConfigParam && (((ListConfigParam)baseConfigParam2).ValueType == BaseConfigParam.eValueType.OutOfRange || ((ListConfigParam)baseConfigParam2).ValueType == BaseConfigParam.eValueType.Invalid))
 						{
 							if (panelParent != null)
 							{
@@ -745,7 +745,7 @@ namespace SELTEVAN
 				if (mcFieldProp != null)
 				{
 					BaseConfigParam baseConfigParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.List)
+					if (baseConfigParam != null && baseConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(baseConfigParam);
 					}
@@ -760,7 +760,7 @@ namespace SELTEVAN
 			if (mcFieldProp2 != null)
 			{
 				BaseConfigParam baseConfigParam2 = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mcFieldProp2.sAppClassName, mcFieldProp2.sAppClassFieldName);
-				if (baseConfigParam2 != null && baseConfigParam2.GetParamType() == BaseVar.ParamType.List)
+				if (baseConfigParam2 != null && baseConfigParam2.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(baseConfigParam2);
 				}
@@ -1190,7 +1190,7 @@ namespace SELTEVAN
 					if (!baseConfigParam.IsAccessible && mcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Conv_CustomConversionUnitLabel.SetReadOnly(true);
-						udGroupBox0_wca_Conv_CustomConversionUnitLabel.SetValueType(BaseConfigParam.eValueType.NotAccessible);
+						udGroupBox0_wca_Conv_CustomConversionUnitLabel.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!mcFieldProp.bEnabled)
 					{
@@ -1224,7 +1224,7 @@ namespace SELTEVAN
 					if (!baseConfigParam2.IsAccessible && mcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_DevCustomConvUnit.SetReadOnly(true);
-						udGroupBox0_wca_DevCustomConvUnit.SetValueType(BaseConfigParam.eValueType.NotAccessible);
+						udGroupBox0_wca_DevCustomConvUnit.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (!mcFieldProp.bEnabled)
 					{

@@ -5,12 +5,9 @@ using System.Collections;
 using NS_DTMGraphControl;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
-using com.obdavio.dtmgen.log;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.datalib;
 using com.obdavio.dtmgen.DTMGraphManager;
 using com.obdavio.dtmgen.DTMCommunicator;
-using SELTEVAN.HandPainted_Screens;
 
 namespace SELTEVAN
 {
@@ -117,7 +114,7 @@ namespace SELTEVAN
             InitTreeView();
             _GraphUtilsObj.LastDrawnOscilloscopeId = -1;
             _GraphUtilsObj.LastConfigVersionForOscilloscope = string.Empty;
-            if (this.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.REFERENCE_BASED)
+            if (this.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
             {
                 this.comboAskedGain.Enabled = true;
             }
@@ -343,7 +340,7 @@ namespace SELTEVAN
 
             string title = GlobalHashTable.GetString("OSCILLOSCOPE").Replace("&", "");
             this.GraphTitle.Text = title;
-            GraphControl.SetGraphType(GroupNumberEnum.GroupNo1, GraphTypeEnum.GRAPH);
+            GraphControl.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.XYPlot);
             #region Axis Manipulation
             GraphControl.AxisCollection["X"].Precision = 2;
             DTMChartAxis valAxis = GraphControl.AxisCollection["Y"];
@@ -731,13 +728,13 @@ namespace SELTEVAN
             DTMChartAxis axis = this.dtmGraphControl1.AxisCollection["Y"];
             if (this.dtmGraphControl1.IsZoomEnabled)
             {
-                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, 0, 0, ref constXInPixel, ref viewMinYInPixel);
-                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, 0, axis.GetViewMax(), ref constXInPixel, ref viewMaxYInPixel);
+                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE, 0, 0, ref constXInPixel, ref viewMinYInPixel);
+                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE, 0, axis.GetViewMax(), ref constXInPixel, ref viewMaxYInPixel);
             }
             else
             {
-                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, 0, 0, ref constXInPixel, ref viewMinYInPixel);
-                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, 0, axis.Max, ref constXInPixel, ref viewMaxYInPixel);
+                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE, 0, 0, ref constXInPixel, ref viewMinYInPixel);
+                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE, 0, axis.Max, ref constXInPixel, ref viewMaxYInPixel);
             }
 
             if (top < viewMaxYInPixel || top > viewMinYInPixel)
@@ -915,13 +912,13 @@ namespace SELTEVAN
             int axisOffset = 0;
             if (this.dtmGraphControl1.IsZoomEnabled)
             {
-                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, xAxis.GetViewMin(), 0, ref minXInPixel, ref axisOffset);
-                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, xAxis.GetViewMax(), 0, ref maxXInPixel, ref axisOffset);
+                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE, xAxis.GetViewMin(), 0, ref minXInPixel, ref axisOffset);
+                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE, xAxis.GetViewMax(), 0, ref maxXInPixel, ref axisOffset);
             }
             else
             {
-                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, xAxis.Min, 0, ref minXInPixel, ref axisOffset);
-                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, xAxis.Max, 0, ref maxXInPixel, ref axisOffset);
+                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE, xAxis.Min, 0, ref minXInPixel, ref axisOffset);
+                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE, xAxis.Max, 0, ref maxXInPixel, ref axisOffset);
             }
             if (cursorInPixel < minXInPixel || cursorInPixel > maxXInPixel)
             {
@@ -940,11 +937,11 @@ namespace SELTEVAN
             this.dtmGraphControl1.CursorCollection["X"].X = xInDataCoord;
             if (this.dtmGraphControl1.IsZoomEnabled)
             {
-                PlaceCursorArrows(GroupNumberEnum.GroupNo1, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].GetViewMax());
+                PlaceCursorArrows(GroupNumberEnum.ONE, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].GetViewMax());
             }
             else
             {
-                PlaceCursorArrows(GroupNumberEnum.GroupNo1, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].Max);
+                PlaceCursorArrows(GroupNumberEnum.ONE, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].Max);
             }
             PlotTimeandOscLabels(xInDataCoord);
             SetGrpBxProperties(this._CursorInfoArray, this._LegendArray1, this._LegendArray2, this._ContentArray, true);
@@ -991,7 +988,7 @@ namespace SELTEVAN
             {
                 return;
             }
-            if (this.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.REFERENCE_BASED)
+            if (this.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
             {
                 DTMChartAxis xAxis = this.dtmGraphControl1.AxisCollection["X"];
                 DTMChartAxis yAxis = this.dtmGraphControl1.AxisCollection["Y"];
@@ -1030,7 +1027,7 @@ namespace SELTEVAN
                 this.dtmGraphControl1.Repaint = true;
                 int thresholdXInCoord = 0;
                 int thresholdYInCoord = 0;
-                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, ArrowPosition.X, ArrowPosition.Y, ref thresholdXInCoord, ref thresholdYInCoord);
+                this.dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE, ArrowPosition.X, ArrowPosition.Y, ref thresholdXInCoord, ref thresholdYInCoord);
                 thresholdPixBox.Left = thresholdXInCoord;
                 thresholdPixBox.Top = thresholdYInCoord - thresholdPixBox.Height / 2;
                 thresholdPixBox.BringToFront();
@@ -1195,7 +1192,7 @@ namespace SELTEVAN
             }
 
             this.labelDispGainVal.Text = OscilloscopeDataBlock.OscilloscopeDataObj.GeneralOscilloscopeDataObj.ForcedGain.ToString();
-            if (this.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.REFERENCE_BASED)
+            if (this.MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
             {
                 this.comboAskedGain.Enabled = true;
             }
@@ -1296,13 +1293,13 @@ namespace SELTEVAN
                 levelDataAvailable = false;
                 interfaceDataAvailable = false;
             }
-            this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
+            this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
             xLeftPixel = this.GraphControl.Left + axisTopMinInPixels + 1;
             yTopPixel = this.GraphControl.Top + zeroY - this.container_panel.Height + 1;
             this.container_panel.Left = xLeftPixel;
             this.container_panel.Top = yTopPixel;
 
-            this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
+            this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
             this.container_panel.Width = axisTopMaxInPixels - axisTopMinInPixels;
 
 			this.container_panel.BringToFront();
@@ -1313,15 +1310,15 @@ namespace SELTEVAN
                 yTopPixel = 6;
                 this.pnl_levelwindow_start.Left = xLeftPixel;
                 this.pnl_levelwindow_start.Top = yTopPixel;
-                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
-                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, levelSearchStartPositionInUnit, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
+                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
+                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, levelSearchStartPositionInUnit, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
                 this.pnl_levelwindow_start.Width = axisTopMaxInPixels - axisTopMinInPixels;
-                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, levelSearchEndPositionInUnit, graphMaxY, ref axisTopMinInPixels, ref zeroY);
+                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, levelSearchEndPositionInUnit, graphMaxY, ref axisTopMinInPixels, ref zeroY);
 				xLeftPixel = this.GraphControl.Left + axisTopMinInPixels - this.container_panel.Left;
                 yTopPixel = this.pnl_levelwindow_start.Top;
                 this.pnl_levelwindow_end.Left = xLeftPixel;
                 this.pnl_levelwindow_end.Top = yTopPixel;
-                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
+                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
                 this.pnl_levelwindow_end.Width = axisTopMaxInPixels - axisTopMinInPixels + 1;
                 this.pnl_levelwindow_end.Visible = true;
                 this.pnl_levelwindow_start.Visible = true;
@@ -1332,17 +1329,17 @@ namespace SELTEVAN
             {
 				xLeftPixel = -1;
                 yTopPixel = 6;
-				this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
+				this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
                 this.pnl_interfacewindow_start.Left = xLeftPixel;
                 this.pnl_interfacewindow_start.Top = yTopPixel;
-                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, interfaceSearchStartPositionInUnit, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
+                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, interfaceSearchStartPositionInUnit, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
                 this.pnl_interfacewindow_start.Width = axisTopMaxInPixels - axisTopMinInPixels;
-                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, interfaceSearchEndPositionInUnit, graphMaxY, ref axisTopMinInPixels, ref zeroY);
+                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, interfaceSearchEndPositionInUnit, graphMaxY, ref axisTopMinInPixels, ref zeroY);
                 xLeftPixel = this.GraphControl.Left + axisTopMinInPixels - this.container_panel.Left;
                 yTopPixel = this.pnl_interfacewindow_start.Top;
                 this.pnl_interfacewindow_end.Left = xLeftPixel;
                 this.pnl_interfacewindow_end.Top = yTopPixel;
-                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
+                this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
                 this.pnl_interfacewindow_end.Width = axisTopMaxInPixels - axisTopMinInPixels + 1;
                 this.pnl_levelwindow_end.Visible = false;
                 this.pnl_levelwindow_start.Visible = false;
@@ -1355,32 +1352,32 @@ namespace SELTEVAN
                 {
 					xLeftPixel = -1;
 					yTopPixel = 6;
-                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
+                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
                     this.pnl_levelwindow_start.Left = xLeftPixel;
                     this.pnl_levelwindow_start.Top = yTopPixel;
-                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, levelSearchStartPositionInUnit, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
+                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, levelSearchStartPositionInUnit, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
                     this.pnl_levelwindow_start.Width = axisTopMaxInPixels - axisTopMinInPixels;
-                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, levelSearchEndPositionInUnit, graphMaxY, ref axisTopMinInPixels, ref zeroY);
+                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, levelSearchEndPositionInUnit, graphMaxY, ref axisTopMinInPixels, ref zeroY);
 					xLeftPixel = this.GraphControl.Left + axisTopMinInPixels - this.container_panel.Left;
                     yTopPixel = this.pnl_levelwindow_start.Top;
                     this.pnl_levelwindow_end.Left = xLeftPixel;
                     this.pnl_levelwindow_end.Top = yTopPixel;
-                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
+                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
                     this.pnl_levelwindow_end.Width = axisTopMaxInPixels - axisTopMinInPixels + 1;
 
                     xLeftPixel = this.pnl_levelwindow_start.Left;
                     yTopPixel = 0;
-                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
+                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMinX, graphMaxY, ref axisTopMinInPixels, ref zeroY);
                     this.pnl_interfacewindow_start.Left = xLeftPixel;
                     this.pnl_interfacewindow_start.Top = yTopPixel;
-                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, interfaceSearchStartPositionInUnit, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
+                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, interfaceSearchStartPositionInUnit, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
                     this.pnl_interfacewindow_start.Width = axisTopMaxInPixels - axisTopMinInPixels;
-                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, interfaceSearchEndPositionInUnit, graphMaxY, ref axisTopMinInPixels, ref zeroY);
+                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, interfaceSearchEndPositionInUnit, graphMaxY, ref axisTopMinInPixels, ref zeroY);
                     xLeftPixel = this.GraphControl.Left + axisTopMinInPixels - this.container_panel.Left;
                     yTopPixel = this.pnl_interfacewindow_start.Top;
                     this.pnl_interfacewindow_end.Left = xLeftPixel;
                     this.pnl_interfacewindow_end.Top = yTopPixel;
-                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
+                    this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, graphMaxX, graphMaxY, ref axisTopMaxInPixels, ref zeroY);
                     this.pnl_interfacewindow_end.Width = axisTopMaxInPixels - axisTopMinInPixels + 1;
 
                     this.pnl_levelwindow_end.Visible = true;
@@ -1476,19 +1473,19 @@ namespace SELTEVAN
             if (levelPulsePositionInUnit != System.Double.MinValue)
             {
 				this.Refresh();
-				this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, levelPulsePositionInUnit, yAxis.Max, ref xInPixel, ref top);
+				this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, levelPulsePositionInUnit, yAxis.Max, ref xInPixel, ref top);
             }
 
             if (interfacePulsePositionInUnit != System.Double.MinValue)
             {
 				this.Refresh();
-				this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, interfacePulsePositionInUnit, yAxis.Max, ref xInPixel, ref top);
+				this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, interfacePulsePositionInUnit, yAxis.Max, ref xInPixel, ref top);
             }
 
             if (probeEndPulsePositionInUnit != System.Double.MinValue)
             {
 				this.Refresh();
-				this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.GroupNo1, probeEndPulsePositionInUnit, yAxis.Max, ref xInPixel, ref top);
+				this.GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE, probeEndPulsePositionInUnit, yAxis.Max, ref xInPixel, ref top);
             }
         }//Function PlaceArrows Ends
 
@@ -2334,11 +2331,11 @@ namespace SELTEVAN
             }
             if (this.dtmGraphControl1.IsZoomEnabled)
             {
-                PlaceCursorArrows(GroupNumberEnum.GroupNo1, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].GetViewMax());
+                PlaceCursorArrows(GroupNumberEnum.ONE, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].GetViewMax());
             }
             else
             {
-                PlaceCursorArrows(GroupNumberEnum.GroupNo1, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].Max);
+                PlaceCursorArrows(GroupNumberEnum.ONE, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].Max);
             }
             DTMChartDataSeries dataSeries = null;
             if ((dataSeries = this.dtmGraphControl1.SeriesCollection["Level Threshold"]) != null)
@@ -2990,7 +2987,7 @@ namespace SELTEVAN
 				UserDTMConversion UserConversion = (UserDTMConversion)UserDTMConversion.GetUserDTMConversion();
 				double minVal = Axis.GetViewMin();
 				double maxVal = Axis.GetViewMax();
-				if (Axis.AnnotationMethod == NS_DTMGraphControl.AnnotationMethodEnum.LABELS_INCREMENT)
+				if (Axis.AnnotationMethod == NS_DTMGraphControl.AnnotationMethodEnum.AnnotateValueLabels)
 				{
 					string LengthUnit = GetGraphLengthUnit(Axis);
 					switch (LengthUnit)
@@ -3022,7 +3019,7 @@ namespace SELTEVAN
             if(this.CurrentDataBlock != null)
             { 
                 PlacePanelsAndCheckBoxes(this.CurrentDataBlock);
-                PlaceCursorArrows(GroupNumberEnum.GroupNo1, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].GetViewMax());
+                PlaceCursorArrows(GroupNumberEnum.ONE, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].GetViewMax());
                 DTMChartDataSeries dataSeries = null;
                 if ((dataSeries = this.dtmGraphControl1.SeriesCollection["Level Threshold"]) != null)
                 {
@@ -3041,7 +3038,7 @@ namespace SELTEVAN
             if(this.CurrentDataBlock != null)
             { 
                 PlacePanelsAndCheckBoxes(this.CurrentDataBlock);
-                PlaceCursorArrows(GroupNumberEnum.GroupNo1, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].GetViewMax());
+                PlaceCursorArrows(GroupNumberEnum.ONE, this.dtmGraphControl1.CursorCollection["X"], this.dtmGraphControl1.AxisCollection["Y"].GetViewMax());
                 DTMChartDataSeries dataSeries = null;
                 if ((dataSeries = this.dtmGraphControl1.SeriesCollection["Level Threshold"]) != null)
                 {

@@ -12,7 +12,7 @@ namespace SELTEVAN
 	/// <summary>
 	/// Summary description for ctrl_ApplicationAirGap.
 	/// </summary>
-	public class ctrl_ApplicationAirGap : UdBase
+	public partial class ctrl_ApplicationAirGap : UdBase
 	{
 
 		public com.obdavio.dtmgen.csguilib.gu_JPanel udGroupBox0;

@@ -197,7 +197,7 @@ namespace SELTEVAN
 					if (!cfgParam.IsAccessible && defMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Product_Er.SetReadOnly(true);
-						udGroupBox0_wca_Product_Er.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.FORMATTED_STRING);
+						udGroupBox0_wca_Product_Er.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!defMcFieldProp.bEnabled)
 					{
@@ -225,7 +225,7 @@ namespace SELTEVAN
 					if (!cfgParam.IsAccessible && defMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Product_Er_from.SetReadOnly(true);
-						udGroupBox0_wca_Product_Er_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.FORMATTED_STRING);
+						udGroupBox0_wca_Product_Er_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!defMcFieldProp.bEnabled)
 					{
@@ -253,7 +253,7 @@ namespace SELTEVAN
 					if (!cfgParam.IsAccessible && defMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Product_Er_to.SetReadOnly(true);
-						udGroupBox0_wca_Product_Er_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.FORMATTED_STRING);
+						udGroupBox0_wca_Product_Er_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!defMcFieldProp.bEnabled)
 					{
@@ -281,7 +281,7 @@ namespace SELTEVAN
 					if (!cfgParam.IsAccessible && defMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Product_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_Product_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.FORMATTED_STRING);
+						udGroupBox0_wca_Product_Buffer.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!defMcFieldProp.bEnabled)
 					{
@@ -309,7 +309,7 @@ namespace SELTEVAN
 					if (!cfgParam.IsAccessible && defMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Gas_Er.SetReadOnly(true);
-						udGroupBox0_wca_Gas_Er.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.FORMATTED_STRING);
+						udGroupBox0_wca_Gas_Er.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!defMcFieldProp.bEnabled)
 					{
@@ -337,7 +337,7 @@ namespace SELTEVAN
 					if (!cfgParam.IsAccessible && defMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Gas_Er_from.SetReadOnly(true);
-						udGroupBox0_wca_Gas_Er_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.FORMATTED_STRING);
+						udGroupBox0_wca_Gas_Er_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!defMcFieldProp.bEnabled)
 					{
@@ -365,7 +365,7 @@ namespace SELTEVAN
 					if (!cfgParam.IsAccessible && defMcFieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Gas_Er_to.SetReadOnly(true);
-						udGroupBox0_wca_Gas_Er_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.FORMATTED_STRING);
+						udGroupBox0_wca_Gas_Er_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if (!defMcFieldProp.bEnabled)
 					{

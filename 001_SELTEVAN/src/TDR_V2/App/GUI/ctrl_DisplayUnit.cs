@@ -1,16 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Timers;
-using Jigfdt.fdt100;
-using CommandBar;
+using Jigfdt.Fdt100;
 using com.obdavio.dtmgen;
-using com.obdavio.dtmgen.object_model;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.gu;
-using GenLib;
-using CrystalDecisions.CrystalReports.Engine;
-using DundasWinChart;
 
 namespace  SELTEVAN
 {
@@ -125,7 +119,7 @@ namespace  SELTEVAN
 				if(mFieldProp != null)
 				{						
 				 baseParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mFieldProp.sAppClassName, mFieldProp.sAppClassFieldName);
-					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.PROP_SHEET))
+					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(baseParam);
 					}
@@ -138,7 +132,7 @@ namespace  SELTEVAN
 				if(mFieldProp != null)
 				{						
 				 baseParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mFieldProp.sAppClassName, mFieldProp.sAppClassFieldName);
-					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.PROP_SHEET))
+					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(baseParam);
 					}
@@ -151,7 +145,7 @@ namespace  SELTEVAN
 				if(mFieldProp != null)
 				{						
 				 baseParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mFieldProp.sAppClassName, mFieldProp.sAppClassFieldName);
-					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.PROP_SHEET))
+					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(baseParam);
 					}
@@ -164,7 +158,7 @@ namespace  SELTEVAN
 				if(mFieldProp != null)
 				{						
 				 baseParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mFieldProp.sAppClassName, mFieldProp.sAppClassFieldName);
-					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.PROP_SHEET))
+					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(baseParam);
 					}
@@ -177,7 +171,7 @@ namespace  SELTEVAN
 				if(mFieldProp != null)
 				{						
 				 baseParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mFieldProp.sAppClassName, mFieldProp.sAppClassFieldName);
-					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.PROP_SHEET))
+					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(baseParam);
 					}
@@ -190,7 +184,7 @@ namespace  SELTEVAN
 				if(mFieldProp != null)
 				{						
 				 baseParam = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mFieldProp.sAppClassName, mFieldProp.sAppClassFieldName);
-					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.PROP_SHEET))
+					if(baseParam != null &&(baseParam.GetParamType() == BaseVar.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(baseParam);
 					}

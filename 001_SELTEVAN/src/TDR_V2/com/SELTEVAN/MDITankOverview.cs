@@ -8,10 +8,7 @@ using ExternalControls;
 using NS_DTMGraphControl;
 using com.obdavio.dtmgen.DTMGraphManager;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.FileRdWrLib;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DTMComLib;
-using com.obdavio.dtmgen.configuration;
 
 namespace SELTEVAN
 {
@@ -198,7 +195,7 @@ namespace SELTEVAN
 		{
 			dtmGraphControl1.HideZoomScrollControls();
 
-			dtmGraphControl1.SetGraphType(GroupNumberEnum.PrimaryAxis, GraphTypeEnum.Point);
+			dtmGraphControl1.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.Point);
 
 			DTMChartAxis axisX = dtmGraphControl1.AxisCollection["X"];
 			DTMChartAxis axisY = dtmGraphControl1.AxisCollection["Y"];
@@ -556,14 +553,14 @@ namespace SELTEVAN
 			int height_level = -1;
 			int height_interface = -1;
 			int height_blckdistance = 0;
-			dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+			dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 				0, 0, ref x, ref height_top);
 			height_top = height_top + dtmGraphControl1.Top
 				+ panelGraphContainer.Top - TankDgm.Top;
 
 			int tankHeight = Convert.ToInt32(ConfigDataObj.TankHeight_var.DeviceVal);
 			double lenUnitTankHgt = GraphUtils.ConvertToLengthUnits(ConfigDataObj.Length_Unit_var,tankHeight);
-			dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+			dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 				0, lenUnitTankHgt, ref x, ref height_bottom);
 			height_bottom = height_bottom + dtmGraphControl1.Top
 				+ panelGraphContainer.Top - TankDgm.Top;
@@ -571,7 +568,7 @@ namespace SELTEVAN
 			if(DataBlk.TDRComputedDataObj.LevelPulsePositionInDistance!=int.MinValue)
 			{
 				dblHeight = GraphUtils.ConvertToLengthUnits(ConfigDataObj.Length_Unit_var,DataBlk.TDRAnalysisDataObj.NumericData.LevelDistance);
-				dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 				0, dblHeight, ref x, ref height_level);
 				height_level = height_level + dtmGraphControl1.Top
 					+ panelGraphContainer.Top - TankDgm.Top;
@@ -580,7 +577,7 @@ namespace SELTEVAN
 			if(DataBlk.TDRComputedDataObj.InterfacePulsePositionInDistance!=int.MinValue)
 			{
 				dblHeight = GraphUtils.ConvertToLengthUnits(ConfigDataObj.Length_Unit_var,DataBlk.TDRAnalysisDataObj.NumericData.InterfaceDistance);
-				dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 				0, dblHeight, ref x, ref height_interface);
 				height_interface = height_interface + dtmGraphControl1.Top
 					+ panelGraphContainer.Top - TankDgm.Top;
@@ -588,7 +585,7 @@ namespace SELTEVAN
 			string bPos;
 			ConfigDataObj.Blocking_Distance_var.GetDeviceVal(out bPos);
 			double dblbPos = GraphUtils.ConvertToLengthUnits(ConfigDataObj.Length_Unit_var,Convert.ToInt32(bPos));
-			dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+			dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 				0, dblbPos, ref x, ref height_blckdistance);
 			height_blckdistance = height_blckdistance + dtmGraphControl1.Top
 				+ panelGraphContainer.Top - TankDgm.Top;
@@ -607,7 +604,7 @@ namespace SELTEVAN
 			UserDTMConversion dtmConverter = UserDTMConversion.GetUserDTMConversion();
 			for (; i < arr_size; i++)
 			{
-				dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				dtmGraphControl1.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					0, y_pos, ref x, ref x_pos);
 
 				yAxis[i] = x_pos + dtmGraphControl1.Top
@@ -974,7 +971,7 @@ namespace SELTEVAN
 
 			int x =0,y =0, y1 = 0;
 
-			GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+			GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 				axisX.Max, axisY.Min, ref x, ref y);
 
 			int left = GraphControl.Left + x;
@@ -982,7 +979,7 @@ namespace SELTEVAN
 			container_panel.Left = left;
 			container_panel.Top =  top;
             
-			GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+			GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 				axisX.Max, axisY.Max, ref x, ref y1);
 
 			container_panel.Height = y1 - y;
@@ -994,14 +991,14 @@ namespace SELTEVAN
 				LevPlsStrtWinPanel.Top = 0;
 
 
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 				axisX.Min,axisY.Min, ref x, ref y);
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Min,LevMinCoord, ref x, ref y1);
 
 				LevPlsStrtWinPanel.Height = y1 - y;
 								
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Max,LevMaxCoord, ref x, ref y);
 
 				left = LevPlsStrtWinPanel.Left;
@@ -1011,7 +1008,7 @@ namespace SELTEVAN
 				LevPlsEndWinPanel.Top = top;
 
 						
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Max, axisY.Max, ref x, ref y1);
 
 				LevPlsEndWinPanel.Height = y1 - y ;
@@ -1029,14 +1026,14 @@ namespace SELTEVAN
 				IntPlsStrtWinPanel.Left = left;
 				IntPlsStrtWinPanel.Top = top;
 
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Min,axisY.Min, ref x, ref y);
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Min,IntMinCoord, ref x, ref y1);
 
 				IntPlsStrtWinPanel.Height = y1 - y;
 								
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Min,IntMaxCoord, ref x, ref y);
 
 				left = IntPlsStrtWinPanel.Left;
@@ -1044,7 +1041,7 @@ namespace SELTEVAN
 				InrPlsEndWinPanel.Left = left;
 				InrPlsEndWinPanel.Top = top;
 						
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Max, axisY.Max, ref x, ref y1);
 
 				InrPlsEndWinPanel.Height = y1 - y ;
@@ -1063,14 +1060,14 @@ namespace SELTEVAN
 				LevPlsStrtWinPanel.Top = top;
 
 
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Min,axisY.Min, ref x, ref y);
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Min, LevMinCoord, ref x, ref y1);
 
 				LevPlsStrtWinPanel.Height = y1 - y;
 								
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Max, LevMaxCoord, ref x, ref y);
 
 				left = LevPlsStrtWinPanel.Left;
@@ -1080,7 +1077,7 @@ namespace SELTEVAN
 				LevPlsEndWinPanel.Top = top;
 
 						
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Max, axisY.Max, ref x, ref y1);
 
 				LevPlsEndWinPanel.Height = y1 - y ;
@@ -1091,14 +1088,14 @@ namespace SELTEVAN
 				IntPlsStrtWinPanel.Left = left;
 				IntPlsStrtWinPanel.Top = top;
 
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Min,axisY.Min, ref x, ref y);
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Min,IntMinCoord, ref x, ref y1);
 
 				IntPlsStrtWinPanel.Height = y1 - y;
 								
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Min,IntMaxCoord, ref x, ref y);
 
 				left = IntPlsStrtWinPanel.Left;
@@ -1106,7 +1103,7 @@ namespace SELTEVAN
 				InrPlsEndWinPanel.Left = left;
 				InrPlsEndWinPanel.Top = top;
 						
-				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.PrimaryAxis,
+				GraphControl.ConvertDataCoordToCoord(GroupNumberEnum.ONE,
 					axisX.Max, axisY.Max, ref x, ref y1);
 
 				InrPlsEndWinPanel.Height = y1 - y ;

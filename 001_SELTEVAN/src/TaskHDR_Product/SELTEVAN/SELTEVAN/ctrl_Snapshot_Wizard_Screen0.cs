@@ -188,30 +188,30 @@ namespace SELTEVAN
                 if (o != null)
                 {
                     if (attrType == "DefaultValue")
-                        o.UnRegisterCallBacksForDefault(udGroupBox0.Controls[index]);
+                        o.UnRegisterCallBacksForDefault((ListenerInterface)udGroupBox0.Controls[index]);
                     else if (attrType == "Range")
-                        o.UnRegisterCallBacksForRange(udGroupBox0.Controls[index]);
+                        o.UnRegisterCallBacksForRange((ListenerInterface)udGroupBox0.Controls[index]);
                     else if (attrType == "Min")
-                        o.UnRegisterCallBacksForMin(udGroupBox0.Controls[index]);
+                        o.UnRegisterCallBacksForMin((ListenerInterface)udGroupBox0.Controls[index]);
                     else if (attrType == "Max")
-                        o.UnRegisterCallBacksForMax(udGroupBox0.Controls[index]);
+                        o.UnRegisterCallBacksForMax((ListenerInterface)udGroupBox0.Controls[index]);
                     else
-                        o.UnRegisterCallBacks(udGroupBox0.Controls[index]);
+                        o.UnRegisterCallBacks((ListenerInterface)udGroupBox0.Controls[index]);
                 }
 
                 BaseConfigParam o1 = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(Fp.sAppClassName, newFieldName);
                 if (o1 != null)
                 {
                     if (attrType == "DefaultValue")
-                        o1.RegisterCallBacksForDefault(udGroupBox0.Controls[index]);
+                        o1.RegisterCallBacksForDefault((ListenerInterface)udGroupBox0.Controls[index]);
                     else if (attrType == "Range")
-                        o1.RegisterCallBacksForRange(udGroupBox0.Controls[index]);
+                        o1.RegisterCallBacksForRange((ListenerInterface)udGroupBox0.Controls[index]);
                     else if (attrType == "Min")
-                        o1.RegisterCallBacksForMin(udGroupBox0.Controls[index]);
+                        o1.RegisterCallBacksForMin((ListenerInterface)udGroupBox0.Controls[index]);
                     else if (attrType == "Max")
-                        o1.RegisterCallBacksForMax(udGroupBox0.Controls[index]);
+                        o1.RegisterCallBacksForMax((ListenerInterface)udGroupBox0.Controls[index]);
                     else
-                        o1.RegisterCallBacks(udGroupBox0.Controls[index]);
+                        o1.RegisterCallBacks((ListenerInterface)udGroupBox0.Controls[index]);
                 }
                 Fp.sAppClassFieldName = newFieldName;
             }
@@ -278,9 +278,9 @@ namespace SELTEVAN
                             (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
                         if (Param != null)
                         {
-                            if (Param.GetParamType() == BaseVar.ParamType.RangeParamType)
+                            if (Param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                             {
-                                if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.Fail || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.Unknown)
+                                if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                                 {
 
                                     if (panelParent != null)
@@ -289,9 +289,9 @@ namespace SELTEVAN
                                     return;
                                 }
                             }
-                            else if (Param.GetParamType() == BaseVar.ParamType.ListParamType)
+                            else if (Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                             {
-                                if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.Fail || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.Unknown)
+                                if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                                 {
 
                                     if (panelParent != null)
@@ -609,7 +609,7 @@ namespace SELTEVAN
                 {
                     BaseConfigParam Param =
                         (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
-                    if (Param != null && Param.GetParamType() == BaseConfigParam.ParamType.ListParamType)
+                    if (Param != null && Param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(Param);
                     }
@@ -860,7 +860,7 @@ namespace SELTEVAN
 
                         udGroupBox0_wca_IsTankEmpty.SetReadOnly(true);
 
-                        udGroupBox0_wca_IsTankEmpty.SetValueType(BaseConfigParam.eValueType.DontShowMode);								
+                        udGroupBox0_wca_IsTankEmpty.SetValueType(BaseConfigParam.eValueType.Locked);								
                         return;
                     }
                     else if (!field.bEnabled)

@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.commonvalues;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 namespace SELTEVAN
 {
@@ -250,7 +247,7 @@ namespace SELTEVAN
                   if(tConfigObj.IsAccessible == false && tMcFieldProp.bEnabled)
                   {
                       this.udGroupBox0_wca_SnapshotStart.SetReadOnly(true);
-                      this.udGroupBox0_wca_SnapshotStart.SetValueType(BaseConfigParam.eValueType.ALWAYS_INVISIBLE);	
+                      this.udGroupBox0_wca_SnapshotStart.SetValueType(BaseConfigParam.eValueType.Locked);	
                   }
                   else if(tMcFieldProp.bEnabled == false)
                   {
@@ -284,7 +281,7 @@ namespace SELTEVAN
                   if(tConfigObj.IsAccessible == false && tMcFieldProp.bEnabled)
                   {
                       this.udGroupBox0_wca_SnapshotStart_from.SetReadOnly(true);
-                      this.udGroupBox0_wca_SnapshotStart_from.SetValueType(BaseConfigParam.eValueType.ALWAYS_INVISIBLE);	
+                      this.udGroupBox0_wca_SnapshotStart_from.SetValueType(BaseConfigParam.eValueType.Locked);	
                   }
                   else if(tMcFieldProp.bEnabled == false)
                   {
@@ -318,7 +315,7 @@ namespace SELTEVAN
                   if(tConfigObj.IsAccessible == false && tMcFieldProp.bEnabled)
                   {
                       this.udGroupBox0_wca_SnapshotStart_to.SetReadOnly(true);
-                      this.udGroupBox0_wca_SnapshotStart_to.SetValueType(BaseConfigParam.eValueType.ALWAYS_INVISIBLE);	
+                      this.udGroupBox0_wca_SnapshotStart_to.SetValueType(BaseConfigParam.eValueType.Locked);	
                   }
                   else if(tMcFieldProp.bEnabled == false)
                   {
@@ -352,7 +349,7 @@ namespace SELTEVAN
                   if(tConfigObj.IsAccessible == false && tMcFieldProp.bEnabled)
                   {
                       this.udGroupBox0_wca_SnapshotEnd.SetReadOnly(true);
-                      this.udGroupBox0_wca_SnapshotEnd.SetValueType(BaseConfigParam.eValueType.ALWAYS_INVISIBLE);	
+                      this.udGroupBox0_wca_SnapshotEnd.SetValueType(BaseConfigParam.eValueType.Locked);	
                   }
                   else if(tMcFieldProp.bEnabled == false)
                   {
@@ -386,7 +383,7 @@ namespace SELTEVAN
                   if(tConfigObj.IsAccessible == false && tMcFieldProp.bEnabled)
                   {
                       this.udGroupBox0_wca_SnapshotEnd_from.SetReadOnly(true);
-                      this.udGroupBox0_wca_SnapshotEnd_from.SetValueType(BaseConfigParam.eValueType.ALWAYS_INVISIBLE);	
+                      this.udGroupBox0_wca_SnapshotEnd_from.SetValueType(BaseConfigParam.eValueType.Locked);	
                   }
                   else if(tMcFieldProp.bEnabled == false)
                   {
@@ -420,7 +417,7 @@ namespace SELTEVAN
                   if(tConfigObj.IsAccessible == false && tMcFieldProp.bEnabled)
                   {
                       this.udGroupBox0_wca_SnapshotEnd_to.SetReadOnly(true);
-                      this.udGroupBox0_wca_SnapshotEnd_to.SetValueType(BaseConfigParam.eValueType.ALWAYS_INVISIBLE);	
+                      this.udGroupBox0_wca_SnapshotEnd_to.SetValueType(BaseConfigParam.eValueType.Locked);	
                       return;
                   }
                   else if(tMcFieldProp.bEnabled == false)

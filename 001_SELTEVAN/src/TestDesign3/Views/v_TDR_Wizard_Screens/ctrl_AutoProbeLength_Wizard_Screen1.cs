@@ -239,7 +239,7 @@ namespace SELTEVAN
                     {
 
                         udGroupBox0_wca_AutoProbeLengthStart.SetReadOnly(true);
-                        udGroupBox0_wca_AutoProbeLengthStart.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_AutoProbeLengthStart.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -274,7 +274,7 @@ namespace SELTEVAN
                     {
 
                         udGroupBox0_wca_AutoProbeLengthStart_from.SetReadOnly(true);
-                        udGroupBox0_wca_AutoProbeLengthStart_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_AutoProbeLengthStart_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -309,7 +309,7 @@ namespace SELTEVAN
                     {
 
                         udGroupBox0_wca_AutoProbeLengthStart_to.SetReadOnly(true);
-                        udGroupBox0_wca_AutoProbeLengthStart_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_AutoProbeLengthStart_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -344,7 +344,7 @@ namespace SELTEVAN
                     {
 
                         udGroupBox0_wca_AutoProbeLengthEnd.SetReadOnly(true);
-                        udGroupBox0_wca_AutoProbeLengthEnd.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_AutoProbeLengthEnd.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -379,7 +379,7 @@ namespace SELTEVAN
                     {
 
                         udGroupBox0_wca_AutoProbeLengthEnd_from.SetReadOnly(true);
-                        udGroupBox0_wca_AutoProbeLengthEnd_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_AutoProbeLengthEnd_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {
@@ -414,7 +414,7 @@ namespace SELTEVAN
                     {
 
                         udGroupBox0_wca_AutoProbeLengthEnd_to.SetReadOnly(true);
-                        udGroupBox0_wca_AutoProbeLengthEnd_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_AutoProbeLengthEnd_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
                     }
                     else if (!lFieldProp.bEnabled)
                     {

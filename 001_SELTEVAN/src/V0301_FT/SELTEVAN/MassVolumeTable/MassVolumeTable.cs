@@ -88,7 +88,7 @@ namespace SELTEVAN
 		public MassVolumeTable()
 		{			
 			this.SuspendLayout();
-			ResourceManager resources=new ResourceManager(this.GetType());
+			System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(this.GetType());
 			resources.ApplyResources(this,"$this");
 			InitializeComponent();
 			UpdateDisplayText();
@@ -902,12 +902,12 @@ namespace SELTEVAN
 			#region Quick fix for Tank 2 modification to make the number of entries to 50
 			if (bvNumberOfEntriesInTable!=null)
 			{
-				if(bvNumberOfEntriesInTable.ValueType==BaseConfigParam.eValueType.DROP_DOWN)
+				if(bvNumberOfEntriesInTable.ValueType==BaseConfigParam.eValueType.OutOfRange)
 				{
 					string num = "50";
 					bvNumberOfEntriesInTable.GuiValWithDependency = num;
 				}
-				if(bvNumberOfEntriesInTable.ValueType==BaseConfigParam.eValueType.LOCALLY_READONLY)
+				if(bvNumberOfEntriesInTable.ValueType==BaseConfigParam.eValueType.Locked)
 				{
 					return;
 				}	
@@ -1214,7 +1214,7 @@ namespace SELTEVAN
 
 				if (TableGraph.SeriesCollection["Conversion"]== null)
 				{
-					TableGraph.DrawSeries("Conversion",pdtemp, Color.Blue , 1, NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.GroupOne, false );
+					TableGraph.DrawSeries("Conversion",pdtemp, Color.Blue , 1, NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.ONE, false );
 				}
 				else
 				{
@@ -1276,7 +1276,7 @@ namespace SELTEVAN
 				else
 				{
 					dtmSle1.SetReadOnly(true);
-					dtmSle1.SetValueType(BaseConfigParam.eValueType.GLOBALLY_READONLY);
+					dtmSle1.SetValueType(BaseConfigParam.eValueType.Locked);
 				}
 			}
 			TableTypeConfigParam bvReferenceTable=(TableTypeConfigParam)

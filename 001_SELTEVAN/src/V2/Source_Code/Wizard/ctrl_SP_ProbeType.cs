@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.csguilib_obdavio_new;
 using SELTEVAN;
 using System.Threading;
 
@@ -153,7 +152,7 @@ namespace SELTEVAN
                 {
                     param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     //18598 Timing2.0 화면downstate  이미지 표시 기능 개발 요청 
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.ENUMERATOR)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(param);
                     }
@@ -169,7 +168,7 @@ namespace SELTEVAN
                 {
                     param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     //18598 Timing2.0 화면downstate  이미지 표시 기능 개발 요청 
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.ENUMERATOR)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(param);
                     }
@@ -185,7 +184,7 @@ namespace SELTEVAN
                 {
                     param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     //18598 Timing2.0 화면downstate  이미지 표시 기능 개발 요청 
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.ENUMERATOR)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(param);
                     }
@@ -201,7 +200,7 @@ namespace SELTEVAN
                 {
                     param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     //18598 Timing2.0 화면downstate  이미지 표시 기능 개발 요청 
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.ENUMERATOR)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(param);
                     }
@@ -217,7 +216,7 @@ namespace SELTEVAN
                 {
                     param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     //18598 Timing2.0 화면downstate  이미지 표시 기능 개발 요청 
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.ENUMERATOR)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(param);
                     }
@@ -233,7 +232,7 @@ namespace SELTEVAN
                 {
                     param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     //18598 Timing2.0 화면downstate  이미지 표시 기능 개발 요청 
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.ENUMERATOR)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(param);
                     }
@@ -249,7 +248,7 @@ namespace SELTEVAN
                 {
                     param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     //18598 Timing2.0 화면downstate  이미지 표시 기능 개발 요청 
-                    if (param != null && param.GetParamType() == BaseVar.ParamType.ENUMERATOR)
+                    if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(param);
                     }

@@ -4,12 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMGenLib;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMGraphManager;
-using com.obdavio.dtmgen.DTMConvert;
-using ConfigLibrary;
-using Jigfdt;
 
 namespace SELTEVAN
 {
@@ -79,7 +75,7 @@ namespace SELTEVAN
                         TDRLabelObj = (Label)_CursorInfoArray[0];
                         TDRLabelObj.Text = GlobalHashTable.GetString("PV_0_1401_0") + " " + GraphUtils.GetConversionType(ConfigDataObj);
                         Label LevelConversionVal = (Label)_CursorInfoArray[1];
-                        if (mStatus[(int)Measurands.LEVEL_CONVERSION] == MeasurandStatus.MEASURAND_AVAILABLE)
+                        if (mStatus[(int)TDRMeasurands.LEVEL_CONVERSION] == MeasurandStatus.AVAILABLE)
                         {
                             if (DataBlk.TDRAnalysisDataObj.NumericData != null)
                             {
@@ -128,7 +124,7 @@ namespace SELTEVAN
                         TDRLabelObj.Text = GlobalHashTable.GetString("PV_4_1401_3") + " " + GraphUtils.GetConversionType(ConfigDataObj);
 
                         Label InterfaceConversionVal = (Label)_CursorInfoArray[3];
-                        if (mStatus[(int)Measurands.INTERFACE_CONVERSION ] ==  MeasurandStatus.MEASURAND_AVAILABLE)
+                        if (mStatus[(int)TDRMeasurands.INTERFACE_CONVERSION ] ==  MeasurandStatus.AVAILABLE)
                         {
                             if (DataBlk.TDRAnalysisDataObj.NumericData != null)
                             {
@@ -257,7 +253,7 @@ namespace SELTEVAN
                             }
                             else
                                 tempDisplayUnit = GlobalHashTable.GetString(GlobalHashTable.GetStringId(ConfigDataObj.Length_Unit_var.TransmitterId, ConfigDataObj.Length_Unit_var.DeviceVal));
-                            if (mStatus[(int)Measurands.LEVEL_PULSE_POSITION ] == MeasurandStatus.MEASURAND_AVAILABLE)
+                            if (mStatus[(int)TDRMeasurands.LEVEL ] == MeasurandStatus.AVAILABLE)
                             {    
                                 string doubleValString = UserDTMConversionObj.ConvertToDisplayUnit(DataBlk.TDRAnalysisDataObj.NumericData.Level.ToString(), "mm/10", ConfigDataObj.Length_Unit_var.DeviceVal, "", ConfigDataObj.Length_Unit_var.CustomUnitFactor);
                                 if ((ConfigDataObj.Length_Unit_var.DeviceVal == "240") ||
@@ -269,7 +265,7 @@ namespace SELTEVAN
                             else
                                 LevelPulseVal.Text = "NA";                               
                                 
-                            if (mStatus[(int)Measurands.INTERFACE_POSITION ] == MeasurandStatus.MEASURAND_AVAILABLE)
+                            if (mStatus[(int)TDRMeasurands.INTERFACE_LEVEL ] == MeasurandStatus.AVAILABLE)
                             {
                                 string doubleValString = UserDTMConversionObj.ConvertToDisplayUnit(DataBlk.TDRAnalysisDataObj.NumericData.InterfaceLevel.ToString(), "mm/10", ConfigDataObj.Length_Unit_var.DeviceVal, "", ConfigDataObj.Length_Unit_var.CustomUnitFactor);
                                 if ((ConfigDataObj.Length_Unit_var.DeviceVal == "240") ||
@@ -282,7 +278,7 @@ namespace SELTEVAN
                                 InterfaceLevelPulseVal.Text = "NA";
                                 
                                 
-                            if (mStatus[(int)Measurands.LEVEL_REF_DISTANCE ] == MeasurandStatus.MEASURAND_AVAILABLE)
+                            if (mStatus[(int)TDRMeasurands.DISTANCE ] == MeasurandStatus.AVAILABLE)
                             {
                                 string doubleValString = UserDTMConversionObj.ConvertToDisplayUnit(DataBlk.TDRAnalysisDataObj.NumericData.LevelDistance.ToString(), "mm/10", ConfigDataObj.Length_Unit_var.DeviceVal, "", ConfigDataObj.Length_Unit_var.CustomUnitFactor);
                                 if ((ConfigDataObj.Length_Unit_var.DeviceVal == "240") ||
@@ -294,7 +290,7 @@ namespace SELTEVAN
                             else
                                 LevelWithRefDistVal.Text = "NA";                                
 
-                            if (mStatus[(int)Measurands.INTERFACE_REF_DISTANCE ] == MeasurandStatus.MEASURAND_AVAILABLE)
+                            if (mStatus[(int)TDRMeasurands.INTERFACE_DISTANCE ] == MeasurandStatus.AVAILABLE)
                             {
                                 string doubleValString = UserDTMConversionObj.ConvertToDisplayUnit(DataBlk.TDRAnalysisDataObj.NumericData.InterfaceDistance.ToString(), "mm/10", ConfigDataObj.Length_Unit_var.DeviceVal, "", ConfigDataObj.Length_Unit_var.CustomUnitFactor);
                                 if ((ConfigDataObj.Length_Unit_var.DeviceVal == "240") ||
@@ -307,7 +303,7 @@ namespace SELTEVAN
                                 InterfaceLevelWithRefDistVal.Text = "NA";
                                 
                                 
-                            if (mStatus[(int)Measurands.LAYER ] == MeasurandStatus.MEASURAND_AVAILABLE)
+                            if (mStatus[(int)TDRMeasurands.LAYER ] == MeasurandStatus.AVAILABLE)
                             {
                                 string doubleValString = UserDTMConversionObj.ConvertToDisplayUnit(DataBlk.TDRAnalysisDataObj.NumericData.Layer.ToString(), "mm/10", ConfigDataObj.Length_Unit_var.DeviceVal, "", ConfigDataObj.Length_Unit_var.CustomUnitFactor);
                                 if ((ConfigDataObj.Length_Unit_var.DeviceVal == "240") ||

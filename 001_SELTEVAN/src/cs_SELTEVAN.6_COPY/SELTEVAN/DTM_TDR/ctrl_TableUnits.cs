@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DTMGenMain;
 using com.obdavio.dtmgen.DTMOm;
 
 
@@ -273,7 +272,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && mcfield.bEnabled)
 					{
 						udGroupBox0_wca_Table_LengthUnit.SetReadOnly(true);
-						udGroupBox0_wca_Table_LengthUnit.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.t_LockedValue));
+						udGroupBox0_wca_Table_LengthUnit.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.Locked));
 					}
 					else if(!mcfield.bEnabled)
 					{
@@ -308,7 +307,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && mcfield.bEnabled)
 					{
 						udGroupBox0_wca_Table_LengthUnit_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_Table_LengthUnit_Buffer.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.t_LockedValue));
+						udGroupBox0_wca_Table_LengthUnit_Buffer.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.Locked));
 					}
 					else if(!mcfield.bEnabled)
 					{
@@ -343,7 +342,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && mcfield.bEnabled)
 					{
 						udGroupBox0_wca_Table_ConversionUnit.SetReadOnly(true);
-						udGroupBox0_wca_Table_ConversionUnit.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.t_LockedValue));
+						udGroupBox0_wca_Table_ConversionUnit.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.Locked));
 					}
 					else if(!mcfield.bEnabled)
 					{
@@ -378,7 +377,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && mcfield.bEnabled)
 					{
 						udGroupBox0_wca_Table_ConversionUnit_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_Table_ConversionUnit_Buffer.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.t_LockedValue));
+						udGroupBox0_wca_Table_ConversionUnit_Buffer.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.Locked));
 					}
 					else if(!mcfield.bEnabled)
 					{
@@ -413,7 +412,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && mcfield.bEnabled)
 					{
 						udGroupBox0_wca_Density.SetReadOnly(true);
-						udGroupBox0_wca_Density.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.t_LockedValue));
+						udGroupBox0_wca_Density.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.Locked));
 					}
 					else if(!mcfield.bEnabled)
 					{
@@ -448,7 +447,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && mcfield.bEnabled)
 					{
 						udGroupBox0_wca_Density_from.SetReadOnly(true);
-						udGroupBox0_wca_Density_from.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.t_LockedValue));
+						udGroupBox0_wca_Density_from.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.Locked));
 					}
 					else if(!mcfield.bEnabled)
 					{
@@ -483,7 +482,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && mcfield.bEnabled)
 					{
 						udGroupBox0_wca_Density_to.SetReadOnly(true);
-						udGroupBox0_wca_Density_to.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.t_LockedValue));
+						udGroupBox0_wca_Density_to.SetValueType((BaseConfigParam.eValueType)(BaseConfigParam.eValueType.Locked));
 					}
 					else if(!mcfield.bEnabled)
 					{

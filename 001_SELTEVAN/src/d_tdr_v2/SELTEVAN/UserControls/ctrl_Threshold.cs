@@ -5,12 +5,7 @@ namespace SELTEVAN
 	using System.Windows.Forms;
 
 	using com.obdavio.dtmgen.csguilib;
-	using com.obdavio.dtmgen.DTMUtil.PropReader;
 	using com.obdavio.dtmgen.DTMOm;
-	using com.obdavio.dtmgen.DTMCom;
-using com.obdavio.dtmgen.net_extensions;
-	using com.obdavio.dtmgen.net_extensions.event_handler;
-	using com.obdavio.dtmgen.net_extensions.managed_event;
 
 	/// <summary>
 	/// Summary description for ctrl_Threshold.
@@ -34,9 +29,9 @@ using com.obdavio.dtmgen.net_extensions;
 					BaseConfigParam vConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vMcFP.sAppClassName, vMcFP.sAppClassFieldName);
 					if (vConfigParam != null)
 					{
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RANGE
-							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam
+							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -45,9 +40,9 @@ using com.obdavio.dtmgen.net_extensions;
 							return;
 						}
 
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.LIST
-							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam
+							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -67,9 +62,9 @@ using com.obdavio.dtmgen.net_extensions;
 					BaseConfigParam vConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vMcFP.sAppClassName, vMcFP.sAppClassFieldName);
 					if (vConfigParam != null)
 					{
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RANGE
-							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam
+							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -78,9 +73,9 @@ using com.obdavio.dtmgen.net_extensions;
 							return;
 						}
 
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.LIST
-							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam
+							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -100,9 +95,9 @@ using com.obdavio.dtmgen.net_extensions;
 					BaseConfigParam vConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vMcFP.sAppClassName, vMcFP.sAppClassFieldName);
 					if (vConfigParam != null)
 					{
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RANGE
-							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam
+							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -111,9 +106,9 @@ using com.obdavio.dtmgen.net_extensions;
 							return;
 						}
 
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.LIST
-							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam
+							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -133,9 +128,9 @@ using com.obdavio.dtmgen.net_extensions;
 					BaseConfigParam vConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vMcFP.sAppClassName, vMcFP.sAppClassFieldName);
 					if (vConfigParam != null)
 					{
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RANGE
-							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam
+							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -144,9 +139,9 @@ using com.obdavio.dtmgen.net_extensions;
 							return;
 						}
 
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.LIST
-							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam
+							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -166,9 +161,9 @@ using com.obdavio.dtmgen.net_extensions;
 					BaseConfigParam vConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vMcFP.sAppClassName, vMcFP.sAppClassFieldName);
 					if (vConfigParam != null)
 					{
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RANGE
-							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam
+							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -177,9 +172,9 @@ using com.obdavio.dtmgen.net_extensions;
 							return;
 						}
 
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.LIST
-							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam
+							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -199,9 +194,9 @@ using com.obdavio.dtmgen.net_extensions;
 					BaseConfigParam vConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vMcFP.sAppClassName, vMcFP.sAppClassFieldName);
 					if (vConfigParam != null)
 					{
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RANGE
-							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam
+							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -210,9 +205,9 @@ using com.obdavio.dtmgen.net_extensions;
 							return;
 						}
 
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.LIST
-							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam
+							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -232,9 +227,9 @@ using com.obdavio.dtmgen.net_extensions;
 					BaseConfigParam vConfigParam = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(vMcFP.sAppClassName, vMcFP.sAppClassFieldName);
 					if (vConfigParam != null)
 					{
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RANGE
-							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.RangeConfigParam
+							&& ( ((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((RangeConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)
@@ -243,9 +238,9 @@ using com.obdavio.dtmgen.net_extensions;
 							return;
 						}
 
-						if ( vConfigParam.GetParamType() == BaseVar.ParamType.LIST
-							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM || 
-								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.UPDATED)
+						if ( vConfigParam.GetParamType() == BaseVar.ParamType.ListConfigParam
+							&& ( ((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.Invalid || 
+								((ListConfigParam)vConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						) 
 						{
 							if (this.panelParent != null)

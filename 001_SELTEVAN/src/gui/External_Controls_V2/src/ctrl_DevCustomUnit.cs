@@ -1,16 +1,10 @@
 using System;
-using com.obdavio.dtmgen.dtmclass;
-using obdavio.vdml;
 using System.Windows.Forms;
 
 using System.Drawing.Drawing2D;
 
-using com.obdavio.gui;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.log;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.dtmclass.DecisionMgt;
-using com.obdavio.dtmgen.csutil;
 
 
 namespace SELTEVAN
@@ -34,20 +28,20 @@ namespace SELTEVAN
 					BaseConfigParam bcmp =(BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName );
 					if( bcmp != null )
 					{
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_INT ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.RangeConfigParam ) 
 						{
-							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
 								return;
 							}
 						}
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_LIST ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.ListConfigParam ) 
 						{
-							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
@@ -67,20 +61,20 @@ namespace SELTEVAN
 					BaseConfigParam bcmp =(BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName );
 					if( bcmp != null )
 					{
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_INT ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.RangeConfigParam ) 
 						{
-							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
 								return;
 							}
 						}
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_LIST ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.ListConfigParam ) 
 						{
-							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
@@ -100,20 +94,20 @@ namespace SELTEVAN
 					BaseConfigParam bcmp =(BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName );
 					if( bcmp != null )
 					{
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_INT ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.RangeConfigParam ) 
 						{
-							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
 								return;
 							}
 						}
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_LIST ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.ListConfigParam ) 
 						{
-							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
@@ -133,20 +127,20 @@ namespace SELTEVAN
 					BaseConfigParam bcmp =(BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName );
 					if( bcmp != null )
 					{
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_INT ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.RangeConfigParam ) 
 						{
-							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
 								return;
 							}
 						}
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_LIST ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.ListConfigParam ) 
 						{
-							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
@@ -166,20 +160,20 @@ namespace SELTEVAN
 					BaseConfigParam bcmp =(BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName );
 					if( bcmp != null )
 					{
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_INT ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.RangeConfigParam ) 
 						{
-							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
 								return;
 							}
 						}
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_LIST ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.ListConfigParam ) 
 						{
-							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
@@ -199,20 +193,20 @@ namespace SELTEVAN
 					BaseConfigParam bcmp =(BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName );
 					if( bcmp != null )
 					{
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_INT ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.RangeConfigParam ) 
 						{
-							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
 								return;
 							}
 						}
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_LIST ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.ListConfigParam ) 
 						{
-							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
@@ -232,20 +226,20 @@ namespace SELTEVAN
 					BaseConfigParam bcmp =(BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName );
 					if( bcmp != null )
 					{
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_INT ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.RangeConfigParam ) 
 						{
-							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
 								return;
 							}
 						}
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_LIST ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.ListConfigParam ) 
 						{
-							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
@@ -265,20 +259,20 @@ namespace SELTEVAN
 					BaseConfigParam bcmp =(BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(mcFieldProp.sAppClassName,mcFieldProp.sAppClassFieldName );
 					if( bcmp != null )
 					{
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_INT ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.RangeConfigParam ) 
 						{
-							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( RangeConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );
 								return;
 							}
 						}
-						if( bcmp.GetParamType() ==  BaseVar.ParamType.VAR_LIST ) 
+						if( bcmp.GetParamType() ==  BaseVar.ParamType.ListConfigParam ) 
 						{
-							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_QUERY_RESULT_RANGE ||
-								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.VALUE_TYPE_RESULT_RANGE  )
+							if( (( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(( ListConfigParam ) bcmp ).ValueType == BaseConfigParam.eValueType.OutOfRange  )
 							{
 								if( panelParent != null )
 									panelParent.HandleInvalidValue( true );

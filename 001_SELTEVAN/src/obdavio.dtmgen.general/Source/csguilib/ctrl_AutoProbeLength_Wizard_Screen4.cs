@@ -8,9 +8,7 @@ namespace SELTEVAN
 
 	using com.obdavio.dtmgen.csguilib;
 	using com.obdavio.dtmgen.DTMOm;
-	using com.obdavio.util;
 	using com.obdavio.dtmgen;
-	using ctrl432comp.ctrloll;
 
 	public class ctrl_AutoProbeLength_Wizard_Screen4 : UdBase
 	{

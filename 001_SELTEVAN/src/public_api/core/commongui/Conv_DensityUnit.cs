@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
 
-using com.obdavio.dtmgen.DTMCore;
 namespace SELTEVAN 
 { 
 public partial class ctrl_Conv_DensityUnit: UdBase 

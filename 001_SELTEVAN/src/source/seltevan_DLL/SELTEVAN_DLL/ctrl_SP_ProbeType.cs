@@ -17,7 +17,7 @@ namespace SELTEVAN
         
         #region Methods
 
-	    public override void setComponentProp()
+	    public void setComponentProp()
 	    {
 
             //add pictures

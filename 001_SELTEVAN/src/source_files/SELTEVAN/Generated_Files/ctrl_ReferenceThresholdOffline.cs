@@ -5,7 +5,6 @@ namespace SELTEVAN
     using System.Windows.Forms;
     using com.obdavio.dtmgen.csguilib;
     using com.obdavio.dtmgen.DTMOm;
-    using com.obdavio.dtmgen.DTMOm.UserInterface.Common;
 
 
 
@@ -191,7 +190,7 @@ namespace SELTEVAN
 							if(baseConfigparam.IsAccessible == false && fieldProp.bEnabled == true)
 							{
 								this.udGroupBox0_wca_Threshold.SetReadOnly(true);
-								this.udGroupBox0_wca_Threshold.SetValueType( BaseConfigParam.eValueType.UnInitialized );
+								this.udGroupBox0_wca_Threshold.SetValueType( BaseConfigParam.eValueType.Locked );
 							}
 							else
 							{
@@ -228,7 +227,7 @@ namespace SELTEVAN
 							if(baseConfigparam.IsAccessible == false && fieldProp.bEnabled == true)
 							{
 								this.udGroupBox0_wca_Threshold_from.SetReadOnly(true);
-								this.udGroupBox0_wca_Threshold_from.SetValueType( BaseConfigParam.eValueType.UnInitialized );
+								this.udGroupBox0_wca_Threshold_from.SetValueType( BaseConfigParam.eValueType.Locked );
 							}
 							else
 							{
@@ -265,7 +264,7 @@ namespace SELTEVAN
 							if(baseConfigparam.IsAccessible == false && fieldProp.bEnabled == true)
 							{
 								this.udGroupBox0_wca_Threshold_to.SetReadOnly(true);
-								this.udGroupBox0_wca_Threshold_to.SetValueType( BaseConfigParam.eValueType.UnInitialized );
+								this.udGroupBox0_wca_Threshold_to.SetValueType( BaseConfigParam.eValueType.Locked );
 							}
 							else
 							{
@@ -302,7 +301,7 @@ namespace SELTEVAN
 							if(baseConfigparam.IsAccessible == false && fieldProp.bEnabled == true)
 							{
 								this.udGroupBox0_wca_Product_Buffer.SetReadOnly(true);
-								this.udGroupBox0_wca_Product_Buffer.SetValueType( BaseConfigParam.eValueType.UnInitialized );
+								this.udGroupBox0_wca_Product_Buffer.SetValueType( BaseConfigParam.eValueType.Locked );
 							}
 							else
 							{
@@ -339,7 +338,7 @@ namespace SELTEVAN
 							if(baseConfigparam.IsAccessible == false && fieldProp.bEnabled == true)
 							{
 								this.udGroupBox0_wca_Gain.SetReadOnly(true);
-								this.udGroupBox0_wca_Gain.SetValueType( BaseConfigParam.eValueType.UnInitialized );
+								this.udGroupBox0_wca_Gain.SetValueType( BaseConfigParam.eValueType.Locked );
 							}
 							else
 							{
@@ -376,7 +375,7 @@ namespace SELTEVAN
 							if(baseConfigparam.IsAccessible == false && fieldProp.bEnabled == true)
 							{
 								this.udGroupBox0_wca_Gain_from.SetReadOnly(true);
-								this.udGroupBox0_wca_Gain_from.SetValueType( BaseConfigParam.eValueType.UnInitialized );
+								this.udGroupBox0_wca_Gain_from.SetValueType( BaseConfigParam.eValueType.Locked );
 							}
 							else
 							{
@@ -413,7 +412,7 @@ namespace SELTEVAN
 							if(baseConfigparam.IsAccessible == false && fieldProp.bEnabled == true)
 							{
 								this.udGroupBox0_wca_Gain_to.SetReadOnly(true);
-								this.udGroupBox0_wca_Gain_to.SetValueType( BaseConfigParam.eValueType.UnInitialized );
+								this.udGroupBox0_wca_Gain_to.SetValueType( BaseConfigParam.eValueType.Locked );
 							}
 							else
 							{

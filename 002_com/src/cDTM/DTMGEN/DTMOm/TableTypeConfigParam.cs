@@ -1,16 +1,8 @@
 using System;
 using System.Collections;
 using System.Text;
-using com.obdavio.dtmgen.DTMBase;
-using MeasurementUnits;
-using FDT;
-using com.obdavio.dtmgen.DTMDB;
-using com.obdavio.dtmgen.DTMIo;
 using System.Windows.Forms;
-using com.obdavio.dtmgen.DTMIo.DTMDevice;
-using com.obdavio.dtmgen.DTMDialog;
 using com.obdavio.dtmgen.DTMUtil;
-using com.obdavio.dtmgen.DTMReleaseUIBuilder;
 namespace com.obdavio.dtmgen.DTMOm
 {
 	public class TableTypeConfigParam :BaseConfigParam 

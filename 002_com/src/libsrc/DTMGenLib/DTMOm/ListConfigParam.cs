@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using com.obdavio.dtmgen.DTMUtil;
-using com.obdavio.dtmgen.DTMSql;
 using System.Windows.Forms;
 using System.Text;
 

@@ -71,7 +71,7 @@ namespace com.obdavio.dtmgen.CyclicRefresh
 			{
 				DataBlockCollection.ReadStatus readStatus;
 				readStatus = mainDTMObj.DataBlockCollObj.ReadDataBlock(this.readerId, out dataBlock);
-				if (readStatus != DataBlockCollection.ReadStatus.SUCCESS)
+				if (readStatus != DataBlockCollection.ReadStatus.READ_SUCCESS)
 				{
 					break;
 				}

@@ -12,6 +12,9 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 		{
 		}
 
+		//-- Response code of the last transaction of this command
+		public int CurrentResponseCode;
+
 		//-- Delegate declaration
 		public delegate void CommandCompleteDelegate(string MethodCommandName);
 

@@ -23,7 +23,6 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 		Hashtable _ResponseCodesList=null;
 
 		//-- public member attributes
-		public int CurrentResponseCode;
 		public int NoOfRetries;
 
 		//-- Status Flag

@@ -28,9 +28,9 @@ namespace SELTEVAN
                     BaseConfigParam wait = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(invalidFieldProp.sAppClassName, invalidFieldProp.sAppClassFieldName);
                     if (wait != null)
                     {
-                        if (wait.GetParamType() == BaseVar.ParamType.RangeType)
+                        if (wait.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -39,9 +39,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (wait.GetParamType() == BaseVar.ParamType.ListType)
+                        if (wait.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -65,9 +65,9 @@ namespace SELTEVAN
                     BaseConfigParam wait = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(invalidFieldProp.sAppClassName, invalidFieldProp.sAppClassFieldName);
                     if (wait != null)
                     {
-                        if (wait.GetParamType() == BaseVar.ParamType.RangeType)
+                        if (wait.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -76,9 +76,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (wait.GetParamType() == BaseVar.ParamType.ListType)
+                        if (wait.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -102,9 +102,9 @@ namespace SELTEVAN
                     BaseConfigParam wait = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(invalidFieldProp.sAppClassName, invalidFieldProp.sAppClassFieldName);
                     if (wait != null)
                     {
-                        if (wait.GetParamType() == BaseVar.ParamType.RangeType)
+                        if (wait.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -113,9 +113,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (wait.GetParamType() == BaseVar.ParamType.ListType)
+                        if (wait.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -139,9 +139,9 @@ namespace SELTEVAN
                     BaseConfigParam wait = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(invalidFieldProp.sAppClassName, invalidFieldProp.sAppClassFieldName);
                     if (wait != null)
                     {
-                        if (wait.GetParamType() == BaseVar.ParamType.RangeType)
+                        if (wait.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -150,9 +150,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (wait.GetParamType() == BaseVar.ParamType.ListType)
+                        if (wait.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -176,9 +176,9 @@ namespace SELTEVAN
                     BaseConfigParam wait = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(invalidFieldProp.sAppClassName, invalidFieldProp.sAppClassFieldName);
                     if (wait != null)
                     {
-                        if (wait.GetParamType() == BaseVar.ParamType.RangeType)
+                        if (wait.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -187,9 +187,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (wait.GetParamType() == BaseVar.ParamType.ListType)
+                        if (wait.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -213,9 +213,9 @@ namespace SELTEVAN
                     BaseConfigParam wait = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(invalidFieldProp.sAppClassName, invalidFieldProp.sAppClassFieldName);
                     if (wait != null)
                     {
-                        if (wait.GetParamType() == BaseVar.ParamType.RangeType)
+                        if (wait.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
-                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -224,9 +224,9 @@ namespace SELTEVAN
                                 return;
                             }
                         }
-                        if (wait.GetParamType() == BaseVar.ParamType.ListType)
+                        if (wait.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
-                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eInvalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.eNull)
+                            if (((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)wait).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {

@@ -3,11 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
-using kernel.dtmgenlib;
 using com.obdavio.dtmgen.DTMOm;
-using CommandBar;
-using com.obdavio.dtmgen.exceptions;
-using com.obdavio.dtmgen.compmgr;
 
 namespace SELTEVAN
 {
@@ -299,7 +295,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Conv_CustomUnitLabel.SetReadOnly(true);
-                        udGroupBox0_wca_Conv_CustomUnitLabel.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Conv_CustomUnitLabel.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fProp.bEnabled)
                     {
@@ -337,7 +333,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Custom_Unit.SetReadOnly(true);
-                        udGroupBox0_wca_Custom_Unit.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Custom_Unit.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fProp.bEnabled)
                     {
@@ -375,7 +371,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Conv_Buffer1.SetReadOnly(true);
-                        udGroupBox0_wca_Conv_Buffer1.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Conv_Buffer1.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fProp.bEnabled)
                     {
@@ -413,7 +409,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Conv_CustomUnitRatioLabel.SetReadOnly(true);
-                        udGroupBox0_wca_Conv_CustomUnitRatioLabel.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Conv_CustomUnitRatioLabel.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fProp.bEnabled)
                     {
@@ -451,7 +447,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Custom_Length_Ratio.SetReadOnly(true);
-                        udGroupBox0_wca_Custom_Length_Ratio.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Custom_Length_Ratio.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fProp.bEnabled)
                     {
@@ -489,7 +485,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Conv_CustomUnitFrom.SetReadOnly(true);
-                        udGroupBox0_wca_Conv_CustomUnitFrom.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Conv_CustomUnitFrom.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fProp.bEnabled)
                     {
@@ -527,7 +523,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && fProp.bEnabled)
                     {
                         udGroupBox0_wca_Conv_CustomUnitTo.SetReadOnly(true);
-                        udGroupBox0_wca_Conv_CustomUnitTo.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+                        udGroupBox0_wca_Conv_CustomUnitTo.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!fProp.bEnabled)
                     {

@@ -201,14 +201,14 @@ namespace SELTEVAN
 
 			BaseVar.ParamType param_type = caller.GetParamType();
 
-			if(param_type == BaseVar.ParamType.LIST)
+			if(param_type == BaseVar.ParamType.ListConfigParam)
 			{
 				string sShortStr = ((ListConfigParam)caller).Convert_from_code_to_display_string(str);
 				sle.SetControlValue(caller, GlobalHashTable.GetString(sShortStr));
 				sle.Enabled = ((ListConfigParam)caller).IsEnabled;
 				ControlEnable = ((ListConfigParam)caller).IsEnabled ;
 			}
-			else if(BaseVar.ParamType.RANGE == param_type)
+			else if(BaseVar.ParamType.RangeConfigParam == param_type)
 			{
 				sle.SetControlValue(caller, str);
 				sle.Enabled = ((RangeConfigParam)caller).IsEnabled;
@@ -240,16 +240,16 @@ namespace SELTEVAN
 
 		public void SetValueType(BaseConfigParam.eValueType value_)
 		{
-			if (value_ == BaseConfigParam.eValueType.NONE)
+			if (value_ == BaseConfigParam.eValueType.None)
 				return;
 			path = ((WinBase)getWindowParent()).DTMInstalledPath;
 
 			string imageName_ = string.Empty;
 			switch(value_)
 			{
-				case BaseConfigParam.eValueType.STANDARD:
-				case BaseConfigParam.eValueType.CONSTANT:
-				case BaseConfigParam.eValueType.USER_INFO:
+				case BaseConfigParam.eValueType.DeviceValue:
+				case BaseConfigParam.eValueType.GuiValue:
+				case BaseConfigParam.eValueType.ProgramDefault:
 					imageName_ = "Blank_StatusIcon.bmp";
 					break;
 				default:
@@ -261,7 +261,7 @@ namespace SELTEVAN
 			cb.Image=bm;
 			((WinBase)getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
 			
-			if ((value_ == BaseConfigParam.eValueType.NONSTANDARD) || (value_ == BaseConfigParam.eValueType.OUT_OF_RANGE))
+			if ((value_ == BaseConfigParam.eValueType.OutOfRange) || (value_ == BaseConfigParam.eValueType.Invalid))
 			{
 				if (cPanelParent != null)
 					cPanelParent.HandleInvalidValue(true);

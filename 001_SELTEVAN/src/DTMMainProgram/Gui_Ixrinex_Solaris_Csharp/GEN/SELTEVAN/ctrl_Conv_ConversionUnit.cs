@@ -232,7 +232,7 @@ public  void AddPanels()
  	}
 	public override void UnInit()
 	{
-     WinBase Parent = this.getWindowParent();
+     WinBase Parent = (WinBase)this.getWindowParent();
      if(Parent != null)
      {
       WizardComputations _objWizardComputations = (WizardComputations)Parent.MainDTMObject.GlobalAppDataMngr.getAppObject("WizardComputations");
@@ -255,15 +255,15 @@ public  void AddPanels()
                 BaseConfigParam Param = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
                 if (Param != null)
                 {
-                    if (Param.GetParamType() == BaseVar.ParamType.RangeParam)
-                        if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.MIN_RANGE_FILLED || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.MAX_RANGE_FILLED)
+                    if (Param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
+                        if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
                             if (panelParent != null)
                                 panelParent.HandleInvalidValue(true);
                             return;
                         }
-                    if (Param.GetParamType() == BaseVar.ParamType.ListParam)
-                        if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.MIN_RANGE_FILLED || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.MAX_RANGE_FILLED)
+                    if (Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
+                        if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
 
                             if (panelParent != null)
@@ -281,15 +281,15 @@ public  void AddPanels()
                 BaseConfigParam Param = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
                 if (Param != null)
                 {
-                    if (Param.GetParamType() == BaseVar.ParamType.RangeParam)
-                        if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.MIN_RANGE_FILLED || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.MAX_RANGE_FILLED)
+                    if (Param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
+                        if (((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
                             if (panelParent != null)
                                 panelParent.HandleInvalidValue(true);
                             return;
                         }
-                    if (Param.GetParamType() == BaseVar.ParamType.ListParam)
-                        if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.MIN_RANGE_FILLED || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.MAX_RANGE_FILLED)
+                    if (Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
+                        if (((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)Param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
 
                             if (panelParent != null)
@@ -853,7 +853,7 @@ public  void AddPanels()
             if (field1 != null)
             {
                 BaseConfigParam Param = (BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(field1.sAppClassName, field1.sAppClassFieldName);
-                if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListParam)
+                if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(Param);
                 }
@@ -866,7 +866,7 @@ public  void AddPanels()
            if (field1 != null)
            {
                BaseConfigParam Param = (BaseConfigParam) this.getWindowParent().retrieveFieldFirstLevel(field1.sAppClassName, field1.sAppClassFieldName);
-               if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListParam)
+               if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                {
                    DrawImageInScreen(Param);
                }
@@ -1295,7 +1295,7 @@ public  override void UpdateForUserLevel()
 				if (!Param.IsAccessible && field.bEnabled)
 				{
 				 		 udGroupBox0_wca_Conv_ConversionUnitLabel.SetReadOnly(true);
-    					 udGroupBox0_wca_Conv_ConversionUnitLabel.SetValueType(BaseConfigParam.eValueType.NO_CHECK);
+    					 udGroupBox0_wca_Conv_ConversionUnitLabel.SetValueType(BaseConfigParam.eValueType.Locked);
             	} else if(!field.bEnabled)
          		   		udGroupBox0_wca_Conv_ConversionUnitLabel.SetReadOnly(true);
          		else           				
@@ -1325,7 +1325,7 @@ public  override void UpdateForUserLevel()
                     if (!Param.IsAccessible && field.bEnabled)
         			{
                                 udGroupBox0_wca_Table_ConversionUnit.SetReadOnly(true);
-                                udGroupBox0_wca_Table_ConversionUnit.SetValueType(BaseConfigParam.eValueType.NO_CHECK);
+                                udGroupBox0_wca_Table_ConversionUnit.SetValueType(BaseConfigParam.eValueType.Locked);
                         return;
             	} 
                     if (!field.bEnabled)

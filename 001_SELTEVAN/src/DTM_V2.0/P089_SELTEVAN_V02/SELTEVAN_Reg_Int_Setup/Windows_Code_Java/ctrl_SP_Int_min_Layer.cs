@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
-using DTMGenLib;
 
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
@@ -272,18 +271,18 @@ public class ctrl_SP_Int_min_Layer:UdBase
                 BaseConfigParam var = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
                 if (var != null)
                 {
-                    if( var.GetParamType() == BaseVar.ParamType.PTYPE_RANGE )
+                    if( var.GetParamType() == BaseVar.ParamType.RangeConfigParam )
                     {
-                        if( ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_LIST || ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_RANGE )
+                        if( ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.OutOfRange )
                         {
                             if(panelParent != null)
 					            panelParent.HandleInvalidValue(true);
 					        return;
                         }
                     }
-                    else if( var.GetParamType() == BaseVar.ParamType.PTYPE_LIST )
+                    else if( var.GetParamType() == BaseVar.ParamType.ListConfigParam )
                     {
-                        if( ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_LIST || ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_RANGE)
+                        if( ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
                             if( panelParent != null )
 					            panelParent.HandleInvalidValue(true);
@@ -301,18 +300,18 @@ public class ctrl_SP_Int_min_Layer:UdBase
 		        BaseConfigParam var = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
 				if (var != null)
 				{
-				    if( var.GetParamType() == BaseVar.ParamType.PTYPE_RANGE )
+				    if( var.GetParamType() == BaseVar.ParamType.RangeConfigParam )
 				    {
-				        if( ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_LIST || ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_RANGE )
+				        if( ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.OutOfRange )
 				        {
 				            if(panelParent != null)
 					            panelParent.HandleInvalidValue(true);
 					        return;
 				        }
 				    }
-                    else if( var.GetParamType() == BaseVar.ParamType.PTYPE_LIST )
+                    else if( var.GetParamType() == BaseVar.ParamType.ListConfigParam )
                     {
-                        if( ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_LIST || ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_RANGE)
+                        if( ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
                             if( panelParent != null )
 					            panelParent.HandleInvalidValue(true);
@@ -332,18 +331,18 @@ public class ctrl_SP_Int_min_Layer:UdBase
 		        BaseConfigParam var = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
 				if (var != null)
 				{
-				    if( var.GetParamType() == BaseVar.ParamType.PTYPE_RANGE )
+				    if( var.GetParamType() == BaseVar.ParamType.RangeConfigParam )
 				    {
-				        if( ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_LIST || ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_RANGE )
+				        if( ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)var).ValueType == BaseConfigParam.eValueType.OutOfRange )
 				        {
 				            if(panelParent != null)
 					            panelParent.HandleInvalidValue(true);
 					        return;
 				        }
 				    }
-                    else if( var.GetParamType() == BaseVar.ParamType.PTYPE_LIST )
+                    else if( var.GetParamType() == BaseVar.ParamType.ListConfigParam )
                     {
-                        if( ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_LIST || ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.VTYPE_RANGE)
+                        if( ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)var).ValueType == BaseConfigParam.eValueType.OutOfRange)
                         {
                             if( panelParent != null )
 					            panelParent.HandleInvalidValue(true);
@@ -1054,7 +1053,7 @@ public class ctrl_SP_Int_min_Layer:UdBase
 			if (prop != null)
 			{
                 		BaseConfigParam var = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
-				if (var != null && var.GetParamType() == BaseVar.ParamType.PTYPE_LIST)
+				if (var != null && var.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
                     if (var != null)
                         DrawImageInScreen(var);
@@ -1069,7 +1068,7 @@ public class ctrl_SP_Int_min_Layer:UdBase
 			if (prop != null)
 			{
                 		BaseConfigParam var = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
-				if (var != null && var.GetParamType() == BaseVar.ParamType.PTYPE_LIST)
+				if (var != null && var.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
                     if (var != null)
                         DrawImageInScreen(var);
@@ -1084,7 +1083,7 @@ public class ctrl_SP_Int_min_Layer:UdBase
 			if (prop != null)
 			{
                 		BaseConfigParam var = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName,prop.sAppClassFieldName);
-				if (var != null && var.GetParamType() == BaseVar.ParamType.PTYPE_LIST)
+				if (var != null && var.GetParamType() == BaseVar.ParamType.ListConfigParam)
 				{
                     if (var != null)
                         DrawImageInScreen(var);
@@ -1639,7 +1638,7 @@ public class ctrl_SP_Int_min_Layer:UdBase
 				if( !(var.IsAccessible) && (prop.bEnabled) )
 			    {
 				    udGroupBox0_wca_SP_Int_min_Layer.SetReadOnly(true);
-				    udGroupBox0_wca_SP_Int_min_Layer.SetValueType(BaseConfigParam.eValueType.VTYPE_LOCKED);
+				    udGroupBox0_wca_SP_Int_min_Layer.SetValueType(BaseConfigParam.eValueType.Locked);
 			    }else if(!(prop.bEnabled))
 			    {
 				    udGroupBox0_wca_SP_Int_min_Layer.SetReadOnly(true);
@@ -1670,7 +1669,7 @@ public class ctrl_SP_Int_min_Layer:UdBase
 				if( !(var.IsAccessible) && (prop.bEnabled) )
 			    {
 				    udGroupBox0_wca_SP_Int_min_Layer_from.SetReadOnly(true);
-				    udGroupBox0_wca_SP_Int_min_Layer_from.SetValueType(BaseConfigParam.eValueType.VTYPE_LOCKED);
+				    udGroupBox0_wca_SP_Int_min_Layer_from.SetValueType(BaseConfigParam.eValueType.Locked);
 			    }else if(!(prop.bEnabled))
 			    {
 				    udGroupBox0_wca_SP_Int_min_Layer_from.SetReadOnly(true);
@@ -1701,7 +1700,7 @@ public class ctrl_SP_Int_min_Layer:UdBase
 				if( !(var.IsAccessible) && (prop.bEnabled) )
 			    {
 				    udGroupBox0_wca_SP_Int_min_Layer_to.SetReadOnly(true);
-				    udGroupBox0_wca_SP_Int_min_Layer_to.SetValueType(BaseConfigParam.eValueType.VTYPE_LOCKED);
+				    udGroupBox0_wca_SP_Int_min_Layer_to.SetValueType(BaseConfigParam.eValueType.Locked);
 				    return;
 			    }
 			    if(!(prop.bEnabled))

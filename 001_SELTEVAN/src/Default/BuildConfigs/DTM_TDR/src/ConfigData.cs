@@ -1,7 +1,7 @@
 using com.obdavio.dtmgen.DTMOm;
 namespace SELTEVAN
 {
-   public class ConfigData : DTMBaseClass
+   public partial class ConfigData : DTMBaseClass
     {   private RangeConfigParam Output2LowerCalibrationPoint4mA;
         private RangeConfigParam Output1UpperCalibrationPoint20mA;
         private RangeConfigParam Output2UpperCalibrationPoint20mA;

@@ -185,7 +185,7 @@ namespace SELTEVAN
 		public void SetControlValue (BaseVar caller,string str)
 		{
 			sle.SetControlValue(caller,str);
-			if(BaseVar.ParamType.LIST_PARAMETER == caller.GetParamType())
+			if(BaseVar.ParamType.ListConfigParam == caller.GetParamType())
 			{
 				sle.Enabled = ((ListConfigParam) caller).IsEnabled ;
 				ControlEnable = ((ListConfigParam) caller).IsEnabled ;
@@ -214,15 +214,15 @@ namespace SELTEVAN
 
 		public void SetValueType (BaseConfigParam.eValueType value_)
 		{
-			if (value_ == BaseConfigParam.eValueType.SOURCE_LINKED)
+			if (value_ == BaseConfigParam.eValueType.None)
 				return;
 			
 			string ImageName = string.Empty;
 			switch (value_)
 			{
-				case BaseConfigParam.eValueType.AUTO :
-				case BaseConfigParam.eValueType.DERIVED :
-				case BaseConfigParam.eValueType.DEFAULT :
+				case BaseConfigParam.eValueType.DeviceValue :
+				case BaseConfigParam.eValueType.GuiValue :
+				case BaseConfigParam.eValueType.ProgramDefault :
 					ImageName = "Blank_StatusIcon.bmp";
 					break;
 
@@ -234,8 +234,8 @@ namespace SELTEVAN
 			cb.Image = (Image)img;
 			((WinBase)this.getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
 
-			if (value_ == BaseConfigParam.eValueType.INVALID
-				|| value_ == BaseConfigParam.eValueType.INCONSISTENT) 
+			if (value_ == BaseConfigParam.eValueType.OutOfRange
+				|| value_ == BaseConfigParam.eValueType.Invalid) 
 			{
 				if( cPanelParent != null)
 				{

@@ -283,10 +283,10 @@ namespace SELTEVAN
           BaseConfigParam paramBase = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mc_comp00.sAppClassName, mc_comp00.sAppClassFieldName);
           if (paramBase != null)
           {
-            if (paramBase.GetParamType() == BaseVar.ParamType.RANGECONFIGPRM)
+            if (paramBase.GetParamType() == BaseVar.ParamType.RangeConfigParam)
             {
-              if ((paramBase as RangeConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM ||
-                (paramBase as RangeConfigParam).ValueType == BaseConfigParam.eValueType.INVALID)
+              if ((paramBase as RangeConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+                (paramBase as RangeConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
               {
                 if (panelParent != null)
                 {
@@ -295,10 +295,10 @@ namespace SELTEVAN
                 return;
               }
             }
-            if (paramBase.GetParamType() == BaseVar.ParamType.LISTCONFIGPRM)
+            if (paramBase.GetParamType() == BaseVar.ParamType.ListConfigParam)
             {
-              if ((paramBase as ListConfigParam).ValueType == BaseConfigParam.eValueType.CUSTOM ||
-                (paramBase as ListConfigParam).ValueType == BaseConfigParam.eValueType.INVALID)
+              if ((paramBase as ListConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+                (paramBase as ListConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
               {
                 if (panelParent != null)
                 {
@@ -651,7 +651,7 @@ namespace SELTEVAN
         if (mc_comp00 != null)
         {
           BaseConfigParam paramBase = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mc_comp00.sAppClassName, mc_comp00.sAppClassFieldName);
-          if (paramBase != null && paramBase.GetParamType() == BaseVar.ParamType.LISTCONFIGPRM)
+          if (paramBase != null && paramBase.GetParamType() == BaseVar.ParamType.ListConfigParam)
           {
             DrawImageInScreen(paramBase);
           }
@@ -969,7 +969,7 @@ namespace SELTEVAN
           if (!paramBase.IsAccessible && mc_comp00.bEnabled)
           {
             udGroupBox0_wca_SnapshotActivation.SetReadOnly(true);
-            udGroupBox0_wca_SnapshotActivation.SetValueType(BaseConfigParam.eValueType.HIDE);
+            udGroupBox0_wca_SnapshotActivation.SetValueType(BaseConfigParam.eValueType.Locked);
           }
           else if (!mc_comp00.bEnabled)
           {

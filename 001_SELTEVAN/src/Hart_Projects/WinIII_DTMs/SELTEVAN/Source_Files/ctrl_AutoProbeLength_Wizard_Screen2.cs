@@ -9,8 +9,6 @@ using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMCommunicator;
 using com.obdavio.dtmgen.DTMUtil;
-using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 using System.Text;
 
 namespace SELTEVAN

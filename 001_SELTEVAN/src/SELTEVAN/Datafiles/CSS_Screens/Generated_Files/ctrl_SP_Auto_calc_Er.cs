@@ -4,11 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Obdavio.Datastruct;
-using Obdavio.Datastruct.BitData;
-using Obdavio.Datastruct.HashTables;
-using Obdavio.Datastruct.Vectors;
-using Obdavio.Datastore.DataStructure;
 
 using com.obdavio.dtmgen.csguilib;
 
@@ -286,7 +281,7 @@ namespace SELTEVAN
 						BaseConfigParam app = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(pObj.sAppClassName, pObj.sAppClassFieldName);
 						if(app != null)
 						{
-							if((((BaseConfigParam)app).GetParamType() == BaseVar.ParamType.RANGECONFIG) && (((RangeConfigParam)((BaseConfigParam)app)).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)((BaseConfigParam)app)).ValueType == BaseConfigParam.eValueType.TEXT_STRING))
+							if((((BaseConfigParam)app).GetParamType() == BaseVar.ParamType.RangeConfigParam) && (((RangeConfigParam)((BaseConfigParam)app)).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)((BaseConfigParam)app)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if(this.panelParent != null)
 								{
@@ -294,7 +289,7 @@ namespace SELTEVAN
 								}
 								return;
 							}
-							else if((((BaseConfigParam)app).GetParamType() == BaseVar.ParamType.LIST_CONFIG) && (((ListConfigParam)((BaseConfigParam)app)).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)((BaseConfigParam)app)).ValueType == BaseConfigParam.eValueType.TEXT_STRING))
+							else if((((BaseConfigParam)app).GetParamType() == BaseVar.ParamType.ListConfigParam) && (((ListConfigParam)((BaseConfigParam)app)).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)((BaseConfigParam)app)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if(this.panelParent != null)
 								{
@@ -623,7 +618,7 @@ namespace SELTEVAN
 				if(pObj != null)
 				{
 					BaseConfigParam app = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(pObj.sAppClassName, pObj.sAppClassFieldName);
-					if(app != null && app.GetParamType() == BaseVar.ParamType.LIST_CONFIG)
+					if(app != null && app.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						this.DrawImageInScreen(app);
 					}
@@ -920,7 +915,7 @@ namespace SELTEVAN
 					if(app.IsAccessible == false && pObj.bEnabled == true)
 					{
 						this.udGroupBox0_wca_SP_Auto_calc_Er.SetReadOnly(true);
-						this.udGroupBox0_wca_SP_Auto_calc_Er.SetValueType(BaseConfigParam.eValueType.INACCESSIBLE);
+						this.udGroupBox0_wca_SP_Auto_calc_Er.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(pObj.bEnabled == false)
 					{

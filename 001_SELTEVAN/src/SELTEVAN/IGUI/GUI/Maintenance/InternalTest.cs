@@ -1,8 +1,6 @@
 using System;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.cs.util;
 using com.obdavio.dtmgen.DTMCommunicator;
-using com.obdavio.dtmgen.DTMCommunicator.Protocol;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMGraphManager;
 

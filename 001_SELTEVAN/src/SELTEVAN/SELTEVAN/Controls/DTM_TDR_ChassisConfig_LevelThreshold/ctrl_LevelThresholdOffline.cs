@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.csguilib.Controls;
 #endregion
 
 namespace SELTEVAN
@@ -110,7 +109,7 @@ namespace SELTEVAN
                 if (pField != null)
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam be = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(pField.sAppClassName, pField.sAppClassFieldName);
-                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LOCAL) DrawImageInScreen(be);
+                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) DrawImageInScreen(be);
                 }
             }
             if (sender.Equals(udGroupBox0_wca_Threshold_from))
@@ -121,7 +120,7 @@ namespace SELTEVAN
                 if (pField != null)
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam be = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(pField.sAppClassName, pField.sAppClassFieldName);
-                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LOCAL) DrawImageInScreen(be);
+                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) DrawImageInScreen(be);
                 }
             }
 
@@ -133,7 +132,7 @@ namespace SELTEVAN
                 if (pField != null)
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam be = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(pField.sAppClassName, pField.sAppClassFieldName);
-                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LOCAL) DrawImageInScreen(be);
+                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) DrawImageInScreen(be);
                 }
             }
 
@@ -146,7 +145,7 @@ namespace SELTEVAN
                 if (pField != null)
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam be = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(pField.sAppClassName, pField.sAppClassFieldName);
-                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LOCAL) DrawImageInScreen(be);
+                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) DrawImageInScreen(be);
                 }
             }
 
@@ -159,7 +158,7 @@ namespace SELTEVAN
                 if (pField != null)
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam be = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(pField.sAppClassName, pField.sAppClassFieldName);
-                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LOCAL) DrawImageInScreen(be);
+                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) DrawImageInScreen(be);
                 }
             }
             if (sender.Equals(udGroupBox0_wca_Gain_from))
@@ -170,7 +169,7 @@ namespace SELTEVAN
                 if (pField != null)
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam be = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(pField.sAppClassName, pField.sAppClassFieldName);
-                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LOCAL) DrawImageInScreen(be);
+                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) DrawImageInScreen(be);
                 }
             }
 
@@ -182,7 +181,7 @@ namespace SELTEVAN
                 if (pField != null)
                 {
                     com.obdavio.dtmgen.DTMOm.BaseConfigParam be = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(pField.sAppClassName, pField.sAppClassFieldName);
-                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LOCAL) DrawImageInScreen(be);
+                    if (be != null && be.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam) DrawImageInScreen(be);
                 }
             }
 

@@ -181,7 +181,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -195,7 +195,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -209,7 +209,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -223,7 +223,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -237,7 +237,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -251,7 +251,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -265,7 +265,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -279,7 +279,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -293,7 +293,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -307,7 +307,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -321,7 +321,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }
@@ -335,7 +335,7 @@ namespace SELTEVAN
             if (f != null)
             {
                 BaseConfigParam bp = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(f.sAppClassName, f.sAppClassFieldName));
-                if (bp != null && bp.GetParamType() == BaseVar.ParamType.PARAM_CONFIG)
+                if (bp != null && bp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     DrawImageInScreen(bp);
                 }

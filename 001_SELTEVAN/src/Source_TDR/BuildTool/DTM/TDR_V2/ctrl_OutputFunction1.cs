@@ -45,7 +45,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_OutputFunction1.SetReadOnly(true);
-                        this.udGroupBox0_wca_OutputFunction1.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_OutputFunction1.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -82,7 +82,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_OutputFunction_1_Default.SetReadOnly(true);
-                        this.udGroupBox0_wca_OutputFunction_1_Default.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_OutputFunction_1_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -119,7 +119,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_Level_4mA.SetReadOnly(true);
-                        this.udGroupBox0_wca_Level_4mA.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_Level_4mA.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -156,7 +156,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_Level_4mA_Default.SetReadOnly(true);
-                        this.udGroupBox0_wca_Level_4mA_Default.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_Level_4mA_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -193,7 +193,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_Level_4mA_Range.SetReadOnly(true);
-                        this.udGroupBox0_wca_Level_4mA_Range.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_Level_4mA_Range.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -230,7 +230,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_Level_20mA.SetReadOnly(true);
-                        this.udGroupBox0_wca_Level_20mA.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_Level_20mA.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -267,7 +267,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_Level_20mA_Default.SetReadOnly(true);
-                        this.udGroupBox0_wca_Level_20mA_Default.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_Level_20mA_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -304,7 +304,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_Level_20mA_Range.SetReadOnly(true);
-                        this.udGroupBox0_wca_Level_20mA_Range.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_Level_20mA_Range.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -341,7 +341,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_OutputRange.SetReadOnly(true);
-                        this.udGroupBox0_wca_OutputRange.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_OutputRange.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -378,7 +378,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_OutputRange_Default.SetReadOnly(true);
-                        this.udGroupBox0_wca_OutputRange_Default.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_OutputRange_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -415,7 +415,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_ErrorHandling1.SetReadOnly(true);
-                        this.udGroupBox0_wca_ErrorHandling1.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_ErrorHandling1.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -452,7 +452,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_ErrorHandling1_Default.SetReadOnly(true);
-                        this.udGroupBox0_wca_ErrorHandling1_Default.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_ErrorHandling1_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -489,7 +489,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_HARTAddress.SetReadOnly(true);
-                        this.udGroupBox0_wca_HARTAddress.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_HARTAddress.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -526,7 +526,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_HARTAddress_Default.SetReadOnly(true);
-                        this.udGroupBox0_wca_HARTAddress_Default.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_HARTAddress_Default.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }
@@ -563,7 +563,7 @@ namespace SELTEVAN
                     else
                     {
                         this.udGroupBox0_wca_HARTAddress_Range.SetReadOnly(true);
-                        this.udGroupBox0_wca_HARTAddress_Range.SetValueType(BaseConfigParam.eValueType.TYPE_NOT_SET);
+                        this.udGroupBox0_wca_HARTAddress_Range.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                 }
             }

@@ -226,18 +226,18 @@ namespace SELTEVAN
                     BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     if (param != null)
                     {
-                        if(param.GetParamType()==BaseVar.ParamType.RANGE_VAR)
+                        if(param.GetParamType()==BaseVar.ParamType.RangeConfigParam)
                         {
-                            if(((RangeConfigParam)param).ValueType==BaseConfigParam.eValueType.VALUE_TYPE_eINVALID ||((RangeConfigParam)param).ValueType==BaseConfigParam.eValueType.VALUE_TYPE_eUNDEFINED )
+                            if(((RangeConfigParam)param).ValueType==BaseConfigParam.eValueType.Invalid ||((RangeConfigParam)param).ValueType==BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        if(param.GetParamType()==BaseVar.ParamType.LIST_VAR )
+                        if(param.GetParamType()==BaseVar.ParamType.ListConfigParam )
                         {
-                            if(((ListConfigParam)param).ValueType==BaseConfigParam.eValueType.VALUE_TYPE_eINVALID ||((ListConfigParam)param).ValueType==BaseConfigParam.eValueType.VALUE_TYPE_eUNDEFINED )
+                            if(((ListConfigParam)param).ValueType==BaseConfigParam.eValueType.Invalid ||((ListConfigParam)param).ValueType==BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
@@ -515,7 +515,7 @@ namespace SELTEVAN
                 if (fieldProp != null)
                 {
                     BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
-                    if (param != null && param.GetParamType() == BaseConfigParam.ParamType.LIST_VAR)
+                    if (param != null && param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(param);
                     }
@@ -789,7 +789,7 @@ namespace SELTEVAN
                     if (param.IsAccessible == false && fieldProp.bEnabled)
                     {
                         udGroupBox0_wca_SnapshotActivation.SetReadOnly(true);
-                        udGroupBox0_wca_SnapshotActivation.SetValueType(BaseConfigParam.eValueType.VALUE_TYPE_eINACCESSIBLE);
+                        udGroupBox0_wca_SnapshotActivation.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (fieldProp.bEnabled == false)
                     {

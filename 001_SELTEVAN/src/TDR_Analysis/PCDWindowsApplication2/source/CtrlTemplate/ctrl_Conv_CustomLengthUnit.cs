@@ -6,9 +6,7 @@ using System.Data;
 using com.obdavio.dtmgen.DTMOm;
 using System.Xml;
 
-using Common = com.obdavio.dtmgen.csguilib.Common;
 
-using XMLConfigDDA = com.obdavio.dtmgen.DTMOm.XMLConfigDDA;
 
 using VariableFieldPropList = System.Collections.ArrayList;
 using CloseReason = System.Windows.Forms.CloseReason;
@@ -17,34 +15,20 @@ using DataRow = System.Data.DataRow;
 using DataRowCollection = System.Data.DataRowCollection;
 using DataTable = System.Data.DataTable;
 using DialogResult = System.Windows.Forms.DialogResult;
-using DisplayUnitEntry = com.obdavio.dtmgen.DTMOm.DisplayUnitEntry;
 using gu_JPanel = com.obdavio.dtmgen.csguilib.gu_JPanel;
 using gu_text = com.obdavio.dtmgen.csguilib.gu_text;
 using gu_window = com.obdavio.dtmgen.csguilib.gu_window;
-using ImageBox = com.obdavio.dtmgen.DTMOm.ImageBox;
-using McDebug = com.obdavio.dtmgen.DTMOm.McDebug;
-using McDBManager = com.obdavio.dtmgen.DTMOm.McDBManager;
 using McFieldProp = com.obdavio.dtmgen.csguilib.McFieldProp;
-using MCInstrument = com.obdavio.dtmgen.DTMOm.MCInstrument;
-using McInstrAdmin = com.obdavio.dtmgen.DTMOm.McInstrAdmin;
 using McIntComponent = com.obdavio.dtmgen.csguilib.McIntComponent;
-using McValidator = com.obdavio.dtmgen.DTMOm.McValidator;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 using MessageBoxDefaultButton = System.Windows.Forms.MessageBoxDefaultButton;
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
-using Message = com.obdavio.dtmgen.DTMOm.Message;
-using NIDAQ = com.obdavio.dtmgen.DTMOm.NIDAQ;
-using PCD = com.obdavio.dtmgen.DTMOm.PCD;
-using Report = com.obdavio.dtmgen.DTMOm.Report;
-using SmartCal = com.obdavio.dtmgen.DTMOm.SmartCal;
 using Size = System.Drawing.Size;
 using SystemColors = System.Drawing.SystemColors;
 using ToolTip = System.Windows.Forms.ToolTip;
 using ToolTipIcon = System.Windows.Forms.ToolTipIcon;
 using UdBase = com.obdavio.dtmgen.csguilib.UdBase;
-using WindowsUser = com.obdavio.dtmgen.DTMOm.WindowsUser;
 using WinBase = com.obdavio.dtmgen.csguilib.WinBase;
-using XMLConfigGen = com.obdavio.dtmgen.DTMOm.XMLConfigGen;
 using XmlElement = System.Xml.XmlElement;
 
 namespace SELTEVAN
@@ -66,18 +50,18 @@ namespace SELTEVAN
 					BaseConfigParam tParamTest = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel (tProp.sAppClassName, tProp.sAppClassFieldName);
 					if ((object)tParamTest!=null)
 					{
-						if (tParamTest.GetParamType()==BaseVar.ParamType.PRANGE)
-							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+						if (tParamTest.GetParamType()==BaseVar.ParamType.RangeConfigParam)
+							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent!=null)panelParent.HandleInvalidValue(true);
 								return;
 							}
 								
 
-							if (tParamTest.GetParamType()==BaseVar.ParamType.PLIST)
-								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-								(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+							if (tParamTest.GetParamType()==BaseVar.ParamType.ListConfigParam)
+								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+								(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent!=null)panelParent.HandleInvalidValue(true);
 									return;
@@ -94,18 +78,18 @@ namespace SELTEVAN
 					BaseConfigParam tParamTest = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel (tProp.sAppClassName, tProp.sAppClassFieldName);
 					if ((object)tParamTest!=null)
 					{
-						if (tParamTest.GetParamType()==BaseVar.ParamType.PRANGE)
-							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+						if (tParamTest.GetParamType()==BaseVar.ParamType.RangeConfigParam)
+							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent!=null)panelParent.HandleInvalidValue(true);
 								return;
 							}
 								
 
-							if (tParamTest.GetParamType()==BaseVar.ParamType.PLIST)
-								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+							if (tParamTest.GetParamType()==BaseVar.ParamType.ListConfigParam)
+								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent!=null)panelParent.HandleInvalidValue(true);
 									return;
@@ -124,18 +108,18 @@ namespace SELTEVAN
 					BaseConfigParam tParamTest = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel (tProp.sAppClassName, tProp.sAppClassFieldName);
 					if ((object)tParamTest!=null)
 					{
-						if (tParamTest.GetParamType()==BaseVar.ParamType.PRANGE)
-							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+						if (tParamTest.GetParamType()==BaseVar.ParamType.RangeConfigParam)
+							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent!=null)panelParent.HandleInvalidValue(true);
 								return;
 							}
 								
 
-							if (tParamTest.GetParamType()==BaseVar.ParamType.PLIST)
-								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+							if (tParamTest.GetParamType()==BaseVar.ParamType.ListConfigParam)
+								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent!=null)panelParent.HandleInvalidValue(true);
 									return;
@@ -153,18 +137,18 @@ namespace SELTEVAN
 					BaseConfigParam tParamTest = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel (tProp.sAppClassName, tProp.sAppClassFieldName);
 					if ((object)tParamTest!=null)
 					{
-						if (tParamTest.GetParamType()==BaseVar.ParamType.PRANGE)
-							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+						if (tParamTest.GetParamType()==BaseVar.ParamType.RangeConfigParam)
+							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent!=null)panelParent.HandleInvalidValue(true);
 								return;
 							}
 								
 
-							if (tParamTest.GetParamType()==BaseVar.ParamType.PLIST)
-								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+							if (tParamTest.GetParamType()==BaseVar.ParamType.ListConfigParam)
+								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent!=null)panelParent.HandleInvalidValue(true);
 									return;
@@ -181,18 +165,18 @@ namespace SELTEVAN
 					BaseConfigParam tParamTest = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel (tProp.sAppClassName, tProp.sAppClassFieldName);
 					if ((object)tParamTest!=null)
 					{
-						if (tParamTest.GetParamType()==BaseVar.ParamType.PRANGE)
-							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+						if (tParamTest.GetParamType()==BaseVar.ParamType.RangeConfigParam)
+							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent!=null)panelParent.HandleInvalidValue(true);
 								return;
 							}
 								
 
-							if (tParamTest.GetParamType()==BaseVar.ParamType.PLIST)
-								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+							if (tParamTest.GetParamType()==BaseVar.ParamType.ListConfigParam)
+								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent!=null)panelParent.HandleInvalidValue(true);
 									return;
@@ -209,18 +193,18 @@ namespace SELTEVAN
 					BaseConfigParam tParamTest = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel (tProp.sAppClassName, tProp.sAppClassFieldName);
 					if ((object)tParamTest!=null)
 					{
-						if (tParamTest.GetParamType()==BaseVar.ParamType.PRANGE)
-							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+						if (tParamTest.GetParamType()==BaseVar.ParamType.RangeConfigParam)
+							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent!=null)panelParent.HandleInvalidValue(true);
 								return;
 							}
 								
 
-							if (tParamTest.GetParamType()==BaseVar.ParamType.PLIST)
-								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+							if (tParamTest.GetParamType()==BaseVar.ParamType.ListConfigParam)
+								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent!=null)panelParent.HandleInvalidValue(true);
 									return;
@@ -238,18 +222,18 @@ namespace SELTEVAN
 					BaseConfigParam tParamTest = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel (tProp.sAppClassName, tProp.sAppClassFieldName);
 					if ((object)tParamTest!=null)
 					{
-						if (tParamTest.GetParamType()==BaseVar.ParamType.PRANGE)
-							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+						if (tParamTest.GetParamType()==BaseVar.ParamType.RangeConfigParam)
+							if ((((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+								(((BaseConfigParam)((RangeConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 							{
 								if (panelParent!=null)panelParent.HandleInvalidValue(true);
 								return;
 							}
 								
 
-							if (tParamTest.GetParamType()==BaseVar.ParamType.PLIST)
-								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_NoValue)||
-									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.e_Invalid_WithValue))
+							if (tParamTest.GetParamType()==BaseVar.ParamType.ListConfigParam)
+								if ((((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.Invalid)||
+									(((BaseConfigParam)((ListConfigParam)tParamTest)).ValueType == BaseConfigParam.eValueType.OutOfRange))
 								{
 									if (panelParent!=null)panelParent.HandleInvalidValue(true);
 									return;

@@ -1,6 +1,5 @@
 namespace SELTEVAN
 {
-    using ConfigParameters;
     using System;
     using System.Collections;
     using System.IO;

@@ -1,7 +1,7 @@
 #define TRACE
 
 using System.Data ; 
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 using System;
 using System.Drawing;
 using System.Text;
@@ -13,16 +13,10 @@ using Microsoft.Win32;
 using System.IO.Compression;
 using com.obdavio.dtmgen.csguilib;
 using System.Collections;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using CrystalDecisions.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMBaseLib.UserInterface;
-using com.obdavio.dtmgen.DTMCoreLib.CoreBaseLibStructures;
 using System.Threading;
 using System.Resources;
 using SELTEVAN;
-using SELTEVAN.UserControls;
 
 
 namespace SELTEVAN
@@ -268,20 +262,20 @@ namespace SELTEVAN
 					BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prp.sAppClassName , prp.sAppClassFieldName);
 					if(param!=null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.RANGE)
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_LOWER_LIMIT ||
-								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_UPPER_LIMIT)
+							if(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(param.GetParamType() == BaseVar.ParamType.LIST)
+						else if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_LOWER_LIMIT ||
-								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_UPPER_LIMIT)
+							if(((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
@@ -298,20 +292,20 @@ namespace SELTEVAN
 					BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prp.sAppClassName , prp.sAppClassFieldName);
 					if(param!=null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.RANGE)
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_LOWER_LIMIT ||
-								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_UPPER_LIMIT)
+							if(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(param.GetParamType() == BaseVar.ParamType.LIST)
+						else if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_LOWER_LIMIT ||
-								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_UPPER_LIMIT)
+							if(((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
@@ -328,20 +322,20 @@ namespace SELTEVAN
 					BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prp.sAppClassName , prp.sAppClassFieldName);
 					if(param!=null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.RANGE)
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_LOWER_LIMIT ||
-								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_UPPER_LIMIT)
+							if(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(param.GetParamType() == BaseVar.ParamType.LIST)
+						else if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_LOWER_LIMIT ||
-								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.RANGE_OUT_OF_UPPER_LIMIT)
+							if(((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid ||
+								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent!=null)
 									panelParent.HandleInvalidValue(true);
@@ -1081,7 +1075,7 @@ namespace SELTEVAN
 				if(prp!=null)
 				{
 					bcp = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prp.sAppClassName , prp.sAppClassFieldName);
-					if(bcp != null && bcp.GetParamType() == BaseVar.ParamType.LIST)
+					if(bcp != null && bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if(bcp != null)
 							DrawImageInScreen(bcp);
@@ -1095,7 +1089,7 @@ namespace SELTEVAN
 				if(prp!=null)
 				{
 					bcp = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prp.sAppClassName , prp.sAppClassFieldName);
-					if(bcp != null && bcp.GetParamType() == BaseVar.ParamType.LIST)
+					if(bcp != null && bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if(bcp != null)
 							DrawImageInScreen(bcp);
@@ -1109,7 +1103,7 @@ namespace SELTEVAN
 				if(prp!=null)
 				{
 					bcp = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prp.sAppClassName , prp.sAppClassFieldName);
-					if(bcp != null && bcp.GetParamType() == BaseVar.ParamType.LIST)
+					if(bcp != null && bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if(bcp != null)
 							DrawImageInScreen(bcp);
@@ -1651,7 +1645,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && prp.bEnabled)
 					{
 						udGroupBox0_wca_Detection_Delay.SetReadOnly(true);
-						udGroupBox0_wca_Detection_Delay.SetValueType(BaseConfigParam.eValueType.PL_LEVEL_NOT_CHANGE);
+						udGroupBox0_wca_Detection_Delay.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!prp.bEnabled)
 						udGroupBox0_wca_Detection_Delay.SetReadOnly(true);
@@ -1677,7 +1671,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && prp.bEnabled)
 					{
 						udGroupBox0_wca_Detection_Delay_from.SetReadOnly(true);
-						udGroupBox0_wca_Detection_Delay_from.SetValueType(BaseConfigParam.eValueType.PL_LEVEL_NOT_CHANGE);
+						udGroupBox0_wca_Detection_Delay_from.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(!prp.bEnabled)
 						udGroupBox0_wca_Detection_Delay_from.SetReadOnly(true);
@@ -1703,7 +1697,7 @@ namespace SELTEVAN
 					if(!param.IsAccessible && prp.bEnabled)
 					{
 						udGroupBox0_wca_Detection_Delay_to.SetReadOnly(true);
-						udGroupBox0_wca_Detection_Delay_to.SetValueType(BaseConfigParam.eValueType.PL_LEVEL_NOT_CHANGE);
+						udGroupBox0_wca_Detection_Delay_to.SetValueType(BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					else if(!prp.bEnabled)

@@ -6,7 +6,6 @@ namespace SELTEVAN
 
     using com.obdavio.dtmgen.csguilib;
     using com.obdavio.dtmgen.DTMOm;
-    using com.obdavio.dtmgen.Wd;
 
     public partial class ctrl_Full_Empty_Area : UdBase
     {
@@ -29,24 +28,24 @@ namespace SELTEVAN
                                              fieldProp.sAppClassFieldName );
                     if ( param != null )
                     {
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_RANGE )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.RangeConfigParam )                        
                         {
                             if ( ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_LIST )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.ListConfigParam )                        
                         {
                             if ( ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
@@ -70,24 +69,24 @@ namespace SELTEVAN
                                              fieldProp.sAppClassFieldName );
                     if ( param != null )
                     {
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_RANGE )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.RangeConfigParam )                        
                         {
                             if ( ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_LIST )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.ListConfigParam )                        
                         {
                             if ( ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
@@ -110,24 +109,24 @@ namespace SELTEVAN
                                              fieldProp.sAppClassFieldName );
                     if ( param != null )
                     {
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_RANGE )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.RangeConfigParam )                        
                         {
                             if ( ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_LIST )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.ListConfigParam )                        
                         {
                             if ( ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
@@ -150,24 +149,24 @@ namespace SELTEVAN
                                              fieldProp.sAppClassFieldName );
                     if ( param != null )
                     {
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_RANGE )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.RangeConfigParam )                        
                         {
                             if ( ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_LIST )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.ListConfigParam )                        
                         {
                             if ( ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
@@ -190,24 +189,24 @@ namespace SELTEVAN
                                              fieldProp.sAppClassFieldName );
                     if ( param != null )
                     {
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_RANGE )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.RangeConfigParam )                        
                         {
                             if ( ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_LIST )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.ListConfigParam )                        
                         {
                             if ( ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
@@ -230,24 +229,24 @@ namespace SELTEVAN
                                              fieldProp.sAppClassFieldName );
                     if ( param != null )
                     {
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_RANGE )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.RangeConfigParam )                        
                         {
                             if ( ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((RangeConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        if ( param.GetParamType() == BaseVar.ParamType.DVC_LIST )                        
+                        if ( param.GetParamType() == BaseVar.ParamType.ListConfigParam )                        
                         {
                             if ( ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.AUTOMATIC || 
+                                BaseConfigParam.eValueType.Invalid || 
                                 ((ListConfigParam)param).ValueType == 
-                                BaseConfigParam.eValueType.SELECTABLE )
+                                BaseConfigParam.eValueType.OutOfRange )
                             {
                                 if ( panelParent != null )
                                     panelParent.HandleInvalidValue(true);

@@ -5,9 +5,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 
-using uiEvent;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.dtmgenEvent;
 using com.obdavio.dtmgen.csguilib;
 using IntWrapperBase = com.obdavio.dtmgen.DTMOm;
 
@@ -382,16 +380,16 @@ namespace SELTEVAN
           IntWrapperBase.BaseConfigParam uFieldRow = (IntWrapperBase.BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
           if(uFieldRow != null)
           {
-            if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.RangeConfParam && 
-              (((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.NotSupported))
+            if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.RangeConfigParam && 
+              (((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.OutOfRange))
             {
               if(panelParent != null)
                 panelParent.HandleInvalidValue(true);
 
               return; 
             }
-            else if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfParam && 
-              (((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.NotSupported))
+            else if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfigParam && 
+              (((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.OutOfRange))
             {
               if(panelParent != null)
                 panelParent.HandleInvalidValue(true);
@@ -412,16 +410,16 @@ namespace SELTEVAN
           IntWrapperBase.BaseConfigParam uFieldRow = (IntWrapperBase.BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
           if(uFieldRow != null)
           {
-            if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.RangeConfParam && 
-              (((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.NotSupported))
+            if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.RangeConfigParam && 
+              (((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.OutOfRange))
             {
               if(panelParent != null)
                 panelParent.HandleInvalidValue(true);
 
               return; 
             }
-            else if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfParam && 
-              (((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.NotSupported))
+            else if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfigParam && 
+              (((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.OutOfRange))
             {
               if(panelParent != null)
                 panelParent.HandleInvalidValue(true);
@@ -442,16 +440,16 @@ namespace SELTEVAN
           IntWrapperBase.BaseConfigParam uFieldRow = (IntWrapperBase.BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
           if(uFieldRow != null)
           {
-            if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.RangeConfParam && 
-              (((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.NotSupported))
+            if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.RangeConfigParam && 
+              (((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.RangeConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.OutOfRange))
             {
               if(panelParent != null)
                 panelParent.HandleInvalidValue(true);
 
               return; 
             }
-            else if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfParam && 
-              (((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.NotSupported))
+            else if(uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfigParam && 
+              (((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.Invalid || ((IntWrapperBase.ListConfigParam)uFieldRow).ValueType == IntWrapperBase.BaseConfigParam.eValueType.OutOfRange))
             {
               if(panelParent != null)
                 panelParent.HandleInvalidValue(true);
@@ -1147,7 +1145,7 @@ namespace SELTEVAN
         if(mcFieldProp != null)
         {
           uFieldRow = (IntWrapperBase.BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-          if(uFieldRow != null && uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfParam)
+          if(uFieldRow != null && uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfigParam)
             DrawImageInScreen(uFieldRow);
         }      
       }
@@ -1160,7 +1158,7 @@ namespace SELTEVAN
         if(mcFieldProp != null)
         {
           uFieldRow = (IntWrapperBase.BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-          if(uFieldRow != null && uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfParam)
+          if(uFieldRow != null && uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfigParam)
             DrawImageInScreen(uFieldRow);
         }      
       }
@@ -1173,7 +1171,7 @@ namespace SELTEVAN
         if(mcFieldProp != null)
         {
           uFieldRow = (IntWrapperBase.BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
-          if(uFieldRow != null && uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfParam)
+          if(uFieldRow != null && uFieldRow.GetParamType() == IntWrapperBase.BaseVar.ParamType.ListConfigParam)
             DrawImageInScreen(uFieldRow);
         }      
       }
@@ -1754,7 +1752,7 @@ namespace SELTEVAN
           if(!uFieldRowTemp.IsAccessible && mcFieldProp.bEnabled == true)
           {
             udGroupBox0_wca_Level_4mA.SetReadOnly(true);                  
-            udGroupBox0_wca_Level_4mA.SetValueType(IntWrapperBase.BaseConfigParam.eValueType.NotAccessible);
+            udGroupBox0_wca_Level_4mA.SetValueType(IntWrapperBase.BaseConfigParam.eValueType.Locked);
           }
           else if(mcFieldProp.bEnabled == false)
           {
@@ -1785,7 +1783,7 @@ namespace SELTEVAN
           if(!uFieldRowTemp.IsAccessible && mcFieldProp.bEnabled == true)
           {
             udGroupBox0_wca_Level_4mADefault.SetReadOnly(true);                  
-            udGroupBox0_wca_Level_4mADefault.SetValueType(IntWrapperBase.BaseConfigParam.eValueType.NotAccessible);
+            udGroupBox0_wca_Level_4mADefault.SetValueType(IntWrapperBase.BaseConfigParam.eValueType.Locked);
           }
           else if(mcFieldProp.bEnabled == false)
           {
@@ -1816,7 +1814,7 @@ namespace SELTEVAN
           if(!uFieldRowTemp.IsAccessible && mcFieldProp.bEnabled == true)
           {
             udGroupBox0_wca_Level_4mARange.SetReadOnly(true);                  
-            udGroupBox0_wca_Level_4mARange.SetValueType(IntWrapperBase.BaseConfigParam.eValueType.NotAccessible);
+            udGroupBox0_wca_Level_4mARange.SetValueType(IntWrapperBase.BaseConfigParam.eValueType.Locked);
             return;
           }
 

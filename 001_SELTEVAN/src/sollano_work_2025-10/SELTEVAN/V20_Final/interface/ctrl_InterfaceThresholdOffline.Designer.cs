@@ -1,6 +1,5 @@
 namespace SELTEVAN
 {
-    using DTM_TDR_V1;
     using com.obdavio.dtmgen.csguilib;
     using com.obdavio.dtmgen.DTMOm;
     using System.Windows.Forms;
@@ -27,22 +26,22 @@ namespace SELTEVAN
                     BaseConfigParam baseConfParamTemp = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(m_fieldProp.sAppClassName, m_fieldProp.sAppClassFieldName);
                     if(baseConfParamTemp!=null)
                     {
-                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
@@ -62,22 +61,22 @@ namespace SELTEVAN
                     BaseConfigParam baseConfParamTemp = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(m_fieldProp.sAppClassName, m_fieldProp.sAppClassFieldName);
                     if(baseConfParamTemp!=null)
                     {
-                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
@@ -97,22 +96,22 @@ namespace SELTEVAN
                     BaseConfigParam baseConfParamTemp = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(m_fieldProp.sAppClassName, m_fieldProp.sAppClassFieldName);
                     if(baseConfParamTemp!=null)
                     {
-                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
@@ -132,22 +131,22 @@ namespace SELTEVAN
                     BaseConfigParam baseConfParamTemp = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(m_fieldProp.sAppClassName, m_fieldProp.sAppClassFieldName);
                     if(baseConfParamTemp!=null)
                     {
-                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
@@ -167,22 +166,22 @@ namespace SELTEVAN
                     BaseConfigParam baseConfParamTemp = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(m_fieldProp.sAppClassName, m_fieldProp.sAppClassFieldName);
                     if(baseConfParamTemp!=null)
                     {
-                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
@@ -202,22 +201,22 @@ namespace SELTEVAN
                     BaseConfigParam baseConfParamTemp = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(m_fieldProp.sAppClassName, m_fieldProp.sAppClassFieldName);
                     if(baseConfParamTemp!=null)
                     {
-                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
@@ -237,22 +236,22 @@ namespace SELTEVAN
                     BaseConfigParam baseConfParamTemp = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(m_fieldProp.sAppClassName, m_fieldProp.sAppClassFieldName);
                     if(baseConfParamTemp!=null)
                     {
-                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RANGE))
+                        if ((baseConfParamTemp.GetParamType() == BaseVar.ParamType.RangeConfigParam))
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((RangeConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.LIST)
+                        else if (baseConfParamTemp.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             //Most of the time expected to be in range! Shortcircuit evaluation speeds up.
-                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OUT_OF_RANGE_VALUE ||
-                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.INVALID_VALUE))
+                            if ((((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.Invalid ||
+                                    ((ListConfigParam)baseConfParamTemp).ValueType == BaseConfigParam.eValueType.OutOfRange))
                             {
                                 if(panelParent!=null)
                                     panelParent.HandleInvalidValue(true);

@@ -9,9 +9,6 @@ namespace SELTEVAN
 	using System.Data;
 	using System.Collections.Generic;
 	using com.obdavio.dtmgen.csguilib;
-	using com.obdavio.dtmgen.csguilib.support;
-	using com.obdavio.dtmgen.csguilib.validation;
-	using PROXY_DTM_TDR;
 	using com.obdavio.dtmgen.DTMOm;
 	#endregion
 
@@ -313,10 +310,10 @@ namespace SELTEVAN
 					BaseConfigParam parm = (BaseConfigParam)(getWindowParent() as gu_window).retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName); // Get handle to the confparm
 					if (parm != null)
 					{
-						if (parm.GetParamType() == BaseVar.ParamType.RANGECONFIGPARAM)
+						if (parm.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if ( (parm as RangeConfigParam).ValueType == BaseConfigParam.eValueType.NOT_APPLICABLE ||
-								(parm as RangeConfigParam).ValueType == BaseConfigParam.eValueType.VIEW_ONLY)
+							if ( (parm as RangeConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(parm as RangeConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{ 
@@ -325,10 +322,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if (parm.GetParamType() == BaseVar.ParamType.LISTCONFIGPARAM)
+						else if (parm.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if ( (parm as ListConfigParam).ValueType == BaseConfigParam.eValueType.NOT_APPLICABLE ||
-								(parm as ListConfigParam).ValueType == BaseConfigParam.eValueType.VIEW_ONLY)
+							if ( (parm as ListConfigParam).ValueType == BaseConfigParam.eValueType.Invalid ||
+								(parm as ListConfigParam).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -728,7 +725,7 @@ namespace SELTEVAN
 				{
 					// Get handle to the confparm from the field prop
                     BaseConfigParam confparm = (BaseConfigParam)(getWindowParent() as gu_window).retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName); // Get handle to the confparm
-                    if (confparm != null && confparm.GetParamType() == BaseVar.ParamType.LISTCONFIGPARAM)
+                    if (confparm != null && confparm.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(confparm);	// Draws the image corresponding to the field
 					}
@@ -1041,7 +1038,7 @@ namespace SELTEVAN
 					{
 						// Disable the control
 						udGroupBox0_wca_IsTankEmpty.SetReadOnly(true);
-						udGroupBox0_wca_IsTankEmpty.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NOT_ACCESSIBLE);
+						udGroupBox0_wca_IsTankEmpty.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					else if(!fieldProp.bEnabled) // Field disabled from JConfig

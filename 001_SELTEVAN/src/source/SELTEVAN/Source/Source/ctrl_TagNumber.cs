@@ -4,8 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.csdtmaux;
-using Jigfdt;
 using System.Text;
 using System.Threading;
 
@@ -298,10 +296,10 @@ namespace SELTEVAN
                     BaseConfigParam configParam = (BaseConfigParam)(this.getWindowParent()).retrieveFieldFirstLevel(desc.sAppClassName, desc.sAppClassFieldName); ;
                     if (configParam != null)
                     {
-                        if (configParam.GetParamType() == BaseVar.ParamType.RANGE)
+                        if (configParam.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
                             RangeConfigParam rangeparam = (RangeConfigParam)configParam;
-                            if (rangeparam.ValueType == BaseConfigParam.eValueType.INVALID || rangeparam.ValueType == BaseConfigParam.eValueType.REFERENCE)
+                            if (rangeparam.ValueType == BaseConfigParam.eValueType.Invalid || rangeparam.ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -311,10 +309,10 @@ namespace SELTEVAN
 
                             }
                         }
-                        if (configParam.GetParamType() == BaseVar.ParamType.LIST)
+                        if (configParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             ListConfigParam listparam = (ListConfigParam)configParam;
-                            if (listparam.ValueType == BaseConfigParam.eValueType.INVALID || listparam.ValueType == BaseConfigParam.eValueType.REFERENCE)
+                            if (listparam.ValueType == BaseConfigParam.eValueType.Invalid || listparam.ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                 {
@@ -662,7 +660,7 @@ namespace SELTEVAN
                 {
                     BaseConfigParam configParam = (BaseConfigParam)(this.getWindowParent()).retrieveFieldFirstLevel(desc.sAppClassName, desc.sAppClassFieldName); ;
 
-                    if (configParam != null && configParam.GetParamType() == BaseVar.ParamType.LIST)
+                    if (configParam != null && configParam.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(configParam);
                     }
@@ -977,7 +975,7 @@ namespace SELTEVAN
                     if (!param.IsAccessible && desc.bEnabled)	// based on user access level useless to display value but applicable to current DTM instance
                     {
                         udGroupBox0_wca_TagNumber.SetReadOnly(true);
-                        udGroupBox0_wca_TagNumber.SetValueType(BaseConfigParam.eValueType.UNDEFINED);
+                        udGroupBox0_wca_TagNumber.SetValueType(BaseConfigParam.eValueType.Locked);
                         return;
                     }
                     else if (!desc.bEnabled)

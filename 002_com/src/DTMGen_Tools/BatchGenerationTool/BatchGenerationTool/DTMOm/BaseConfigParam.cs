@@ -258,6 +258,14 @@ namespace com.obdavio.dtmgen.DTMOm
 			get {return this._IsDummy;}
 			set {this._IsDummy = value;}
 		}
+
+		//whether a screen must mark the parameter as one the user has to fill in
+		protected bool _Mandatory = false;
+		public bool Mandatory
+		{
+			get {return this._Mandatory;}
+			set {this._Mandatory = value;}
+		}
 		#endregion ActualDependency
 
 		#region ParamChange

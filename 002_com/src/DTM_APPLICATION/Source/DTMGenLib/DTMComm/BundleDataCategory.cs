@@ -10,6 +10,12 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 		EmptySpectrum,
 		LinearisationTable,
 		ConversionTable,
-		AllButTable
+		AllButTable,
+		VARIABLES,
+		Configuration_data,
+		OperationalData,
+		ACT_OUTPUT,
+		MISC_DATA,
+		PROCESS_DATA
 	}
 }

@@ -5,7 +5,7 @@ namespace com.obdavio.dtmgen.DTMOm
 	/// </summary>
 	public interface ParamValueListenerForDTMVariable
 	{
-		void SetControlValue(com.obdavio.dtmgen.DTMUtil.BaseVar caller,string param_value);
+		void SetControlValue(BaseVar caller,string param_value);
 		void SetValueType(BaseConfigParam.eValueType value_type);
 	}
 }

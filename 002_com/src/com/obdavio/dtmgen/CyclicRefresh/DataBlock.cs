@@ -57,6 +57,18 @@ namespace com.obdavio.dtmgen.CyclicRefresh
 
             return(dataBlockByteString);
         }
+
+        //Inverse of ToByteArray: reads the id and the PC timestamp, and returns the index past them
+        public virtual int PopulateFromByteArray(byte[] byteArray, int startIndex)
+        {
+            id = BitConverter.ToInt32(byteArray, startIndex);
+            startIndex += DATABLOCK_ID_SIZE;
+
+            pcTimeStamp = new DateTime(BitConverter.ToInt64(byteArray, startIndex));
+            startIndex += sizeof(long);
+
+            return(startIndex);
+        }
         
         public void CleanData()
         {

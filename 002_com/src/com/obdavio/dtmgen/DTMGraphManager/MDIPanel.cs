@@ -255,7 +255,15 @@ namespace com.obdavio.dtmgen.DTMGraphManager
 			#region Minimize all/Arrange Icons
 			if (MdiLayout.ArrangeIcons == layout)
 			{
-				MDIPanel.ArrangeIconicWindows(this.Handle);
+				int iconLeft = 0;
+				foreach(MDIPanelForm form in MDIPanelForms)
+				{
+					if(form.WindowState == FormWindowState.Minimized)
+					{
+						form.Location = new Point(iconLeft, this.ClientSize.Height - form.Height);
+						iconLeft += form.Width;
+					}
+				}
 				foreach(MDIPanelForm form in MDIPanelForms)
 				{
 					if(form.WindowState != FormWindowState.Minimized)
@@ -264,7 +272,7 @@ namespace com.obdavio.dtmgen.DTMGraphManager
 						System.Drawing.Size panelSize = this.Size;
 						//Form Width Resizing(due to horizontal bar)
 						//Form Height Resizing (horizontal bar+icon height)
-						MDIPanel.MoveWindow(form.Handle, childLocation.X, childLocation.Y+ 2, panelSize.Width,panelSize.Height-20, true);
+						form.SetBounds(childLocation.X, childLocation.Y+ 2, panelSize.Width,panelSize.Height-20);
 					}
 				}
 				return;
@@ -273,8 +281,14 @@ namespace com.obdavio.dtmgen.DTMGraphManager
 			#region Cascade Layout
 			if (layout == MdiLayout.Cascade)
 			{
-				MDIPanel.CascadeWindows(this.Handle,
-					4, IntPtr.Zero, 0, IntPtr.Zero);
+				int offset = 0;
+				foreach(MDIPanelForm form in MDIPanelForms)
+				{
+					form.WindowState = FormWindowState.Normal;
+					form.SetBounds(offset, offset, this.ClientSize.Width * 3 / 4, this.ClientSize.Height * 3 / 4);
+					form.BringToFront();
+					offset += SystemInformation.CaptionHeight;
+				}
 				return;
 			}
 			#endregion Cascade Layout
@@ -283,13 +297,23 @@ namespace com.obdavio.dtmgen.DTMGraphManager
 			if (MdiLayout.TileHorizontal == layout)
 			{
 				Rectangle selfRect = this.ClientRectangle;
-				MDIPanel.TileWindows(this.Handle, 1, IntPtr.Zero, 0, IntPtr.Zero);
+				for (int i = 0; i < CountForms(); i++)
+				{
+					MDIPanelForm form = (MDIPanelForm)_forms[i];
+					form.WindowState = FormWindowState.Normal;
+					form.SetBounds(selfRect.X, selfRect.Y + i * selfRect.Height / CountForms(), selfRect.Width, selfRect.Height / CountForms());
+				}
 			}
 
 			if (MdiLayout.TileVertical == layout)
 			{
 				Rectangle selfRect = this.ClientRectangle;
-				MDIPanel.TileWindows(this.Handle, 0, IntPtr.Zero, 0, IntPtr.Zero);
+				for (int i = 0; i < CountForms(); i++)
+				{
+					MDIPanelForm form = (MDIPanelForm)_forms[i];
+					form.WindowState = FormWindowState.Normal;
+					form.SetBounds(selfRect.X + i * selfRect.Width / CountForms(), selfRect.Y, selfRect.Width / CountForms(), selfRect.Height);
+				}
 			}
 			#endregion Tile Layouts
 		}
@@ -324,11 +348,11 @@ namespace com.obdavio.dtmgen.DTMGraphManager
 		public void CloseAll()
 		{
 			MDIPanelForm lastOne = null;
-			IEnumerator myEnumerator = _forms.GetEnumerator();
+			IEnumerator myEnumerator = new ArrayList(_forms).GetEnumerator();
 			while (myEnumerator.MoveNext())
 			{
 				MDIPanelForm form = (MDIPanelForm)myEnumerator.Current;
-				DestroyWindow(form.Handle);
+				form.Close();
 				lastOne = null;
 			}
 

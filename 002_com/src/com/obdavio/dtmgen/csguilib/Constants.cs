@@ -1,4 +1,5 @@
 using System;
+using com.obdavio.dtmgen.DTMOm;
 
 namespace com.obdavio.dtmgen.csguilib
 {
@@ -92,6 +93,35 @@ namespace com.obdavio.dtmgen.csguilib
 		public static String ResourceFile = null;
 
 		public static BaseHelp guiHelpObj;
+
+		#region variables for the generated screens
+		/// suffix of the wizard copies of the app objects ("ConfigData" + SETUP_KEYWORD)
+		public static String SETUP_KEYWORD = "_Setup";
+		/// attribute types of a field, as UpdateFieldCallBacks and the screens name them
+		public static String DEFAULT = "DefaultValue";
+		public static String RANGE = "Range";
+		public static String MIN = "Min";
+		public static String MAX = "Max";
+		public static String ATTR_DEFAULTVALUE = DEFAULT;
+		public static String ATTR_RANGE = RANGE;
+		public static String ATTR_MIN = MIN;
+		public static String ATTR_MAX = MAX;
+		/// widget types (gu_singleud.thisType)
+		public static String DTM_SLE = "DTMSle";
+		public static String DTM_SLE_LONGUNIT = "DTMSle_LongUnit";
+		public static String DTM_TALLSLE = "DTMTallSle";
+		public static String DTM_TALLSLE_LONGUNIT = "DTMTallSle_LongUnit";
+		public static String DTM_SLE_DENSITY = "DTMSle_Density";
+		public static String DTM_SLEAPPLICATIONMODE = "DTMSleApplicationMode";
+		public static String DTM_COMBO = "DTMCombo";
+		public static String DTM_COMBOLONG = "DTMComboLong";
+		public static String DTM_COMBOWITHUNIT = "DTMComboWithUnit";
+		public static String DTM_TALLCOMBO = "DTMTallCombo";
+		/// value types a screen checks or shows
+		public static BaseConfigParam.eValueType LOWER_BOUND_INVALID = BaseConfigParam.eValueType.Invalid;
+		public static BaseConfigParam.eValueType UPPER_BOUND_INVALID = BaseConfigParam.eValueType.OutOfRange;
+		public static BaseConfigParam.eValueType DEFAULT_NOTACCESSIBLE = BaseConfigParam.eValueType.Locked;
+		#endregion
 
 	}
 

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Collections ;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using com.obdavio.dtmgen.DTMOm;
+using com.obdavio.dtmgen.DTMCommunicator;
 
 namespace com.obdavio.dtmgen.csguilib
 {
@@ -214,6 +216,77 @@ namespace com.obdavio.dtmgen.csguilib
 
         public virtual void HandleInvalidValue(bool IsInvalid)
         {}
+
+        // A panel answers for its window: these go to the window that holds it.
+        public int nCurrMode
+        {
+            get { return getWindowParent().nCurrMode; }
+        }
+
+        public MainDTMBase MainDTMObject
+        {
+            get { return getWindowParent().MainDTMObject; }
+        }
+
+        public string DTMInstalledPath
+        {
+            get { return getWindowParent().DTMInstalledPath; }
+        }
+
+        public ToolTip WindowShortToolTip
+        {
+            get { return getWindowParent().WindowShortToolTip; }
+        }
+
+        public MCAppDataMngr getAppDataMngr()
+        {
+            return getWindowParent().getAppDataMngr();
+        }
+
+        public object retrieveFieldFirstLevel(string sClassName, string sFieldName)
+        {
+            return getWindowParent().retrieveFieldFirstLevel(sClassName, sFieldName);
+        }
+
+        public void updateField(string sClassName, string sFieldName, object sVal)
+        {
+            getWindowParent().updateField(sClassName, sFieldName, sVal);
+        }
+
+        public void updateField(int nRow, int nCol, string sClassName, string sFieldName, object sVal)
+        {
+            getWindowParent().updateField(nRow, nCol, sClassName, sFieldName, sVal);
+        }
+
+        public DTMCommand getCmdObject(string sCmdName)
+        {
+            return getWindowParent().getCmdObject(sCmdName);
+        }
+
+        public bool sendCommand(DTMCommand cmd)
+        {
+            return getWindowParent().sendCommand(cmd);
+        }
+
+        public void SetHelpKeyword(Control ctl, string keyword)
+        {
+            getWindowParent().SetHelpKeyword(ctl, keyword);
+        }
+
+        public virtual void setVisibility(gu_JPanel cPanel, McIntComponent cControl, gu_text cText)
+        {
+            getWindowParent().setVisibility(cPanel, cControl, cText);
+        }
+
+        public virtual void DisableTreeControl(bool _value)
+        {
+            getWindowParent().DisableTreeControl(_value);
+        }
+
+        public virtual void SelectParentNode()
+        {
+            getWindowParent().SelectParentNode();
+        }
 
     }
 }

@@ -166,7 +166,7 @@ namespace com.obdavio.dtmgen.csguilib
             {
                 imageName = "Modified.bmp";
             }
-            else if (value_ == BaseConfigParam.eValueType.Device)
+            else if (value_ == BaseConfigParam.eValueType.DeviceValue)
             {
                 imageName = "DeviceVal.bmp";
             }
@@ -198,7 +198,7 @@ namespace com.obdavio.dtmgen.csguilib
             {
                 toolTipName = "MISC_ValueType_Modified";
             }
-            else if (value_ == BaseConfigParam.eValueType.Device)
+            else if (value_ == BaseConfigParam.eValueType.DeviceValue)
             {
                 toolTipName = "MISC_ValueType_Device";
             }

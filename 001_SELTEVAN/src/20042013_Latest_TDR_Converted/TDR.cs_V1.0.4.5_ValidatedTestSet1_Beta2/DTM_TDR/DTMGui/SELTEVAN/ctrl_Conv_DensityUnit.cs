@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DTMUtilities;
 
 namespace SELTEVAN
 {
@@ -199,7 +198,7 @@ namespace SELTEVAN
                     if (!Param.IsAccessible && ptrField.bEnabled)
                     {
                         udGroupBox0_wca_Conv_DensityValueLabel.SetReadOnly(true);
-                        udGroupBox0_wca_Conv_DensityValueLabel.SetValueType(BaseConfigParam.eValueType.VT_NOT_DEFINED);
+                        udGroupBox0_wca_Conv_DensityValueLabel.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!ptrField.bEnabled)
                     {
@@ -238,7 +237,7 @@ namespace SELTEVAN
                     if (!Param.IsAccessible && ptrField.bEnabled)
                     {
                         udGroupBox0_wca_UseDensity.SetReadOnly(true);
-                        udGroupBox0_wca_UseDensity.SetValueType(BaseConfigParam.eValueType.VT_NOT_DEFINED);
+                        udGroupBox0_wca_UseDensity.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!ptrField.bEnabled)
                     {
@@ -277,7 +276,7 @@ namespace SELTEVAN
                     if (!Param.IsAccessible && ptrField.bEnabled)
                     {
                         udGroupBox0_wca_Conv_BufferControl.SetReadOnly(true);
-                        udGroupBox0_wca_Conv_BufferControl.SetValueType(BaseConfigParam.eValueType.VT_NOT_DEFINED);
+                        udGroupBox0_wca_Conv_BufferControl.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!ptrField.bEnabled)
                     {
@@ -316,7 +315,7 @@ namespace SELTEVAN
                     if (!Param.IsAccessible && ptrField.bEnabled)
                     {
                         udGroupBox0_wca_Density.SetReadOnly(true);
-                        udGroupBox0_wca_Density.SetValueType(BaseConfigParam.eValueType.VT_NOT_DEFINED);
+                        udGroupBox0_wca_Density.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!ptrField.bEnabled)
                     {
@@ -355,7 +354,7 @@ namespace SELTEVAN
                     if (!Param.IsAccessible && ptrField.bEnabled)
                     {
                         udGroupBox0_wca_Conv_DensityFrom.SetReadOnly(true);
-                        udGroupBox0_wca_Conv_DensityFrom.SetValueType(BaseConfigParam.eValueType.VT_NOT_DEFINED);
+                        udGroupBox0_wca_Conv_DensityFrom.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!ptrField.bEnabled)
                     {
@@ -394,7 +393,7 @@ namespace SELTEVAN
                     if (!Param.IsAccessible && ptrField.bEnabled)
                     {
                         udGroupBox0_wca_Conv_DensityTo.SetReadOnly(true);
-                        udGroupBox0_wca_Conv_DensityTo.SetValueType(BaseConfigParam.eValueType.VT_NOT_DEFINED);
+                        udGroupBox0_wca_Conv_DensityTo.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!ptrField.bEnabled)
                     {
@@ -740,7 +739,7 @@ namespace SELTEVAN
         {
             if (caller != null)
             {
-                if (caller.GetParamType() == BaseVar.ParamType.STRING)
+                if (caller.GetParamType() == BaseVar.ParamType.ListConfigParam)
                 {
                     tx.Text = GlobalHashTable.GetString(str);
                     return;

@@ -152,7 +152,7 @@ namespace SELTEVAN
 				if (FldProp != null)
 				{
 					BaseConfigParam tmpBcp=(BaseConfigParam) (((WinBase) getWindowParent ()).retrieveFieldFirstLevel(FldProp.sAppClassName, FldProp.sAppClassFieldName)) ;
-					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.MULTILEVEL))
+					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(tmpBcp);
 					}
@@ -168,7 +168,7 @@ namespace SELTEVAN
 				if (FldProp != null)
 				{
 					BaseConfigParam tmpBcp=(BaseConfigParam) (((WinBase) getWindowParent ()).retrieveFieldFirstLevel(FldProp.sAppClassName, FldProp.sAppClassFieldName)) ;
-					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.MULTILEVEL))
+					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(tmpBcp);
 					}
@@ -184,7 +184,7 @@ namespace SELTEVAN
 				if (FldProp != null)
 				{
 					BaseConfigParam tmpBcp=(BaseConfigParam) (((WinBase) getWindowParent ()).retrieveFieldFirstLevel(FldProp.sAppClassName, FldProp.sAppClassFieldName)) ;
-					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.MULTILEVEL))
+					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(tmpBcp);
 					}
@@ -200,7 +200,7 @@ namespace SELTEVAN
 				if (FldProp != null)
 				{
 					BaseConfigParam tmpBcp=(BaseConfigParam) (((WinBase) getWindowParent ()).retrieveFieldFirstLevel(FldProp.sAppClassName, FldProp.sAppClassFieldName)) ;
-					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.MULTILEVEL))
+					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(tmpBcp);
 					}
@@ -218,7 +218,7 @@ namespace SELTEVAN
 				if (FldProp != null)
 				{
 					BaseConfigParam tmpBcp=(BaseConfigParam) (((WinBase) getWindowParent ()).retrieveFieldFirstLevel(FldProp.sAppClassName, FldProp.sAppClassFieldName)) ;
-					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.MULTILEVEL))
+					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(tmpBcp);
 					}
@@ -234,7 +234,7 @@ namespace SELTEVAN
 				if (FldProp != null)
 				{
 					BaseConfigParam tmpBcp=(BaseConfigParam) (((WinBase) getWindowParent ()).retrieveFieldFirstLevel(FldProp.sAppClassName, FldProp.sAppClassFieldName)) ;
-					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.MULTILEVEL))
+					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(tmpBcp);
 					}
@@ -250,7 +250,7 @@ namespace SELTEVAN
 				if (FldProp != null)
 				{
 					BaseConfigParam tmpBcp=(BaseConfigParam) (((WinBase) getWindowParent ()).retrieveFieldFirstLevel(FldProp.sAppClassName, FldProp.sAppClassFieldName)) ;
-					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.MULTILEVEL))
+					if ((tmpBcp != null) && (tmpBcp.GetParamType () == BaseConfigParam.ParamType.ListConfigParam))
 					{
 						DrawImageInScreen(tmpBcp);
 					}

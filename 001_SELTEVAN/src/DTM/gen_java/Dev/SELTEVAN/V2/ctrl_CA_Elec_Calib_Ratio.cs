@@ -270,18 +270,18 @@ namespace SELTEVAN
 					BaseConfigParam fld = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
 					if(fld != null)
 					{
-						if (fld.GetParamType() == BaseVar.ParamType.RANGE)
+						if (fld.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE || ((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_SYNTAX)
+							if(((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(fld.GetParamType() == BaseVar.ParamType.LIST)
+						else if(fld.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE || ((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_SYNTAX)
+							if(((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -302,18 +302,18 @@ namespace SELTEVAN
 					BaseConfigParam fld = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
 					if(fld != null)
 					{
-						if (fld.GetParamType() == BaseVar.ParamType.RANGE)
+						if (fld.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE || ((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_SYNTAX)
+							if(((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(fld.GetParamType() == BaseVar.ParamType.LIST)
+						else if(fld.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE || ((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_SYNTAX)
+							if(((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -333,18 +333,18 @@ namespace SELTEVAN
 					BaseConfigParam fld = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
 					if(fld != null)
 					{
-						if (fld.GetParamType() == BaseVar.ParamType.RANGE)
+						if (fld.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE || ((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_SYNTAX)
+							if(((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)fld).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
 								return;
 							}
 						}
-						else if(fld.GetParamType() == BaseVar.ParamType.LIST)
+						else if(fld.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_OUT_OF_RANGE || ((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.ERROR_SYNTAX)
+							if(((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)fld).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 									panelParent.HandleInvalidValue(true);
@@ -1089,7 +1089,7 @@ namespace SELTEVAN
 				if (fprop != null) 
 				{
 					BaseConfigParam fld = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
-					if(fld != null && fld.GetParamType() == BaseVar.ParamType.LIST)
+					if(fld != null && fld.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if(fld != null)
 						{
@@ -1106,7 +1106,7 @@ namespace SELTEVAN
 				if (fprop != null) 
 				{
 					BaseConfigParam fld = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
-					if(fld != null && fld.GetParamType() == BaseVar.ParamType.LIST)
+					if(fld != null && fld.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if(fld != null)
 						{
@@ -1123,7 +1123,7 @@ namespace SELTEVAN
 				if (fprop != null) 
 				{
 					BaseConfigParam fld = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(fprop.sAppClassName, fprop.sAppClassFieldName);
-					if(fld != null && fld.GetParamType() == BaseVar.ParamType.LIST)
+					if(fld != null && fld.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						if(fld != null)
 						{
@@ -1741,7 +1741,7 @@ namespace SELTEVAN
 					if(!fld.IsAccessible  && fprop.bEnabled)
 					{
 						udGroupBox0_wca_CA_Elec_Calib_ratio.SetReadOnly(true);
-						udGroupBox0_wca_CA_Elec_Calib_ratio.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+						udGroupBox0_wca_CA_Elec_Calib_ratio.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else
 					{
@@ -1778,7 +1778,7 @@ namespace SELTEVAN
 					if(!fld.IsAccessible  && fprop.bEnabled)
 					{
 						udGroupBox0_wca_CA_Elec_Calib_ratio_from.SetReadOnly(true);
-						udGroupBox0_wca_CA_Elec_Calib_ratio_from.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+						udGroupBox0_wca_CA_Elec_Calib_ratio_from.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else
 					{
@@ -1815,7 +1815,7 @@ namespace SELTEVAN
 					if(!fld.IsAccessible  && fprop.bEnabled)
 					{
 						udGroupBox0_wca_CA_Elec_Calib_ratio_to.SetReadOnly(true);
-						udGroupBox0_wca_CA_Elec_Calib_ratio_to.SetValueType(BaseConfigParam.eValueType.HIDDEN);
+						udGroupBox0_wca_CA_Elec_Calib_ratio_to.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else
 					{

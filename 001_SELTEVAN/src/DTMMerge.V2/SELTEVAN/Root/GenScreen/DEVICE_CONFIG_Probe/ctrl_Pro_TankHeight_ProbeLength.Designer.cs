@@ -1,15 +1,11 @@
 using System;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.Datapool;
-using com.obdavio.dtmgen.Utils;
-using com.obdavio.dtmgen.ProbeOutMap;
 using System.Reflection.Emit;
 using com.obdavio.dtmgen.csguilib;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using com.obdavio.dtmgen.ddWizard;
 
 
 namespace SELTEVAN

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.common.lib;
-using com.obdavio.dtmgen.DTMvm;
 
 namespace SELTEVAN
 {
@@ -214,7 +212,7 @@ namespace SELTEVAN
 					if (!(Param.IsAccessible) && FieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Different_Products.SetReadOnly(true);
-						udGroupBox0_wca_Different_Products.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.vtBlank);
+						udGroupBox0_wca_Different_Products.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.Locked);
 					}
 					else if (!(FieldProp.bEnabled))
 						udGroupBox0_wca_Different_Products.SetReadOnly(true);
@@ -240,7 +238,7 @@ namespace SELTEVAN
 					if (!(Param.IsAccessible) && FieldProp.bEnabled)
 					{
 						udGroupBox0_wca_NumberOfProducts.SetReadOnly(true);
-						udGroupBox0_wca_NumberOfProducts.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.vtBlank);
+						udGroupBox0_wca_NumberOfProducts.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.Locked);
 					}
 					else if (!(FieldProp.bEnabled))
 						udGroupBox0_wca_NumberOfProducts.SetReadOnly(true);
@@ -266,7 +264,7 @@ namespace SELTEVAN
 					if (!(Param.IsAccessible) && FieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Buffer1.SetReadOnly(true);
-						udGroupBox0_wca_Buffer1.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.vtBlank);
+						udGroupBox0_wca_Buffer1.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.Locked);
 					}
 					else if (!(FieldProp.bEnabled))
 						udGroupBox0_wca_Buffer1.SetReadOnly(true);
@@ -292,7 +290,7 @@ namespace SELTEVAN
 					if (!(Param.IsAccessible) && FieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Product.SetReadOnly(true);
-						udGroupBox0_wca_Product.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.vtBlank);
+						udGroupBox0_wca_Product.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.Locked);
 					}
 					else if (!(FieldProp.bEnabled))
 						udGroupBox0_wca_Product.SetReadOnly(true);
@@ -318,7 +316,7 @@ namespace SELTEVAN
 					if (!(Param.IsAccessible) && FieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Buffer.SetReadOnly(true);
-						udGroupBox0_wca_Buffer.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.vtBlank);
+						udGroupBox0_wca_Buffer.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.Locked);
 					}
 					else if (!(FieldProp.bEnabled))
 						udGroupBox0_wca_Buffer.SetReadOnly(true);
@@ -344,7 +342,7 @@ namespace SELTEVAN
 					if (!(Param.IsAccessible) && FieldProp.bEnabled)
 					{
 						udGroupBox0_wca_Measure.SetReadOnly(true);
-						udGroupBox0_wca_Measure.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.vtBlank);
+						udGroupBox0_wca_Measure.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.Locked);
 					}
 					else if (!(FieldProp.bEnabled))
 						udGroupBox0_wca_Measure.SetReadOnly(true);
@@ -370,7 +368,7 @@ namespace SELTEVAN
 					if (!(Param.IsAccessible) && FieldProp.bEnabled)
 					{
 						udGroupBox0_wca_ApplicationType.SetReadOnly(true);
-						udGroupBox0_wca_ApplicationType.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.vtBlank);
+						udGroupBox0_wca_ApplicationType.SetValueType((BaseConfigParam.eValueType)BaseConfigParam.eValueType.Locked);
 					}
 					else if (!(FieldProp.bEnabled))
 						udGroupBox0_wca_ApplicationType.SetReadOnly(true);

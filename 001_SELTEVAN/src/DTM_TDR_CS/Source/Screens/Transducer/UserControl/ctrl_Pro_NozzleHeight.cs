@@ -253,7 +253,7 @@ namespace SELTEVAN
 
         override public void UnInit()
         {
-            WindowParent parent = getWindowParent();
+            McIntParent parent = getWindowParent();
 
             if (parent != null)
             {
@@ -278,18 +278,18 @@ namespace SELTEVAN
                     BaseConfigParam paramField = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     if (paramField != null)
                     {
-                        if (paramField.GetParamType() == BaseConfigParam.ParamType.Range && (
-                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidOutOfRange ||
-                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidNotNumeric))
+                        if (paramField.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam && (
+                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.Invalid ||
+                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.OutOfRange))
                         {
                             if (panelParent != null)
                                 panelParent.HandleInvalidValue(true);
                             return;
                         }
 
-                        if (paramField.GetParamType() == BaseConfigParam.ParamType.List && (
-                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidOutOfRange ||
-                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidNotNumeric))
+                        if (paramField.GetParamType() == BaseConfigParam.ParamType.ListConfigParam && (
+                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.Invalid ||
+                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.OutOfRange))
                         {
                             if (panelParent != null)
                                 panelParent.HandleInvalidValue(true);
@@ -307,18 +307,18 @@ namespace SELTEVAN
                     BaseConfigParam paramField = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     if (paramField != null)
                     {
-                        if (paramField.GetParamType() == BaseConfigParam.ParamType.Range && (
-                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidOutOfRange ||
-                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidNotNumeric))
+                        if (paramField.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam && (
+                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.Invalid ||
+                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.OutOfRange))
                         {
                             if (panelParent != null)
                                 panelParent.HandleInvalidValue(true);
                             return;
                         }
 
-                        if (paramField.GetParamType() == BaseConfigParam.ParamType.List && (
-                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidOutOfRange ||
-                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidNotNumeric))
+                        if (paramField.GetParamType() == BaseConfigParam.ParamType.ListConfigParam && (
+                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.Invalid ||
+                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.OutOfRange))
                         {
                             if (panelParent != null)
                                 panelParent.HandleInvalidValue(true);
@@ -336,18 +336,18 @@ namespace SELTEVAN
                     BaseConfigParam paramField = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     if (paramField != null)
                     {
-                        if (paramField.GetParamType() == BaseConfigParam.ParamType.Range && (
-                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidOutOfRange ||
-                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidNotNumeric))
+                        if (paramField.GetParamType() == BaseConfigParam.ParamType.RangeConfigParam && (
+                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.Invalid ||
+                            ((RangeConfigParam)paramField).ValueType == BaseConfigParam.eValueType.OutOfRange))
                         {
                             if (panelParent != null)
                                 panelParent.HandleInvalidValue(true);
                             return;
                         }
 
-                        if (paramField.GetParamType() == BaseConfigParam.ParamType.List && (
-                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidOutOfRange ||
-                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.InvalidNotNumeric))
+                        if (paramField.GetParamType() == BaseConfigParam.ParamType.ListConfigParam && (
+                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.Invalid ||
+                            ((ListConfigParam)paramField).ValueType == BaseConfigParam.eValueType.OutOfRange))
                         {
                             if (panelParent != null)
                                 panelParent.HandleInvalidValue(true);
@@ -1149,7 +1149,7 @@ namespace SELTEVAN
                     param = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     if (param != null)
                     {
-                        if (param.GetParamType() == BaseVar.ParamType.List)
+                        if (param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(param);
                         }
@@ -1165,7 +1165,7 @@ namespace SELTEVAN
                     param = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     if (param != null)
                     {
-                        if (param.GetParamType() == BaseVar.ParamType.List)
+                        if (param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(param);
                         }
@@ -1181,7 +1181,7 @@ namespace SELTEVAN
                     param = (BaseConfigParam)this.getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
                     if (param != null)
                     {
-                        if (param.GetParamType() == BaseVar.ParamType.List)
+                        if (param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             DrawImageInScreen(param);
                         }
@@ -1836,7 +1836,7 @@ namespace SELTEVAN
                     if (field.IsAccessible == false && fieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_NozzleDiameter.SetReadOnly(true);
-                        udGroupBox0_wca_NozzleDiameter.SetValueType(BaseConfigParam.eValueType.InvalidNoPrivilege);
+                        udGroupBox0_wca_NozzleDiameter.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (fieldProp.bEnabled == false)
                     {
@@ -1870,7 +1870,7 @@ namespace SELTEVAN
                     if (field.IsAccessible == false && fieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_Pro_NozzleDiameter_from.SetReadOnly(true);
-                        udGroupBox0_wca_Pro_NozzleDiameter_from.SetValueType(BaseConfigParam.eValueType.InvalidNoPrivilege);
+                        udGroupBox0_wca_Pro_NozzleDiameter_from.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (fieldProp.bEnabled == false)
                     {
@@ -1904,7 +1904,7 @@ namespace SELTEVAN
                     if (field.IsAccessible == false && fieldProp.bEnabled == true)
                     {
                         udGroupBox0_wca_Pro_NozzleDiameter_to.SetReadOnly(true);
-                        udGroupBox0_wca_Pro_NozzleDiameter_to.SetValueType(BaseConfigParam.eValueType.InvalidNoPrivilege);
+                        udGroupBox0_wca_Pro_NozzleDiameter_to.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (fieldProp.bEnabled == false)
                     {

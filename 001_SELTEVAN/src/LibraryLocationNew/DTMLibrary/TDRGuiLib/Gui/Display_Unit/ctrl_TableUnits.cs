@@ -25,9 +25,9 @@ namespace SELTEVAN
 					BaseConfigParam bcp = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mf.sAppClassName, mf.sAppClassFieldName);
 					if (bcp != null)
 					{
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -37,9 +37,9 @@ namespace SELTEVAN
 							}
 
 						}
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -63,9 +63,9 @@ namespace SELTEVAN
 					BaseConfigParam bcp = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mf.sAppClassName, mf.sAppClassFieldName);
 					if (bcp != null)
 					{
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -74,9 +74,9 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -100,9 +100,9 @@ namespace SELTEVAN
 					BaseConfigParam bcp = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mf.sAppClassName, mf.sAppClassFieldName);
 					if (bcp != null)
 					{
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -112,9 +112,9 @@ namespace SELTEVAN
 							}
 
 						}
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -138,9 +138,9 @@ namespace SELTEVAN
 					BaseConfigParam bcp = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mf.sAppClassName, mf.sAppClassFieldName);
 					if (bcp != null)
 					{
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -149,9 +149,9 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -174,9 +174,9 @@ namespace SELTEVAN
 					BaseConfigParam bcp = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mf.sAppClassName, mf.sAppClassFieldName);
 					if (bcp != null)
 					{
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -186,9 +186,9 @@ namespace SELTEVAN
 							}
 
 						}
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -212,9 +212,9 @@ namespace SELTEVAN
 					BaseConfigParam bcp = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mf.sAppClassName, mf.sAppClassFieldName);
 					if (bcp != null)
 					{
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -224,9 +224,9 @@ namespace SELTEVAN
 							}
 
 						}
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -249,9 +249,9 @@ namespace SELTEVAN
 					BaseConfigParam bcp = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mf.sAppClassName, mf.sAppClassFieldName);
 					if (bcp != null)
 					{
-						if (bcp.GetParamType() == BaseVar.ParamType.RANGE)
+						if (bcp.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{
@@ -261,9 +261,9 @@ namespace SELTEVAN
 							}
 
 						}
-						if (bcp.GetParamType() == BaseVar.ParamType.LIST)
+						if (bcp.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.INVALID || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.NULLVAL)
+							if (((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam)bcp).ValueType == BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null)
 								{

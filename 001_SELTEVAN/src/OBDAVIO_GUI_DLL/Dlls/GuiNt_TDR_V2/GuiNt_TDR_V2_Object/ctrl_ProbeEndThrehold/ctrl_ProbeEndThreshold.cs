@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.exception;
-using com.obdavio.dtmgen.uicfgparser;
 using System.Resources;
 
 namespace SELTEVAN

@@ -3,25 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
-using DundasWinChart;
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.csguilib;
-using GenericReportClass;
-using GlobalHashData;
-using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.ReportSource;
-using com.obdavio.dtmgen.ex;
-using com.obdavio.dtmgen.udtable;
-using com.obdavio.dtmgen.visualization;
-using com.obdavio.dtmgen.tcstableOM;
-using com.obdavio.dtmgen.csguilib.print;
-using com.obdavio.dtmgen.csguilib.util;
-using com.obdavio.dtmgen.peditor;
-using com.obdavio.dtmgen.csguilib.xyChart;
 
 
 namespace SELTEVAN

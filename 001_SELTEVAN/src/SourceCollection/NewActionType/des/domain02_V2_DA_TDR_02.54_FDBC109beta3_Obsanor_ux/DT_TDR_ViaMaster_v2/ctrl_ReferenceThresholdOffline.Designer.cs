@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using com.obdavio.dtmgen;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using CommandBar;
 
 namespace SELTEVAN
 {

@@ -280,10 +280,10 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam udGroupBox0_wca_CA_CorrectionFactor_Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(field1.sAppClassName,field1.sAppClassFieldName);		
 					if(udGroupBox0_wca_CA_CorrectionFactor_Param != null)
 					{
-						if(udGroupBox0_wca_CA_CorrectionFactor_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if(udGroupBox0_wca_CA_CorrectionFactor_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
 							//Set The Warning icon 
-							if((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID_CURRENT))
+							if((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange))
 							{
 								if(panelParent != null)
 								{
@@ -292,10 +292,10 @@ namespace SELTEVAN
 								return;
 							}
 						} 
-						else if(udGroupBox0_wca_CA_CorrectionFactor_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if(udGroupBox0_wca_CA_CorrectionFactor_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
 							//Set The Warning icon 
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID_CURRENT)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -318,10 +318,10 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam udGroupBox0_wca_CA_CorrectionFactor_from_Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(field1.sAppClassName,field1.sAppClassFieldName);		
 					if(udGroupBox0_wca_CA_CorrectionFactor_from_Param != null)
 					{
-						if(udGroupBox0_wca_CA_CorrectionFactor_from_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if(udGroupBox0_wca_CA_CorrectionFactor_from_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
 							//Set The Warning icon 
-							if((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_from_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_from_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID_CURRENT))
+							if((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_from_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_from_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange))
 							{
 								if(panelParent != null)
 								{
@@ -330,10 +330,10 @@ namespace SELTEVAN
 								return;
 							}
 						} 
-						else if(udGroupBox0_wca_CA_CorrectionFactor_from_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if(udGroupBox0_wca_CA_CorrectionFactor_from_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
 							//Set The Warning icon 
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_from_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_from_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID_CURRENT)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_from_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_from_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -356,10 +356,10 @@ namespace SELTEVAN
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam udGroupBox0_wca_CA_CorrectionFactor_to_Param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(field1.sAppClassName,field1.sAppClassFieldName);		
 					if(udGroupBox0_wca_CA_CorrectionFactor_to_Param != null)
 					{
-						if(udGroupBox0_wca_CA_CorrectionFactor_to_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.Range)
+						if(udGroupBox0_wca_CA_CorrectionFactor_to_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 						{
 							//Set The Warning icon 
-							if((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_to_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_to_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID_CURRENT))
+							if((((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_to_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)udGroupBox0_wca_CA_CorrectionFactor_to_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange))
 							{
 								if(panelParent != null)
 								{
@@ -368,10 +368,10 @@ namespace SELTEVAN
 								return;
 							}
 						} 
-						else if(udGroupBox0_wca_CA_CorrectionFactor_to_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+						else if(udGroupBox0_wca_CA_CorrectionFactor_to_Param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 						{
 							//Set The Warning icon 
-							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_to_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_to_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID_CURRENT)
+							if(((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_to_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid || ((com.obdavio.dtmgen.DTMOm.ListConfigParam)udGroupBox0_wca_CA_CorrectionFactor_to_Param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null)
 								{
@@ -1112,7 +1112,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam VarImage = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FProp.sAppClassName,FProp.sAppClassFieldName);
 
-					if(VarImage != null && VarImage.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+					if(VarImage != null && VarImage.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(VarImage);
 					}
@@ -1126,7 +1126,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam VarImage = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FProp.sAppClassName,FProp.sAppClassFieldName);
 
-					if(VarImage != null && VarImage.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+					if(VarImage != null && VarImage.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(VarImage);
 					}
@@ -1140,7 +1140,7 @@ namespace SELTEVAN
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam VarImage = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(FProp.sAppClassName,FProp.sAppClassFieldName);
 
-					if(VarImage != null && VarImage.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.List)
+					if(VarImage != null && VarImage.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(VarImage);
 					}
@@ -1736,7 +1736,7 @@ namespace SELTEVAN
 					if(!PARAM.IsAccessible && FP.bEnabled)
 					{
 						udGroupBox0_wca_CA_CorrectionFactor.SetReadOnly(true);
-						udGroupBox0_wca_CA_CorrectionFactor.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.ACCESS_LEVEL_MODIFIED);
+						udGroupBox0_wca_CA_CorrectionFactor.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if(!FP.bEnabled)
 					{
@@ -1770,7 +1770,7 @@ namespace SELTEVAN
 					if(!PARAM.IsAccessible && FP.bEnabled)
 					{
 						udGroupBox0_wca_CA_CorrectionFactor_from.SetReadOnly(true);
-						udGroupBox0_wca_CA_CorrectionFactor_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.ACCESS_LEVEL_MODIFIED);
+						udGroupBox0_wca_CA_CorrectionFactor_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if(!FP.bEnabled)
 					{
@@ -1804,7 +1804,7 @@ namespace SELTEVAN
 					if(!PARAM.IsAccessible && FP.bEnabled)
 					{
 						udGroupBox0_wca_CA_CorrectionFactor_to.SetReadOnly(true);
-						udGroupBox0_wca_CA_CorrectionFactor_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.ACCESS_LEVEL_MODIFIED);
+						udGroupBox0_wca_CA_CorrectionFactor_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 					}
 					else if(!FP.bEnabled)
 					{

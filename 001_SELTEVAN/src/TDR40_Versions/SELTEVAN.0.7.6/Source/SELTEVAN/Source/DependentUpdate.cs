@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMCommunicator;
 using System.ComponentModel;
-using Jigfdt.fdt100.Common.DeviceDTM;
 
 namespace SELTEVAN
 {
@@ -287,15 +286,15 @@ namespace SELTEVAN
                 bool UpdatingFromWizard = false;
                 if (_instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
                 {
-                    if (ConfigDataVar.CounterWeightType_var.ValueType == BaseConfigParam.eValueType.FixedInDevice)
+                    if (ConfigDataVar.CounterWeightType_var.ValueType == BaseConfigParam.eValueType.Invalid)
                     {
                         UpdatingFromWizard = true;
                     }
-                    else if (ConfigDataVar.SP_ProbeType_var.ValueType == (BaseConfigParam.eValueType.FixedInDevice) && ConfigDataVar.WizardRunning)
+                    else if (ConfigDataVar.SP_ProbeType_var.ValueType == (BaseConfigParam.eValueType.Invalid) && ConfigDataVar.WizardRunning)
                     {
                         UpdatingFromWizard = false;
                     }
-                    else if (ConfigDataVar.ProbeEndPulse_var.ValueType == BaseConfigParam.eValueType.FixedInDevice)
+                    else if (ConfigDataVar.ProbeEndPulse_var.ValueType == BaseConfigParam.eValueType.Invalid)
                     {
                         UpdatingFromWizard = true;
                     }
@@ -545,7 +544,7 @@ namespace SELTEVAN
                          "9",
                          GlobalHashTable.GetStringId(ConfigDataVar.CounterWeightType_var.TransmitterId, "9"));
                     ConfigDataVar.CounterWeightType_var.UpdateHashTableForDropDownList(hashCounterWeightTypeValues);
-                    if (ConfigDataVar.SP_ProbeType_var.ValueType == BaseConfigParam.eValueType.FixedInDevice && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
+                    if (ConfigDataVar.SP_ProbeType_var.ValueType == BaseConfigParam.eValueType.Invalid && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
                     {
 
                         ConfigDataVar.CounterWeightType_var.GuiVal = "1";
@@ -580,7 +579,7 @@ namespace SELTEVAN
                           GlobalHashTable.GetStringId(ConfigDataVar.CounterWeightType_var.TransmitterId, "9"));
                     ConfigDataVar.CounterWeightType_var.UpdateHashTableForDropDownList(hashCounterWeightTypeValues);
                     ConfigDataVar.CounterWeightType_var.ProgramDefault = "5";
-                    if (ConfigDataVar.SP_ProbeType_var.ValueType == BaseConfigParam.eValueType.FixedInDevice && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
+                    if (ConfigDataVar.SP_ProbeType_var.ValueType == BaseConfigParam.eValueType.Invalid && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
                     {
 
                         ConfigDataVar.CounterWeightType_var.GuiVal = "5";
@@ -611,7 +610,7 @@ namespace SELTEVAN
                          GlobalHashTable.GetStringId(ConfigDataVar.CounterWeightType_var.TransmitterId, "6"));
                     ConfigDataVar.CounterWeightType_var.UpdateHashTableForDropDownList(hashCounterWeightTypeValues);
                     ConfigDataVar.CounterWeightType_var.ProgramDefault = "4";
-                    if (ConfigDataVar.SP_ProbeType_var.ValueType == BaseConfigParam.eValueType.FixedInDevice && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
+                    if (ConfigDataVar.SP_ProbeType_var.ValueType == BaseConfigParam.eValueType.Invalid && _instMain.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
                     {
 
                         ConfigDataVar.CounterWeightType_var.GuiVal = "4";

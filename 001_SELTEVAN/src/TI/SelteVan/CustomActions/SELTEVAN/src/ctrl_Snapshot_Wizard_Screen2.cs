@@ -5,14 +5,10 @@ using System.Windows.Forms;
 using System.Text;
 using System.Collections;
 using System.Threading;
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 using com.obdavio.dtmgen.csguilib;
-using com.obdavio.dtmgen.DTMApp;
 using com.obdavio.dtmgen.DTMUtil;
-using com.obdavio.dtmgen.DTMConst;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMGUIUtil;
-using com.obdavio.dtmgen.DTMMonitor;
 using com.obdavio.dtmgen.DTMCommunicator;
 namespace SELTEVAN
 

@@ -8,8 +8,6 @@ namespace SELTEVAN
 	using System.Windows.Forms;
 	using com.obdavio.dtmgen.csguilib;
 	using com.obdavio.dtmgen.DTMOm;
-	using com.obdavio.dtmgen.DTMLib.DTMLogManager;
-    using com.obdavio.dtmgen.DTMLib.UtilityServices;
 
 	public class ctrl_DisplayMode: UdBase
 	{
@@ -268,9 +266,9 @@ namespace SELTEVAN
 						.retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
 					if(app != null)
 					{
-						if(app.GetParamType() == BaseVar.ParamType.RANGECFGPARAM)
+						if(app.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -279,9 +277,9 @@ namespace SELTEVAN
 								return;
 							}							
 						}
-						else if(app.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+						else if(app.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -301,9 +299,9 @@ namespace SELTEVAN
 						.retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
 					if(app != null)
 					{
-						if(app.GetParamType() == BaseVar.ParamType.RANGECFGPARAM)
+						if(app.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -312,9 +310,9 @@ namespace SELTEVAN
 								return;
 							}							
 						}
-						else if(app.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+						else if(app.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -334,9 +332,9 @@ namespace SELTEVAN
 						.retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
 					if(app != null)
 					{
-						if(app.GetParamType() == BaseVar.ParamType.RANGECFGPARAM)
+						if(app.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -345,9 +343,9 @@ namespace SELTEVAN
 								return;
 							}							
 						}
-						else if(app.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+						else if(app.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -367,9 +365,9 @@ namespace SELTEVAN
 						.retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
 					if(app != null)
 					{
-						if(app.GetParamType() == BaseVar.ParamType.RANGECFGPARAM)
+						if(app.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -378,9 +376,9 @@ namespace SELTEVAN
 								return;
 							}							
 						}
-						else if(app.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+						else if(app.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -400,9 +398,9 @@ namespace SELTEVAN
 						.retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
 					if(app != null)
 					{
-						if(app.GetParamType() == BaseVar.ParamType.RANGECFGPARAM)
+						if(app.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
-							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((RangeConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -411,9 +409,9 @@ namespace SELTEVAN
 								return;
 							}							
 						}
-						else if(app.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+						else if(app.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
-							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.DEFAULT || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.INITIALIZED)
+							if(((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.Invalid || ((ListConfigParam)app).ValueType==BaseConfigParam.eValueType.OutOfRange)
 							{
 								if(panelParent != null) 
 								{
@@ -1898,7 +1896,7 @@ namespace SELTEVAN
 				if(appfieldprop != null)
 				{
 					BaseConfigParam App = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
-                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(App);
 					}
@@ -1912,7 +1910,7 @@ namespace SELTEVAN
 				if(appfieldprop != null)
 				{
 					BaseConfigParam App = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
-                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(App);
 					}
@@ -1926,7 +1924,7 @@ namespace SELTEVAN
 				if(appfieldprop != null)
 				{
 					BaseConfigParam App = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
-                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(App);
 					}
@@ -1940,7 +1938,7 @@ namespace SELTEVAN
 				if(appfieldprop != null)
 				{
 					BaseConfigParam App = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
-                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(App);
 					}
@@ -1954,7 +1952,7 @@ namespace SELTEVAN
 				if(appfieldprop != null)
 				{
 					BaseConfigParam App = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(appfieldprop.sAppClassName, appfieldprop.sAppClassFieldName);
-                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.LISTCFGPARAM)
+                    if ((App != null) && App.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
 						DrawImageInScreen(App);
 					}
@@ -2871,7 +2869,7 @@ namespace SELTEVAN
 					if( app.IsAccessible == false && appfieldprop.bEnabled == true)
 					{
 						udGroupBox0_wca_Display_Mode_Label.SetReadOnly( true );
-						udGroupBox0_wca_Display_Mode_Label.SetValueType(BaseConfigParam.eValueType.NOT_ALLOWED);
+						udGroupBox0_wca_Display_Mode_Label.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if( appfieldprop.bEnabled == false )
 					{
@@ -2905,7 +2903,7 @@ namespace SELTEVAN
 					if( app.IsAccessible == false && appfieldprop.bEnabled == true)
 					{
 						udGroupBox0_wca_DisplayMode.SetReadOnly( true );
-						udGroupBox0_wca_DisplayMode.SetValueType(BaseConfigParam.eValueType.NOT_ALLOWED);
+						udGroupBox0_wca_DisplayMode.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if( appfieldprop.bEnabled == false )
 					{
@@ -2939,7 +2937,7 @@ namespace SELTEVAN
 					if( app.IsAccessible == false && appfieldprop.bEnabled == true)
 					{
 						udGroupBox0_wca_DisplayMode_Buffer.SetReadOnly( true );
-						udGroupBox0_wca_DisplayMode_Buffer.SetValueType(BaseConfigParam.eValueType.NOT_ALLOWED);
+						udGroupBox0_wca_DisplayMode_Buffer.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if( appfieldprop.bEnabled == false )
 					{
@@ -2973,7 +2971,7 @@ namespace SELTEVAN
 					if( app.IsAccessible == false && appfieldprop.bEnabled == true)
 					{
 						udGroupBox0_wc_Time_Delay_Label.SetReadOnly( true );
-						udGroupBox0_wc_Time_Delay_Label.SetValueType(BaseConfigParam.eValueType.NOT_ALLOWED);
+						udGroupBox0_wc_Time_Delay_Label.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if( appfieldprop.bEnabled == false )
 					{
@@ -3007,7 +3005,7 @@ namespace SELTEVAN
 					if( app.IsAccessible == false && appfieldprop.bEnabled == true)
 					{
 						udGroupBox0_wca_TimeDelay.SetReadOnly( true );
-						udGroupBox0_wca_TimeDelay.SetValueType(BaseConfigParam.eValueType.NOT_ALLOWED);
+						udGroupBox0_wca_TimeDelay.SetValueType(BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					if( appfieldprop.bEnabled == false )

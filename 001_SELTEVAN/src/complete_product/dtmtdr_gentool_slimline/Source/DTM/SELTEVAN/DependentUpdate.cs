@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
-using com.obdavio.DTM;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.ComInterface;
-using Components;
 
 namespace SELTEVAN
 {

@@ -351,10 +351,10 @@ namespace SELTEVAN
 
 				if(configParam != null)
 				{
-					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGECONFIGPARAM)
+					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 					{
-						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALIDVALUETYPE ||
-							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.MASKEDTYPE)
+						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null)
 							{
@@ -363,10 +363,10 @@ namespace SELTEVAN
 							return;
 						}
 					}
-					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LISTCONFIGPARAM)
+					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
-						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALIDVALUETYPE ||
-							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.MASKEDTYPE)
+						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null)
 							{
@@ -389,10 +389,10 @@ namespace SELTEVAN
 
 				if(configParam != null)
 				{
-					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGECONFIGPARAM)
+					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 					{
-						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALIDVALUETYPE ||
-							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.MASKEDTYPE)
+						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null)
 							{
@@ -401,10 +401,10 @@ namespace SELTEVAN
 							return;
 						}
 					}
-					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LISTCONFIGPARAM)
+					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
-						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALIDVALUETYPE ||
-							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.MASKEDTYPE)
+						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null)
 							{
@@ -427,10 +427,10 @@ namespace SELTEVAN
 
 				if(configParam != null)
 				{
-					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RANGECONFIGPARAM)
+					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.RangeConfigParam)
 					{
-						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALIDVALUETYPE ||
-							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.MASKEDTYPE)
+						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.RangeConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null)
 							{
@@ -439,10 +439,10 @@ namespace SELTEVAN
 							return;
 						}
 					}
-					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LISTCONFIGPARAM)
+					if(configParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 					{
-						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALIDVALUETYPE ||
-							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.MASKEDTYPE)
+						if (((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							((com.obdavio.dtmgen.DTMOm.BaseConfigParam)(com.obdavio.dtmgen.DTMOm.ListConfigParam)configParam ).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null)
 							{
@@ -1253,7 +1253,7 @@ namespace SELTEVAN
 			if(archFieldProp != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam archConfigParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam) (this.getWindowParent().retrieveFieldFirstLevel(archFieldProp.sAppClassName,archFieldProp.sAppClassFieldName));
-				if(archConfigParam != null && archConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LISTCONFIGPARAM)
+				if(archConfigParam != null && archConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(archConfigParam );
 				}
@@ -1267,7 +1267,7 @@ namespace SELTEVAN
 			if(archFieldProp != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam archConfigParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam) (this.getWindowParent().retrieveFieldFirstLevel(archFieldProp.sAppClassName,archFieldProp.sAppClassFieldName));
-				if(archConfigParam != null && archConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LISTCONFIGPARAM)
+				if(archConfigParam != null && archConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(archConfigParam );
 				}
@@ -1281,7 +1281,7 @@ namespace SELTEVAN
 			if(archFieldProp != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam archConfigParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam) (this.getWindowParent().retrieveFieldFirstLevel(archFieldProp.sAppClassName,archFieldProp.sAppClassFieldName));
-				if(archConfigParam != null && archConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.LISTCONFIGPARAM)
+				if(archConfigParam != null && archConfigParam.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseVar.ParamType.ListConfigParam)
 				{
 					DrawImageInScreen(archConfigParam );
 				}
@@ -1941,7 +1941,7 @@ namespace SELTEVAN
 				if(archConfigParam.IsAccessible == false && archFieldProp.bEnabled == true)
 				{
 					udGroupBox0_wca_CA_Mech_Calib_ratio.SetReadOnly(true);
-					udGroupBox0_wca_CA_Mech_Calib_ratio.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NORMALTYPE);
+					udGroupBox0_wca_CA_Mech_Calib_ratio.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 				else if ( archFieldProp.bEnabled == false)
 				{
@@ -1981,7 +1981,7 @@ namespace SELTEVAN
 				if(archConfigParam.IsAccessible == false && archFieldProp.bEnabled == true)
 				{
 					udGroupBox0_wca_CA_Mech_Calib_ratio_from.SetReadOnly(true);
-					udGroupBox0_wca_CA_Mech_Calib_ratio_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NORMALTYPE);
+					udGroupBox0_wca_CA_Mech_Calib_ratio_from.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 				else if ( archFieldProp.bEnabled == false)
 				{
@@ -2021,7 +2021,7 @@ namespace SELTEVAN
 				if(archConfigParam.IsAccessible == false && archFieldProp.bEnabled == true)
 				{
 					udGroupBox0_wca_CA_Mech_Calib_ratio_to.SetReadOnly(true);
-					udGroupBox0_wca_CA_Mech_Calib_ratio_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.NORMALTYPE);
+					udGroupBox0_wca_CA_Mech_Calib_ratio_to.SetValueType(com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Locked);
 				}
 				else if ( archFieldProp.bEnabled == false)
 				{

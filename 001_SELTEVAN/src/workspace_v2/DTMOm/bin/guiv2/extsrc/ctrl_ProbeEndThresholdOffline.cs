@@ -6,8 +6,6 @@ namespace SELTEVAN
 	
 	using com.obdavio.dtmgen.csguilib;
 	using com.obdavio.dtmgen.DTMOm;
-	using ctrldtmclplanimember = com.obdavio.dtmgen.CLPlanClass.ctrl_DTMCLPlanAimMember;
-	using com.obdavio.dtmgen.data;
 	
 	public partial class ctrl_ProbeEndThresholdOffline : UdBase
 	{			

@@ -11,6 +11,7 @@ namespace com.obdavio.dtmgen.csguilib
 
 		int getIndex();
 
+		void setWindowParent(McIntParent Parent);
 		void setPanelParent(gu_JPanel cParent);
 		gu_JPanel getPanelParent();
 

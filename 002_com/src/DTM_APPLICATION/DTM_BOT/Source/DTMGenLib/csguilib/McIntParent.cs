@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Forms;
+using com.obdavio.dtmgen.DTMCommunicator;
 
 namespace com.obdavio.dtmgen.csguilib
 {
@@ -15,5 +17,21 @@ public interface McIntParent
 	bool checkMandatory();
 	void setWindowParent(McIntParent Parent);
 	McIntParent getWindowParent();
+
+	// the owning window, as the screens and widgets reach it through their parent
+	int nCurrMode { get; }
+	MainDTMBase MainDTMObject { get; }
+	string DTMInstalledPath { get; }
+	ToolTip WindowShortToolTip { get; }
+	MCAppDataMngr getAppDataMngr();
+	object retrieveFieldFirstLevel(string sClassName, string sFieldName);
+	void updateField(string sClassName, string sFieldName, object sVal);
+	void updateField(int nRow, int nCol, string sClassName, string sFieldName, object sVal);
+	DTMCommand getCmdObject(string sCmdName);
+	bool sendCommand(DTMCommand cmd);
+	void SetHelpKeyword(Control ctl, string keyword);
+	void setVisibility(gu_JPanel cPanel, McIntComponent cControl, gu_text cText);
+	void DisableTreeControl(bool _value);
+	void SelectParentNode();
 }
 }

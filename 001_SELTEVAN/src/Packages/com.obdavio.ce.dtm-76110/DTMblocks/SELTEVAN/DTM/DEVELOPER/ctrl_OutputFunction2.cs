@@ -1,7 +1,5 @@
 using System;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.SharedBlockInfo;
-using com.obdavio.dtmgen.util;
 using com.obdavio.dtmgen.csguilib;
 using System.Collections;
 using System.Windows.Forms;
@@ -93,10 +91,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -104,10 +102,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -130,10 +128,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -141,10 +139,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -166,10 +164,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -177,10 +175,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -202,10 +200,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -213,10 +211,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -238,10 +236,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -249,10 +247,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -274,10 +272,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -285,10 +283,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -310,10 +308,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -321,10 +319,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -346,10 +344,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -357,10 +355,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -382,10 +380,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -393,10 +391,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -418,10 +416,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -429,10 +427,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -454,10 +452,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -465,10 +463,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -490,10 +488,10 @@ namespace SELTEVAN
 
 				if(bvi != null)
 				{
-					if(bvi.GetParamType() == BaseVar.ParamType.RANGE)
+					if(bvi.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((RangeConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);
@@ -501,10 +499,10 @@ namespace SELTEVAN
 							return;							
 						}
 					}
-					if(bvi.GetParamType() == BaseVar.ParamType.LIST)
+					if(bvi.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INVALID ||
-						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.INCONSISTENT)
+						if(((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.Invalid ||
+						   ((ListConfigParam)bvi).ValueType == BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(panelParent != null) {
 								panelParent.HandleInvalidValue(true);

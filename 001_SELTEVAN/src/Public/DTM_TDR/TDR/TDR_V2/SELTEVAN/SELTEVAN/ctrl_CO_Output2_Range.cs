@@ -8,7 +8,6 @@ using com.obdavio.dtmgen.DTMOm;
 using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Win32;
-using dd_CI_Impl_DTMGen;
 
 
 namespace SELTEVAN
@@ -255,10 +254,10 @@ namespace SELTEVAN
                    BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(F.sAppClassName, F.sAppClassFieldName);
                    if (param != null)
                    {
-                       if (param.GetParamType() == BaseVar.ParamType.RangedParam)
+                       if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                        {
-                           if (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.UnknownValue
-                           || ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRangeValue)
+                           if (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid
+                           || ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                            {
                                if (this.panelParent != null)
                                {
@@ -267,10 +266,10 @@ namespace SELTEVAN
                                return;
                            }
                        }
-                       if (param.GetParamType() == BaseVar.ParamType.UserListParam)
+                       if (param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                        {
-                           if (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.UnknownValue
-                           || ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRangeValue)
+                           if (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid
+                           || ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                            {
                                if (this.panelParent != null)
                                {
@@ -293,10 +292,10 @@ namespace SELTEVAN
                       BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(F.sAppClassName, F.sAppClassFieldName);
                       if (param != null)
                       {
-                          if (param.GetParamType() == BaseVar.ParamType.RangedParam)
+                          if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
                           {
-                              if (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.UnknownValue
-                              || ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRangeValue)
+                              if (((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid
+                              || ((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                               {
                                   if (this.panelParent != null)
                                   {
@@ -305,10 +304,10 @@ namespace SELTEVAN
                                   return;
                               }
                           }
-                          if (param.GetParamType() == BaseVar.ParamType.UserListParam)
+                          if (param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                           {
-                              if (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.UnknownValue
-                              || ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRangeValue)
+                              if (((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid
+                              || ((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange)
                               {
                                   if (this.panelParent != null)
                                   {
@@ -828,7 +827,7 @@ namespace SELTEVAN
                if (F1 != null)
                {
                    BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(F1.sAppClassName, F1.sAppClassFieldName);
-                   if (param != null && param.GetParamType() == BaseVar.ParamType.UserListParam)
+                   if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                    {
                        DrawImageInScreen(param);
                    }
@@ -841,7 +840,7 @@ namespace SELTEVAN
                if (F1 != null)
                {
                    BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(F1.sAppClassName, F1.sAppClassFieldName);
-                   if (param != null && param.GetParamType() == BaseVar.ParamType.UserListParam)
+                   if (param != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                    {
                        DrawImageInScreen(param);
                    }
@@ -1298,7 +1297,7 @@ namespace SELTEVAN
                    if (help1.IsAccessible == false && F.bEnabled == true)
                    {
                        udGroupBox0_wca_Output2Passive.SetReadOnly(true);
-                       udGroupBox0_wca_Output2Passive.SetValueType(BaseConfigParam.eValueType.RestrictedValue);
+                       udGroupBox0_wca_Output2Passive.SetValueType(BaseConfigParam.eValueType.Locked);
                    }
                    else if (F.bEnabled == false)
                    {
@@ -1332,7 +1331,7 @@ namespace SELTEVAN
                    if (help1.IsAccessible == false && F.bEnabled == true)
                    {
                        udGroupBox0_wca_PassiveNamurComplianceFlag.SetReadOnly(true);
-                       udGroupBox0_wca_PassiveNamurComplianceFlag.SetValueType(BaseConfigParam.eValueType.RestrictedValue);
+                       udGroupBox0_wca_PassiveNamurComplianceFlag.SetValueType(BaseConfigParam.eValueType.Locked);
                    }
                    else if (F.bEnabled == false)
                    {

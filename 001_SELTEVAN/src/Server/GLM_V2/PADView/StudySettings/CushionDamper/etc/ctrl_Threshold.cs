@@ -136,7 +136,7 @@ namespace SELTEVAN
                 if( fieldProp != null ) 
                 {
                     BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel( fieldProp.sAppClassName , fieldProp.sAppClassFieldName );
-                    if( param  != null && param.GetParamType() == BaseVar.ParamType.COMPONENT ) 
+                    if( param  != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam ) 
                     {
                         DrawImageInScreen( param);
                     }
@@ -149,7 +149,7 @@ namespace SELTEVAN
                 if( fieldProp != null ) 
                 {
                     BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel( fieldProp.sAppClassName , fieldProp.sAppClassFieldName );
-                    if( param  != null && param.GetParamType() == BaseVar.ParamType.COMPONENT ) 
+                    if( param  != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam ) 
                     {
                         DrawImageInScreen( param);
                     }
@@ -162,7 +162,7 @@ namespace SELTEVAN
                 if( fieldProp != null ) 
                 {
                     BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel( fieldProp.sAppClassName , fieldProp.sAppClassFieldName );
-                    if( param  != null && param.GetParamType() == BaseVar.ParamType.COMPONENT ) 
+                    if( param  != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam ) 
                     {
                         DrawImageInScreen( param);
                     }
@@ -175,7 +175,7 @@ namespace SELTEVAN
                 if( fieldProp != null ) 
                 {
                     BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel( fieldProp.sAppClassName , fieldProp.sAppClassFieldName );
-                    if( param  != null && param.GetParamType() == BaseVar.ParamType.COMPONENT ) 
+                    if( param  != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam ) 
                     {
                         DrawImageInScreen( param);
                     }
@@ -189,7 +189,7 @@ namespace SELTEVAN
                 if( fieldProp != null ) 
                 {
                     BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel( fieldProp.sAppClassName , fieldProp.sAppClassFieldName );
-                    if( param  != null && param.GetParamType() == BaseVar.ParamType.COMPONENT ) 
+                    if( param  != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam ) 
                     {
                         DrawImageInScreen( param);
                     }
@@ -202,7 +202,7 @@ namespace SELTEVAN
                 if( fieldProp != null ) 
                 {
                     BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel( fieldProp.sAppClassName , fieldProp.sAppClassFieldName );
-                    if( param  != null && param.GetParamType() == BaseVar.ParamType.COMPONENT ) 
+                    if( param  != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam ) 
                     {
                         DrawImageInScreen( param);
                     }
@@ -215,7 +215,7 @@ namespace SELTEVAN
                 if( fieldProp != null ) 
                 {
                     BaseConfigParam param = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel( fieldProp.sAppClassName , fieldProp.sAppClassFieldName );
-                    if( param  != null && param.GetParamType() == BaseVar.ParamType.COMPONENT ) 
+                    if( param  != null && param.GetParamType() == BaseVar.ParamType.ListConfigParam ) 
                     {
                         DrawImageInScreen( param);
                     }

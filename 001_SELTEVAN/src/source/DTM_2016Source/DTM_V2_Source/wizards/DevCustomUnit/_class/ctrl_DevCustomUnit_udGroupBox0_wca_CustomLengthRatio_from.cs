@@ -170,7 +170,7 @@ namespace SELTEVAN
 		{
 			if(caller!=null) 
 			{  
-				if(caller.GetParamType()==BaseVar.ParamType.Literal)
+				if(caller.GetParamType()==BaseVar.ParamType.ListConfigParam)
 				{
 					tx.Text			= GlobalHashTable.GetString(str);
 				}

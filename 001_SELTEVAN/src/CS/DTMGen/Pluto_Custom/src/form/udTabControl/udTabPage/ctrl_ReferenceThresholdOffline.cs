@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.DTMExceptionlib;
-using Jigfdt.fdt100;
+using Jigfdt.Fdt100;
 
 
 using com.obdavio.dtmgen.csguilib;
@@ -29,10 +28,10 @@ namespace SELTEVAN
 				if (field != null) {
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RANGE)
+						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -40,10 +39,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if (param.GetParamType() == BaseConfigParam.ParamType.LIST)
+						else if (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -61,10 +60,10 @@ namespace SELTEVAN
 				if (field != null) {
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RANGE)
+						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -72,10 +71,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if (param.GetParamType() == BaseConfigParam.ParamType.LIST)
+						else if (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -93,10 +92,10 @@ namespace SELTEVAN
 				if (field != null) {
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RANGE)
+						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -104,10 +103,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if (param.GetParamType() == BaseConfigParam.ParamType.LIST)
+						else if (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -125,10 +124,10 @@ namespace SELTEVAN
 				if (field != null) {
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RANGE)
+						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -136,10 +135,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if (param.GetParamType() == BaseConfigParam.ParamType.LIST)
+						else if (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -157,10 +156,10 @@ namespace SELTEVAN
 				if (field != null) {
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RANGE)
+						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -168,10 +167,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if (param.GetParamType() == BaseConfigParam.ParamType.LIST)
+						else if (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -189,10 +188,10 @@ namespace SELTEVAN
 				if (field != null) {
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RANGE)
+						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -200,10 +199,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if (param.GetParamType() == BaseConfigParam.ParamType.LIST)
+						else if (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -221,10 +220,10 @@ namespace SELTEVAN
 				if (field != null) {
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam param = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(field.sAppClassName, field.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RANGE)
+						if (param.GetParamType() == com.obdavio.dtmgen.DTMOm.BaseConfigParam.ParamType.RangeConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.RangeConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
@@ -232,10 +231,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						else if (param.GetParamType() == BaseConfigParam.ParamType.LIST)
+						else if (param.GetParamType() == BaseConfigParam.ParamType.ListConfigParam)
 						{
-							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.INVALID ||
-							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.RANGE)
+							if (((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid ||
+							   ((com.obdavio.dtmgen.DTMOm.ListConfigParam)param).ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange)
 							{
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);

@@ -20,16 +20,16 @@ namespace SELTEVAN
 				if (fieldProp != null) {
 					BaseConfigParam param = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == BaseVar.ParamType.FLOAT) {
-							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
 								return;
 							}
 						}
-						if (param.GetParamType() == BaseVar.ParamType.LIST) {
-							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
@@ -46,16 +46,16 @@ namespace SELTEVAN
 				if (fieldProp != null) {
 					BaseConfigParam param = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == BaseVar.ParamType.FLOAT) {
-							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
 								return;
 							}
 						}
-						if (param.GetParamType() == BaseVar.ParamType.LIST) {
-							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
@@ -72,16 +72,16 @@ namespace SELTEVAN
 				if (fieldProp != null) {
 					BaseConfigParam param = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == BaseVar.ParamType.FLOAT) {
-							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
 								return;
 							}
 						}
-						if (param.GetParamType() == BaseVar.ParamType.LIST) {
-							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
@@ -98,16 +98,16 @@ namespace SELTEVAN
 				if (fieldProp != null) {
 					BaseConfigParam param = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == BaseVar.ParamType.FLOAT) {
-							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
 								return;
 							}
 						}
-						if (param.GetParamType() == BaseVar.ParamType.LIST) {
-							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
@@ -124,16 +124,16 @@ namespace SELTEVAN
 				if (fieldProp != null) {
 					BaseConfigParam param = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == BaseVar.ParamType.FLOAT) {
-							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
 								return;
 							}
 						}
-						if (param.GetParamType() == BaseVar.ParamType.LIST) {
-							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
@@ -150,16 +150,16 @@ namespace SELTEVAN
 				if (fieldProp != null) {
 					BaseConfigParam param = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == BaseVar.ParamType.FLOAT) {
-							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
 								return;
 							}
 						}
-						if (param.GetParamType() == BaseVar.ParamType.LIST) {
-							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
@@ -176,16 +176,16 @@ namespace SELTEVAN
 				if (fieldProp != null) {
 					BaseConfigParam param = (BaseConfigParam) getWindowParent().retrieveFieldFirstLevel(fieldProp.sAppClassName, fieldProp.sAppClassFieldName);
 					if (param != null) {
-						if (param.GetParamType() == BaseVar.ParamType.FLOAT) {
-							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.RangeConfigParam) {
+							if (((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((RangeConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}
 								return;
 							}
 						}
-						if (param.GetParamType() == BaseVar.ParamType.LIST) {
-							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MIN_OUT_RANGE || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.MAX_OUT_RANGE) {
+						if (param.GetParamType() == BaseVar.ParamType.ListConfigParam) {
+							if (((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.Invalid || ((ListConfigParam) param).ValueType == BaseConfigParam.eValueType.OutOfRange) {
 								if (panelParent != null) {
 									panelParent.HandleInvalidValue(true);
 								}

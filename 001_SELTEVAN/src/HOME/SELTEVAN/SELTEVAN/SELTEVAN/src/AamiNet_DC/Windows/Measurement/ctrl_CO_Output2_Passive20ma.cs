@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data; 
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMOm;
-using com.obdavio.dtmgen.helpers;
 
 namespace SELTEVAN
 {
@@ -258,20 +257,20 @@ namespace SELTEVAN
 				BaseConfigParam conf = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 				if(conf != null)
 				{
-					if(conf.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+					if(conf.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_INVALID
-							|| ((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_UD_INVALID)
+						if(((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.Invalid
+							|| ((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(this.panelParent != null)
 								this.panelParent.HandleInvalidValue(true);
 							return;
 						}
 					}
-					if(conf.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					if(conf.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_INVALID
-							|| ((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_UD_INVALID)
+						if(((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.Invalid
+							|| ((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(this.panelParent != null)
 								this.panelParent.HandleInvalidValue(true);
@@ -290,20 +289,20 @@ namespace SELTEVAN
 				BaseConfigParam conf = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 				if(conf != null)
 				{
-					if(conf.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+					if(conf.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_INVALID
-							|| ((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_UD_INVALID)
+						if(((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.Invalid
+							|| ((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(this.panelParent != null)
 								this.panelParent.HandleInvalidValue(true);
 							return;
 						}
 					}
-					if(conf.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					if(conf.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_INVALID
-							|| ((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_UD_INVALID)
+						if(((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.Invalid
+							|| ((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(this.panelParent != null)
 								this.panelParent.HandleInvalidValue(true);
@@ -322,20 +321,20 @@ namespace SELTEVAN
 				BaseConfigParam conf = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 				if(conf != null)
 				{
-					if(conf.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+					if(conf.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_INVALID
-							|| ((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_UD_INVALID)
+						if(((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.Invalid
+							|| ((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(this.panelParent != null)
 								this.panelParent.HandleInvalidValue(true);
 							return;
 						}
 					}
-					if(conf.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					if(conf.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_INVALID
-							|| ((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_UD_INVALID)
+						if(((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.Invalid
+							|| ((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(this.panelParent != null)
 								this.panelParent.HandleInvalidValue(true);
@@ -354,20 +353,20 @@ namespace SELTEVAN
 				BaseConfigParam conf = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 				if(conf != null)
 				{
-					if(conf.GetParamType() == BaseVar.ParamType.RANGE_CONFIG_PARAM)
+					if(conf.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 					{
-						if(((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_INVALID
-							|| ((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_UD_INVALID)
+						if(((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.Invalid
+							|| ((RangeConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(this.panelParent != null)
 								this.panelParent.HandleInvalidValue(true);
 							return;
 						}
 					}
-					if(conf.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+					if(conf.GetParamType() == BaseVar.ParamType.ListConfigParam)
 					{
-						if(((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_INVALID
-							|| ((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.VT_UD_INVALID)
+						if(((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.Invalid
+							|| ((ListConfigParam)conf).ValueType ==  BaseConfigParam.eValueType.OutOfRange)
 						{
 							if(this.panelParent != null)
 								this.panelParent.HandleInvalidValue(true);
@@ -1300,7 +1299,7 @@ namespace SELTEVAN
 					BaseConfigParam conf = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 					if(conf != null)
 					{
-						if(conf.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if(conf.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(conf);
 						}
@@ -1316,7 +1315,7 @@ namespace SELTEVAN
 					BaseConfigParam conf = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 					if(conf != null)
 					{
-						if(conf.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if(conf.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(conf);
 						}
@@ -1332,7 +1331,7 @@ namespace SELTEVAN
 					BaseConfigParam conf = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 					if(conf != null)
 					{
-						if(conf.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if(conf.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(conf);
 						}
@@ -1348,7 +1347,7 @@ namespace SELTEVAN
 					BaseConfigParam conf = (BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
 					if(conf != null)
 					{
-						if(conf.GetParamType() == BaseVar.ParamType.LIST_CONFIG_PARAM)
+						if(conf.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							DrawImageInScreen(conf);
 						}
@@ -1524,7 +1523,7 @@ namespace SELTEVAN
 					if(conf.IsAccessible == false && prop.bEnabled == true)
 					{
 						udGroupBox0_wca_Output2Passive.SetReadOnly(true);
-						udGroupBox0_wca_Output2Passive.SetValueType(BaseConfigParam.eValueType.VT_HIDDEN);
+						udGroupBox0_wca_Output2Passive.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (prop.bEnabled == false)
 						udGroupBox0_wca_Output2Passive.SetReadOnly(true);
@@ -1554,7 +1553,7 @@ namespace SELTEVAN
 					if(conf.IsAccessible == false && prop.bEnabled == true)
 					{
 						udGroupBox0_wca_Passive_Level_20mA.SetReadOnly(true);
-						udGroupBox0_wca_Passive_Level_20mA.SetValueType(BaseConfigParam.eValueType.VT_HIDDEN);
+						udGroupBox0_wca_Passive_Level_20mA.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (prop.bEnabled == false)
 						udGroupBox0_wca_Passive_Level_20mA.SetReadOnly(true);
@@ -1584,7 +1583,7 @@ namespace SELTEVAN
 					if(conf.IsAccessible == false && prop.bEnabled == true)
 					{
 						udGroupBox0_wca_Passive20ma_From.SetReadOnly(true);
-						udGroupBox0_wca_Passive20ma_From.SetValueType(BaseConfigParam.eValueType.VT_HIDDEN);
+						udGroupBox0_wca_Passive20ma_From.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (prop.bEnabled == false)
 						udGroupBox0_wca_Passive20ma_From.SetReadOnly(true);
@@ -1613,7 +1612,7 @@ namespace SELTEVAN
 					if(conf.IsAccessible == false && prop.bEnabled == true)
 					{
 						udGroupBox0_wca_Passive20ma_To.SetReadOnly(true);
-						udGroupBox0_wca_Passive20ma_To.SetValueType(BaseConfigParam.eValueType.VT_HIDDEN);
+						udGroupBox0_wca_Passive20ma_To.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if (prop.bEnabled == false)
 						udGroupBox0_wca_Passive20ma_To.SetReadOnly(true);

@@ -6,7 +6,6 @@ namespace SELTEVAN
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Data;
-	using JigFDT;
 	using com.obdavio.dtmgen.DTMOm;
 	using com.obdavio.dtmgen.csguilib;
 	using System.Data.SqlClient;
@@ -328,10 +327,10 @@ namespace SELTEVAN
 					BaseConfigParam param = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldprop.sAppClassName,fieldprop.sAppClassFieldName));
 					if(param != null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.Range)
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
 							if(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange ||
-								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfMin) 
+								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) 
 							{
 								if(this.panelParent != null)
 								{
@@ -340,10 +339,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if(param.GetParamType() == BaseVar.ParamType.List)
+						if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							if(((ListConfigParam)param).ValueType ==BaseConfigParam.eValueType.OutOfRange ||
-								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfMin) 
+								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) 
 							{
 								if(this.panelParent != null)
 								{
@@ -364,10 +363,10 @@ namespace SELTEVAN
 					BaseConfigParam param = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldprop.sAppClassName,fieldprop.sAppClassFieldName));
 					if(param != null)
 					{
-						if(param.GetParamType() == BaseVar.ParamType.Range)
+						if(param.GetParamType() == BaseVar.ParamType.RangeConfigParam)
 						{
 							if(((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfRange ||
-								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfMin) 
+								((RangeConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) 
 							{
 								if(this.panelParent != null)
 								{
@@ -376,10 +375,10 @@ namespace SELTEVAN
 								return;
 							}
 						}
-						if(param.GetParamType() == BaseVar.ParamType.List)
+						if(param.GetParamType() == BaseVar.ParamType.ListConfigParam)
 						{
 							if(((ListConfigParam)param).ValueType ==BaseConfigParam.eValueType.OutOfRange ||
-								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.OutOfMin) 
+								((ListConfigParam)param).ValueType == BaseConfigParam.eValueType.Invalid) 
 							{
 								if(this.panelParent != null)
 								{
@@ -880,7 +879,7 @@ namespace SELTEVAN
 				if(fieldprop != null)
 				{
 					BaseConfigParam param = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldprop.sAppClassName,fieldprop.sAppClassFieldName));
-					if((param!=null) && (param.GetParamType() == BaseVar.ParamType.List))
+					if((param!=null) && (param.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						DrawImageInScreen(param);
 				}
 			}
@@ -891,7 +890,7 @@ namespace SELTEVAN
 				if(fieldprop != null)
 				{
 					BaseConfigParam param = (BaseConfigParam)(((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(fieldprop.sAppClassName,fieldprop.sAppClassFieldName));
-					if((param!=null) && (param.GetParamType() == BaseVar.ParamType.List))
+					if((param!=null) && (param.GetParamType() == BaseVar.ParamType.ListConfigParam))
 						DrawImageInScreen(param);
 				}
 			}
@@ -1285,7 +1284,7 @@ namespace SELTEVAN
 					if(param.IsAccessible == false && fieldprop.bEnabled == true )
 					{
 						this.udGroupBox0_wca_Output1_Label.SetReadOnly(true);
-						this.udGroupBox0_wca_Output1_Label.SetValueType(BaseConfigParam.eValueType.InvalidConfigToDTM);
+						this.udGroupBox0_wca_Output1_Label.SetValueType(BaseConfigParam.eValueType.Locked);
 					}
 					else if(fieldprop.bEnabled == false)
 					{
@@ -1318,7 +1317,7 @@ namespace SELTEVAN
 					if(param.IsAccessible == false && fieldprop.bEnabled == true )
 					{
 						this.udGroupBox0_wca_OutputFunction1.SetReadOnly(true);
-						this.udGroupBox0_wca_OutputFunction1.SetValueType(BaseConfigParam.eValueType.InvalidConfigToDTM);
+						this.udGroupBox0_wca_OutputFunction1.SetValueType(BaseConfigParam.eValueType.Locked);
 						return;
 					}
 					else if(fieldprop.bEnabled == false)

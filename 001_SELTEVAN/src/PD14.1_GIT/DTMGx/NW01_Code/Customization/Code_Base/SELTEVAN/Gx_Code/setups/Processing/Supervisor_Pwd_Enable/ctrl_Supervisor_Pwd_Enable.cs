@@ -259,20 +259,20 @@ namespace SELTEVAN
                     BaseConfigParam cp = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mfp.sAppClassName, mfp.sAppClassFieldName);
                     if (cp != null)
                     {
-                        if (((BaseVar)cp).GetParamType() == BaseVar.ParamType.Range)
+                        if (((BaseVar)cp).GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
                             if (((RangeConfigParam)cp).ValueType == BaseConfigParam.eValueType.Invalid ||
-                                ((RangeConfigParam)cp).ValueType == BaseConfigParam.eValueType.NotAvailable)
+                                ((RangeConfigParam)cp).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        if (((BaseVar)cp).GetParamType() == BaseVar.ParamType.List)
+                        if (((BaseVar)cp).GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             if (((ListConfigParam)cp).ValueType == BaseConfigParam.eValueType.Invalid ||
-                                ((ListConfigParam)cp).ValueType == BaseConfigParam.eValueType.NotAvailable)
+                                ((ListConfigParam)cp).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -290,20 +290,20 @@ namespace SELTEVAN
                     BaseConfigParam cp = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(mfp.sAppClassName, mfp.sAppClassFieldName);
                     if (cp != null)
                     {
-                        if (((BaseVar)cp).GetParamType() == BaseVar.ParamType.Range)
+                        if (((BaseVar)cp).GetParamType() == BaseVar.ParamType.RangeConfigParam)
                         {
                             if (((RangeConfigParam)cp).ValueType == BaseConfigParam.eValueType.Invalid ||
-                                ((RangeConfigParam)cp).ValueType == BaseConfigParam.eValueType.NotAvailable)
+                                ((RangeConfigParam)cp).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
                                 return;
                             }
                         }
-                        if (((BaseVar)cp).GetParamType() == BaseVar.ParamType.List)
+                        if (((BaseVar)cp).GetParamType() == BaseVar.ParamType.ListConfigParam)
                         {
                             if (((ListConfigParam)cp).ValueType == BaseConfigParam.eValueType.Invalid ||
-                                ((ListConfigParam)cp).ValueType == BaseConfigParam.eValueType.NotAvailable)
+                                ((ListConfigParam)cp).ValueType == BaseConfigParam.eValueType.OutOfRange)
                             {
                                 if (panelParent != null)
                                     panelParent.HandleInvalidValue(true);
@@ -828,7 +828,7 @@ namespace SELTEVAN
                 if (FieldProp != null)
                 {
                     Param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
-                    if (Param != null && Param.GetParamType() == BaseVar.ParamType.List)
+                    if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(Param);
                     }
@@ -841,7 +841,7 @@ namespace SELTEVAN
                 if (FieldProp != null)
                 {
                     Param = (BaseConfigParam)((WinBase)getWindowParent()).retrieveFieldFirstLevel(FieldProp.sAppClassName, FieldProp.sAppClassFieldName);
-                    if (Param != null && Param.GetParamType() == BaseVar.ParamType.List)
+                    if (Param != null && Param.GetParamType() == BaseVar.ParamType.ListConfigParam)
                     {
                         DrawImageInScreen(Param);
                     }
@@ -1229,7 +1229,7 @@ namespace SELTEVAN
                     if (!Param.IsAccessible && FieldProp.bEnabled)
                     {
                         udGroupBox0_wca_Supervisor_Label.SetReadOnly(true);
-                        udGroupBox0_wca_Supervisor_Label.SetValueType(BaseConfigParam.eValueType.AccessDenied);
+                        udGroupBox0_wca_Supervisor_Label.SetValueType(BaseConfigParam.eValueType.Locked);
                     }
                     else if (!FieldProp.bEnabled)
                         udGroupBox0_wca_Supervisor_Label.SetReadOnly(true);
@@ -1256,7 +1256,7 @@ namespace SELTEVAN
                     if (!Param.IsAccessible && FieldProp.bEnabled)
                     {
                         udGroupBox0_wca_SupervisorPasswdEnable.SetReadOnly(true);
-                        udGroupBox0_wca_SupervisorPasswdEnable.SetValueType(BaseConfigParam.eValueType.AccessDenied);
+                        udGroupBox0_wca_SupervisorPasswdEnable.SetValueType(BaseConfigParam.eValueType.Locked);
                         return;
                     }
                     if (!FieldProp.bEnabled)

@@ -1,0 +1,393 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using com.obdavio.dtmgen.csguilib;
+using com.obdavio.dtmgen.DTMOm;
+
+namespace SELTEVAN
+{
+	/// <summary>
+	/// Step of the conversion setup : shape of the middle part of the tank (cylindrical, rectangular, spherical)
+	/// and its direction. The strapping table is computed from them (WizardComputations.DynamicBindingConversionSetup),
+	/// a spherical tank skips the step of the tank ends.
+	/// </summary>
+	public class ctrl_TankShapeSetup : UdBase
+	{
+		/** Title - Conversion_TankShape */
+		public gu_JPanel udGroupBox0;
+		public gu_text udGroupBox0_st_wca_TankMiddleShape;
+		public ctrl_Parameter_With_List_Value udGroupBox0_wca_TankMiddleShape;
+		public gu_text udGroupBox0_st_wca_Direction;
+		public ctrl_Parameter_With_List_Value udGroupBox0_wca_Direction;
+		public gu_ParameterImage parameterImage;
+		public Panel imagePanel;
+		public Panel parameterPanel;
+		public Panel verticalPanel;
+		private String path = String.Empty;
+		public gu_JPanel panelParent = null;
+		private bool _IsWizardChild = false;
+
+		private String[] sParArray = new String[] { @"ConfigData::TankMiddleShape", @"ConfigData::Direction" };
+		private gu_text[] stArray;
+		private ctrl_Parameter_With_List_Value[] wcaArray;
+
+		public ctrl_TankShapeSetup()
+		{
+			gmodInit();
+		}
+
+		/** Creates and lays out all components
+		* @param void
+		* @return void
+		*/
+		private void gmodInit()
+		{
+			udGroupBox0 = new gu_JPanel();
+			udGroupBox0.SetBounds(0, 0, 415, 108);
+			udGroupBox0.setBorder("Conversion_TankShape");
+			Controls.Add(udGroupBox0);
+			udGroupBox0_st_wca_TankMiddleShape = new gu_text();
+			udGroupBox0_st_wca_TankMiddleShape.SetBounds(16, 21, 161, 16);
+			udGroupBox0.Controls.Add(udGroupBox0_st_wca_TankMiddleShape);
+			udGroupBox0_st_wca_TankMiddleShape.Text = "PL_Tank_Shape";
+			udGroupBox0_wca_TankMiddleShape = new ctrl_Parameter_With_List_Value();
+			udGroupBox0_wca_TankMiddleShape.SetBounds(185, 21, 180, 22);
+			udGroupBox0_wca_TankMiddleShape.setDomain("d_String", 256);
+			udGroupBox0.Controls.Add(udGroupBox0_wca_TankMiddleShape);
+			udGroupBox0_st_wca_Direction = new gu_text();
+			udGroupBox0_st_wca_Direction.SetBounds(16, 60, 161, 16);
+			udGroupBox0.Controls.Add(udGroupBox0_st_wca_Direction);
+			udGroupBox0_st_wca_Direction.Text = "PL_Tank_Direction";
+			udGroupBox0_wca_Direction = new ctrl_Parameter_With_List_Value();
+			udGroupBox0_wca_Direction.SetBounds(185, 60, 180, 22);
+			udGroupBox0_wca_Direction.setDomain("d_String", 256);
+			udGroupBox0.Controls.Add(udGroupBox0_wca_Direction);
+			stArray = new gu_text[] { udGroupBox0_st_wca_TankMiddleShape, udGroupBox0_st_wca_Direction };
+			wcaArray = new ctrl_Parameter_With_List_Value[] { udGroupBox0_wca_TankMiddleShape, udGroupBox0_wca_Direction };
+			parameterImage = new gu_ParameterImage();
+			parameterImage.SetBounds(5, 108, 155, 280);
+			imagePanel = new Panel();
+			imagePanel.SetBounds(420, 668, 160, 280);
+			Controls.Add(imagePanel);
+			parameterPanel = new Panel();
+			parameterPanel.SetBounds(5, 668, 415, 1);
+			Controls.Add(parameterPanel);
+			verticalPanel = new Panel();
+			verticalPanel.SetBounds(0, 388, 5, 280);
+			SetSize(586, 949);
+			AddPanels();
+		}
+
+		/** 
+		* Adds panels to the main panel
+		* @param void
+		* @return void
+		*/
+		public void AddPanels()
+		{
+			Controls.Clear();
+			Controls.Add(imagePanel);
+			Controls.Add(parameterPanel);
+			parameterPanel.Location = new Point(2, 0);
+			parameterPanel.Size = new Size(415, udGroupBox0.Height);
+			imagePanel.Location = new Point(420, 0);
+			imagePanel.Size = new Size(160, Height);
+			parameterImage.Location = new Point(5, 0);
+			parameterImage.Size = new Size(155, 280);
+			verticalPanel.Location = new Point(0, 0);
+			verticalPanel.Size = new Size(5, Height);
+			imagePanel.Controls.Add(verticalPanel);
+			imagePanel.Controls.Add(parameterImage);
+			parameterPanel.Controls.Add(udGroupBox0);
+			parameterPanel.Dock = DockStyle.Fill;
+			imagePanel.Dock = DockStyle.Right;
+			verticalPanel.Dock = DockStyle.Left;
+			parameterPanel.AutoScroll = true;
+		}
+
+		public void SetIsWizardChild(bool wizardChild)
+		{
+			_IsWizardChild = wizardChild;
+			foreach (ctrl_Parameter_With_List_Value wca in wcaArray)
+			{
+				wca.SetIsWizardChild(wizardChild);
+			}
+		}
+
+		/** 
+		* Initializes local variables and sets properties to all components
+		* @param Parent 
+		* @param ScreenTitle 
+		* @return void
+		*/
+		public override void Init(McIntParent Parent, String ScreenTitle)
+		{
+			setWindowParent(Parent);
+			_ScreenTitle = ScreenTitle;
+			OEMCustomizations oem = (OEMCustomizations)Parent.MainDTMObject.GlobalData.OEMCustomizationsObj;
+			verticalPanel.BackColor = oem.ParameterScreenSeparatorColor;
+			this.BackColor = oem.ParameterAreaColor;
+			this.ForeColor = oem.TextColor;
+			imagePanel.BackColor = oem.BitmapPanelColor;
+			parameterPanel.BackColor = oem.ParameterAreaColor;
+			path = Path.Combine(getWindowParent().DTMInstalledPath, "Images") + Path.DirectorySeparatorChar;
+			parameterImage.BorderStyle = BorderStyle.None;
+			parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
+			foreach (ctrl_Parameter_With_List_Value wca in wcaArray)
+			{
+				wca.Init(Parent);
+			}
+			setComponentProp();
+			setVisualProp();
+			DetectInvalidParams();
+			UpdateForUserLevel();
+			SetInitialFocus();
+			WizardComputations wizardComputations = (WizardComputations)Parent.MainDTMObject.GlobalAppDataMngr.getAppObject("WizardComputations");
+			wizardComputations.Init(this);
+		}
+
+		public override void UnInit()
+		{
+			McIntParent _mcIntParent = getWindowParent();
+			if (_mcIntParent != null)
+			{
+				WizardComputations wizardComputations = (WizardComputations)_mcIntParent.MainDTMObject.GlobalAppDataMngr.getAppObject("WizardComputations");
+				wizardComputations.UnInit(this);
+			}
+		}
+
+		/// <summary>
+		/// Checks whether the parameters in this Wizard screen have invalid params
+		/// </summary>
+		public void DetectInvalidParams()
+		{
+			if (_IsWizardChild == true)
+			{
+				foreach (ctrl_Parameter_With_List_Value wca in wcaArray)
+				{
+					BaseConfigParam param = GetParam(wca);
+					if (param != null && (param.ValueType == BaseConfigParam.eValueType.Invalid
+						|| param.ValueType == BaseConfigParam.eValueType.OutOfRange))
+					{
+						if (panelParent != null)
+						{
+							panelParent.HandleInvalidValue(true);
+						}
+						return;
+					}
+				}
+				if (panelParent != null)
+				{
+					panelParent.HandleInvalidValue(false);
+				}
+			}
+		}
+
+		/** 
+		* Sets visual properties to all components
+		* @param void
+		* @return void
+		*/
+		public override void setVisualProp()
+		{
+			for (int i = 0; i < wcaArray.Length; i++)
+			{
+				getWindowParent().setVisibility(this, wcaArray[i], stArray[i]);
+			}
+		}
+
+		/** 
+		* Binds the components to their parameters, in the copy of the wizard if the screen is a wizard step
+		* @param void
+		* @return void
+		*/
+		public void setComponentProp()
+		{
+			String sIconArray = "MC_Create::1;DEF_MODE::1;MC_Delete::1;MC_Modify::1;MC_View::1;";
+			getWindowParent().SetHelpKeyword(this, GlobalHashTable.GetString(_ScreenTitle));
+			for (int i = 0; i < wcaArray.Length; i++)
+			{
+				String[] o = Constants.resolve(sParArray[i]);
+				String cFieldName = (_IsWizardChild == true) ? o[0] + "_Setup" : o[0];
+				wcaArray[i].setWindowParent(getWindowParent());
+				wcaArray[i].setPanelParent(this);
+				stArray[i].Text = GlobalHashTable.GetString(stArray[i].StringId);
+				stArray[i].Font = new Font("Arial", 13, FontStyle.Bold);
+				BaseConfigParam prop = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(cFieldName, o[1]);
+				wcaArray[i].AppClassName = cFieldName;
+				wcaArray[i].AppFieldName = o[1];
+				if (prop != null)
+				{
+					wcaArray[i].setIndex(setApp(cFieldName, o[1], false, true, true, true, sIconArray, getWindowParent().nCurrMode, prop));
+					prop.RegisterCallBacks(wcaArray[i]);
+					wcaArray[i].SetLongToolTipText(prop.LongTip);
+					wcaArray[i].SetShortTipText(prop.ShortTip);
+				}
+			}
+		}
+
+		public override void HandleInvalidValue(bool IsInvalid)
+		{
+			if (_IsWizardChild == true && panelParent != null)
+			{
+				panelParent.HandleInvalidValue(IsInvalid);
+			}
+		}
+
+		public override void paint()
+		{
+		}
+
+		public override void processFocusGained(Object sender, EventArgs e)
+		{
+			foreach (ctrl_Parameter_With_List_Value wca in wcaArray)
+			{
+				if (sender.Equals(wca))
+				{
+					BaseConfigParam param = GetParam(wca);
+					if (param != null)
+					{
+						DrawImageInScreen(param);
+					}
+				}
+			}
+		}
+
+		public override void processFocusLost(Object sender, EventArgs e)
+		{
+			if (sender == null)
+			{
+				return;
+			}
+			foreach (ctrl_Parameter_With_List_Value wca in wcaArray)
+			{
+				if (sender.Equals(wca))
+				{
+					wca.setToAttr();
+					BaseConfigParam param = GetParam(wca);
+					if (param != null)
+					{
+						DrawImageInScreen(param);
+					}
+				}
+			}
+		}
+
+		public override void setItemCheckStatus(bool b)
+		{
+			getWindowParent().setItemCheckStatus(b);
+		}
+
+		public override bool getItemCheckStatus(McIntComponent comp)
+		{
+			return getWindowParent().getItemCheckStatus(comp);
+		}
+
+		public override void udClose()
+		{
+		}
+
+		public override void setPanelParent(gu_JPanel parent)
+		{
+			panelParent = parent;
+		}
+
+		public override void UpdateDisplayText()
+		{
+			if (getWindowParent() != null)
+			{
+				UnRegisterCallBacks();
+				for (int i = 0; i < wcaArray.Length; i++)
+				{
+					String[] o = Constants.resolve(sParArray[i]);
+					String cFieldName = (_IsWizardChild == true) ? o[0] + "_Setup" : o[0];
+					stArray[i].Text = GlobalHashTable.GetString(stArray[i].StringId);
+					BaseConfigParam prop = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(cFieldName, o[1]);
+					wcaArray[i].AppClassName = cFieldName;
+					wcaArray[i].AppFieldName = o[1];
+					if (prop != null)
+					{
+						prop.RegisterCallBacks(wcaArray[i]);
+						wcaArray[i].SetLongToolTipText(prop.LongTip);
+						wcaArray[i].SetShortTipText(prop.ShortTip);
+					}
+				}
+			}
+			UpdateForUserLevel();
+		}
+
+		public override void UnRegisterCallBacks()
+		{
+			foreach (ctrl_Parameter_With_List_Value wca in wcaArray)
+			{
+				BaseConfigParam param = GetParam(wca);
+				if (param != null)
+				{
+					param.UnRegisterCallBacks(wca);
+				}
+			}
+		}
+
+		public override void UpdateForUserLevel()
+		{
+			foreach (ctrl_Parameter_With_List_Value wca in wcaArray)
+			{
+				int index = wca.getIndex();
+				if (index < 0 || index >= vFieldProp.Count)
+				{
+					continue;
+				}
+				McFieldProp prop = (McFieldProp)vFieldProp[index];
+				BaseConfigParam param = GetParam(wca);
+				if (param != null)
+				{
+					if (!param.IsAccessible && prop.bEnabled)
+					{
+						wca.SetReadOnly(true);
+						wca.SetValueType(BaseConfigParam.eValueType.Locked);
+					}
+					else if (!prop.bEnabled)
+					{
+						wca.SetReadOnly(true);
+					}
+					else
+					{
+						wca.SetReadOnly(false);
+						wca.SetEditable(param.IsEnabled);
+						wca.SetValueType(param.ValueType);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Returns the parameter the component is bound to, null if it is not bound
+		/// </summary>
+		private BaseConfigParam GetParam(gu_singleud wca)
+		{
+			int index = wca.getIndex();
+			if (getWindowParent() == null || index < 0 || index >= vFieldProp.Count)
+			{
+				return null;
+			}
+			McFieldProp prop = (McFieldProp)vFieldProp[index];
+			return (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(prop.sAppClassName, prop.sAppClassFieldName);
+		}
+
+		private void SetInitialFocus()
+		{
+			BaseConfigParam param = GetParam(wcaArray[0]);
+			if (param != null)
+			{
+				DrawImageInScreen(param);
+			}
+		}
+
+		private void DrawImageInScreen(BaseVar Param)
+		{
+			UserDTMConversion userdtmconversion = (UserDTMConversion)UserDTMConversion.GetUserDTMConversion();
+			parameterImage.Image = userdtmconversion.DrawImageInScreen(Param, path);
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace NS_DTMGraphControl
+{
+    public enum AxisPositionEnum
+    {
+        X,
+        Y
+    }
+}
