@@ -1085,62 +1085,62 @@ namespace SELTEVAN
 			
 			if (outputfunction1Obj.GuiVal == "0")
 			{
-				image_name = installpath + @"\Images\Level_4mA.bmp";
+				image_name = installpath + @"/Images/Level_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","Level_4mA");
 			}
 			else if (outputfunction1Obj.GuiVal == "1")
 			{
-				image_name = installpath + @"\Images\Distance_4mA.bmp";
+				image_name = installpath + @"/Images/Distance_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","Distance_4mA");
 			}
 			else if (outputfunction1Obj.GuiVal == "8")
 			{
-				image_name = installpath + @"\Images\Level_4mA.bmp";
+				image_name = installpath + @"/Images/Level_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","LevelVol_4mA");
 			}
 			else if (outputfunction1Obj.GuiVal == "9")
 			{
-				image_name = installpath + @"\Images\Level_4mA.bmp";
+				image_name = installpath + @"/Images/Level_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","LevelMass_4mA");
 			}
 			else if (outputfunction1Obj.GuiVal == "6")
 			{
-				image_name = installpath + @"\Images\Distance_4mA.bmp";
+				image_name = installpath + @"/Images/Distance_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","DistanceVol_4mA");
 			}
 			else if (outputfunction1Obj.GuiVal =="10")
 			{
-				image_name = installpath + @"\Images\Distance_4mA.bmp";
+				image_name = installpath + @"/Images/Distance_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","DistanceMass_4mA");
 			}
 			//2
 			else if (outputfunction1Obj.GuiVal == "2")
 			{
-				image_name = installpath + @"\Images\Level_4mA.bmp";
+				image_name = installpath + @"/Images/Level_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","InterfaceLevel_4mA");
 			}
 			//3
 			else if (outputfunction1Obj.GuiVal == "3")
 			{
-				image_name = installpath + @"\Images\Distance_4mA.bmp";
+				image_name = installpath + @"/Images/Distance_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","InterfaceDistance_4mA");
 			}
 			//5
 			else if (outputfunction1Obj.GuiVal == "5")
 			{
-				image_name = installpath + @"\Images\Level_4mA.bmp";
+				image_name = installpath + @"/Images/Level_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","InterfaceVol_4mA");
 			}
 			//4
 			else if (outputfunction1Obj.GuiVal == "4")
 			{
-				image_name = installpath + @"\Images\Layer_4mA.bmp";
+				image_name = installpath + @"/Images/Layer_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","Layer_4mA");
 			}
 			//7
 			else if (outputfunction1Obj.GuiVal == "7")
 			{
-				image_name = installpath + @"\Images\Layer_4mA.bmp";
+				image_name = installpath + @"/Images/Layer_4mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","LayerVol_4mA");
 			}
 			
@@ -1164,7 +1164,7 @@ namespace SELTEVAN
 			}
 			else
 			{
-				newImage = new Bitmap (installpath + @"\Images\Default_DTM.bmp");
+				newImage = new Bitmap (installpath + @"/Images/Default_DTM.bmp");
 				Color colorObj = newImage.GetPixel (1,1);
 				newImage.MakeTransparent( colorObj );
 			}
@@ -1424,62 +1424,62 @@ namespace SELTEVAN
 			
 			if (outputfunction1Obj.GuiVal == "0")
 			{
-				image_name = installpath + @"\Images\Level_20mA.bmp";
+				image_name = installpath + @"/Images/Level_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","Level_20mA");
 			}
 			else if (outputfunction1Obj.GuiVal == "1")
 			{
-				image_name = installpath + @"\Images\Distance_20mA.bmp";
+				image_name = installpath + @"/Images/Distance_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","Distance_20mA");
 			}
 			else if (outputfunction1Obj.GuiVal == "8")
 			{
-				image_name = installpath + @"\Images\Level_20mA.bmp";
+				image_name = installpath + @"/Images/Level_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","LevelVol_20mA");
 			}
 			else if (outputfunction1Obj.GuiVal == "9")
 			{
-				image_name = installpath + @"\Images\Level_20mA.bmp";
+				image_name = installpath + @"/Images/Level_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","LevelMass_20mA");
 			}
 			else if (outputfunction1Obj.GuiVal == "6")
 			{
-				image_name = installpath + @"\Images\Distance_20mA.bmp";
+				image_name = installpath + @"/Images/Distance_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","DistanceVol_20mA");
 			}
 			else if (outputfunction1Obj.GuiVal =="10")
 			{
-				image_name = installpath + @"\Images\Distance_20mA.bmp";
+				image_name = installpath + @"/Images/Distance_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","DistanceMass_20mA");
 			}
 			//2
 			else if (outputfunction1Obj.GuiVal == "2")
 			{
-				image_name = installpath + @"\Images\Level_20mA.bmp";
+				image_name = installpath + @"/Images/Level_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","InterfaceLevel_20mA");
 			}
 			//3
 			else if (outputfunction1Obj.GuiVal == "3")
 			{
-				image_name = installpath + @"\Images\Distance_20mA.bmp";
+				image_name = installpath + @"/Images/Distance_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","InterfaceDistance_20mA");
 			}
 			//5
 			else if (outputfunction1Obj.GuiVal == "5")
 			{
-				image_name = installpath + @"\Images\Level_20mA.bmp";
+				image_name = installpath + @"/Images/Level_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","InterfaceVol_20mA");
 			}
 			//4
 			else if (outputfunction1Obj.GuiVal == "4")
 			{
-				image_name = installpath + @"\Images\Layer_20mA.bmp";
+				image_name = installpath + @"/Images/Layer_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","Layer_20mA");
 			}
 			//7
 			else if (outputfunction1Obj.GuiVal == "7")
 			{
-				image_name = installpath + @"\Images\Layer_20mA.bmp";
+				image_name = installpath + @"/Images/Layer_20mA.bmp";
 				obj = (BaseConfigParam) ((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData","LayerVol_20mA");
 			}
 			
@@ -1503,7 +1503,7 @@ namespace SELTEVAN
 			}
 			else
 			{
-				newImage = new Bitmap (installpath + @"\Images\Default_DTM.bmp");
+				newImage = new Bitmap (installpath + @"/Images/Default_DTM.bmp");
 				Color colorObj = newImage.GetPixel (1,1);
 				newImage.MakeTransparent( colorObj );
 			}

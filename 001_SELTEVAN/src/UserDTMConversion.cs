@@ -2289,7 +2289,7 @@ namespace SELTEVAN
 
     public static string GetImageNameFromPath(string path)
     {
-      return (path.Split(new char[] { '\\' }))[(path.Split(new char[] { '\\' })).Length - 1].ToString();
+      return (path.Split(new char[] { '\\', '/' }))[(path.Split(new char[] { '\\', '/' })).Length - 1].ToString();
     }
 
     public Bitmap DrawImageInScreen(BaseVar mapParam, string path)

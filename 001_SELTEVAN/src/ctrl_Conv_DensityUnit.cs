@@ -255,7 +255,7 @@ AddPanels();
 		imagePanel.BackColor= ((OEMCustomizations)((com.obdavio.dtmgen.csguilib.WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 		parameterPanel.BackColor = ((OEMCustomizations)((com.obdavio.dtmgen.csguilib.WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 		path=((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).DTMInstalledPath;
-		path=path+"\\Images\\";
+		path=path+"/Images/";
 		parameterImage.BorderStyle=System.Windows.Forms.BorderStyle.None;
 		parameterImage.SizeMode=System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 		udGroupBox0_wca_Conv_DensityValueLabel.Init(Parent);

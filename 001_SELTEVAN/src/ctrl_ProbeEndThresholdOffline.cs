@@ -261,7 +261,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations)((WinBase) Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations)((WinBase) Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			this.path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			this.path += "\\Images\\";
+			this.path += "/Images/";
 			this.parameterImage.BorderStyle = BorderStyle.None;
 			this.parameterImage.SizeMode = PictureBoxSizeMode.StretchImage;
 			this.udGroupBox0_wca_Threshold.Init(Parent);

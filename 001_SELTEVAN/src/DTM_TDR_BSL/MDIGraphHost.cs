@@ -505,9 +505,9 @@ namespace SELTEVAN
 
         private void InitOscilloscope()
         {
-            string swkImagePath = MainDTMObj.GlobalData.DTMInstalledPath + "\\Images\\";
+            string swkImagePath = MainDTMObj.GlobalData.DTMInstalledPath + "/Images/";
             dtmGraphCntrl.Visible = false;
-            Bitmap image = new Bitmap(swkImagePath + @"graphs\oscilloscope.bmp");
+            Bitmap image = new Bitmap(swkImagePath + @"graphs/oscilloscope.bmp");
             this.BackgroundImage = image;
         }
 

@@ -38,7 +38,7 @@ namespace SELTEVAN
 
 		private MDIPanel TotalPanel = null;
 		private System.ComponentModel.Container components = null;
-		private string _Path = Registry.LocalMachine.OpenSubKey("SOFTWARE\\NewLevelDTM\\TDR_228_HART_V2\\1.0").GetValue("Path").ToString() + "\\";
+		private string _Path = Registry.LocalMachine.OpenSubKey("SOFTWARE\\NewLevelDTM\\TDR_228_HART_V2\\1.0").GetValue("Path").ToString() + "/";
 		private CommandBarManager commandBarManager = new CommandBarManager();
 
 		// Command Bars
@@ -442,28 +442,28 @@ namespace SELTEVAN
 			//		Panel Object Bmp Initializations
 			//---------------------------------------------------------------------------------------
 
-			_BmpGoToFirstActive = new Bitmap(_Path + "Images\\go_to_first_activ.bmp");
-			_BmpPreviousActive = new Bitmap(_Path + "Images\\go_to_previous_activ.bmp");
-			_BmpPlayActive = new Bitmap(_Path + "Images\\play_activ.bmp");
-			_BmpGoToNextActive = new Bitmap(_Path + "Images\\go_to_next_activ.bmp");
-			_BmpGoToLastActive = new Bitmap(_Path + "Images\\go_to_last_activ.bmp");
-			_BmpRecordActive = new Bitmap(_Path + "Images\\record_activ.bmp");
+			_BmpGoToFirstActive = new Bitmap(_Path + "Images/go_to_first_activ.bmp");
+			_BmpPreviousActive = new Bitmap(_Path + "Images/go_to_previous_activ.bmp");
+			_BmpPlayActive = new Bitmap(_Path + "Images/play_activ.bmp");
+			_BmpGoToNextActive = new Bitmap(_Path + "Images/go_to_next_activ.bmp");
+			_BmpGoToLastActive = new Bitmap(_Path + "Images/go_to_last_activ.bmp");
+			_BmpRecordActive = new Bitmap(_Path + "Images/record_activ.bmp");
 
-			_BmpGoToFirstDisabled = new Bitmap(_Path + "Images\\go_to_first_disabled.bmp");
-			_BmpPreviousDisabled = new Bitmap(_Path + "Images\\go_to_previous_disabled.bmp");
-			_BmpPlayDisabled = new Bitmap(_Path + "Images\\play_disabled.bmp");
-			_BmpGoToNextDisabled = new Bitmap(_Path + "Images\\go_to_next_disabled.bmp");
-			_BmpGoToLastDisabled = new Bitmap(_Path + "Images\\go_to_last_disabled.bmp");
-			_BmpRecordDisabled = new Bitmap(_Path + "Images\\record_disabled.bmp");
+			_BmpGoToFirstDisabled = new Bitmap(_Path + "Images/go_to_first_disabled.bmp");
+			_BmpPreviousDisabled = new Bitmap(_Path + "Images/go_to_previous_disabled.bmp");
+			_BmpPlayDisabled = new Bitmap(_Path + "Images/play_disabled.bmp");
+			_BmpGoToNextDisabled = new Bitmap(_Path + "Images/go_to_next_disabled.bmp");
+			_BmpGoToLastDisabled = new Bitmap(_Path + "Images/go_to_last_disabled.bmp");
+			_BmpRecordDisabled = new Bitmap(_Path + "Images/record_disabled.bmp");
 
-			_BmpGoToFirstPressed = new Bitmap(_Path + "Images\\go_to_first_pressed.bmp");
-			_BmpPreviousPressed = new Bitmap(_Path + "Images\\go_to_previous_pressed.bmp");
-			_BmpPlayPressed = new Bitmap(_Path + "Images\\pause_pressed.bmp");
-			_BmpGoToNextPressed = new Bitmap(_Path + "Images\\go_to_next_pressed.bmp");
-			_BmpGoToLastPressed = new Bitmap(_Path + "Images\\go_to_last_pressed.bmp");
-			_BmpRecordPressed = new Bitmap(_Path + "Images\\stop_pressed.bmp");
+			_BmpGoToFirstPressed = new Bitmap(_Path + "Images/go_to_first_pressed.bmp");
+			_BmpPreviousPressed = new Bitmap(_Path + "Images/go_to_previous_pressed.bmp");
+			_BmpPlayPressed = new Bitmap(_Path + "Images/pause_pressed.bmp");
+			_BmpGoToNextPressed = new Bitmap(_Path + "Images/go_to_next_pressed.bmp");
+			_BmpGoToLastPressed = new Bitmap(_Path + "Images/go_to_last_pressed.bmp");
+			_BmpRecordPressed = new Bitmap(_Path + "Images/stop_pressed.bmp");
 
-			_BmpSeparator = new Bitmap(_Path + "Images\\separator.bmp");
+			_BmpSeparator = new Bitmap(_Path + "Images/separator.bmp");
 
 			_GoToFirst_PicBox.SetBounds(7, 8, 27, 20);
             _GoToFirst_PicBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGoToFirstMouseDown);
@@ -507,7 +507,7 @@ namespace SELTEVAN
 			//		Background
 			//---------------------------------------------------------------------------------------
 			PictureBox Background = new PictureBox();
-			Background.Image = new Bitmap(_Path + "Images\\Background.bmp");
+			Background.Image = new Bitmap(_Path + "Images/Background.bmp");
 			Background.SetBounds(5, 6, 170, 24);
 			_ToolBarCtrl.Controls.Add(Background);
 			Background.SendToBack();
@@ -644,7 +644,7 @@ namespace SELTEVAN
 			//---------------------------------------------------------------------------------------
 			_UsrCommentButton = new Button();
 			_UsrCommentButton.Text = "";
-			_UsrCommentButton.BackgroundImage = new Bitmap(_Path + "Images\\modified.bmp");
+			_UsrCommentButton.BackgroundImage = new Bitmap(_Path + "Images/modified.bmp");
 			_UsrCommentButton.FlatStyle = FlatStyle.Popup;
 			_UsrCommentButton.Font = new Font("Arial", 9, FontStyle.Regular);
 			_UsrCommentButton.SetBounds(832, 9, 19, 18);
@@ -1180,7 +1180,7 @@ namespace SELTEVAN
 
 			_instOEMCust = (OEMCustomizations) MainDTMObj.GlobalData.OEMCustomizationsObj;
 			
-			b = new Bitmap(_Path + "Images\\" + _instOEMCust.CompanyLogo);
+			b = new Bitmap(_Path + "Images/" + _instOEMCust.CompanyLogo);
 			_Logo.Image = b;
 			_Logo.Width = b.Width;
 			_Logo.Height = b.Height;
@@ -1488,7 +1488,7 @@ namespace SELTEVAN
 			}
 
 			MainDTMObj.GlobalData.DTMRecordFileName = MainDTMObj.GlobalData.DTMInstalledPath +
-                                                      "\\RecordFiles\\TDR_" +
+                                                      "/RecordFiles/TDR_" +
 														  ReplaceForbiddenCharacter(ConfigDataObj.TagNumber_var.DeviceVal.Trim()) +
 														  "_" +
 														  DateTime.Now.ToString("yyyyMMddHHmmss") +
@@ -1928,7 +1928,7 @@ namespace SELTEVAN
 					_SplitRecFlDlg.BrowseButton.Click += new EventHandler(OnSplitRecFlDlgBrowse);
 				}
 			
-				_SplitRecFlDlg.FileNameTextBox.Text = _Path + "RecordFiles\\File1.rcf";
+				_SplitRecFlDlg.FileNameTextBox.Text = _Path + "RecordFiles/File1.rcf";
 				_SplitRecFlDlg.FromDataBlock.Minimum = dtmPlayer.FirstDataBlockId;
 				_SplitRecFlDlg.FromDataBlock.Maximum = dtmPlayer.LastDataBlockId;
 				_SplitRecFlDlg.ToDataBlock.Minimum = dtmPlayer.FirstDataBlockId;

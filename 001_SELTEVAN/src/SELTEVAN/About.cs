@@ -40,7 +40,7 @@ namespace SELTEVAN
             InitializeComponent();
 
             OEMCustomizations oem = (OEMCustomizations)_MainDTMObj.GlobalData.OEMCustomizationsObj;
-            pictureBox_Logo.Image = new Bitmap(_MainDTMObj.GlobalData.DTMInstalledPath + "\\Images\\" + oem.CompanyLogo);
+            pictureBox_Logo.Image = new Bitmap(_MainDTMObj.GlobalData.DTMInstalledPath + "/Images/" + oem.CompanyLogo);
 
             UpdateDisplayText();
             UpdateFonts();

@@ -382,15 +382,15 @@ namespace SELTEVAN
             string strLang = GlobalHashTable.GetLanguageName(GlobalVar.CurrLangID);
             if (strLang == "en")
             {
-                _StrHelpFilePath = this.DTMInstalledPath + "\\DTM_en.chm";
+                _StrHelpFilePath = this.DTMInstalledPath + "/DTM_en.chm";
             }
             else if (strLang == "de")
             {
-                _StrHelpFilePath = this.DTMInstalledPath + "\\DTM_de.chm";
+                _StrHelpFilePath = this.DTMInstalledPath + "/DTM_de.chm";
             }
             else
             {
-                _StrHelpFilePath = this.DTMInstalledPath + "\\DTM_en.chm";
+                _StrHelpFilePath = this.DTMInstalledPath + "/DTM_en.chm";
             }
             this.setHelpNameSpace(_StrHelpFilePath);
 

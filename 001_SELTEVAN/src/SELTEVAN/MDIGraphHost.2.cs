@@ -298,7 +298,7 @@ namespace SELTEVAN
 		{
 			CursorArrowPixBox = new PictureBox();
 			
-			Bitmap CursorArrowImg = new Bitmap(_MainDTMObj.GlobalData.DTMInstalledPath + @"\Images\graphs\cursor_arrows.gif");
+			Bitmap CursorArrowImg = new Bitmap(_MainDTMObj.GlobalData.DTMInstalledPath + @"/Images/graphs/cursor_arrows.gif");
 			//Uses the color of left most top most dot for making its color transparent
 			CursorArrowImg.MakeTransparent(CursorArrowImg.GetPixel(0, 0));
 			

@@ -873,55 +873,55 @@ namespace SELTEVAN {
 
             if (outputfunction2Obj.GuiVal == "0")
             {
-                file_to_show = dtm_path + "\\Images\\Level_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_Level_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "1")
             {
-                file_to_show = dtm_path + "\\Images\\Distance_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Distance_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_Distance_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "8")
             {
-                file_to_show = dtm_path + "\\Images\\Level_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_LevelVol_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "9")
             {
-                file_to_show = dtm_path + "\\Images\\Level_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_LevelMass_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "6") {
-                file_to_show = dtm_path + "\\Images\\Distance_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Distance_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_DistanceVol_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "10")
             {
-                file_to_show = dtm_path + "\\Images\\Distance_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Distance_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_DistanceMass_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "2")
             {
-                file_to_show = dtm_path + "\\Images\\Level_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_InterfaceLevel_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "3")
             {
-                file_to_show = dtm_path + "\\Images\\Distance_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Distance_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_InterfaceDistance_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "5") {
-                file_to_show = dtm_path + "\\Images\\Level_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_InterfaceVol_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "4")
             {
-                file_to_show = dtm_path + "\\Images\\Layer_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Layer_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_Layer_4mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "7")
             {
-                file_to_show = dtm_path + "\\Images\\Layer_4mA.bmp";
+                file_to_show = dtm_path + "/Images/Layer_4mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_LayerVol_4mA") as RangeConfigParam;
             }
 
@@ -947,7 +947,7 @@ namespace SELTEVAN {
             else
             {
                 //Show the image as "Not Assigned"
-                bitmapImage = new Bitmap(dtm_path + "\\Images\\Default_DTM.bmp");
+                bitmapImage = new Bitmap(dtm_path + "/Images/Default_DTM.bmp");
                 Color mColor = bitmapImage.GetPixel(1, 1);
                 bitmapImage.MakeTransparent(mColor);
             }
@@ -958,7 +958,7 @@ namespace SELTEVAN {
         {
             UserDTMConversion objUserConv = UserDTMConversion.GetUserDTMConversion() as UserDTMConversion;
             Bitmap bitmapimage = null;
-            string image_path = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "\\Images\\";
+            string image_path = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "/Images/";
             bitmapimage = objUserConv.DrawImageInScreen(outputfunction2Obj, image_path);
             pictureBox_for_bitmap.Image = bitmapimage;
         }
@@ -985,57 +985,57 @@ namespace SELTEVAN {
 
             if (outputfunction2Obj.GuiVal == "0")
             {
-                file_to_show = dtm_path + "\\Images\\Level_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_Level_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "1")
             {
-                file_to_show = dtm_path + "\\Images\\Distance_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Distance_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_Distance_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "8")
             {
-                file_to_show = dtm_path + "\\Images\\Level_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_LevelVol_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "9")
             {
-                file_to_show = dtm_path + "\\Images\\Level_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_LevelMass_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "6")
             {
-                file_to_show = dtm_path + "\\Images\\Distance_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Distance_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_DistanceVol_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "10")
             {
-                file_to_show = dtm_path + "\\Images\\Distance_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Distance_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_DistanceMass_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "2")
             {
-                file_to_show = dtm_path + "\\Images\\Level_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_InterfaceLevel_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "3")
             {
-                file_to_show = dtm_path + "\\Images\\Distance_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Distance_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_InterfaceDistance_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "5")
             {
-                file_to_show = dtm_path + "\\Images\\Level_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Level_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_InterfaceVol_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "4")
             {
-                file_to_show = dtm_path + "\\Images\\Layer_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Layer_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_Layer_20mA") as RangeConfigParam;
             }
             else if (outputfunction2Obj.GuiVal == "7")
             {
-                file_to_show = dtm_path + "\\Images\\Layer_20mA.bmp";
+                file_to_show = dtm_path + "/Images/Layer_20mA.bmp";
                 screen_value = _Parent.retrieveFieldFirstLevel("ConfigData", "Passive_LayerVol_20mA") as RangeConfigParam;
             }
 
@@ -1061,7 +1061,7 @@ namespace SELTEVAN {
             else
             {
                 //Show the image as "Not Assigned"
-                bitmapImage = new Bitmap(dtm_path + "\\Images\\Default_DTM.bmp");
+                bitmapImage = new Bitmap(dtm_path + "/Images/Default_DTM.bmp");
                 Color mColor = bitmapImage.GetPixel(1, 1);
                 bitmapImage.MakeTransparent(mColor);
             }

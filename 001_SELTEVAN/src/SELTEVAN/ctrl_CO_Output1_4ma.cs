@@ -256,7 +256,7 @@ namespace SELTEVAN
 
             //Set Parameter Image variable
             path = this.getWindowParent().DTMInstalledPath;
-            path += "\\Images\\";
+            path += "/Images/";
             parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
             parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             //Initialize Parameter MC objects and set its default Values

@@ -234,7 +234,7 @@ namespace SELTEVAN
 			this.imagePanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			this.parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path += "\\Images\\";
+			path += "/Images/";
 			this.parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			

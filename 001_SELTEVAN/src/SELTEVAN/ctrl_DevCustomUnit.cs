@@ -289,7 +289,7 @@ namespace SELTEVAN
             imagePanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
             parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
             path = ((WinBase)getWindowParent()).DTMInstalledPath;
-            path += "\\Images\\";
+            path += "/Images/";
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
             udGroupBox0_wca_Custom_Unit_Label.Init(Parent);

@@ -177,12 +177,12 @@ namespace SELTEVAN
 
     public void setIsModified(System.Object sender, System.EventArgs e)
     {
-      Bitmap b = new Bitmap(path + "\\Images\\Modified.bmp");
+      Bitmap b = new Bitmap(path + "/Images/Modified.bmp");
       cb.Image = b;
     }
     public void setIsInvalid()
     {
-      cb.BackgroundImage = (new Bitmap(path + "\\Images\\Invalid.bmp"));
+      cb.BackgroundImage = (new Bitmap(path + "/Images/Invalid.bmp"));
     }
     public void SetIsWizardChild(bool wizardChild)
     {
@@ -243,7 +243,7 @@ namespace SELTEVAN
           }
           break;
       }
-      Bitmap b = new Bitmap(path + "\\Images\\" + str);
+      Bitmap b = new Bitmap(path + "/Images/" + str);
       cb.Image = b;
       ((WinBase)this.getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
       if (value_ == BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid)

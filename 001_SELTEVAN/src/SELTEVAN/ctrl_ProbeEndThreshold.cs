@@ -212,7 +212,7 @@ public override void Init(McIntParent Parent, string ScreenTitle){
 	imagePanel.BackColor = ((SELTEVAN.OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 	parameterPanel.BackColor = ((SELTEVAN.OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 
-	path = ((WinBase)this.getWindowParent()).DTMInstalledPath;	path += "\\Images\\";
+	path = ((WinBase)this.getWindowParent()).DTMInstalledPath;	path += "/Images/";
 		parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 		parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 	udGroupBox0_wca_ProbeEndThreshold.Init(Parent);

@@ -228,7 +228,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((com.obdavio.dtmgen.csguilib.WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj.BitmapPanelColor;
 			this.parameterPanel.BackColor=((com.obdavio.dtmgen.csguilib.WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
 			path=this.getWindowParent().DTMInstalledPath;
-			path+="\\Images\\"; 
+			path+="/Images/"; 
 			this.parameterImage.BorderStyle=System.Windows.Forms.BorderStyle.None;
 			this.parameterImage.SizeMode=System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 			udGroupBox0_wca_SP_PulseLoss_Tol.Init(Parent);

@@ -154,13 +154,13 @@ namespace SELTEVAN
 		}
 		public void setIsModified (object sender,EventArgs e)
 		{
-			System.Drawing.Bitmap modifiedImg = new System.Drawing.Bitmap(path+"\\Images\\Modified.bmp");
+			System.Drawing.Bitmap modifiedImg = new System.Drawing.Bitmap(path+"/Images/Modified.bmp");
 			cb.Image=modifiedImg;
 		}
 		public void setIsInvalid()
 		{
 				
-			cb.BackgroundImage=new Bitmap(path+"\\Images\\Invalid.bmp");
+			cb.BackgroundImage=new Bitmap(path+"/Images/Invalid.bmp");
 				
 				
 		}
@@ -215,7 +215,7 @@ namespace SELTEVAN
 				fname = BaseConfigParam.GetImageName(value_);
 				break;
 			}
-			Bitmap img1 =new Bitmap(path+"\\Images\\"+fname);
+			Bitmap img1 =new Bitmap(path+"/Images/"+fname);
 			cb.Image=img1;
 			((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).WindowShortToolTip.SetToolTip(cb,GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
 			if (value_==BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid )

@@ -61,7 +61,7 @@ namespace SELTEVAN
                     XmlElement elemNode=null;
                     if (codeTable.Count == 0)
                     {
-                        xmlDoc.Load(installPath+"\\XmlFiles\\DTMLOV.xml");
+                        xmlDoc.Load(installPath+"/XmlFiles/DTMLOV.xml");
                         nsmgr = new XmlNamespaceManager(xmlDoc.NameTable);
                         nsmgr.AddNamespace("tp","urn:DTMLOV");
                         elemNode = xmlDoc.DocumentElement;
@@ -88,23 +88,23 @@ namespace SELTEVAN
                         xmlDoc.XmlResolver = null;
                         if (GlobalVar.CurrLangName == "en")
                         {
-                            xmlDoc.Load(installPath + "\\XmlFiles\\EnglishStrings.xml");
+                            xmlDoc.Load(installPath + "/XmlFiles/EnglishStrings.xml");
                         }
                         else if (GlobalVar.CurrLangName == "de")
                         {
-                            xmlDoc.Load(installPath + "\\XmlFiles\\GermanStrings.xml");
+                            xmlDoc.Load(installPath + "/XmlFiles/GermanStrings.xml");
                         }
                         else if (GlobalVar.CurrLangName == "fr")
                         {
-                            xmlDoc.Load(installPath + "\\XmlFiles\\FrenchStrings.xml");
+                            xmlDoc.Load(installPath + "/XmlFiles/FrenchStrings.xml");
                         }
                         else if (GlobalVar.CurrLangName == "ru")
                         {
-                            xmlDoc.Load(installPath + "\\XmlFiles\\RussiaStrings.xml");
+                            xmlDoc.Load(installPath + "/XmlFiles/RussiaStrings.xml");
                         }
                         else
                         {
-                            xmlDoc.Load(installPath + "\\XmlFiles\\EnglishStrings.xml");
+                            xmlDoc.Load(installPath + "/XmlFiles/EnglishStrings.xml");
                         }
 
                         nsmgr = new XmlNamespaceManager(xmlDoc.NameTable);
@@ -181,23 +181,23 @@ namespace SELTEVAN
                     XmlNode node = null;
                     if (GlobalVar.CurrLangName == "en")
                     {
-                        xmlDoc.Load(installPath + "\\XmlFiles\\EnglishStrings.xml");
+                        xmlDoc.Load(installPath + "/XmlFiles/EnglishStrings.xml");
                     }
                     else if (GlobalVar.CurrLangName == "de")
                     {
-                        xmlDoc.Load(installPath + "\\XmlFiles\\GermanStrings.xml");
+                        xmlDoc.Load(installPath + "/XmlFiles/GermanStrings.xml");
                     }
                     else if (GlobalVar.CurrLangName == "fr")
                     {
-                        xmlDoc.Load(installPath + "\\XmlFiles\\FrenchStrings.xml");
+                        xmlDoc.Load(installPath + "/XmlFiles/FrenchStrings.xml");
                     }
                     else if (GlobalVar.CurrLangName == "ru")
                     {
-                        xmlDoc.Load(installPath + "\\XmlFiles\\RussiaStrings.xml");
+                        xmlDoc.Load(installPath + "/XmlFiles/RussiaStrings.xml");
                     }
                     else
                     {
-                        xmlDoc.Load(installPath + "\\XmlFiles\\EnglishStrings.xml");
+                        xmlDoc.Load(installPath + "/XmlFiles/EnglishStrings.xml");
                     }
                     nsmgr = new XmlNamespaceManager(xmlDoc.NameTable);
                     nsmgr.AddNamespace("tp", "urn:DTMStrings");
@@ -246,7 +246,7 @@ namespace SELTEVAN
                 XmlNamespaceManager nsmgr = null;
                 XmlElement elemNode = null;
                 XmlNode node = null;
-                xmlDoc.Load(installPath + "\\XmlFiles\\GermanStrings.xml");
+                xmlDoc.Load(installPath + "/XmlFiles/GermanStrings.xml");
    
                 nsmgr = new XmlNamespaceManager(xmlDoc.NameTable);
                 nsmgr.AddNamespace("tp", "urn:DTMStrings");

@@ -565,7 +565,7 @@ namespace SELTEVAN
         {
             System.Drawing.Bitmap curBitmap = null;
             UserDTMConversion conversion = (UserDTMConversion)UserDTMConversion.GetUserDTMConversion();
-            string navCurrent = ((com.obdavio.dtmgen.csguilib.WinBase)_Parent).DTMInstalledPath + "\\Images\\";
+            string navCurrent = ((com.obdavio.dtmgen.csguilib.WinBase)_Parent).DTMInstalledPath + "/Images/";
             if (installation_typeObj.GuiVal == "1")
             {
                 com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)_Parent).retrieveFieldFirstLevel("ConfigData", "Nozzle_Height");
@@ -584,7 +584,7 @@ namespace SELTEVAN
         {
             System.Drawing.Bitmap curBitmap = null;
             UserDTMConversion conversion = (UserDTMConversion)UserDTMConversion.GetUserDTMConversion();
-            string navCurrent = ((com.obdavio.dtmgen.csguilib.WinBase)_Parent).DTMInstalledPath + "\\Images\\";
+            string navCurrent = ((com.obdavio.dtmgen.csguilib.WinBase)_Parent).DTMInstalledPath + "/Images/";
             if (installation_typeObj.GuiVal == "1")
             {
                 com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((com.obdavio.dtmgen.csguilib.WinBase)_Parent).retrieveFieldFirstLevel("ConfigData", "NozzleDiameter");
@@ -599,7 +599,7 @@ namespace SELTEVAN
         }
         private void simpleDTMCombo_InstallationType_Enter(object sender, System.EventArgs e)
         {
-            string navCurrent = ((com.obdavio.dtmgen.csguilib.WinBase)_Parent).DTMInstalledPath + "\\Images\\";
+            string navCurrent = ((com.obdavio.dtmgen.csguilib.WinBase)_Parent).DTMInstalledPath + "/Images/";
             System.Drawing.Bitmap curBitmap = new System.Drawing.Bitmap(navCurrent + "Default_DTM.bmp");
             System.Drawing.Color color = curBitmap.GetPixel(1, 1);
             curBitmap.MakeTransparent(color);

@@ -216,7 +216,7 @@ namespace SELTEVAN
 			this.parameterPanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
 
 			path=getWindowParent().DTMInstalledPath;
-			path+="\\Images\\";
+			path+="/Images/";
 
 			this.parameterImage.BorderStyle=BorderStyle.None;
 			this.parameterImage.SizeMode=PictureBoxSizeMode.CenterImage;

@@ -179,7 +179,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations)((com.obdavio.dtmgen.csguilib.WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations)((com.obdavio.dtmgen.csguilib.WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			path = ((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).DTMInstalledPath;
-			path += "\\Images\\";
+			path += "/Images/";
 			parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             udGroupBox0_wca_OutputHart.Init(Parent);

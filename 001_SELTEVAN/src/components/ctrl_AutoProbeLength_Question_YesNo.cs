@@ -173,13 +173,13 @@ namespace SELTEVAN
 
         public void setIsModified(Object sender, EventArgs e)
         {
-            Bitmap bnImage = new Bitmap(path + @"\Images\Modified.bmp");
+            Bitmap bnImage = new Bitmap(path + @"/Images/Modified.bmp");
             cb.Image = (Image)bnImage;
         }
 
         public void setIsInvalid()
         {
-            cb.BackgroundImage = new Bitmap(path + @"\Images\Invalid.bmp");
+            cb.BackgroundImage = new Bitmap(path + @"/Images/Invalid.bmp");
         }
 
         public void SetIsWizardChild(Boolean wizardChild)

@@ -221,7 +221,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations)Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations)Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			path = getWindowParent().DTMInstalledPath;
-			path = path+"\\Images\\";
+			path = path+"/Images/";
 			parameterImage.BorderStyle=BorderStyle.None;
 			parameterImage.SizeMode=PictureBoxSizeMode.CenterImage;
 			udGroupBox0_wca_SP_GlobalSearchCycle.Init(Parent);

@@ -83,7 +83,7 @@ namespace com.obdavio.dtmgen.csguilib
 		{
 			if(path != string.Empty)
 			{
-				path = path + "\\Images\\";
+				path = path + "/Images/";
 				this.pictureBox1.Image = new Bitmap(path+imageName); 
 			}
 		}

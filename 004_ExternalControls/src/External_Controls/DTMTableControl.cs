@@ -538,7 +538,7 @@ namespace ExternalControls
 					break ;
 			}
 
-			System.Drawing.Bitmap img = new System.Drawing.Bitmap( path+"\\Images\\"+imgnm)  ;
+			System.Drawing.Bitmap img = new System.Drawing.Bitmap( path+"/Images/"+imgnm)  ;
 			smallbitmap.Image = img ;
 
 			if(BaseConfigParam.GetToolTipText(value_) != null && BaseConfigParam.GetToolTipText(value_) != "" && BaseConfigParam.GetToolTipText(value_) != string.Empty)

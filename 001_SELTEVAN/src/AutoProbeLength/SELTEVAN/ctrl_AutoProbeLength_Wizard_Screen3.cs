@@ -209,7 +209,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			path = ((WinBase)getWindowParent()).DTMInstalledPath;
-			path+="\\Images\\";
+			path+="/Images/";
 			parameterImage.BorderStyle		 = BorderStyle.None;
 			parameterImage.SizeMode			 = PictureBoxSizeMode.StretchImage;
 			udGroupBox0_wca_AutoProbeLengthActivation.Init(Parent);			

@@ -303,7 +303,7 @@ namespace SELTEVAN
 			parameterPanel.BackColor = oemObj.ParameterAreaColor;
 
 			path = ((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).DTMInstalledPath;
-			path = path + "\\Images\\";
+			path = path + "/Images/";
 			
 			this.parameterImage.BorderStyle = BorderStyle.None;
 			this.parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;

@@ -125,11 +125,11 @@ namespace SELTEVAN {
 			((WinBase) cParent).SetHelpKeyword(sle, keyword);
 		}
 		public void setIsModified(object sender, EventArgs e) {
-			Bitmap ModifiedBitmap = new Bitmap(path + @"\Images\Modified.bmp");
+			Bitmap ModifiedBitmap = new Bitmap(path + @"/Images/Modified.bmp");
 			this.cb.Image = ModifiedBitmap;
 		}
 		public void setIsInvalid() {
-			cb.BackgroundImage = new Bitmap(path + @"\Images\Invalid.bmp");
+			cb.BackgroundImage = new Bitmap(path + @"/Images/Invalid.bmp");
 		}
 		public void SetIsWizardChild(bool wizardChild) {
 			sle.SetIsWizardChild(wizardChild);

@@ -237,7 +237,7 @@ namespace SELTEVAN
             imagePanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
             parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
             path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-            path +="\\Images\\";
+            path +="/Images/";
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
             udGroupBox0_wca_Nozzle_Height.Init(Parent);

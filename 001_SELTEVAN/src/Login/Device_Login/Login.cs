@@ -100,17 +100,17 @@ namespace SELTEVAN
 			_ScreenTitle = ScreenTitle;
 
 			this.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
-			imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "\\Images\\Login_screen";
+			imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "/Images/Login_screen";
             Bitmap bm = DisplayShortCutKeyNames();
             if (bm != null)
                 this.panelDeviceImage.BackgroundImage = (Image)bm;
             else
-                this.panelDeviceImage.BackgroundImage = Image.FromFile(imgFile + "\\Login.bmp");
+                this.panelDeviceImage.BackgroundImage = Image.FromFile(imgFile + "/Login.bmp");
 
-			this.but_F1.Image = Image.FromFile(imgFile + "\\F1_activ.bmp");
-			this.but_F2.Image = Image.FromFile(imgFile + "\\F2_activ.bmp");
-			this.but_F3.Image = Image.FromFile(imgFile + "\\F3_activ.bmp");
-			this.but_F4.Image = Image.FromFile(imgFile + "\\F4_activ.bmp");
+			this.but_F1.Image = Image.FromFile(imgFile + "/F1_activ.bmp");
+			this.but_F2.Image = Image.FromFile(imgFile + "/F2_activ.bmp");
+			this.but_F3.Image = Image.FromFile(imgFile + "/F3_activ.bmp");
+			this.but_F4.Image = Image.FromFile(imgFile + "/F4_activ.bmp");
 
 			Access_level = (ListConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData", "AccessLevel");
 
@@ -352,25 +352,25 @@ namespace SELTEVAN
 
 		private void but_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			string imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "\\Images\\Login_screen";
+			string imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "/Images/Login_screen";
 			if(Counter <= 11)
 			{
 				switch(((Button)sender).Name)
 				{
 					case "but_F1":
-						((Button)sender).Image = Image.FromFile(imgFile + "\\F1_activ.bmp");
+						((Button)sender).Image = Image.FromFile(imgFile + "/F1_activ.bmp");
 						break;
 
 					case "but_F2":
-						((Button)sender).Image =Image.FromFile( imgFile + "\\F2_activ.bmp");
+						((Button)sender).Image =Image.FromFile( imgFile + "/F2_activ.bmp");
 						break;
 
 					case "but_F3":
-						((Button)sender).Image = Image.FromFile(imgFile + "\\F3_activ.bmp");
+						((Button)sender).Image = Image.FromFile(imgFile + "/F3_activ.bmp");
 						break;
 
 					case "but_F4":
-						((Button)sender).Image = Image.FromFile(imgFile + "\\F4_activ.bmp");
+						((Button)sender).Image = Image.FromFile(imgFile + "/F4_activ.bmp");
 						break;
 						
 					default :
@@ -385,35 +385,35 @@ namespace SELTEVAN
 
 		private void but_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			string imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "\\Images\\Login_screen";
+			string imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "/Images/Login_screen";
 
 			if(Counter <12)
 			{
 				switch(((Button)sender).Name)
 				{
 					case "but_F1":
-						((Button)sender).Image = Image.FromFile(imgFile + "\\F1_pressed.bmp");
+						((Button)sender).Image = Image.FromFile(imgFile + "/F1_pressed.bmp");
 						PasswdString.Append("0" + 1.ToString());
 						txtPwd.AppendText("*");
 						Counter +=2;
 						break;
 
 					case "but_F2":
-						((Button)sender).Image =Image.FromFile( imgFile + "\\F2_pressed.bmp");
+						((Button)sender).Image =Image.FromFile( imgFile + "/F2_pressed.bmp");
 						PasswdString.Append("0" + 2.ToString());
 						txtPwd.AppendText("*");
 						Counter +=2;
 						break;
 
 					case "but_F3":
-						((Button)sender).Image = Image.FromFile(imgFile + "\\F3_pressed.bmp");
+						((Button)sender).Image = Image.FromFile(imgFile + "/F3_pressed.bmp");
 						PasswdString.Append("0" + 3.ToString());
 						txtPwd.AppendText("*");
 						Counter +=2;
 						break;
 
 					case "but_F4":
-						((Button)sender).Image = Image.FromFile(imgFile + "\\F4_pressed.bmp");
+						((Button)sender).Image = Image.FromFile(imgFile + "/F4_pressed.bmp");
 						PasswdString.Append("0" + 4.ToString());
 						txtPwd.AppendText("*");
 						Counter +=2;
@@ -483,20 +483,20 @@ namespace SELTEVAN
 
 		private void Enable_Disable_Buttons(bool Enable_Button)
 		{
-			string imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "\\Images\\Login_screen";
+			string imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "/Images/Login_screen";
 			if(Enable_Button == true)
 			{
-				this.but_F1.Image = Image.FromFile(imgFile + "\\F1_activ.bmp");
-				this.but_F2.Image = Image.FromFile(imgFile + "\\F2_activ.bmp");
-				this.but_F3.Image = Image.FromFile(imgFile + "\\F3_activ.bmp");
-				this.but_F4.Image = Image.FromFile(imgFile + "\\F4_activ.bmp");
+				this.but_F1.Image = Image.FromFile(imgFile + "/F1_activ.bmp");
+				this.but_F2.Image = Image.FromFile(imgFile + "/F2_activ.bmp");
+				this.but_F3.Image = Image.FromFile(imgFile + "/F3_activ.bmp");
+				this.but_F4.Image = Image.FromFile(imgFile + "/F4_activ.bmp");
 			}
 			else
 			{
-				this.but_F1.Image = Image.FromFile(imgFile + "\\F1_disabled.bmp");
-				this.but_F2.Image = Image.FromFile(imgFile + "\\F2_disabled.bmp");
-				this.but_F3.Image = Image.FromFile(imgFile + "\\F3_disabled.bmp");
-				this.but_F4.Image = Image.FromFile(imgFile + "\\F4_disabled.bmp");
+				this.but_F1.Image = Image.FromFile(imgFile + "/F1_disabled.bmp");
+				this.but_F2.Image = Image.FromFile(imgFile + "/F2_disabled.bmp");
+				this.but_F3.Image = Image.FromFile(imgFile + "/F3_disabled.bmp");
+				this.but_F4.Image = Image.FromFile(imgFile + "/F4_disabled.bmp");
 			}
 		}
 
@@ -610,15 +610,15 @@ namespace SELTEVAN
 		private Bitmap DisplayShortCutKeyNames()
         {
      
-			string imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "\\Images\\Login_screen";
+			string imgFile = _Parent.MainDTMObject.GlobalData.DTMInstalledPath + "/Images/Login_screen";
             Graphics graphic;
             Bitmap bitmap = null;
             SolidBrush drawBrush = new SolidBrush(Color.Black);
             Font font = new Font("Arial", 13);
 
-            if (System.IO.File.Exists(imgFile + "\\Login.bmp") == true)
+            if (System.IO.File.Exists(imgFile + "/Login.bmp") == true)
             {
-                bitmap = new Bitmap(imgFile + "\\Login.bmp");
+                bitmap = new Bitmap(imgFile + "/Login.bmp");
                 graphic = Graphics.FromImage(bitmap);
 
                 graphic.DrawString("F9", font, drawBrush, new Point(64, 215));

@@ -215,7 +215,7 @@ namespace SELTEVAN
 			parameterPanel.BackColor = (((com.obdavio.dtmgen.csguilib.WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj as OEMCustomizations).ParameterAreaColor;
 			path=((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).DTMInstalledPath;
     
-			path += "\\Images\\" ;
+			path += "/Images/" ;
 			parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			udGroupBox0_wca_TimeConstant.Init(Parent);

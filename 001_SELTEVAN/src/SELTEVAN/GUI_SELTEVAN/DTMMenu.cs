@@ -27,24 +27,24 @@ namespace SELTEVAN
 			if (lang_name == "en")
 			{
 				//For English language, help file "DTM_en.chm"
-				_StrHelpFilePath = DTMInstalledPath + "\\DTM_en.chm";
+				_StrHelpFilePath = DTMInstalledPath + "/DTM_en.chm";
 			}
 			else if (lang_name == "de")
 			{
 				//And if current language is German, help file "DTM_de.chm"
-				_StrHelpFilePath = DTMInstalledPath + "\\DTM_de.chm" ;
+				_StrHelpFilePath = DTMInstalledPath + "/DTM_de.chm" ;
 			}
 			else
 			{
 				//If none of the languages is selected i.e No language folder assigned to programas, make Eng as default setting as Eng is mandatory.
-				_StrHelpFilePath = DTMInstalledPath + "\\DTM_en.chm";
+				_StrHelpFilePath = DTMInstalledPath + "/DTM_en.chm";
 			}
 			setHelpNameSpace(_StrHelpFilePath);
 
 			_Logo = new Label();
 			string CompanyLogofilename = (MainDTMObj.GlobalData.OEMCustomizationsObj
 				as OEMCustomizations).CompanyLogo;
-			Bitmap bmpLogo = new Bitmap(DTMInstalledPath + "\\Images\\" + CompanyLogofilename);
+			Bitmap bmpLogo = new Bitmap(DTMInstalledPath + "/Images/" + CompanyLogofilename);
 			_Logo.Image = bmpLogo;
 			_Logo.Width = bmpLogo.Width;
 			_Logo.Height = bmpLogo.Height;
@@ -235,7 +235,7 @@ namespace SELTEVAN
 			//
 			string imagefilename = (MainDTMObj.GlobalData.OEMCustomizationsObj as
 				OEMCustomizations).DeviceImage;
-			Bitmap deviceImageBmp = new Bitmap(DTMInstalledPath + "\\Images\\" + imagefilename);
+			Bitmap deviceImageBmp = new Bitmap(DTMInstalledPath + "/Images/" + imagefilename);
 			PictureBox picboxDevice = new PictureBox();
 			picboxDevice.SetBounds(4, 4, 52, 54);
 			picboxDevice.Image = deviceImageBmp;
@@ -299,16 +299,16 @@ namespace SELTEVAN
 			
 			//Animation icon
 			HeartCtl =  new AnimateCtl(MainDTMObj);
-			HeartCtl.Bitmap = new Bitmap(DTMInstalledPath + "\\Images\\Heart.bmp");
+			HeartCtl.Bitmap = new Bitmap(DTMInstalledPath + "/Images/Heart.bmp");
 			HeartCtl.SetBounds(160, 10, 16, 16);
 			_DevicePanel.Controls.Add(HeartCtl);
 			HeartCtl.StartAnimation(16,30,-1);
 
 			// Messages' label
 			//
-			_ConnectedBmp = new Bitmap(DTMInstalledPath + "\\Images\\connected_13x52.bmp");
-			_DisconnectedBmp = new Bitmap(DTMInstalledPath + "\\Images\\disconn_13x52.bmp");
-			_CommErrBmp = new Bitmap(DTMInstalledPath + "\\Images\\error_13x52.bmp");
+			_ConnectedBmp = new Bitmap(DTMInstalledPath + "/Images/connected_13x52.bmp");
+			_DisconnectedBmp = new Bitmap(DTMInstalledPath + "/Images/disconn_13x52.bmp");
+			_CommErrBmp = new Bitmap(DTMInstalledPath + "/Images/error_13x52.bmp");
 			_StatusPicBox = new PictureBox();
 			_StatusPicBox.SetBounds(4, 4, 52, 13);
 			_ConnStatusLabel = new Label();
@@ -390,9 +390,9 @@ namespace SELTEVAN
 		
 			_imgList.ImageSize = new System.Drawing.Size(9, 9);
 			
-			Bitmap closed = new Bitmap(DTMInstalledPath + "\\Images\\closed.bmp");
-			Bitmap opened = new Bitmap(DTMInstalledPath + "\\Images\\opened.bmp");
-			Bitmap blank = new Bitmap(DTMInstalledPath + "\\Images\\blank.bmp");
+			Bitmap closed = new Bitmap(DTMInstalledPath + "/Images/closed.bmp");
+			Bitmap opened = new Bitmap(DTMInstalledPath + "/Images/opened.bmp");
+			Bitmap blank = new Bitmap(DTMInstalledPath + "/Images/blank.bmp");
 			closed.MakeTransparent(closed.GetPixel(0,0));
 			opened.MakeTransparent(opened.GetPixel(0,0));
 			blank.MakeTransparent(blank.GetPixel(0,0));

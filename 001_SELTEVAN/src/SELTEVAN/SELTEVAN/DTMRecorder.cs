@@ -118,7 +118,7 @@ namespace SELTEVAN
 				string DeviceVal = this._CurrentConfigData.TagNumber_var.DeviceVal.ToString();
 				DeviceVal = this.ReplaceForbiddenCharacter(DeviceVal);
 				Directory=  this.mainDTMObj.GlobalData.DTMInstalledPath +
-					"\\RecordFiles\\TDR_" + DeviceVal + "_" 
+					"/RecordFiles/TDR_" + DeviceVal + "_" 
 					+System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".rcf";
 				
 				this.mainDTMObj.GlobalData.DTMRecordFileName=Directory;

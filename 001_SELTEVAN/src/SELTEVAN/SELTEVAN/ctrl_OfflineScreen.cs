@@ -262,7 +262,7 @@ udGroupBox0_wca_Offline_Text.setDomain("d_String", 256);
             this.imagePanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
             this.parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
             path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-            path = path + "\\Images\\";
+            path = path + "/Images/";
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
 

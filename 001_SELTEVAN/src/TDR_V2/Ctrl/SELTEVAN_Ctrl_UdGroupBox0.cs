@@ -298,7 +298,7 @@ using com.obdavio.dtmgen.DTMOm;
 
 
 			path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path += "\\Images\\" ;
+			path += "/Images/" ;
 
 			parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;

@@ -269,7 +269,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.BitmapPanelColor;
 			parameterPanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
 			path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path+="\\Images\\";
+			path+="/Images/";
 			parameterImage.BorderStyle = BorderStyle.None;
 			parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
 

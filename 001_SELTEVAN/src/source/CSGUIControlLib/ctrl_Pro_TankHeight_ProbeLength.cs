@@ -291,7 +291,7 @@ namespace SELTEVAN
             imagePanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
             parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
             path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path+="\\Images\\";
+			path+="/Images/";
 
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.Zoom;

@@ -182,13 +182,13 @@ namespace SELTEVAN
 
         public void setIsModified(object sender, EventArgs e)
         {
-            Bitmap cVar = new Bitmap(path+"\\Images\\Modified.bmp");
+            Bitmap cVar = new Bitmap(path+"/Images/Modified.bmp");
             cb.Image = cVar;
         }
 
         public void setIsInvalid()
         {
-            cb.BackgroundImage = new Bitmap(path+"\\Images\\Invalid.bmp");
+            cb.BackgroundImage = new Bitmap(path+"/Images/Invalid.bmp");
         }
         public void SetIsWizardChild(bool wizardChild)
         {
@@ -244,7 +244,7 @@ namespace SELTEVAN
                     imgName = BaseConfigParam.GetImageName(value_);
                     break;
             }
-            Bitmap cVar = new Bitmap(path+"\\Images\\" + imgName);
+            Bitmap cVar = new Bitmap(path+"/Images/" + imgName);
             cb.Image = cVar;
             ((WinBase)getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
             if (value_ == BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid)

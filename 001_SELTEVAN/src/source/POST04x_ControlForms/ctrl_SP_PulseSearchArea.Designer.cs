@@ -241,7 +241,7 @@ public class ctrl_SP_PulseSearchArea : com.obdavio.dtmgen.csguilib.UdBase
 		imagePanel.BackColor = ((OEMCustomizations)((com.obdavio.dtmgen.csguilib.WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 		parameterPanel.BackColor = ((OEMCustomizations)((com.obdavio.dtmgen.csguilib.WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 		path = ((com.obdavio.dtmgen.csguilib.WinBase)getWindowParent()).DTMInstalledPath;
-		path = path + "\\Images\\";
+		path = path + "/Images/";
 		//Picture Box Properties
 		parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 		parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;

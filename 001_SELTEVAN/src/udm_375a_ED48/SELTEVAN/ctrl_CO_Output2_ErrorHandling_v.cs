@@ -237,7 +237,7 @@ namespace SELTEVAN
 			parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 
 			path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path = path + "\\Images\\";
+			path = path + "/Images/";
 
 			parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;

@@ -243,7 +243,7 @@ namespace SELTEVAN
 			parameterPanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
 
 			path = getWindowParent().DTMInstalledPath;
-			path = path + "\\Images\\";
+			path = path + "/Images/";
 
 			parameterImage.BorderStyle = BorderStyle.None; 
 			parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;

@@ -229,7 +229,7 @@ namespace SELTEVAN
             this.imagePanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.BitmapPanelColor;
             this.parameterPanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
             this.path = this.getWindowParent().DTMInstalledPath;
-            this.path = (this.path + "\\Images\\");
+            this.path = (this.path + "/Images/");
             this.parameterImage.BorderStyle = BorderStyle.None;
             this.parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.udGroupBox0_wca_SP_LengthAttenuation.Init(Parent);

@@ -52,7 +52,7 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 			_dataExchangeXmlNsmgr.AddNamespace("default", "x-schema:FDTHARTCommunicationSchema.xml");
 			_dataExchangeXmlNsmgr.AddNamespace("fdt", "x-schema:FDTDataTypesSchema.xml");
 			string dtmInstalledPath = _GlobalData.DTMInstalledPath;
-			DataExchangeXmlDoc.Load(dtmInstalledPath + "\\XmlFiles\\HARTDataExchangeRequest.xml");
+			DataExchangeXmlDoc.Load(dtmInstalledPath + "/XmlFiles/HARTDataExchangeRequest.xml");
 			_commandXML = DataExchangeXmlDoc.InnerXml;
 		}
 		public string ConstructDataExhangeRequest(int CommandNumber, string byteArray_)

@@ -222,7 +222,7 @@ namespace SELTEVAN
             parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 
             path = new System.Text.StringBuilder(((WinBase)getWindowParent()).DTMInstalledPath).ToString();
-            path = path + @"\Images" + @"\";        
+            path = path + @"/Images" + @"/";        
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.StretchImage;
 

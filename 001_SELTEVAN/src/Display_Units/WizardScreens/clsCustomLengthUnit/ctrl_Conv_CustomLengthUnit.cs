@@ -299,7 +299,7 @@ namespace SELTEVAN
 			parameterPanel.BackColor = ((OEMCustomizations)(object)(((WinBase)(object)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj)).ParameterAreaColor;
 			// Get the DTM installed path
 			path = ((WinBase)(object)this.getWindowParent()).DTMInstalledPath;
-			path+="\\Images\\";
+			path+="/Images/";
 			this.parameterImage.BorderStyle = BorderStyle.None;
 			this.parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
 			//Init the UD and set default values

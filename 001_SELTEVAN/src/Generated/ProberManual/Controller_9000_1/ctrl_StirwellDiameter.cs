@@ -241,7 +241,7 @@ namespace SELTEVAN
       	parameterPanel.BackColor = (Color)(Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor);
        
        	path =this.getWindowParent().DTMInstalledPath;
-		path +="\\Images\\";
+		path +="/Images/";
 
        	parameterImage.BorderStyle = BorderStyle.None;
        	parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;	

@@ -225,7 +225,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.BitmapPanelColor;
 			parameterPanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
 			path = this.getWindowParent().DTMInstalledPath;
-			path += "\\Images\\";
+			path += "/Images/";
 			parameterImage.BorderStyle = BorderStyle.None;
 			parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
 			udGroupBox0_wca_InstallationType.Init(Parent);

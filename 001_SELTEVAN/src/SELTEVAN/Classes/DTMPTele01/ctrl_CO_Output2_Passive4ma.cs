@@ -211,7 +211,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations) Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations)  Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			path =this.getWindowParent().DTMInstalledPath;
-			path+="\\Images\\";
+			path+="/Images/";
 			parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 

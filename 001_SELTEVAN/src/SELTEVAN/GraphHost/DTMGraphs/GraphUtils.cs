@@ -47,8 +47,8 @@ namespace SELTEVAN
 		{
 			RegistryKey RegKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\NewLevelDTM\\TDR_228_HART_V2\\1.0");
 			string Path1 = RegKey.GetValue("Path").ToString();
-			DecreasingBmpPath = Path1 + @"\Images\graphs\Decreasing.gif";
-			IncreasingBmpPath = Path1 + @"\Images\graphs\Increasing.gif";
+			DecreasingBmpPath = Path1 + @"/Images/graphs/Decreasing.gif";
+			IncreasingBmpPath = Path1 + @"/Images/graphs/Increasing.gif";
 		}
 
 		

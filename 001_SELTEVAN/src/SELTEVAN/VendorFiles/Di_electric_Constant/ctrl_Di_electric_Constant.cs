@@ -262,7 +262,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path +="\\Images\\";
+			path +="/Images/";
 			this.parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			udGroupBox0_wca_Product_Er.Init(  Parent);

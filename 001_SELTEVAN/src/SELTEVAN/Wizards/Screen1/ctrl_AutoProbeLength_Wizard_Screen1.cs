@@ -261,7 +261,7 @@ namespace SELTEVAN
             imagePanel.BackColor = ((SELTEVAN.OEMCustomizations) parentWindow.MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
             parameterPanel.BackColor = ((SELTEVAN.OEMCustomizations) parentWindow.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
             path = ((WinBase) (object) this.getWindowParent()).DTMInstalledPath;
-            path += "\\Images\\";
+            path += "/Images/";
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
             udGroupBox0_wca_AutoProbeLengthStart.Init(Parent);

@@ -435,7 +435,7 @@ using com.obdavio.dtmgen.DTMOm;
             ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
             // Modification_TB-860-022 -Starts
             path = ((WinBase)getWindowParent()).DTMInstalledPath;
-            path = path + "\\" + "Images" + "\\";
+            path = path + "/" + "Images" + "/";
             // Modification_TB-860-022 -Ends
             parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
             parameterImage.SizeMode =System.Windows.Forms.PictureBoxSizeMode.StretchImage;

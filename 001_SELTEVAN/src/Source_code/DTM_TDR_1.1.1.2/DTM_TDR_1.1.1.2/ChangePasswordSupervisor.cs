@@ -114,7 +114,7 @@ namespace SELTEVAN
 			textBox2.Text ="";
 			textBox3.Text ="";
 			imagePath = _Parent.DTMInstalledPath;
-			imagePath += "\\Images\\LOGIN_SCREEN\\";
+			imagePath += "/Images/LOGIN_SCREEN/";
 			Bitmap imgF1 = new Bitmap (imagePath +@"F1_activ.bmp");
 			if (imgF1 != null) 
 			{
@@ -405,19 +405,19 @@ namespace SELTEVAN
 				switch(((System.Windows.Forms.Button)(sender)).Name)
 				{
 					case "but_F1":
-					   ((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F1_activ.bmp");
+					   ((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F1_activ.bmp");
 					   break;
 					
 					case "but_F2":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F2_activ.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F2_activ.bmp");
 					    break;
 
 					case "but_F3":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F3_activ.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F3_activ.bmp");
 					    break;
 					
 					case "but_F4":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F4_activ.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F4_activ.bmp");
 					    break;
 				}
 
@@ -433,14 +433,14 @@ namespace SELTEVAN
 				switch(((System.Windows.Forms.Button)(sender)).Name)
 				{
 					case "but_F1":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F1_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F1_pressed.bmp");
 						PasswdString1.Append("0"+1);
 						textBox1.AppendText("*");
 						Counter = Counter +2;
 						break;
 
 					case "but_F2":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F2_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F2_pressed.bmp");
 						PasswdString1.Append("0"+2);
 						textBox1.AppendText("*");
 						Counter = Counter +2;
@@ -448,14 +448,14 @@ namespace SELTEVAN
 
 				
 					case "but_F3":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F3_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F3_pressed.bmp");
 						PasswdString1.Append("0"+3);
 						textBox1.AppendText("*");
 						Counter = Counter +2;
 						break;
 					
 					case "but_F4":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F4_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F4_pressed.bmp");
 						PasswdString1.Append("0"+4);
 						textBox1.AppendText("*");
 						Counter = Counter +2;
@@ -474,7 +474,7 @@ namespace SELTEVAN
 				switch(((System.Windows.Forms.Button)(sender)).Name)
 				{	case "but_F1":
 						
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F1_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F1_pressed.bmp");
 						PasswdString2.Append("0"+1);
 						textBox2.AppendText("*");
 						Counter = Counter +2;
@@ -482,7 +482,7 @@ namespace SELTEVAN
 					
 					case "but_F2":
 						
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F2_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F2_pressed.bmp");
 						PasswdString2.Append("0"+2);
 						textBox2.AppendText("*");
 						Counter = Counter +2;
@@ -490,14 +490,14 @@ namespace SELTEVAN
 						break;
 					
 					case "but_F3":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F3_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F3_pressed.bmp");
 						PasswdString2.Append("0"+3);
 						textBox2.AppendText("*");
 						Counter = Counter +2;
 						break;
 					
 					case "but_F4":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F4_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F4_pressed.bmp");
 						PasswdString2.Append("0"+4);
 						textBox2.AppendText("*");
 						Counter = Counter +2;
@@ -517,28 +517,28 @@ namespace SELTEVAN
 				switch(((System.Windows.Forms.Button)(sender)).Name)
 				{
 					case "but_F1":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F1_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F1_pressed.bmp");
 						PasswdString3.Append("0"+1);
 						textBox3.AppendText("*");
 						Counter = Counter +2;
 						break;
 
 					case "but_F2":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F2_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F2_pressed.bmp");
 						PasswdString3.Append("0"+2);
 						textBox3.AppendText("*");
 						Counter = Counter +2;
 						break;
 
 					case "but_F3":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F3_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F3_pressed.bmp");
 						PasswdString3.Append("0"+3);
 						textBox3.AppendText("*");
 						Counter = Counter +2;
 						break;
 					
 					case "but_F4":
-						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"\\F4_pressed.bmp");
+						((System.Windows.Forms.Button)(sender)).Image = System.Drawing.Image.FromFile(imagePath+"/F4_pressed.bmp");
 						PasswdString3.Append("0"+4);
 						textBox3.AppendText("*");
 						Counter = Counter +2;
@@ -659,17 +659,17 @@ namespace SELTEVAN
 		{
 			if (Enable_Button==true)
 			{
-				but_F1.Image = System.Drawing.Image.FromFile(imagePath+"\\F1_activ.bmp");
-				but_F2.Image = System.Drawing.Image.FromFile(imagePath+"\\F2_activ.bmp");
-				but_F3.Image = System.Drawing.Image.FromFile(imagePath+"\\F3_activ.bmp");
-				but_F4.Image = System.Drawing.Image.FromFile(imagePath+"\\F4_activ.bmp");
+				but_F1.Image = System.Drawing.Image.FromFile(imagePath+"/F1_activ.bmp");
+				but_F2.Image = System.Drawing.Image.FromFile(imagePath+"/F2_activ.bmp");
+				but_F3.Image = System.Drawing.Image.FromFile(imagePath+"/F3_activ.bmp");
+				but_F4.Image = System.Drawing.Image.FromFile(imagePath+"/F4_activ.bmp");
 			}
 			else
 			{
-				but_F1.Image = System.Drawing.Image.FromFile(imagePath+"\\F1_disabled.bmp");
-				but_F2.Image = System.Drawing.Image.FromFile(imagePath+"\\F2_disabled.bmp");
-				but_F3.Image = System.Drawing.Image.FromFile(imagePath+"\\F3_disabled.bmp");
-				but_F4.Image = System.Drawing.Image.FromFile(imagePath+"\\F4_disabled.bmp");
+				but_F1.Image = System.Drawing.Image.FromFile(imagePath+"/F1_disabled.bmp");
+				but_F2.Image = System.Drawing.Image.FromFile(imagePath+"/F2_disabled.bmp");
+				but_F3.Image = System.Drawing.Image.FromFile(imagePath+"/F3_disabled.bmp");
+				but_F4.Image = System.Drawing.Image.FromFile(imagePath+"/F4_disabled.bmp");
 			}
 		}
 

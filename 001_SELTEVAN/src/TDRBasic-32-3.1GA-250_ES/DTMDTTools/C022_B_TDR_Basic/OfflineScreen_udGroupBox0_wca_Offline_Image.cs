@@ -127,7 +127,7 @@ namespace SELTEVAN
             tx.setWindowParent(Parent);
             String dt = ((WinBase)getWindowParent()).DTMInstalledPath;
 		    String fileName = "Warning.bmp";
-            Bitmap bmp = new Bitmap(dt + "\\Images\\" + fileName);
+            Bitmap bmp = new Bitmap(dt + "/Images/" + fileName);
 		    pb.Image = bmp;
 		}
 

@@ -231,9 +231,9 @@ namespace SELTEVAN
             ImageList il = new ImageList();
             il.ImageSize = new Size(9, 9);
             string imageDir = this.MainDTMObj.GlobalData.DTMInstalledPath;
-            Bitmap ClosedBitmap = new Bitmap(imageDir + @"\Images\closed.bmp");
-            Bitmap OpenedBitmap = new Bitmap(imageDir + @"\Images\opened.bmp");
-            Bitmap BlankBitmap = new Bitmap(imageDir + @"\Images\blank.bmp");
+            Bitmap ClosedBitmap = new Bitmap(imageDir + @"/Images/closed.bmp");
+            Bitmap OpenedBitmap = new Bitmap(imageDir + @"/Images/opened.bmp");
+            Bitmap BlankBitmap = new Bitmap(imageDir + @"/Images/blank.bmp");
             ClosedBitmap.MakeTransparent(ClosedBitmap.GetPixel(0, 0));
             OpenedBitmap.MakeTransparent(OpenedBitmap.GetPixel(0, 0));
             BlankBitmap.MakeTransparent(BlankBitmap.GetPixel(0, 0));
@@ -545,7 +545,7 @@ namespace SELTEVAN
             // 
             // CursorArrowPixBox
             //
-            System.Drawing.Bitmap cursorBitmap = new Bitmap(this.MainDTMObj.GlobalData.DTMInstalledPath + @"\Images\graphs\cursor_arrows.gif");
+            System.Drawing.Bitmap cursorBitmap = new Bitmap(this.MainDTMObj.GlobalData.DTMInstalledPath + @"/Images/graphs/cursor_arrows.gif");
             cursorBitmap.MakeTransparent(cursorBitmap.GetPixel(0, 0));
             this.CursorArrowPixBox.Image = cursorBitmap;
             this.CursorArrowPixBox.Location = new System.Drawing.Point(464, 368);
@@ -563,7 +563,7 @@ namespace SELTEVAN
             //
             // LvlTshldArrowPixBox
             //
-            System.Drawing.Bitmap levelArrowBitmap = new Bitmap(this.MainDTMObj.GlobalData.DTMInstalledPath + @"\Images\graphs\lvl_tshld_arrows.bmp");
+            System.Drawing.Bitmap levelArrowBitmap = new Bitmap(this.MainDTMObj.GlobalData.DTMInstalledPath + @"/Images/graphs/lvl_tshld_arrows.bmp");
             levelArrowBitmap.MakeTransparent(levelArrowBitmap.GetPixel(0, 0));
             this.LvlTshldArrowPixBox.Image = levelArrowBitmap;
             this.LvlTshldArrowPixBox.Location = new System.Drawing.Point(464, 368);
@@ -581,7 +581,7 @@ namespace SELTEVAN
             //
             // IntTshldArrowPixBox
             //
-            System.Drawing.Bitmap intArrowBitmap = new Bitmap(this.MainDTMObj.GlobalData.DTMInstalledPath + @"\Images\graphs\int_tshld_arrows.bmp");
+            System.Drawing.Bitmap intArrowBitmap = new Bitmap(this.MainDTMObj.GlobalData.DTMInstalledPath + @"/Images/graphs/int_tshld_arrows.bmp");
             intArrowBitmap.MakeTransparent(intArrowBitmap.GetPixel(0, 0));
             this.IntTshldArrowPixBox.Image = intArrowBitmap;
             this.IntTshldArrowPixBox.Location = new System.Drawing.Point(464, 368);

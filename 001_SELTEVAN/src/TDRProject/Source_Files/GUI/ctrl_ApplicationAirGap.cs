@@ -300,7 +300,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations) ((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations) ((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			path = ((WinBase)this.getWindowParent()).DTMInstalledPath;   //Get	The path of project
-			path +=  "\\Images\\";
+			path +=  "/Images/";
 
 			this.parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;			
 			this.parameterImage.SizeMode = PictureBoxSizeMode.StretchImage;

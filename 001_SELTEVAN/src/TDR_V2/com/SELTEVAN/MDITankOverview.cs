@@ -225,7 +225,7 @@ namespace SELTEVAN
 			axisY2.Precision = (int)2;
 
 			TankDgm.ImagePath = MainDTMObj.GlobalData.DTMInstalledPath
-				+ @"\Images\graphs\tank_TDR2.bmp";
+				+ @"/Images/graphs/tank_TDR2.bmp";
 		}
 		/// <summary>
 		/// This is to setup the graph information panel..

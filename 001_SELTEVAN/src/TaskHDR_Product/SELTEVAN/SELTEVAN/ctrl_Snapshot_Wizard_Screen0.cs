@@ -228,7 +228,7 @@ namespace SELTEVAN
             parameterPanel.BackColor = ((gu_window)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
 
             path = ((gu_window)this.getWindowParent()).DTMInstalledPath;
-            path = path + "\\Images\\";
+            path = path + "/Images/";
 
             parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;

@@ -207,7 +207,7 @@ public  void AddPanels()
     this.imagePanel.BackColor        = ((OEMCustomizations)this.getWindowParent().MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
     this.parameterPanel.BackColor    = ((OEMCustomizations)this.getWindowParent().MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 	 path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-	 path = path + "\\Images\\";
+	 path = path + "/Images/";
     parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
     parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 

@@ -224,7 +224,7 @@ public class ctrl_SP_Int_min_Layer:UdBase
 		imagePanel.BackColor     = ((OEMCustomizations)Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 		parameterPanel.BackColor = ((OEMCustomizations)Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 		path = this.getWindowParent().DTMInstalledPath;
-		path = path + "\\Images\\";
+		path = path + "/Images/";
 		parameterImage.BorderStyle =  System.Windows.Forms.BorderStyle.None;
 		parameterImage.SizeMode =  System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 		udGroupBox0_wca_SP_Int_min_Layer.Init(Parent);

@@ -163,13 +163,13 @@ namespace SELTEVAN
 
 		public void setIsModified(System.Object sender,System.EventArgs e)
 		{	
-			Bitmap img = new Bitmap(path + "\\Images\\Modified.bmp");
+			Bitmap img = new Bitmap(path + "/Images/Modified.bmp");
 			cb.Image =(Image)img;
 		}
 
 		public void setIsInvalid()
 		{
-			cb.BackgroundImage =  (Image)new Bitmap(path + "\\Images\\Invalid.bmp");
+			cb.BackgroundImage =  (Image)new Bitmap(path + "/Images/Invalid.bmp");
 		}
 
 		public void SetIsWizardChild(bool wizardChild)
@@ -230,7 +230,7 @@ namespace SELTEVAN
 					ImageName = BaseConfigParam.GetImageName (value_);
 					break;
 			}
-			Bitmap img = new Bitmap(this.path + "\\Images\\" + ImageName);
+			Bitmap img = new Bitmap(this.path + "/Images/" + ImageName);
 			cb.Image = (Image)img;
 			((WinBase)this.getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
 

@@ -235,7 +235,7 @@ namespace SELTEVAN
 			this.parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 
 			path = this.getWindowParent().DTMInstalledPath;
-			path += "\\Images\\";
+			path += "/Images/";
 			parameterImage.BorderStyle=BorderStyle.None;
 			parameterImage.SizeMode=PictureBoxSizeMode.CenterImage;
 			this.udGroupBox0_wca_SP_Auto_calc_Er.Init(Parent);

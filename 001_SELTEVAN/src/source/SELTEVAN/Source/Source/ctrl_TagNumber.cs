@@ -233,7 +233,7 @@ namespace SELTEVAN
             //= Assigning images
 
             path = this.getWindowParent().DTMInstalledPath;
-            path += "\\Images\\";
+            path += "/Images/";
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
             udGroupBox0_wca_TagNumber.Init(Parent);

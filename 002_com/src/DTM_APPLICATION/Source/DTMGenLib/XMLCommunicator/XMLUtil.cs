@@ -123,7 +123,7 @@ namespace com.obdavio.dtmgen.XMLLib
 
 			XmlDocument document = new XmlDocument();
 
-			document.Load(path + "\\XmlFiles\\DTMFunctions.xml");
+			document.Load(path + "/XmlFiles/DTMFunctions.xml");
 			return document.InnerXml;
 		}
 
@@ -132,7 +132,7 @@ namespace com.obdavio.dtmgen.XMLLib
 
 			XmlDocument document = new XmlDocument();
 
-			document.Load(path + "\\XmlFiles\\DTMFunctions.xml");
+			document.Load(path + "/XmlFiles/DTMFunctions.xml");
 			return document;
 		}
 
@@ -144,7 +144,7 @@ namespace com.obdavio.dtmgen.XMLLib
 			namespaceMgr.AddNamespace("default", "x-schema:DTMInformationSchema.xml");
 			namespaceMgr.AddNamespace("fdt", "x-schema:FDTDataTypesSchema.xml");
 			namespaceMgr.AddNamespace("fdtappid", "x-schema:FDTApplicationIdSchema.xml");
-			document.Load(path + "\\XmlFiles\\DTMInformation.xml");
+			document.Load(path + "/XmlFiles/DTMInformation.xml");
 			if (document == null)
 			{
 				DTMPrintMessage.LogError("", " Error in Loading the Xml file ");
@@ -155,7 +155,7 @@ namespace com.obdavio.dtmgen.XMLLib
 
 			XmlNode fileNameNode = document.SelectSingleNode(changeIconPath, namespaceMgr);
 
-			fileNameNode.Value = path + "\\Images\\" + fileNameNode.Value;
+			fileNameNode.Value = path + "/Images/" + fileNameNode.Value;
 			string str = document.InnerXml;
 			return str;
 		}

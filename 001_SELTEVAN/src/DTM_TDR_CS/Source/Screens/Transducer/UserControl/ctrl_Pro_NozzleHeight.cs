@@ -226,7 +226,7 @@ namespace SELTEVAN
             this.parameterPanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
 
             path = this.getWindowParent().DTMInstalledPath;
-            path += "\\Images\\";
+            path += "/Images/";
 
             this.parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;

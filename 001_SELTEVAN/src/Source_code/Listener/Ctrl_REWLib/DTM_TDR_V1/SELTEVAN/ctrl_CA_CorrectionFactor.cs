@@ -231,7 +231,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations)(this.getWindowParent().MainDTMObject.GlobalData.OEMCustomizationsObj)).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations)(this.getWindowParent().MainDTMObject.GlobalData.OEMCustomizationsObj)).ParameterAreaColor;
 			path = getWindowParent().DTMInstalledPath; 		
-			path+="\\Images\\";
+			path+="/Images/";
 			parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None; 
 			parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage; 
 			udGroupBox0_wca_CA_CorrectionFactor.Init(Parent);

@@ -188,7 +188,7 @@ namespace SELTEVAN
             parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 
             path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path += "\\Images\\";
+			path += "/Images/";
 
             this.parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;            

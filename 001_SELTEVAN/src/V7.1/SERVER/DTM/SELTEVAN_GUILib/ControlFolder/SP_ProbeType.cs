@@ -253,7 +253,7 @@ namespace SELTEVAN
 			parameterPanel.BackColor= ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 
             path = ((WinBase)getWindowParent()).DTMInstalledPath;
-            path += "\\Images\\";
+            path += "/Images/";
 			
 			parameterImage.BorderStyle=System.Windows.Forms.BorderStyle.None;
 			parameterImage.SizeMode =  System.Windows.Forms.PictureBoxSizeMode.CenterImage;

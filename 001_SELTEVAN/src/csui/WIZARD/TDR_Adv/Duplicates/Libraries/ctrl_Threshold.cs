@@ -340,7 +340,7 @@ namespace SELTEVAN
             this.imagePanel.BackColor = ((OEMCustomizations)(((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj)).BitmapPanelColor;
             this.parameterPanel.BackColor = ((OEMCustomizations)(((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj)).ParameterAreaColor;
             this.path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-            this.path += "\\Images\\";
+            this.path += "/Images/";
 
 
             this.parameterImage.BorderStyle = BorderStyle.None;

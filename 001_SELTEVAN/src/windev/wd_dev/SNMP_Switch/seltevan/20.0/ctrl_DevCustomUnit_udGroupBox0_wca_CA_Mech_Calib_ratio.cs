@@ -269,7 +269,7 @@ namespace SELTEVAN
 
 
 		path = this.getWindowParent().DTMInstalledPath;
-		path = path + "\\Images\\";
+		path = path + "/Images/";
 
 		parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 		parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;

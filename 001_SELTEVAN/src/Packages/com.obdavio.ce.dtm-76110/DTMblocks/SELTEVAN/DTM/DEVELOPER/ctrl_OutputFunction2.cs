@@ -28,7 +28,7 @@ namespace SELTEVAN
 		
 		//Set the Path for the image
 		path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-		path = path + "\\Images\\";		
+		path = path + "/Images/";		
 		
 		parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 		parameterImage.SizeMode = PictureBoxSizeMode.StretchImage;

@@ -206,7 +206,7 @@ namespace SELTEVAN
            this.parameterPanel.BackColor = ((OEMCustomizations)Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
                      
            path = this.getWindowParent().DTMInstalledPath;
-           path += "\\Images\\";
+           path += "/Images/";
            this.parameterImage.BorderStyle = BorderStyle.None;
            this.parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
            udGroupBox0_wca_Output2Passive.Init(Parent);

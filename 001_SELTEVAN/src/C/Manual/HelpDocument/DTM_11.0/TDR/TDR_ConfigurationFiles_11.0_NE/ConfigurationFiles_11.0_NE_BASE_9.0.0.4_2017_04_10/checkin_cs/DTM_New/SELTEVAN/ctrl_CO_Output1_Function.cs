@@ -267,7 +267,7 @@ namespace SELTEVAN
 			//End
 
 			path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path += ("\\" + "Images\\");
+			path += ("/" + "Images/");
 			
 			parameterImage.BorderStyle = BorderStyle.None;
 			parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
