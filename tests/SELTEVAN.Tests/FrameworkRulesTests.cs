@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SELTEVAN.Tests
 {
-    // Rules of the framework that the jobs rest on: the HART float format.
+    // Rules of the framework that the jobs rest on: the HART float format and the unit conversions screens call through DTMConversion.
     public class FrameworkRulesTests
     {
         [Fact]
@@ -13,6 +13,16 @@ namespace SELTEVAN.Tests
             Assert.Equal("3F800000", DataFormatHandling.float_to_hex(1.0f));
             Assert.Equal("C1200000", DataFormatHandling.float_to_hex(-10.0f));
             Assert.Equal(2.5f, DataFormatHandling.ascii_to_float(DataFormatHandling.float_to_hex(2.5f)));
+        }
+
+        [Fact]
+        public void LengthsConvertBetweenStorageAndDisplayUnits()
+        {
+            DTMConversion conversion = SELTEVAN.UserDTMConversion.GetUserDTMConversion();
+            Assert.Equal("meter", DTMConversion.GetConvertedUnit("45"));
+            Assert.Equal("1234.5", conversion.ConvertToDisplayUnit("12345", "mm/10", "49", "", 1f));
+            Assert.Equal("4.050", conversion.ConvertToDisplayUnit("12345", "mm/10", "44", "", 1f));
+            Assert.Equal("12350", conversion.ConvertToStorageUnit("1.235", "mm/10", "45", "", 1f));
         }
     }
 }
