@@ -199,7 +199,6 @@ namespace SELTEVAN
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(CalibrationParam2_4mA));
 			this.label6 = new System.Windows.Forms.Label();
 			this.pictureBox3 = new System.Windows.Forms.PictureBox();
 			this.label5 = new System.Windows.Forms.Label();
@@ -229,7 +228,6 @@ namespace SELTEVAN
 			// 
 			// pictureBox3
 			// 
-			this.pictureBox3.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox3.Image")));
 			this.pictureBox3.Location = new System.Drawing.Point(21, 320);
 			this.pictureBox3.Name = "pictureBox3";
 			this.pictureBox3.Size = new System.Drawing.Size(13, 13);
@@ -246,7 +244,6 @@ namespace SELTEVAN
 			// 
 			// pictureBox2
 			// 
-			this.pictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
 			this.pictureBox2.Location = new System.Drawing.Point(21, 296);
 			this.pictureBox2.Name = "pictureBox2";
 			this.pictureBox2.Size = new System.Drawing.Size(13, 13);
@@ -391,6 +388,8 @@ namespace SELTEVAN
 		public void Init(McIntParent Parent, string ScreenTitle)
 		{
 			_Parent = Parent;
+			pictureBox2.Image = new Bitmap(Parent.DTMInstalledPath + "/Images/from_13px.bmp");
+			pictureBox3.Image = new Bitmap(Parent.DTMInstalledPath + "/Images/to_13px.bmp");
 			_ScreenTitle = ScreenTitle;
 
 			DTMHartCommand Cmd_66 = (DTMHartCommand)Parent.getAppDataMngr().getCmdObject("cmd_66");

@@ -74,8 +74,8 @@ namespace SELTEVAN
             _CurrentTreeNodeTag = " ";
             RefreshFirstPage = new RefreshPage(this.CreateScreenInstance);
             TreeNode StaticInfo = _TreeView.Nodes[0];
-            _TreeView.Nodes[0].Expand();
-            _TreeView.SelectedNode = StaticInfo;
+            // On the tree's own thread, where its AfterSelect opens the page (as the native tree does for other threads)
+            _TreeView.Invoke(new MethodInvoker(delegate { StaticInfo.Expand(); _TreeView.SelectedNode = StaticInfo; }));
 
             _TreeView.Invoke(RefreshFirstPage, "DTMMenu");
 
@@ -88,6 +88,7 @@ namespace SELTEVAN
 			switch( message.Msg )
 			{
 				case RENDER_DRVDET_MESSAGE:
+					_CurrentTreeNodeTag = " ";
 					CreateScreenInstance( (string)_TreeView.SelectedNode.Tag );
 					break;
 

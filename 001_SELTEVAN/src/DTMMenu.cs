@@ -21,6 +21,11 @@ namespace SELTEVAN
 		/// A common routine to update the state of the menu/application based on the communication parameter passed.
 		/// </summary>
 		public override void UpdateState(string ChangedTo) {
+            // On the window's own thread, as a window message from another thread is
+            if (InvokeRequired) {
+                Invoke(new RefreshPage(UpdateState), ChangedTo);
+                return;
+            }
 
             String simflag = "0";
             switch (ChangedTo) {
@@ -49,6 +54,13 @@ namespace SELTEVAN
 
                 case "MISC_Online":
                     MainDTMObj.GlobalData.ConnStatusStrId = "MISC_Online";
+                    // Connected while the window is open: read the configuration as on opening online
+                    if (((MainDTM)MainDTMObj).IsConfigRead == false && MainDTMObj.download_invoke_id == null && MainDTMObj.upload_invoke_id == null) {
+                        ((MainDTM)MainDTMObj).IsConfigRead = true;
+                        Thread T = new Thread(new ThreadStart(this.ReadConfigThrdEntryPt));
+                        MainDTMObj.GlobalData.ThreadPool.Add(T);
+                        T.Start();
+                    }
                     if (null == GetCyclicallyDynamicVariables)
                         GetCyclicallyDynamicVariables = new CyclicRefreshDynamicVariables(MainDTMObj);
                     GetCyclicallyDynamicVariables.Start();
@@ -279,6 +291,11 @@ namespace SELTEVAN
 
 		public override bool IsEnabled {
 			set {
+				// On the window's own thread, as a window message from another thread is
+				if (InvokeRequired) {
+					Invoke(new MethodInvoker(delegate { IsEnabled = value; }));
+					return;
+				}
 				_CommandBarManager.Enabled = value;
 				
 				_TreeView.Enabled = value;
@@ -484,8 +501,9 @@ namespace SELTEVAN
 			HeaderBitmap_type = typeof(MenuItem);
 			FieldInfo HeaderBitmap_fieldInfo = HeaderBitmap_type.GetField("allCreatedMenuItems", BindingFlags.Static | BindingFlags.NonPublic);
 
-			Hashtable table = (Hashtable)HeaderBitmap_fieldInfo.GetValue(null);
-			table.Clear();
+			// Mono's MenuItem keeps no such table
+			if (HeaderBitmap_fieldInfo != null)
+				((Hashtable)HeaderBitmap_fieldInfo.GetValue(null)).Clear();
 
             Thread tID = new Thread(new ThreadStart(CloseBackgroundProcesses));
            

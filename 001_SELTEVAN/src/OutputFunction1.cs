@@ -1394,7 +1394,7 @@ namespace SELTEVAN
 			UserDTMConversion userDtmConv = (UserDTMConversion)UserDTMConversion.GetUserDTMConversion();
 			Bitmap newImage = null;
 			string strimagepath = ((WinBase)_Parent).MainDTMObject.GlobalData.DTMInstalledPath +
-				@"\Images\";
+				"/Images/";
 
 			newImage =userDtmConv.DrawImageInScreen(outputfunction1Obj,strimagepath);				
 						

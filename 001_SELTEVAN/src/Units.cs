@@ -50,13 +50,13 @@ namespace SELTEVAN
     public const string US_tons_String = "US ton";
     public const string GB_tons = "65";
     public const string GB_tons_String = "GB ton";
-    public const string kg_m3 = "92";
+    public const string kg_m3 = "0";
     public const string kg_m3_String = "kg/m3";
     #endregion
 
     #region Others
-    public const string mA = "39";
-    public const string sec = "51";
+    public const string mA = "0";
+    public const string sec = "0";
     public const string sec_String = "s";
     public const string mv = "0";
     public const string dbm = "dBm";

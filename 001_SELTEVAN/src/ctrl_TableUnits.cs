@@ -292,7 +292,7 @@ namespace SELTEVAN
 			parameterPanel.BackColor = oemCustomizations.ParameterAreaColor;
 
 			path = ((WinBase)(object)this.getWindowParent()).DTMInstalledPath;
-			path = path + @"\Images\";
+			path = path + "/Images/";
 
 			parameterImage.BorderStyle = BorderStyle.None;
 			parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;

@@ -22,7 +22,7 @@ namespace SELTEVAN.Device
         readonly Echo echo = new Echo();
         readonly DateTime started = DateTime.UtcNow;
         DateTime last;
-        double level = 19000;
+        double level = 190000;
         double fillRate = 5;
         int physicalProbeLength = 20000;
         bool whg;
@@ -555,8 +555,8 @@ namespace SELTEVAN.Device
             m.Er = m.Immersed > 0 ? Math.Pow((apparent - (probe - m.Immersed)) / m.Immersed, 2) : 1;
 
             bool saturatedLow1, saturatedHigh1, saturatedLow2, saturatedHigh2;
-            m.Current1 = Current(m, "", "OutputFunction1", "ErrorHandling1", fixed1, ref heldCurrent1, out m.Percent1, out saturatedLow1, out saturatedHigh1);
-            m.Current2 = Current(m, "Passive_", "OutputFunction2", "ErrorHandling2", fixed2, ref heldCurrent2, out m.Percent2, out saturatedLow2, out saturatedHigh2);
+            m.Current1 = Current(m, "", "OutputFunction1", "ErrorCurrentValue", fixed1, ref heldCurrent1, out m.Percent1, out saturatedLow1, out saturatedHigh1);
+            m.Current2 = Current(m, "Passive_", "OutputFunction2", "PassiveErrorCurrentValue", fixed2, ref heldCurrent2, out m.Percent2, out saturatedLow2, out saturatedHigh2);
             m.Saturated1 = saturatedLow1 || saturatedHigh1;
 
             m.Flags[0] = (byte)((saturatedHigh1 ? 0x01 : 0) | (saturatedHigh2 ? 0x02 : 0) | (saturatedLow1 ? 0x04 : 0) | (saturatedLow2 ? 0x08 : 0)
@@ -589,7 +589,7 @@ namespace SELTEVAN.Device
                 return (float)current;
             }
             long handling = config.Get(errorHandling);
-            return (float)(handling == 0 ? held : handling == 2 ? 22.0 : 3.6);
+            return (float)(handling == 239 ? held : handling == 0 ? 22.0 : 3.6);
         }
 
         byte Status(Reading m)

@@ -50,6 +50,7 @@ namespace SELTEVAN.Frame
         }
 
         readonly IDtm dtm;
+        readonly Transmitter transmitter = new Transmitter();
         readonly Communication communication;
         bool communicationSet;
         readonly Hashtable windows = new Hashtable();
@@ -107,7 +108,7 @@ namespace SELTEVAN.Frame
             Controls.Add(statusPanel);
 
             // Create the DTM and bring it up as a frame does.
-            communication = new Communication(new Transmitter());
+            communication = new Communication(transmitter);
             dtm = new MainDTM();
             dtm.Environment(SystemTag, this);
             dtm.InitNew(DeviceType);
@@ -115,6 +116,30 @@ namespace SELTEVAN.Frame
             dtm.Config(UserInfo);
             SetCommunication();
             ShowFunctions();
+        }
+
+        /// <summary>The DTM the frame created.</summary>
+        public IDtm Dtm
+        {
+            get { return dtm; }
+        }
+
+        /// <summary>The device at the other end of the frame's HART channel.</summary>
+        public Transmitter Transmitter
+        {
+            get { return transmitter; }
+        }
+
+        /// <summary>Online or Offline, as the DTM last reported it, or the title of a running progress.</summary>
+        public string State
+        {
+            get { return stateLabel.Text; }
+        }
+
+        /// <summary>The lines the frame logged: the DTM's events and errors.</summary>
+        public ListBox.ObjectCollection LogLines
+        {
+            get { return logList.Items; }
         }
 
         protected override void OnShown(EventArgs e)
@@ -167,14 +192,14 @@ namespace SELTEVAN.Frame
             communicationSet = dtm.SetCommunication(communication);
         }
 
-        void Connect()
+        public void Connect()
         {
             if (!communicationSet)
                 SetCommunication();
             ((DTMCommunicationInterface)dtm).SendConnectRequest();
         }
 
-        void Disconnect()
+        public void Disconnect()
         {
             dtm.PrepareToReleaseCommunication();
             dtm.ReleaseCommunication();
@@ -208,17 +233,30 @@ namespace SELTEVAN.Frame
         }
 
         /// <summary>
+        /// Opens the window of the function with the given id; returns it, or null.
+        /// </summary>
+        public Control OpenFunction(string functionId)
+        {
+            foreach (Function function in functionList.Items)
+            {
+                if (function.Id == functionId)
+                    return OpenFunction(function);
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Opens the window the DTM names for a function (its ProgID: a UserControl of the DTM
         /// assembly) in a window of the frame and hands it the DTM.
         /// </summary>
-        void OpenFunction(Function function)
+        Control OpenFunction(Function function)
         {
             if (function == null)
-                return;
+                return null;
             if (!function.Enabled)
             {
                 Log(function.Name + " is not available at this user level");
-                return;
+                return null;
             }
             string functionCall = FunctionCall(function.Id);
             string progId = ((IDtmActiveXInformation)dtm).GetActiveXProgId(functionCall);
@@ -226,7 +264,7 @@ namespace SELTEVAN.Frame
             if (windowType == null)
             {
                 Log(function.Name + " has no window (" + progId + ")");
-                return;
+                return null;
             }
 
             Control control = (Control)Activator.CreateInstance(windowType);
@@ -240,6 +278,7 @@ namespace SELTEVAN.Frame
             windows[invokeId] = window;
             window.Show(this);
             ((IDtmActiveXControl)control).Init(invokeId, functionCall, dtm);
+            return control;
         }
 
         void Log(string text)
@@ -248,13 +287,14 @@ namespace SELTEVAN.Frame
         }
 
         /// <summary>
-        /// Runs an update of the frame's window on its own thread; the DTM raises its events from any thread.
+        /// Runs an update of the frame's window on its own thread, in the order the DTM raised
+        /// them; the DTM raises its events from any thread.
         /// </summary>
         void Post(MethodInvoker update)
         {
             if (IsDisposed)
                 return;
-            if (InvokeRequired)
+            if (IsHandleCreated)
                 BeginInvoke(update);
             else
                 update();
@@ -340,7 +380,7 @@ namespace SELTEVAN.Frame
 
             MessageBoxIcon icon = messageType == "messageStop" ? MessageBoxIcon.Error :
                 messageType == "messageExclamation" ? MessageBoxIcon.Warning : MessageBoxIcon.Information;
-            DialogResult result = MessageBox.Show(text, title,
+            DialogResult result = ShowMessage(text, title,
                 messageButtons == "buttonsOkCancel" ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK, icon);
 
             XmlDocument answer = new XmlDocument();
@@ -355,6 +395,13 @@ namespace SELTEVAN.Frame
             response.SetAttribute("messageResult", result == DialogResult.Cancel ? "buttonCancel" : "buttonOk");
             root.AppendChild(response);
             return answer.OuterXml;
+        }
+        /// <summary>
+        /// Puts a message of the DTM before the user and returns the button pressed.
+        /// </summary>
+        protected virtual DialogResult ShowMessage(string text, string title, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, title, buttons, icon);
         }
         #endregion IFdtDialog
     }

@@ -8,7 +8,7 @@ using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMUtil;
 namespace SELTEVAN
 {
-	public class LinearizationControl : System.Windows.Forms.UserControl,com.obdavio.dtmgen.DTMOm.IHandPaintedControlInterface,com.obdavio.dtmgen.DTMOm.IParamScreenInterface
+	public partial class LinearizationControl : System.Windows.Forms.UserControl,com.obdavio.dtmgen.DTMOm.IHandPaintedControlInterface,com.obdavio.dtmgen.DTMOm.IParamScreenInterface
 	{
 		
 

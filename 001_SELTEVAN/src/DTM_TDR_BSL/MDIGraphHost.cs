@@ -72,7 +72,7 @@ namespace SELTEVAN
             _instOEMCust =(OEMCustomizations)_MainDTMObj.GlobalData.OEMCustomizationsObj;
 
             string strSwkPath = MainDTMObj.GlobalData.DTMInstalledPath;
-            strSwkPath += @"\Images\graphs\";
+            strSwkPath += @"/Images/graphs/";
             dtmGraphCntrl.SetBmpPath(strSwkPath);
 
             HandleOEMCustomizations();

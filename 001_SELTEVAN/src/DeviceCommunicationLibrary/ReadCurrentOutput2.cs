@@ -244,21 +244,33 @@ namespace SELTEVAN
 
         private void SendCommand()
         {
-            button_refresh.Enabled = false;
-            button_refresh.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).WizardButtonDisabledBackColor;
-            button_refresh.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).WizardButtonDisabledForeColor;
+            Invoke(new MethodInvoker(delegate
+            {
+                button_refresh.Enabled = false;
+                button_refresh.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).WizardButtonDisabledBackColor;
+                button_refresh.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).WizardButtonDisabledForeColor;
+            }));
             IsCommandRunning = true;
             ((DTMVariable)_Parent.retrieveFieldFirstLevel("DTMVariableData","AnalogOutputNumberCode")).SetGuiVal("02");
             _Parent.sendCommand(_Parent.getCmdObject("cmd_60"));
             IsCommandRunning = false;
             set_time_stamp();
-            button_refresh.Enabled = true;
-            button_refresh.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).WizardButtonActiveBackColor;
-            button_refresh.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).WizardButtonActiveForeColor;
+            Invoke(new MethodInvoker(delegate
+            {
+                button_refresh.Enabled = true;
+                button_refresh.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).WizardButtonActiveBackColor;
+                button_refresh.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).WizardButtonActiveForeColor;
+            }));
         }
 
         public void set_time_stamp()
         {
+            // On the window's own thread, as the screen's command thread calls it
+            if (InvokeRequired && IsHandleCreated)
+            {
+                Invoke(new MethodInvoker(set_time_stamp));
+                return;
+            }
             textBox_LastReadDate.Text = System.DateTime.Now.ToShortDateString();
             textBox_LastReadTime.Text = System.DateTime.Now.ToShortTimeString();
         }

@@ -21,7 +21,8 @@ namespace SELTEVAN
         private McIntParent _Parent;
         private bool IsCommandRunning = false;
         private bool IsOutputFixed = false;
-        private const float fixed_current_lower_range = 3.5f;
+        // the output drives 3.6 mA to 22 mA, its two error currents (ErrorHandling 3.6 mA / 22 mA)
+        private const float fixed_current_lower_range = 3.6f;
         private const float fixed_current_upper_range = 22.0f;
         private float _SetValue = 0.0f;
         private DTMSle dtmSle_PV_Current;

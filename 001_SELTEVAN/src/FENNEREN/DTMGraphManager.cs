@@ -644,7 +644,7 @@ namespace SELTEVAN
 			//---------------------------------------------------------------------------------------
 			_UsrCommentButton = new Button();
 			_UsrCommentButton.Text = "";
-			_UsrCommentButton.BackgroundImage = new Bitmap(_Path + "Images/modified.bmp");
+			_UsrCommentButton.BackgroundImage = new Bitmap(_Path + "Images/Modified.bmp");
 			_UsrCommentButton.FlatStyle = FlatStyle.Popup;
 			_UsrCommentButton.Font = new Font("Arial", 9, FontStyle.Regular);
 			_UsrCommentButton.SetBounds(832, 9, 19, 18);
@@ -691,7 +691,9 @@ namespace SELTEVAN
 			if (MainDTMObj.RecorderObj != null)
 			{
 				SaveRecordFile(MainDTMObj.RecorderObj.IsEnabled);
-				MainDTMObj.GlobalData.SaveRecFileEvent.WaitOne();
+				// the Save-as dialog of the other thread needs the messages of this window moving
+				while (!MainDTMObj.GlobalData.SaveRecFileEvent.WaitOne(50))
+					Application.DoEvents();
 			}
 
 			_UserLvlGraphsMapping = null;
@@ -887,12 +889,13 @@ namespace SELTEVAN
 				cParent = null;
 				panel = null;
 
-				Controls.Clear();
+				if (InvokeRequired) BeginInvoke(new MethodInvoker(Controls.Clear)); else Controls.Clear();
 
 				FieldInfo menuItemsField = typeof(MenuItem).GetField("allCreatedMenuItems",
 					BindingFlags.Static | BindingFlags.NonPublic);
-				Hashtable allCreatedMenuItems = (Hashtable)menuItemsField.GetValue(null);
-				allCreatedMenuItems.Clear();
+				// the table of .NET's MenuItem; Mono's MenuItem keeps none
+				if (menuItemsField != null)
+					((Hashtable)menuItemsField.GetValue(null)).Clear();
 
 				((MainDTM)MainDTMObj).mdiGraphMgr = null;
 				_ToolBarCtrl = null;
@@ -1026,8 +1029,8 @@ namespace SELTEVAN
 		{
 			OuterPanel.Controls.Add(TotalPanel);
 
-			Thread t = new Thread(new ThreadStart(CreateDummyInstance));
-			t.Start();
+			// on the thread of the window: Mono draws controls on that thread only
+			CreateDummyInstance();
 		}
 
         /// <summary>
@@ -1423,7 +1426,8 @@ namespace SELTEVAN
 				// Disable dependent ui components
 				foreach(WinBase item in MainDTMObj.GlobalData.OpenedWindowList)
 				{
-					item.IsEnabled = false;
+					// each window changes on its own thread (Mono draws controls on that thread only)
+					item.BeginInvoke(new MethodInvoker(delegate { item.IsEnabled = false; }));
 				}
 			}
 
@@ -1450,8 +1454,11 @@ namespace SELTEVAN
 			{
 				foreach(WinBase item in MainDTMObj.GlobalData.OpenedWindowList)
 				{
-					item.UpdateState("MISC_Data_From_Device");
-					item.IsEnabled = true;
+					item.BeginInvoke(new MethodInvoker(delegate
+					{
+						item.UpdateState("MISC_Data_From_Device");
+						item.IsEnabled = true;
+					}));
 				}
 			}
 
@@ -1503,7 +1510,7 @@ namespace SELTEVAN
 			}
 
 			MainDTMObj.RecorderObj.Start();
-			AssignUpdateGraphsDelegate();
+			BeginInvoke(new MethodInvoker(AssignUpdateGraphsDelegate));
 			_IsInCRThrd = false;
 
 			DTMPrintMessage.LogDeviceCommunication("Exiting CyclicRefreshThrdEntryPt");
@@ -3298,7 +3305,7 @@ namespace SELTEVAN
 		private void OnPropertiesBtnClick(object sender, System.EventArgs e)
 		{
 			string fileName = string.Empty;
-			if(MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.PLAYBACK)
+			if(dtmPlayer != null)
 				fileName = openFileDialog_Record.FileName;
 			else if(MainDTMObj.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
 				fileName = MainDTMObj.GlobalData.DTMRecordFileName;

@@ -219,7 +219,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations) ((WinBase) Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations) ((WinBase) Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			path = ((WinBase) this.getWindowParent()).DTMInstalledPath;
-			path += @"\Images\";
+			path += "/Images/";
 			parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 			udGroupBox0_wca_IF_Custom_Unit.Init(Parent);

@@ -97,7 +97,7 @@ namespace SELTEVAN
 
                    CheckDeviceFeatureParams();
                    DependentUpdate upd = new DependentUpdate((MainDTM)_MainDtm);
-                   upd.UpdateAllDependencies((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData"),BundleDataCategory.VARIABLES);
+                   upd.UpdateAllDependencies((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData"),BundleDataCategory.MISC_DATA);
             }
             if (DeviceVersionSupported == false)
             {
@@ -209,6 +209,7 @@ namespace SELTEVAN
                             else if (_MainDtm.ConfigCheckDialogBox.ReturnValue == ConfigurationCheckDialogBox.DialogReturn.ButtonPC)
                             {
                                 _MainDtm.GlobalData.DTMEvents.OnUploadFinished(((MainDTM)_MainDtm).upload_invoke_id, false);
+                                ((MainDTM)_MainDtm).upload_invoke_id = null;
 
                                 foreach (WinBase winobj1 in _MainDtm.GlobalData.OpenedWindowList)
                                 {
@@ -423,7 +424,7 @@ namespace SELTEVAN
 
                 // START: Comparision between Config Data and Resource Cache Data
                 DependentUpdate upd = new DependentUpdate((MainDTM)_MainDtm);
-                upd.UpdateAllDependencies((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData"), BundleDataCategory.VARIABLES);
+                upd.UpdateAllDependencies((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData"), BundleDataCategory.MISC_DATA);
                 // END: Comparision between Config Data and Resource Cache Data
             }
 
@@ -492,6 +493,7 @@ namespace SELTEVAN
                             if (_MainDtm.ConfigCheckDialogBox.ReturnValue == ConfigurationCheckDialogBox.DialogReturn.ButtonDevice)
                             {
                                 _MainDtm.GlobalData.DTMEvents.OnDownloadFinished(((MainDTM)_MainDtm).download_invoke_id, false);
+                                ((MainDTM)_MainDtm).download_invoke_id = null;
                                 foreach (WinBase winobj1 in _MainDtm.GlobalData.OpenedWindowList)
                                 {
                                     winobj1.IsEnabled = false;
@@ -627,6 +629,7 @@ namespace SELTEVAN
         private void StoreToDevice(object obj, EventArgs eArgs)
         {
             DTMPrintMessage.LogDeviceCommunication("Entering StoreToDevice");
+            _IsSuccess = false;
             ConfigData _GlobalConfigData1 = (ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData");
             string DeviceConfigVersion = _GlobalDTMVariableData.ConfigVersion_var.DeviceValue;
 

@@ -121,7 +121,6 @@ namespace SELTEVAN
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(CalibrationParam2_20mA));
 			this.label6 = new System.Windows.Forms.Label();
 			this.pictureBox3 = new System.Windows.Forms.PictureBox();
 			this.label5 = new System.Windows.Forms.Label();
@@ -151,7 +150,6 @@ namespace SELTEVAN
 			// 
 			// pictureBox3
 			// 
-			this.pictureBox3.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox3.Image")));
 			this.pictureBox3.Location = new System.Drawing.Point(21, 322);
 			this.pictureBox3.Name = "pictureBox3";
 			this.pictureBox3.Size = new System.Drawing.Size(13, 13);
@@ -168,7 +166,6 @@ namespace SELTEVAN
 			// 
 			// pictureBox2
 			// 
-			this.pictureBox2.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
 			this.pictureBox2.Location = new System.Drawing.Point(21, 296);
 			this.pictureBox2.Name = "pictureBox2";
 			this.pictureBox2.Size = new System.Drawing.Size(13, 13);
@@ -409,6 +406,8 @@ namespace SELTEVAN
 		{
 			//store pointer to main parent
 			_Parent = Parent;
+			pictureBox2.Image = new Bitmap(Parent.DTMInstalledPath + "/Images/from_13px.bmp");
+			pictureBox3.Image = new Bitmap(Parent.DTMInstalledPath + "/Images/to_13px.bmp");
 			_ScreenTitle = ScreenTitle;
 			_Parent.MainDTMObject.GlobalData.delg_PVAnalogOutput_Status_Changed += new com.obdavio.dtmgen.DTMUtil.DTMGlobalData.PVAnalogOutput_Status_Changed(On_PVAnalogOutput_Status_Changed);
 			

@@ -180,20 +180,21 @@ namespace SELTEVAN
 		private void SendAddressThrdEntryPt()
 		{
 			DTMHartCommand command133 = (DTMHartCommand)getCmdObject("cmd_133");
+			bool IsWritten = false;
 			try
 			{
 				MainDTMObj.Communicator.getLock();
 				SetConfigID();
 				((DTMVariable)retrieveFieldFirstLevel("DTMVariableData", "ConfigVal")).SetGuiVal(_NewAddress);
-				// cmd_133 defines no response code: the address read back tells whether it was written
-				MainDTMObj.Communicator.SendCommand(command133);
+				IsWritten = MainDTMObj.Communicator.SendCommand(command133) && command133.CurrentResponseCode == 0;
 			}
 			finally
 			{
 				MainDTMObj.Communicator.releaseLock();
 			}
 
-			if (ReadAddress() && _HARTAddress.GuiVal == _NewAddress)
+			// the address read back tells whether the device answers at it
+			if (IsWritten && ReadAddress() && _HARTAddress.GuiVal == _NewAddress)
 			{
 				((MainDTM)MainDTMObj)._ConfigChangedByDTM = true;
 				DTMPrintMessage.ShowInfoFDTUserDialog(GlobalHashTable.GetString("MISC_HART_Address_Changed") + " " + _NewAddress, MainDTMObj);

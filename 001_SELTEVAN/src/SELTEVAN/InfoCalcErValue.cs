@@ -274,14 +274,7 @@ namespace SELTEVAN
             _Parent = Parent;
             _ScreenTitle = ScreenTitle;
             this.BackColor = _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
-            DTMVariable dtmErValueObj = (DTMVariable)_Parent.retrieveFieldFirstLevel("DTMVariableData", "DielectricConstant");
-
             this.dtmSle_Er_Value.Init(Parent, new ListConfigParam.StringDelegate(GlobalHashTable.GetString));
-
-            /*
-             * register callback function to receive updates on any of the c2 signals.
-            */
-            dtmErValueObj.RegisterCallBacks(this.dtmSle_Er_Value);
             dtmSle_Er_Value.setEditable(false);
 
             SetButtonProperties();
@@ -321,7 +314,14 @@ namespace SELTEVAN
             this.button_refresh.BackColor = _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonDisabledBackColor;
             this.button_refresh.ForeColor = this._Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonDisabledForeColor;
             IsCommandRunning = true;
-            this._Parent.sendCommand(this._Parent.getCmdObject("cmd_181"));
+            if (this._Parent.sendCommand(this._Parent.getCmdObject("cmd_181")))
+            {
+                // the device reports the Er times 10000
+                DTMVariable dtmErValueObj = (DTMVariable)_Parent.retrieveFieldFirstLevel("DTMVariableData", "DielectricConstant");
+                string er;
+                dtmErValueObj.GetGuiVal(out er);
+                dtmSle_Er_Value.SetControlValue(dtmErValueObj, (Convert.ToDouble(er) / 10000).ToString("F2"));
+            }
             IsCommandRunning = false;
             set_time_stamp();
             this.button_refresh.Enabled = true;
@@ -413,12 +413,6 @@ namespace SELTEVAN
         /// </summary>
         public void UnRegisterCallBacks()
         {
-            if (_Parent != null)
-            {
-
-                DTMVariable dtmErValueObj = (DTMVariable)_Parent.retrieveFieldFirstLevel("DTMVariableData", "DielectricConstant");
-                dtmErValueObj.UnRegisterCallBacks(this.dtmSle_Er_Value);
-            }
         }
 
         #endregion

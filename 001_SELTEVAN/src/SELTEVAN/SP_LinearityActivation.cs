@@ -206,7 +206,7 @@ namespace SELTEVAN
 			parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 
 			this.path = this.getWindowParent().DTMInstalledPath;
-			this.path+=@"\Images\";
+			this.path+="/Images/";
 			
 			parameterImage.BorderStyle = BorderStyle.None;//[Bug17784]
 			parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;			

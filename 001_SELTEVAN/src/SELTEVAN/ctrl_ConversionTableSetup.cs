@@ -10,7 +10,7 @@ using com.obdavio.dtmgen.DTMUtil;
 
 namespace SELTEVAN
 {
-	public class ctrl_ConversionTableSetup : UdBase
+	public partial class ctrl_ConversionTableSetup : UdBase
 	{
 		private System.ComponentModel.Container components = null;
 		private ExternalControls.DTMTableControl dtmTableControl1;
@@ -330,7 +330,7 @@ namespace SELTEVAN
 				this.dtmTableControl1.DeleteColumn (0);
 			}  
 			if (this.dtmTableControl1.DataTable1.Rows.Count > 0) {
-				this.dtmTableControl1.DeleteRows (this.dtmTableControl1.DataTable1.Rows.Count);
+				this.dtmTableControl1.DataTable1.Rows.Clear();
 			}
 			#region Initialize Table Control
 			this.dtmTableControl1.AddColumn("Sr. No.", "Sr. No.");
@@ -558,7 +558,7 @@ namespace SELTEVAN
 
 			DataRowCollection rows = dtmTableControl1.GetRows();
 			
-			if (row.RowState ==  DataRowState.Added) 
+			if (row.RowState ==  DataRowState.Detached) 
 			{
 				RangeConfigParam bvNumOfConvEntry;
 				bvNumOfConvEntry = (RangeConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData_Setup", "Number_ConvTabEntry");
@@ -588,7 +588,7 @@ namespace SELTEVAN
 			{
 				DataRow rw;
 				
-				if(row.RowState == DataRowState.Added && i > rows.Count -1)
+				if(row.RowState == DataRowState.Detached && i > rows.Count -1)
 				{
 					rw = row;
 				}

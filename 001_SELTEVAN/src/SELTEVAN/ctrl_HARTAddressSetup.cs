@@ -203,6 +203,7 @@ namespace SELTEVAN
 				wcaArray[i].setPanelParent(this);
 				stArray[i].Text = GlobalHashTable.GetString(stArray[i].StringId);
 				stArray[i].Font = new Font("Arial", 13, FontStyle.Bold);
+				stArray[i].Height = wcaArray[i].Height;
 				BaseConfigParam prop = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(cFieldName, o[1]);
 				wcaArray[i].AppClassName = cFieldName;
 				wcaArray[i].AppFieldName = o[1];

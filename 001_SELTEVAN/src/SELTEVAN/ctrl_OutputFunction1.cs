@@ -101,7 +101,7 @@ namespace SELTEVAN
                 .OEMCustomizationsObj).ParameterAreaColor;
 
             path = ((WinBase)getWindowParent()).DTMInstalledPath;
-            path = path + @"\Images\";
+            path = path + "/Images/";
 
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.StretchImage;

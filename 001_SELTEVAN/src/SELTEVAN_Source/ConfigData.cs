@@ -142,11 +142,11 @@ namespace SELTEVAN
             }
             if (WholeTableType == BaseVar.ParamType.ListConfigParam || WholeTableType == BaseVar.ParamType.RangeConfigParam)
             {
-                updat.UpdateAllDependencies(this, BundleDataCategory.Configuration_data);
+                updat.UpdateAllDependencies(this, BundleDataCategory.MISC_DATA);
             }
             else if (WholeTableType == BaseVar.ParamType.TableTypeConfigParam)
             {
-                updat.UpdateAllDependencies(this, BundleDataCategory.OperationalData);
+                updat.UpdateAllDependencies(this, BundleDataCategory.PROCESS_DATA);
             }
             return true;
 
@@ -185,7 +185,7 @@ namespace SELTEVAN
                         case BaseVar.ParamType.TableTypeConfigParam:
                             break;
                         default:
-                            updat.UpdateAllDependencies(this, BundleDataCategory.Configuration_data);
+                            updat.UpdateAllDependencies(this, BundleDataCategory.MISC_DATA);
                             break;
                     }
                     
@@ -256,11 +256,11 @@ namespace SELTEVAN
             
             if (WholeTableType == BaseVar.ParamType.ListConfigParam || WholeTableType == BaseVar.ParamType.RangeConfigParam)
             {
-                updat.UpdateAllDependencies(this, BundleDataCategory.Configuration_data);
+                updat.UpdateAllDependencies(this, BundleDataCategory.MISC_DATA);
             }
             else if (WholeTableType == BaseVar.ParamType.TableTypeConfigParam)
             {
-                updat.UpdateAllDependencies(this, BundleDataCategory.OperationalData);
+                updat.UpdateAllDependencies(this, BundleDataCategory.PROCESS_DATA);
             }
 
             return true;

@@ -233,7 +233,7 @@ namespace SELTEVAN
                 str = "Blank_StatusIcon.bmp";
             else
                 str = BaseConfigParam.GetImageName(value_);
-            Bitmap bnImage = new Bitmap(path + @"\Images\" + str);
+            Bitmap bnImage = new Bitmap(path + "/Images/" + str);
             cb.Image = (Image)bnImage;
             ((WinBase)getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
             if (value_ == BaseConfigParam.eValueType.OutOfRange || value_ == BaseConfigParam.eValueType.Invalid)

@@ -103,6 +103,12 @@ namespace ExternalControls
 
 		public void SetControlValue(BaseVar caller , string param_value)
 		{
+			// On the window's own thread, as the values read by the communication threads arrive
+			if(InvokeRequired && IsHandleCreated)
+			{
+				BeginInvoke(new MethodInvoker(delegate { SetControlValue(caller, param_value); }));
+				return;
+			}
 			if(caller is ListConfigParam)
 				param_value = _GetStringDelegate(((ListConfigParam)caller).Convert_from_code_to_display_string(param_value));
 			_TextBox.Text = param_value ;
@@ -139,7 +145,7 @@ namespace ExternalControls
 		/// <param name="tiptext"></param>
 		public void SetShortToolTipText(string tiptext)
 		{
-			if(tiptext != null)
+			if(tiptext != null && _WindowParent != null)
 				_WindowParent.WindowShortToolTip.SetToolTip(_TextBox , tiptext);
 		}
 

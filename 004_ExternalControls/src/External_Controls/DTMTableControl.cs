@@ -403,7 +403,7 @@ namespace ExternalControls
 
 		public void SetShortToolTipText(string tiptext)
 		{
-			if(tiptext != null)
+			if(tiptext != null && _WindowParent != null)
 			_WindowParent.WindowShortToolTip.SetToolTip(this._DataGrid1 , tiptext);
 		}
 				

@@ -25,8 +25,15 @@ namespace SELTEVAN {
             _instMain.GlobalData.RunningFunctions.Remove(invoke_id);
 
             if (maintained_state == DTMUtil.DTMGlobalData.eInvokeIdStatus.Cancelled) {
+                _instMain.download_invoke_id = null;
                 return;
             }
+            result = _instMain.ConfigDtCommunicator.WriteToDevice(ConfigDataCommunicator.CONFIG_SOURCE.FOREGROUND);
+            // The Device choice on a conflict has already reported the download as failed
+            if (_instMain.download_invoke_id == null) {
+                return;
+            }
+            _instMain.download_invoke_id = null;
             _instMain.GlobalData.DTMEvents.OnDownloadFinished(invoke_id, result);
         }
         public void UpLoadRequest() {
@@ -43,8 +50,18 @@ namespace SELTEVAN {
             _instMain.GlobalData.RunningFunctions.Remove(invoke_id);
 
             if (maintained_state == DTMUtil.DTMGlobalData.eInvokeIdStatus.Cancelled) {
+                _instMain.upload_invoke_id = null;
                 return;
             }
+            // Read even when the device holds the version already read
+            _instMain.bForceReading = true;
+            result = _instMain.ConfigDtCommunicator.ReadFromDevice(ConfigDataCommunicator.CONFIG_SOURCE.FOREGROUND);
+            _instMain.bForceReading = false;
+            // The PC choice on a conflict has already reported the upload as failed
+            if (_instMain.upload_invoke_id == null) {
+                return;
+            }
+            _instMain.upload_invoke_id = null;
             _instMain.GlobalData.DTMEvents.OnUploadFinished(invoke_id, result);
         }
     }

@@ -173,7 +173,7 @@ namespace SELTEVAN {
 					imgName = BaseConfigParam.GetImageName(value_);
 					break;
 			}
-			Bitmap image = new Bitmap(path + @"\Images\" + imgName);
+			Bitmap image = new Bitmap(path + "/Images/" + imgName);
 			this.cb.Image = image;
 		
 			((WinBase)getWindowParent()).WindowShortToolTip.

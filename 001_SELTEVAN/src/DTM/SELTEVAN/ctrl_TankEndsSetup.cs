@@ -58,7 +58,7 @@ namespace SELTEVAN
 			udGroupBox0_st_wca_TankBottomShape = new gu_text();
 			udGroupBox0_st_wca_TankBottomShape.SetBounds(16, 60, 161, 16);
 			udGroupBox0.Controls.Add(udGroupBox0_st_wca_TankBottomShape);
-			udGroupBox0_st_wca_TankBottomShape.Text = "PL_Tank_TankBottomShape";
+			udGroupBox0_st_wca_TankBottomShape.Text = "PL_Tank_Bottom_Shape";
 			udGroupBox0_wca_TankBottomShape = new ctrl_Parameter_With_List_Value();
 			udGroupBox0_wca_TankBottomShape.SetBounds(185, 60, 180, 22);
 			udGroupBox0_wca_TankBottomShape.setDomain("d_String", 256);
@@ -214,6 +214,7 @@ namespace SELTEVAN
 				wcaArray[i].setPanelParent(this);
 				stArray[i].Text = GlobalHashTable.GetString(stArray[i].StringId);
 				stArray[i].Font = new Font("Arial", 13, FontStyle.Bold);
+				stArray[i].Height = wcaArray[i].Height;
 				BaseConfigParam prop = (BaseConfigParam)getWindowParent().retrieveFieldFirstLevel(cFieldName, o[1]);
 				wcaArray[i].AppClassName = cFieldName;
 				wcaArray[i].AppFieldName = o[1];

@@ -375,7 +375,7 @@ namespace SELTEVAN
                     break;
             }
 
-            Bitmap bitmap = new Bitmap(this.path + @"\Images\" + img);
+            Bitmap bitmap = new Bitmap(this.path + "/Images/" + img);
             this.cb.Image = bitmap;
             ((WinBase)(object)this.getWindowParent()).WindowShortToolTip.SetToolTip(this.cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
 

@@ -275,7 +275,7 @@ namespace SELTEVAN
 			imagePanel.BackColor = ((OEMCustomizations)(object)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
 			parameterPanel.BackColor = ((OEMCustomizations)(object)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path += @"\Images\";
+			path += "/Images/";
 			parameterImage.BorderStyle = BorderStyle.None;
 			parameterImage.SizeMode = PictureBoxSizeMode.StretchImage;
 			udGroupBox0_wca_SnapshotStart.Init(Parent);

@@ -245,7 +245,7 @@ namespace SELTEVAN
             parameterPanel.BackColor = ((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
 			
 			path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-			path += @"\Images\";
+			path += "/Images/";
 				
 			parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None ;
 			parameterImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage; 

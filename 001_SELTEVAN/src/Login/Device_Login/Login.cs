@@ -538,6 +538,8 @@ namespace SELTEVAN
             IsCommandRunning = true;
 			_Parent.sendCommand (cmd);
             IsCommandRunning = false;
+			// the answer is shown by the screen's own thread
+			BeginInvoke(new MethodInvoker(delegate {
 			String errString = string.Empty;
 			DTMVariable var_encryptedPasswd = (DTMVariable)(_Parent.retrieveFieldFirstLevel("DTMVariableData", "EncryptedPasswd"));
 			DTMVariable var_loginStatus = (DTMVariable)_Parent.retrieveFieldFirstLevel("DTMVariableData", "loginStatus");
@@ -584,6 +586,7 @@ namespace SELTEVAN
 					
 			}
 			this.UserLevelCombo.Enabled = true;
+			}));
 		}
 
 		private void UserLevelCombo_SelectedIndexChanged(object sender, System.EventArgs e)

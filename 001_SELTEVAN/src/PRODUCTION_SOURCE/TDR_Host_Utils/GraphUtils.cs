@@ -258,10 +258,10 @@ namespace SELTEVAN
                     {
                         int LenStorageUnits;
                         LenStorageUnits = ConvertLengthUnitToStorageUnits(ConfigDataObj.Length_Unit_var, ZoomLevelBoundsCopy[i].X);
-                        ZoomLevelConverted[i].X = TDRComputations.ConvertDistanceToTime(LenStorageUnits / 10.0f, ConfigDataObj, DataBlk) / 1000.0;
+                        ZoomLevelConverted[i].X = TDRComputations.ConvertDistanceToTime(LenStorageUnits, ConfigDataObj, DataBlk) / 1000.0;
 
                         LenStorageUnits = ConvertLengthUnitToStorageUnits(ConfigDataObj.Length_Unit_var, ZoomLevelBoundsCopy[i].Y);
-                        ZoomLevelConverted[i].Y = TDRComputations.ConvertDistanceToTime(LenStorageUnits / 10.0f, ConfigDataObj, DataBlk) / 1000.0;
+                        ZoomLevelConverted[i].Y = TDRComputations.ConvertDistanceToTime(LenStorageUnits, ConfigDataObj, DataBlk) / 1000.0;
                     }
                     break;
 

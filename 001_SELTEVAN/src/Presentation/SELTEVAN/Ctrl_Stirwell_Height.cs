@@ -246,7 +246,7 @@ namespace SELTEVAN
             parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 
             path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-            path = path + @"\Images\";
+            path = path + "/Images/";
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
          

@@ -256,7 +256,7 @@ namespace SELTEVAN
 
 			path = getWindowParent().DTMInstalledPath;
 											
-			path += @"\Images\";			
+			path += "/Images/";			
 				
 							
 			this.parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;

@@ -92,6 +92,12 @@ namespace SELTEVAN
 		/// Timer for End Recording 
 		/// </summary>
 		protected long _EndAfter = -1;
+
+		/// <summary>
+		/// Measured value of a start condition, by the code of the OutputFunction1 list it is chosen from
+		/// </summary>
+		protected static readonly string[] _MeasuredValueNames = new string[]{"Level", "LevelDistance", "InterfaceLevel",
+			"InterfaceDistance", "Layer", "InterfaceRefVol", "UllageRefVol", "LayerRefVol", "LevelRefVol", "LevelMbss", "UllageMbss"};
 		#endregion
 		
 		#region Constructor
@@ -132,7 +138,7 @@ namespace SELTEVAN
 				{
 					//In case of static recording
 					int length = Directory.Length;
-					int index = Directory.IndexOf("RecordFiles", 0, length);
+					int index = Directory.LastIndexOf('/') + 1;
 					string part1 = null;
 					string part2 = null;
 					part1 = Directory.Substring(0, index);
@@ -453,7 +459,7 @@ namespace SELTEVAN
 				StartNotOk = true;
 			}
 			DTMDataBlock TDRData = (DTMDataBlock)dataBlock;
-			switch(this._StartCondition[0])
+			switch(_MeasuredValueNames[Convert.ToInt32(this._StartCondition[0])])
 			{
 				case "Level" :
 				{
@@ -936,7 +942,7 @@ namespace SELTEVAN
 				if(_StartCondition[3] == "And" || (_StartCondition[3] == "Or" && StartNotOk))
 				{
 					StartNotOk = true;
-					string Condition = this._StartCondition[4];
+					string Condition = _MeasuredValueNames[Convert.ToInt32(this._StartCondition[4])];
 					switch(Condition)
 					{
 						case "Level" :

@@ -190,7 +190,7 @@ namespace SELTEVAN
             this.imagePanel.BackColor = ((OEMCustomizations) ((WinBase) Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
             this.parameterPanel.BackColor = ((OEMCustomizations) ((WinBase) Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
             this.path = ((WinBase) this.getWindowParent()).DTMInstalledPath;
-            this.path = this.path + @"\Images\";
+            this.path = this.path + "/Images/";
             this.parameterImage.BorderStyle = BorderStyle.None;
             this.parameterImage.SizeMode = PictureBoxSizeMode.StretchImage;
             this.udGroupBox0_wca_MeasuringMode.Init(Parent);

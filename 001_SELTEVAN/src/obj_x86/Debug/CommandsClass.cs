@@ -623,6 +623,7 @@ namespace SELTEVAN
             _cmd_133.AttachInputParameters(new DTMCommandParameter(-1, _attr.DTMVariableData_Var.ConfigID_var));
             _cmd_133.AttachInputParameters(new DTMCommandParameter(-1, _attr.DTMVariableData_Var.ConfigVal_var));
 
+            _cmd_133.AttachResponseCode(new DTMHartResponseCode(0, "(null)", DTMHartResponseCode.DisplayOption.ErrorMessage));
             _appMngr.addCmdObject("cmd_133", _cmd_133);
             _cmd_168 = new DTMHartCommand();
             _cmd_168.CommandNumber = 168;

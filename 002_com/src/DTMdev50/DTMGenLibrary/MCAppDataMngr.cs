@@ -146,7 +146,7 @@ namespace com.obdavio.dtmgen.csguilib
       DTMInterThreadData InterThreadData = (DTMInterThreadData) _RunningThreads[Thread.CurrentThread.GetHashCode()];
       string strMethodName = InterThreadData.MethodName;
       string InvokeId = InterThreadData.InvokeId;
-      if (strMethodName != null && InvokeId == null)
+      if (strMethodName != null)
         invokeMethod(strMethodName);
     }
 

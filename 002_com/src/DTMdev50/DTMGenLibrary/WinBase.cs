@@ -20,7 +20,9 @@ namespace com.obdavio.dtmgen.csguilib
   public class WinBase : gu_window, IDtmActiveXControl
   {
     public const int WM_USER = 0x0400;
-    public const int WM_DISP_CONFIGCHK_DIALOG = WM_USER + 1;
+    public const int WM_APP = 0x8000;
+    // WM_USER + 1 is the mouse-enter message of Mono's window driver: this one stays clear of it
+    public const int WM_DISP_CONFIGCHK_DIALOG = WM_APP + 1;
     public const int WM_DISP_WHGCHK1_DIALOG = WM_USER + 2;
     public const int WM_DISP_WHGCHK2_DIALOG = WM_USER + 3;
     public const int WM_DISP_PROGRESS_DIALOG = WM_USER + 4;
@@ -34,8 +36,14 @@ namespace com.obdavio.dtmgen.csguilib
     protected ArrayList _i18nControls;
     public ToolTip _toolTip;
 
-    [System.Runtime.InteropServices.DllImport("user32")]
-    public static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+    // Delivers the message to the window procedure of the control on its own thread and returns once it is handled
+    public static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
+    {
+      Control control = Control.FromHandle(hWnd);
+      Message message = Message.Create(hWnd, msg, wParam, lParam);
+      control.Invoke(new MethodInvoker(delegate { control.WindowTarget.OnMessage(ref message); }));
+      return message.Result;
+    }
 
     public WinBase()
     {

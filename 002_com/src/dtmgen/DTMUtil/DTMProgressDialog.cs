@@ -15,9 +15,9 @@ namespace com.obdavio.dtmgen.DTMUtil
 	{
 
 		///Member variables
-		private System.Windows.Forms.ProgressBar _ProgressBar;//Progress Bar
+		private DTMProgressBar _ProgressBar;//Progress Bar
 		private System.Windows.Forms.Label _Title;//Title of the progressbar control
-		private System.Windows.Forms.Label _Msg;//progress message
+		private DTMProgressLabel _Msg;//progress message
 		private System.Windows.Forms.Label _Border;
 
 		/// Required designer variable.
@@ -45,9 +45,9 @@ namespace com.obdavio.dtmgen.DTMUtil
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
 		{
-			this._ProgressBar = new System.Windows.Forms.ProgressBar();
+			this._ProgressBar = new DTMProgressBar();
 			this._Title = new System.Windows.Forms.Label();
-			this._Msg = new System.Windows.Forms.Label();
+			this._Msg = new DTMProgressLabel();
 			this._Border = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
@@ -104,7 +104,7 @@ namespace com.obdavio.dtmgen.DTMUtil
 		#endregion
 
 		/// Returns the reference to progress bar
-		public System.Windows.Forms.ProgressBar ProgressBar
+		public DTMProgressBar ProgressBar
 		{
 			get
 			{
@@ -122,11 +122,43 @@ namespace com.obdavio.dtmgen.DTMUtil
 		}
 
 		/// Returns the reference to progress message control
-		public System.Windows.Forms.Label Msg
+		public DTMProgressLabel Msg
 		{
 			get
 			{
 				return this._Msg;
+			}
+		}
+
+		/// Progress bar whose value the read and write threads set on the dialog's own thread
+		public class DTMProgressBar : System.Windows.Forms.ProgressBar
+		{
+			public new int Value
+			{
+				get { return base.Value; }
+				set
+				{
+					if (InvokeRequired && IsHandleCreated)
+						BeginInvoke(new MethodInvoker(delegate { base.Value = value; }));
+					else
+						base.Value = value;
+				}
+			}
+		}
+
+		/// Message label whose text the read and write threads set on the dialog's own thread
+		public class DTMProgressLabel : System.Windows.Forms.Label
+		{
+			public override string Text
+			{
+				get { return base.Text; }
+				set
+				{
+					if (InvokeRequired && IsHandleCreated)
+						BeginInvoke(new MethodInvoker(delegate { base.Text = value; }));
+					else
+						base.Text = value;
+				}
 			}
 		}
 	}

@@ -514,8 +514,7 @@ namespace com.obdavio.dtmgen.DTMUtil
 		/// </summary>
 		public enum evviraState
 		{
-			Up, NewCreated, Zombie, NewEnabled, Running, Configured, CommSet, Destroyed, GoingOnline, Online, GoingOffline, Offline, ExistingCreated,
-			PLAYBACK //the graphs show a record file instead of the device
+			Up, NewCreated, Zombie, NewEnabled, Running, Configured, CommSet, Destroyed, GoingOnline, Online, GoingOffline, Offline, ExistingCreated
 		};
 
 		/// <summary>

@@ -229,7 +229,7 @@ namespace SELTEVAN
             imagePanel.BackColor = ((OEMCustomizations)Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).BitmapPanelColor;
             parameterPanel.BackColor = ((OEMCustomizations)Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
             path = this.getWindowParent().DTMInstalledPath;
-            path += @"\Images\";
+            path += "/Images/";
             this.parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
             this.udGroupBox0_wca_ProbeLenModified.Init(Parent);

@@ -224,7 +224,7 @@ namespace SELTEVAN
 
 
             path = ((com.obdavio.dtmgen.csguilib.WinBase)this.getWindowParent()).DTMInstalledPath;
-            path += @"\Images\";
+            path += "/Images/";
 
 			parameterImage.BorderStyle=BorderStyle.None;
 			parameterImage.SizeMode = PictureBoxSizeMode.StretchImage;

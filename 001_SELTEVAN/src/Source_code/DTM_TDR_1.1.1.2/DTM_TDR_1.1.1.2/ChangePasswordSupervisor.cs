@@ -114,7 +114,7 @@ namespace SELTEVAN
 			textBox2.Text ="";
 			textBox3.Text ="";
 			imagePath = _Parent.DTMInstalledPath;
-			imagePath += "/Images/LOGIN_SCREEN/";
+			imagePath += "/Images/Login_screen/";
 			Bitmap imgF1 = new Bitmap (imagePath +@"F1_activ.bmp");
 			if (imgF1 != null) 
 			{
@@ -171,7 +171,7 @@ namespace SELTEVAN
 			FillCombo();
 		
 
-			if(_Parent.MainDTMObject.GlobalData.DTMState != DTMGlobalData.evviraState.Offline)
+			if(_Parent.MainDTMObject.GlobalData.DTMState != DTMGlobalData.evviraState.Online)
 			{
 				comboBox1.Enabled = false;
 				textBox1.Enabled = false;
@@ -185,7 +185,7 @@ namespace SELTEVAN
 			_Parent.SetHelpKeyword(this,GlobalHashTable.GetString("PL_Login_Passwd"));
             _Parent.SetHelpKeyword(this,GlobalHashTable.GetString(_ScreenTitle));
 
-			Bitmap imgBackGround = new Bitmap (imagePath + @"login.bmp");
+			Bitmap imgBackGround = new Bitmap (imagePath + @"Login.bmp");
 			this.pictureBox1.Image = (Image) imgBackGround ;
 		}
 		/// <summary>
@@ -628,7 +628,8 @@ namespace SELTEVAN
 				IsCommandRunning = true ;
 				retValue = _Parent.sendCommand(cmdObj);
 				IsCommandRunning = false ;
-				
+				// the answer is shown by the screen's own thread
+				BeginInvoke(new MethodInvoker(delegate {
 				if((retValue) && (cmdObj.CurrentResponseCode == 0))
 				{
 					this.Visible =false;
@@ -648,6 +649,7 @@ namespace SELTEVAN
 				textBox3.Clear();
 				textBox1.Focus();
 				Counter = 0;
+				}));
 			}
 		}
 		
@@ -843,7 +845,6 @@ namespace SELTEVAN
 			// 
 			// pictureBox1
 			// 
-			this.pictureBox1.Image = ((System.Drawing.Bitmap)(resources.GetObject("pictureBox1.Image")));
 			this.pictureBox1.Location = new System.Drawing.Point(5, 5);
 			this.pictureBox1.Name = "pictureBox1";
 			this.pictureBox1.Size = new System.Drawing.Size(350, 370);

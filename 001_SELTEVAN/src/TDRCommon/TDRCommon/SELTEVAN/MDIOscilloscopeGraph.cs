@@ -330,7 +330,7 @@ namespace SELTEVAN
         private void InitGraphControl()
         {
             string ImageDir = this.MainDTMObj.GlobalData.DTMInstalledPath;
-            ImageDir += @"\Images\graphs\";
+            ImageDir += @"/Images/graphs/";
             this.dtmGraphControl1.SetBmpPath(ImageDir);
             this.labelMeasuringMode.Text = GlobalHashTable.GetString("PL_Measuring_Mode");
             this.labelDisplayedGain.Text = GlobalHashTable.GetString("DISP_GAIN");
@@ -836,10 +836,11 @@ namespace SELTEVAN
 
         private void SendStoreThresholdCommand()
         {
-            EnableGraph(false);
+            // the controls change on the thread of the window (Mono draws them on that thread only)
+            BeginInvoke(new MethodInvoker(delegate { EnableGraph(false); }));
             DTMHartCommand cmdStoreThreshold = (DTMHartCommand)((MainDTM)this.MainDTMObj).mdiGraphMgr.getCmdObject("cmd_172");
             ((MainDTM)this.MainDTMObj).mdiGraphMgr.sendCommand(cmdStoreThreshold);
-            EnableGraph(true);
+            BeginInvoke(new MethodInvoker(delegate { EnableGraph(true); }));
         }
 
         private void EnableGraph(bool EnableState)

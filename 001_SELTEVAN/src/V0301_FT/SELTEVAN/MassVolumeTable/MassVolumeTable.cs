@@ -16,7 +16,7 @@ namespace SELTEVAN
 	//				  for DTM.
 	//---------------------------------------------------
 	//
-	public class MassVolumeTable : System.Windows.Forms.UserControl , IHandPaintedControlInterface , IParamScreenInterface
+	public partial class MassVolumeTable : System.Windows.Forms.UserControl , IHandPaintedControlInterface , IParamScreenInterface
 	{
 		private System.Windows.Forms.GroupBox groupBox1;
 		private ExternalControls.DTMSle dtmSle1;
@@ -91,6 +91,7 @@ namespace SELTEVAN
 			System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(this.GetType());
 			resources.ApplyResources(this,"$this");
 			InitializeComponent();
+			InitializeDTMComponent();
 			UpdateDisplayText();
 			this.ResumeLayout();
 			

@@ -257,7 +257,7 @@ namespace SELTEVAN
 					break;
 			}
 
-			Bitmap bm=new Bitmap(path + @"\Images\" + imageName_);
+			Bitmap bm=new Bitmap(path + "/Images/" + imageName_);
 			cb.Image=bm;
 			((WinBase)getWindowParent()).WindowShortToolTip.SetToolTip(cb, GlobalHashTable.GetString(BaseConfigParam.GetToolTipText(value_)));
 			

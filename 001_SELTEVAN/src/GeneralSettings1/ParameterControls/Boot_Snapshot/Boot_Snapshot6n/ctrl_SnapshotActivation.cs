@@ -226,7 +226,7 @@ namespace SELTEVAN
       parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 			
       path = ((WinBase)getWindowParent()).DTMInstalledPath;
-      path = path + @"\Images\";
+      path = path + "/Images/";
 
       parameterImage.BorderStyle = System.Windows.Forms.BorderStyle.None;
 

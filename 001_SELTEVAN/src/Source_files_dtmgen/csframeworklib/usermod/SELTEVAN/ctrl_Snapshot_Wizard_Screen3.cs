@@ -184,7 +184,7 @@ namespace SELTEVAN
             imagePanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.BitmapPanelColor;
             this.parameterPanel.BackColor = Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterAreaColor;
             path = getWindowParent().DTMInstalledPath;
-            path += @"\Images\";
+            path += "/Images/";
             parameterImage.BorderStyle = BorderStyle.None;
             parameterImage.SizeMode=PictureBoxSizeMode.CenterImage;
             udGroupBox0_wca_SnapshotActivation.Init(Parent);

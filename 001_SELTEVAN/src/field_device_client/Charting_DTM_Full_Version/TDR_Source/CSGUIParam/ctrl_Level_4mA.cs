@@ -330,7 +330,7 @@ namespace SELTEVAN
       parameterPanel.BackColor = ((OEMCustomizations)((WinBase)Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
 
       path = ((WinBase)this.getWindowParent()).DTMInstalledPath;
-      path += @"\Images\";
+      path += "/Images/";
       parameterImage.BorderStyle = BorderStyle.None;
       parameterImage.SizeMode = PictureBoxSizeMode.CenterImage;
 

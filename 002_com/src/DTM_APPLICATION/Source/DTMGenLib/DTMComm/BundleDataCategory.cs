@@ -12,8 +12,6 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 		ConversionTable,
 		AllButTable,
 		VARIABLES,
-		Configuration_data,
-		OperationalData,
 		ACT_OUTPUT,
 		MISC_DATA,
 		PROCESS_DATA

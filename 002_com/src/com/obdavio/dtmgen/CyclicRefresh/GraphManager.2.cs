@@ -4,6 +4,25 @@ namespace com.obdavio.dtmgen.CyclicRefresh
 {
     public partial class GraphManager
     {
+        //A refresh posted to the window and not yet shown: the next ones wait for it
+        bool displayPosted = false;
+
+        //Posts a refresh of the graphs to the thread of the window, unless one is still waiting there
+        void PostDisplayGraphs(DTMGraphManager.MDIPanel panel)
+        {
+            lock(this)
+            {
+                if(displayPosted)
+                    return;
+                displayPosted = true;
+            }
+            panel.BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate
+            {
+                displayPosted = false;
+                DisplayGraphs();
+            }));
+        }
+
         //Loads the first page of the playback from the collection and displays it at startIndex
         public void Initialize(int startIndex)
         {

@@ -232,6 +232,13 @@ namespace com.obdavio.dtmgen.CyclicRefresh
 
         private void DisplayGraphs()
         {
+            //The graphs belong to the thread of the window: from another thread the refresh is posted to it
+            DTMGraphManager.MDIPanel panel = mainDTMObj.MDIPanelObj;
+            if(panel != null && panel.InvokeRequired)
+            {
+                PostDisplayGraphs(panel);
+                return;
+            }
             if(UpdateGraphs != null)
             {
                 UpdateGraphs();

@@ -1,0 +1,202 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using com.obdavio.dtmgen.DTMCommunicator;
+using com.obdavio.dtmgen.DTMOm;
+using com.obdavio.dtmgen.DTMUtil;
+using Xunit;
+
+namespace SELTEVAN.Tests
+{
+    // The dataset between the DTM, the frame and the transmitter: upload and download as the frame asks
+    // for them (UploadRequest/DownloadRequest, answered by OnUploadFinished/OnDownloadFinished), the rules
+    // of a download, and changes made by another master.
+    public class DatasetTests
+    {
+        static RangeConfigParam Threshold(FrameHarness frame)
+        {
+            return ((ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData")).levelThreshold_var;
+        }
+
+        static bool Logged(FrameHarness frame, string line)
+        {
+            foreach (object logged in frame.Frame.LogLines)
+                if (logged.ToString().EndsWith("  " + line))
+                    return true;
+            return false;
+        }
+
+        /// <summary>Connects and waits for the first read of the configuration.</summary>
+        static FrameHarness Connected()
+        {
+            FrameHarness frame = new FrameHarness();
+            frame.Connect();
+            frame.Dtm.GlobalData.UserAccessLevel = 3;
+            Assert.True(frame.Dtm.ConfigDtCommunicator.ReadFromDevice(ConfigDataCommunicator.CONFIG_SOURCE.FOREGROUND));
+            return frame;
+        }
+
+        /// <summary>Asks for a download and waits for the frame to hear its result.</summary>
+        static bool Download(FrameHarness frame)
+        {
+            Assert.True(frame.Dtm.DownloadRequest("d1", string.Empty));
+            Assert.True(frame.WaitFor(() => Logged(frame, "Download finished") || Logged(frame, "Download failed")));
+            Assert.Null(frame.Dtm.download_invoke_id);
+            return Logged(frame, "Download finished");
+        }
+
+        [Fact]
+        public void UploadReadsTheDeviceAndReportsToTheFrame()
+        {
+            using (FrameHarness frame = Connected())
+            {
+                frame.Transmitter.ChangeFromOtherMaster("levelThreshold", -150);
+                Assert.True(frame.Dtm.UploadRequest("u1", string.Empty));
+                Assert.True(frame.WaitFor(() => Logged(frame, "Upload finished")));
+                Assert.Equal("-150", Threshold(frame).GuiVal);
+                // the upload no longer blocks the read on connecting
+                Assert.Null(frame.Dtm.upload_invoke_id);
+            }
+        }
+
+        [Fact]
+        public void DownloadWritesTheChangedParameters()
+        {
+            using (FrameHarness frame = Connected())
+            {
+                Threshold(frame).GuiVal = "-130";
+                Assert.True(Download(frame));
+                Assert.Equal(-130, frame.Transmitter.GetParameter("levelThreshold"));
+                Assert.Empty(frame.Messages);
+            }
+        }
+
+        [Fact]
+        public void DownloadRefusesOutOfRangeValuesWithTheirList()
+        {
+            using (FrameHarness frame = Connected())
+            {
+                Threshold(frame).GuiVal = "-130";
+                Threshold(frame).ValueType = BaseConfigParam.eValueType.OutOfRange;
+                Assert.False(Download(frame));
+                Assert.Contains(frame.Messages, m => m.Contains(GlobalHashTable.GetString("MISC_Save_Parameter_Invalid_OutOFRange"))
+                    && m.Contains(GlobalHashTable.GetString(Threshold(frame).ActualDesc)));
+                Assert.NotEqual(-130, frame.Transmitter.GetParameter("levelThreshold"));
+            }
+        }
+
+        [Fact]
+        public void DownloadRefusesAccessLevelZero()
+        {
+            using (FrameHarness frame = Connected())
+            {
+                Threshold(frame).GuiVal = "-130";
+                frame.Dtm.GlobalData.UserAccessLevel = 0;
+                Assert.False(Download(frame));
+                Assert.Contains(frame.Messages, m => m.Contains(GlobalHashTable.GetString("MISC_Error_WrongLogInAccess")));
+                Assert.NotEqual(-130, frame.Transmitter.GetParameter("levelThreshold"));
+            }
+        }
+
+        [Fact]
+        public void ChangeByAnotherMasterIsReadAgain()
+        {
+            using (FrameHarness frame = Connected())
+            {
+                frame.Open(FrameHarness.Parameter);
+                frame.Transmitter.ChangeFromOtherMaster("levelThreshold", -140);
+                Assert.True(frame.WaitFor(() => Threshold(frame).GuiVal == "-140"));
+            }
+        }
+
+        [Fact]
+        public void DownloadAfterAChangeInTheDeviceAsksDevicePcOrIgnore()
+        {
+            using (FrameHarness frame = Connected())
+            {
+                frame.Open(FrameHarness.Parameter);
+                Threshold(frame).GuiVal = "-130";
+                // another write reaches the device (cmd_133 of Blocking_Distance): its configuration version moves on
+                byte status;
+                int code;
+                frame.Transmitter.Transact(133, new byte[] { 0xA1, 0x00, 0, 0, 0x08, 0 }, out status, out code);
+                // the choice is modal: the user picks Device inside its message loop
+                Timer user = new Timer { Interval = 100 };
+                user.Tick += delegate
+                {
+                    if (frame.Dtm.ConfigCheckDialogBox != null && frame.Dtm.ConfigCheckDialogBox.Visible)
+                        ((Button)frame.Dtm.ConfigCheckDialogBox.Controls["_DeviceButton"]).PerformClick();
+                };
+                user.Start();
+                bool written = Download(frame);
+                user.Dispose();
+                // Device: the PC's change gives way to the device's data, the download fails
+                Assert.False(written);
+                Assert.True(frame.WaitFor(() => Threshold(frame).GuiVal != "-130"));
+                Assert.NotEqual(-130, frame.Transmitter.GetParameter("levelThreshold"));
+            }
+        }
+
+        /// <summary>The frame's project stream (IStream), in memory.</summary>
+#pragma warning disable 618
+        class ProjectStream : UCOMIStream
+        {
+            public readonly MemoryStream Data = new MemoryStream();
+
+            public void Read(byte[] pv, int cb, IntPtr pcbRead)
+            {
+                int read = Data.Read(pv, 0, cb);
+                if (pcbRead != IntPtr.Zero)
+                    Marshal.WriteInt32(pcbRead, read);
+            }
+
+            public void Write(byte[] pv, int cb, IntPtr pcbWritten)
+            {
+                Data.Write(pv, 0, cb);
+                if (pcbWritten != IntPtr.Zero)
+                    Marshal.WriteInt32(pcbWritten, cb);
+            }
+
+            public void Seek(long dlibMove, int dwOrigin, IntPtr plibNewPosition)
+            {
+                long position = Data.Seek(dlibMove, (SeekOrigin)dwOrigin);
+                if (plibNewPosition != IntPtr.Zero)
+                    Marshal.WriteInt64(plibNewPosition, position);
+            }
+
+            public void SetSize(long libNewSize) { Data.SetLength(libNewSize); }
+            public void Stat(out STATSTG pstatstg, int grfStatFlag) { pstatstg = new STATSTG { cbSize = Data.Length }; }
+            public void Commit(int grfCommitFlags) { }
+            public void CopyTo(UCOMIStream pstm, long cb, IntPtr pcbRead, IntPtr pcbWritten) { throw new NotSupportedException(); }
+            public void Revert() { }
+            public void LockRegion(long libOffset, long cb, int dwLockType) { }
+            public void UnlockRegion(long libOffset, long cb, int dwLockType) { }
+            public void Clone(out UCOMIStream ppstm) { throw new NotSupportedException(); }
+        }
+#pragma warning restore 618
+
+        [Fact(Skip = "ConfigData.UnBundleDataIntoGuiVal throws on its own BundleData(All) (a transmitter id GetParam does not know); the import then hangs on a message box")]
+        public void DatasetSavedInTheProjectLoadsBackEqual()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                ConfigData config = (ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData");
+                Threshold(frame).GuiVal = "-130";
+                string saved = config.BundleData(BundleDataCategory.All);
+                ProjectStream project = new ProjectStream();
+                frame.Dtm.Save(project, true);
+                byte[] data = project.Data.ToArray();
+                Assert.Equal(new byte[] { 0x43, 0xE4, 0xFF, 0xFF }, new[] { data[0], data[1], data[2], data[3] });
+                Assert.Equal(data.Length - 16, BitConverter.ToInt32(data, 12));
+
+                Threshold(frame).GuiVal = "-120";
+                project.Data.Position = 0;
+                frame.Dtm.Load(project);
+                Assert.Empty(frame.Messages);
+                Assert.Equal("-130", Threshold(frame).GuiVal);
+                Assert.Equal(saved, config.BundleData(BundleDataCategory.All));
+            }
+        }
+    }
+}

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SELTEVAN.Device;
+using SELTEVAN.Frame;
+using Xunit;
+
+// The DTM keeps strings, language and install path in statics: one DTM at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SELTEVAN.Tests
+{
+    /// <summary>
+    /// Brings the DTM up as the frame does, through the frame's own window (its container) and
+    /// HART channel, against a transmitter: the install path in the registry, MainDTM,
+    /// Environment, InitNew, SetLanguage, Config, SetCommunication. Then connects, disconnects
+    /// and opens the DTM's windows by function id. The thread that creates it is the windows'
+    /// thread: wait on it with WaitFor, which keeps their messages moving.
+    /// </summary>
+    public sealed class FrameHarness : IDisposable
+    {
+        // Function ids of DTMFunctions.xml
+        public const string Parameter = "60";
+        public const string RecordPlayback = "70";
+        public const string HartAddress = "80";
+        public const string Firmware = "90";
+        public const string ViewGraph = "100";
+
+        /// <summary>
+        /// The frame, with its message boxes answered without a user: each is logged and
+        /// answered with Answer.
+        /// </summary>
+        class TestFrame : FrameForm
+        {
+            public readonly List<string> Messages = new List<string>();
+            public DialogResult Answer = DialogResult.OK;
+
+            public TestFrame() : base(new string[0])
+            {
+            }
+
+            protected override DialogResult ShowMessage(string text, string title, MessageBoxButtons buttons, MessageBoxIcon icon)
+            {
+                lock (Messages)
+                    Messages.Add(title + ": " + text);
+                return Answer;
+            }
+        }
+
+        readonly TestFrame frame;
+
+        /// <summary>
+        /// Exceptions thrown in the windows' event handlers (without a handler, Mono closes every
+        /// window on the first).
+        /// </summary>
+        public readonly List<Exception> Errors = new List<Exception>();
+
+        static FrameHarness()
+        {
+            // The install folder is the test output (Install/** is copied there); a registry of its own beside it under Mono.
+            string installPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            System.Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(installPath, "registry"));
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\NewLevelDTM\TDR_228_HART_V2\1.0", "Path", installPath);
+        }
+
+        public FrameHarness()
+        {
+            Application.ThreadException += OnThreadException;
+            frame = new TestFrame();
+            frame.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>The frame: its State (Online/Offline) and LogLines show what the DTM reported.</summary>
+        public FrameForm Frame
+        {
+            get { return frame; }
+        }
+
+        public MainDTM Dtm
+        {
+            get { return (MainDTM)frame.Dtm; }
+        }
+
+        public Transmitter Transmitter
+        {
+            get { return frame.Transmitter; }
+        }
+
+        /// <summary>The messages the DTM put before the user (title: text).</summary>
+        public List<string> Messages
+        {
+            get { return frame.Messages; }
+        }
+
+        /// <summary>The button the user presses on the DTM's messages (OK by default).</summary>
+        public DialogResult Answer
+        {
+            get { return frame.Answer; }
+            set { frame.Answer = value; }
+        }
+
+        public void Connect()
+        {
+            frame.Connect();
+            Application.DoEvents();
+        }
+
+        public void Disconnect()
+        {
+            frame.Disconnect();
+            Application.DoEvents();
+        }
+
+        /// <summary>Opens the window of a function (e.g. Parameter, ViewGraph) and returns it.</summary>
+        public Control Open(string functionId)
+        {
+            Control window = frame.OpenFunction(functionId);
+            Application.DoEvents();
+            return window;
+        }
+
+        /// <summary>
+        /// Handles the windows' messages until the condition holds or the time is up; returns the condition.
+        /// </summary>
+        public bool WaitFor(Func<bool> condition, int timeoutMs = 20000)
+        {
+            DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > end)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>Closes the DTM's windows, disconnects and releases the DTM, as the frame does on closing.</summary>
+        public void Dispose()
+        {
+            frame.Close();
+            frame.Dispose();
+            Application.DoEvents();
+            Application.ThreadException -= OnThreadException;
+        }
+
+        void OnThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            lock (Errors)
+                Errors.Add(e.Exception);
+        }
+    }
+}

@@ -1,0 +1,355 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using com.obdavio.dtmgen.CyclicRefresh;
+using com.obdavio.dtmgen.DTMGraphManager;
+using NS_DTMGraphControl;
+using Reflector.UserInterface;
+using Xunit;
+
+namespace SELTEVAN.Tests
+{
+    // The graph window (View graph, Record/playback) against the transmitter: live data blocks,
+    // trends, oscilloscope, tank overview, recording and playback of record files.
+    public class GraphWindowTests
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        #region Steps of a user
+        /// <summary>
+        /// Connects with the level inside the probe and a data block every 200 ms, opens View graph
+        /// and waits for its first blocks.
+        /// </summary>
+        static MDIGraphManager OpenOnline(FrameHarness frame)
+        {
+            frame.Transmitter.Level = 190000;
+            frame.Dtm.CyclicRefreshInterval = 200;
+            frame.Connect();
+            MDIGraphManager window = (MDIGraphManager)frame.Open(FrameHarness.ViewGraph);
+            Assert.True(frame.WaitFor(() => frame.Dtm.GraphManagerObj != null && frame.Dtm.GraphManagerObj.DataBlockList.Count > 1),
+                "no data blocks; messages: " + string.Join(" | ", frame.Messages.ToArray()));
+            return window;
+        }
+
+        /// <summary>
+        /// Runs a test on the window online; at the end the recording is stopped without keeping it
+        /// (its file is deleted), so that closing the window asks for no file name.
+        /// </summary>
+        static void Online(Action<FrameHarness, MDIGraphManager> test)
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                try
+                {
+                    test(frame, OpenOnline(frame));
+                }
+                finally
+                {
+                    if (frame.Dtm.RecorderObj != null && frame.Dtm.RecorderObj.IsEnabled)
+                    {
+                        string recording = frame.Dtm.GlobalData.DTMRecordFileName;
+                        frame.Dtm.RecorderObj.IsEnabled = false;
+                        frame.WaitFor(() => !File.Exists(recording));
+                    }
+                }
+            }
+        }
+
+        static DTMDataBlock Current(FrameHarness frame)
+        {
+            GraphManager graphs = frame.Dtm.GraphManagerObj;
+            lock (graphs.DataBlockList)
+                return (DTMDataBlock)graphs.DataBlockList[graphs.CurrentIndex];
+        }
+
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, Members).GetValue(owner);
+        }
+
+        static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, Members).Invoke(owner, args);
+        }
+
+        /// <summary>Clicks a menu item of the window.</summary>
+        static void Click(MDIGraphManager window, string item)
+        {
+            object menuItem = Field(window, item);
+            ((ToolStripItem)typeof(CommandBarItem).GetProperty("Item", Members).GetValue(menuItem, null)).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Opens a graph from the Graphs menu and returns its window.</summary>
+        static MDIPanelForm OpenGraph(MDIGraphManager window, string item)
+        {
+            Click(window, item);
+            return (MDIPanelForm)window.graphPanel.MDIPanelFormsHashtbl[Field(window, item)];
+        }
+
+        /// <summary>Acts on a dialog of type T once it is shown (modal dialogs run their own message loop).</summary>
+        static void WhenShown<T>(Control owner, Action<T> act) where T : Form
+        {
+            owner.BeginInvoke(new MethodInvoker(delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is T && form.Visible)
+                    {
+                        act((T)form);
+                        return;
+                    }
+                }
+                WhenShown(owner, act);
+            }));
+        }
+
+        /// <summary>Points the charts of a graph window draw.</summary>
+        static int Points(Control control)
+        {
+            int points = 0;
+            DTMGraphControl chart = control as DTMGraphControl;
+            if (chart != null)
+                foreach (Dundas.Charting.WinControl.Series series in chart.dundasChart.Series)
+                    points += series.Points.Count;
+            foreach (Control child in control.Controls)
+                points += Points(child);
+            return points;
+        }
+
+        /// <summary>
+        /// Records the running blocks with a user comment on the current one, then stops as the Record
+        /// button does and keeps the file under a chosen name as the Save-as dialog does.
+        /// </summary>
+        static string Record(FrameHarness frame, string comment)
+        {
+            DTMRecorder recorder = (DTMRecorder)frame.Dtm.RecorderObj;
+            Assert.True(recorder.IsEnabled);
+            Assert.True(frame.WaitFor(() => Current(frame).Id > 5));
+            recorder.RecordUserComment(new UserComment(Current(frame).Id, comment));
+            int stop = Current(frame).Id + 3;
+            Assert.True(frame.WaitFor(() => Current(frame).Id > stop));
+
+            string recorded = frame.Dtm.GlobalData.DTMRecordFileName;
+            string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".rcf");
+            frame.Dtm.GlobalData.TargetRecordFileName = target;
+            frame.Dtm.GlobalData.SaveRecFileEvent.Set();
+            recorder.IsEnabled = false;
+            Assert.True(frame.WaitFor(() => File.Exists(target) && !File.Exists(recorded)));
+            return target;
+        }
+
+        /// <summary>Opens a record file offline as File - Open does.</summary>
+        static DTMPlayer OpenRecordFile(FrameHarness frame, MDIGraphManager window, string fileName)
+        {
+            ((OpenFileDialog)Field(window, "openFileDialog_Record")).FileName = fileName;
+            Call(window, "OnOpenReordFileOk", window, new CancelEventArgs());
+            Assert.NotNull(window.dtmPlayer);
+            return window.dtmPlayer;
+        }
+        #endregion
+
+        // J52: online a data block is read every interval; TDRComputations places its pulses.
+        [Fact]
+        public void OnlineEachBlockCarriesTheMeasuredValuesAndThePulsesPlacedOnTheProbe()
+        {
+            Online((frame, window) =>
+            {
+                int first = Current(frame).Id;
+                Assert.True(frame.WaitFor(() => Current(frame).Id >= first + 2));
+
+                DTMDataBlock block = Current(frame);
+                TDRComputedData computed = block.TDRComputedDataObj;
+                Assert.Equal(EPulseFnStatus.MEASURED, computed.LevelPulseStatus);
+                // the level pulse, placed in time from its sample and in distance through the gas, lies where the device measures the level
+                Assert.InRange(computed.LevelPulsePositionInDistance - block.TDRAnalysisDataObj.NumericData.LevelDistance, -50, 50);
+                // the flange is the zero of the distances
+                Assert.Equal(0, computed.FlangePulsePositionInDistance);
+                Assert.True(computed.ProbeEndPulsePositionInDistance > computed.LevelPulsePositionInDistance);
+            });
+        }
+
+        // J52: Tools - Cyclic refresh settings sets the interval and the categories of the next blocks.
+        [Fact]
+        public void CyclicRefreshSettingsApplyToTheNextBlocks()
+        {
+            Online((frame, window) =>
+            {
+                Assert.True(frame.WaitFor(() => Current(frame).OscilloscopeDataObj != null));
+
+                WhenShown<CyclicRefreshSettingsDialogBox>(window, dialog =>
+                {
+                    dialog.TimeIntervalComboBox.Text = "1";
+                    dialog.OscilloscopeCheckBox.Checked = false;
+                    dialog.PulseInfoCheckBox.Checked = true;
+                    dialog.OkButton.PerformClick();
+                });
+                Click(window, "_CyclicRefreshBtn");
+
+                Assert.Equal(1000, frame.Dtm.CyclicRefreshInterval);
+                int next = Current(frame).Id + 2;
+                Assert.True(frame.WaitFor(() => Current(frame).Id >= next));
+                Assert.Null(Current(frame).OscilloscopeDataObj);
+                Assert.NotNull(Current(frame).TDRAnalysisDataObj.PulseAndWindowData);
+            });
+        }
+
+        // J53: every Graphs menu item opens its graph, drawn from the blocks; Axis and Window menus act on them.
+        [Fact]
+        public void EveryTrendGraphAndTheMeasuredValuesDrawTheBlocks()
+        {
+            Online((frame, window) =>
+            {
+                string[] items = { "_LvlIntfTrendChkBox", "_LvlIntfVarTrendChkBox", "_ErrWrngFlgTrendChkBox", "_CurrentOpTrendChkBox",
+                                   "_PulsAmpltdTrendWithGainChkBox", "_PulsAmpltdTrendWithoutGainChkBox", "_DiElecConstTrendChkBox",
+                                   "_PrbEndPlsPosTrendChkBox", "_RecIntrvlTrenChkBox", "_RecTimeTrendChkBox", "_ConversionTrendChkBox",
+                                   "_MsrdValuesChkBox" };
+                foreach (string item in items)
+                {
+                    MDIPanelForm graph = OpenGraph(window, item);
+                    Assert.True(graph is MDIGraphHost, item);
+                    Assert.True(frame.WaitFor(() => Points(graph) > 0, 10000), item);
+                }
+
+                MDIGraphHost trend = (MDIGraphHost)window.graphPanel.MDIPanelFormsHashtbl[Field(window, "_LvlIntfTrendChkBox")];
+                trend.FocusAndActivateForm();
+                Click(window, "_AxisAbsoluteTimeChkBox");
+                Assert.Equal(TrendAxisEnum.ABSOLUTE_TIME, trend._TrendAxisType);
+
+                Click(window, "_TileVerButton");
+                Assert.Equal(items.Length, window.graphPanel.CountForms());
+                foreach (MDIPanelForm graph in window.graphPanel.MDIPanelForms)
+                    Assert.Equal(window.graphPanel.ClientRectangle.Height, graph.Height);
+                Click(window, "_CloseAllButton");
+                Assert.Equal(0, window.graphPanel.CountForms());
+            });
+        }
+
+        // J54: the oscilloscope draws the echo curve; dragging the level threshold arrow stores the threshold in the device.
+        [Fact]
+        public void DraggingTheLevelThresholdArrowStoresItInTheDevice()
+        {
+            Online((frame, window) =>
+            {
+                MDIOscilloscopeGraph scope = (MDIOscilloscopeGraph)OpenGraph(window, "_OscilloscopeChkBox");
+                Assert.True(frame.WaitFor(() => Points(scope) > 100));
+
+                long before = frame.Transmitter.GetParameter("levelThreshold");
+                Control arrow = (Control)Field(scope, "LvlTshldArrowPixBox");
+                Call(scope, "LvlTshldArrowMouseDown", arrow, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Call(scope, "LvlTshldArrowMouseMove", arrow, new MouseEventArgs(MouseButtons.Left, 0, 0, -30, 0));
+                Call(scope, "LvlTshldArrowMouseUp", arrow, new MouseEventArgs(MouseButtons.Left, 1, 0, -30, 0));
+
+                Assert.True(frame.WaitFor(() => frame.Transmitter.GetParameter("levelThreshold") > before));
+                long after = frame.Transmitter.GetParameter("levelThreshold");
+                // the next curve carries the new threshold
+                Assert.True(frame.WaitFor(() => Current(frame).OscilloscopeDataObj != null
+                    && Current(frame).OscilloscopeDataObj.GeneralOscilloscopeDataObj.LevelThreshold == after));
+            });
+        }
+
+        // J55: the tank overview draws the tank and the echo along the probe.
+        [Fact]
+        public void TheTankOverviewDrawsTheTank()
+        {
+            Online((frame, window) =>
+            {
+                MDIPanelForm tank = OpenGraph(window, "_TankOverviewChkBox");
+                Assert.True(tank is MDITankOverview);
+                Assert.True(frame.WaitFor(() => Points(tank) > 0));
+            });
+        }
+
+        // J56: the blocks are recorded to RecordFiles and kept under the name chosen on Save-as.
+        [Fact]
+        public void RecordingWritesTheBlocksToARecordFileKeptUnderTheChosenName()
+        {
+            Online((frame, window) =>
+            {
+                string recording = frame.Dtm.GlobalData.DTMRecordFileName;
+                Assert.Equal(Path.Combine(frame.Dtm.GlobalData.DTMInstalledPath, "RecordFiles"), Path.GetDirectoryName(recording));
+                Assert.StartsWith("TDR_", Path.GetFileName(recording));
+                Assert.True(frame.WaitFor(() => File.Exists(recording)));
+
+                string target = Record(frame, "filled");
+                byte[] file = File.ReadAllBytes(target);
+                File.Delete(target);
+                // records: type, length (2 bytes), data; first the header with the categories, then the configuration
+                Assert.Equal((byte)DTMRecorder.TYPE_HEADER, file[0]);
+                Assert.Equal(1, BitConverter.ToUInt16(file, 1));
+                Assert.Equal(frame.Dtm.CategoryByte, file[3]);
+                Assert.Equal((byte)DTMRecorder.TYPE_CONFIG_DATA, file[4]);
+                int blocks = 0, at = 4;
+                while (at < file.Length)
+                {
+                    if (file[at] == DTMRecorder.TYPE_ANALYSIS_DATA || file[at] == DTMRecorder.TYPE_OSCILLOSCOPE_DATA)
+                        blocks++;
+                    at += 3 + BitConverter.ToUInt16(file, at + 1);
+                }
+                Assert.Equal(file.Length, at);
+                Assert.True(blocks > 5);
+            });
+        }
+
+        // J57: a recording starts when the measured values meet the start conditions.
+        [Fact]
+        public void ARecordingStartsWhenTheMeasuredValuesMeetTheConditions()
+        {
+            Online((frame, window) =>
+            {
+                DTMRecorder recorder = (DTMRecorder)frame.Dtm.RecorderObj;
+                recorder.IsEnabled = false;
+
+                // level (code 0) above 10 m and distance (code 1) above 5 m: the distance is 1 m, so no start
+                recorder.EventBasedRecording(new string[] { "0", ">", "100000", "And", "1", ">", "50000" }, -1);
+                int next = Current(frame).Id + 3;
+                Assert.True(frame.WaitFor(() => Current(frame).Id >= next));
+                Assert.False(recorder.IsEnabled);
+
+                // either of them: starts
+                recorder.EventBasedRecording(new string[] { "0", ">", "100000", "Or", "1", ">", "50000" }, -1);
+                Assert.True(frame.WaitFor(() => recorder.IsEnabled));
+            });
+        }
+
+        // J58, J59: a record file plays back offline with its comments; a split keeps the chosen blocks.
+        [Fact]
+        public void ARecordFilePlaysBackWithItsCommentsAndSplits()
+        {
+            Online((frame, window) =>
+            {
+                string target = Record(frame, "level rising");
+                frame.Disconnect();
+                Assert.True(frame.WaitFor(() => frame.Dtm.CyclicRefreshManager == null));
+
+                DTMPlayer player = OpenRecordFile(frame, window, target);
+                int first = player.FirstDataBlockId, last = player.LastDataBlockId;
+                Assert.True(last > first + 4);
+                Assert.Equal(first, Current(frame).Id);
+                Assert.Single(player.UserComments);
+                Assert.Equal("level rising", ((UserComment)player.UserComments[0]).CommentText);
+
+                Call(window, "OnGoToNextClicked", window, EventArgs.Empty);
+                Assert.Equal(first + 1, Current(frame).Id);
+                Assert.NotNull(Current(frame).TDRComputedDataObj);
+                Call(window, "OnGoToLastClicked", window, EventArgs.Empty);
+                Assert.Equal(last, Current(frame).Id);
+
+                string part = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".rcf");
+                Assert.Equal(DTMPlayer.SplitStatus.SUCCESS, player.SplitRecordFile(part, first + 1, first + 3));
+                Assert.Equal(DTMPlayer.SplitStatus.ERROR_FILE_EXISTS, player.SplitRecordFile(part, first + 1, first + 3));
+                Call(window, "OnFileCloseClick", window, EventArgs.Empty);
+                Assert.Null(window.dtmPlayer);
+
+                player = OpenRecordFile(frame, window, part);
+                Assert.Equal(first + 1, player.FirstDataBlockId);
+                Assert.Equal(first + 3, player.LastDataBlockId);
+                Call(window, "OnFileCloseClick", window, EventArgs.Empty);
+                File.Delete(part);
+                File.Delete(target);
+            });
+        }
+    }
+}
