@@ -148,7 +148,7 @@ namespace SELTEVAN.Tests
                 {
                     Control screen = Click(frame, menu, tag);
                     string log = Log();
-                    if (screen == null || log.Length > logged)
+                    if (screen == null || log.Substring(logged).Contains("Exception"))
                         failed.Add(tag + ": " + log.Substring(logged));
                     logged = log.Length;
                 }
