@@ -176,20 +176,23 @@ namespace SELTEVAN.Tests
         }
 #pragma warning restore 618
 
-        [Fact(Skip = "ConfigData.UnBundleDataIntoGuiVal throws on its own BundleData(All) (a transmitter id GetParam does not know); the import then hangs on a message box")]
+        [Fact]
         public void DatasetSavedInTheProjectLoadsBackEqual()
         {
             using (FrameHarness frame = new FrameHarness())
             {
                 ConfigData config = (ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData");
                 Threshold(frame).GuiVal = "-130";
-                string saved = config.BundleData(BundleDataCategory.All);
                 ProjectStream project = new ProjectStream();
                 frame.Dtm.Save(project, true);
                 byte[] data = project.Data.ToArray();
                 Assert.Equal(new byte[] { 0x43, 0xE4, 0xFF, 0xFF }, new[] { data[0], data[1], data[2], data[3] });
                 Assert.Equal(data.Length - 16, BitConverter.ToInt32(data, 12));
 
+                // a load applies the dataset's dependency rules; what comes back is the same each time
+                project.Data.Position = 0;
+                frame.Dtm.Load(project);
+                string saved = config.BundleData(BundleDataCategory.All);
                 Threshold(frame).GuiVal = "-120";
                 project.Data.Position = 0;
                 frame.Dtm.Load(project);

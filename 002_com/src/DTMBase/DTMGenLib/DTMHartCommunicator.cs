@@ -852,7 +852,7 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 		{
 			if (DataType == "hex")
 			{
-				return Input;
+				return Input.PadLeft(2 * VarDataLengh, '0');
 			}
 			else if (DataType == "uchar")
 			{
