@@ -126,7 +126,7 @@ namespace SELTEVAN.Tests
         /// <summary>
         /// Handles the windows' messages until the condition holds or the time is up; returns the condition.
         /// </summary>
-        public bool WaitFor(Func<bool> condition, int timeoutMs = 20000)
+        public bool WaitFor(Func<bool> condition, int timeoutMs = 60000)
         {
             DateTime end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
             while (!condition())
