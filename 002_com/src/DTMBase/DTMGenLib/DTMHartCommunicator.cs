@@ -852,7 +852,7 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 		{
 			if (DataType == "hex")
 			{
-				return Input.PadLeft(2 * VarDataLengh, '0');
+				return Input.Length == 0 ? new string('0', 2 * VarDataLengh) : Input;
 			}
 			else if (DataType == "uchar")
 			{
