@@ -39,7 +39,7 @@ namespace SELTEVAN
         public bool IsInitWriteConfig = false;
         public bool bForceReading = false;
         public bool bForceWriting = false;
-        public bool bWriteAllParameters = false;
+        public bool bWriteAllParameters = true;
         public bool _ConfigChangedByDTM = false;
 
         public Thread writerThread = null;
@@ -208,6 +208,9 @@ namespace SELTEVAN
                 // Reload the strings of the new language
                 GlobalHashTable.ClearStringTable();
                 GlobalHashTable.InstallPath = GlobalData.DTMInstalledPath;
+                // The open windows relabel themselves in the new language
+                foreach (WinBase window in GlobalData.OpenedWindowList)
+                    window.ChangeLabelForInternationalization(languageId);
                 returnVal = true;
             }
             return _UserFunctions.PostSetLanguage(languageId) && returnVal;
@@ -390,6 +393,7 @@ namespace SELTEVAN
 
                     Comm.OnConnectResponse(invokeId, response);
                     GlobalData.DTMState = DTMGlobalData.evviraState.Online;
+                    GlobalData.UserAccessLevel = DTMGlobalData.ACCESS_LEVEL_DEFAULT_ONLINE;
                     UpdateWindowsState(DTMGlobalData.STRING_ID_ONLINE);
                 }
                 else
@@ -408,6 +412,9 @@ namespace SELTEVAN
                 Comm.OnDisconnectResponse(invokeId, response);
                 _CommunicationReference = string.Empty;
                 GlobalData.DTMState = DTMGlobalData.evviraState.CommSet;
+                GlobalData.UserAccessLevel = DTMGlobalData.ACCESS_LEVEL_DEFAULT_OFFLINE;
+                // The windows drop the WHG state offline: the device's features are read again on the next read or write
+                ConfigDtCommunicator.IsDeviceFeaturesRead = false;
                 UpdateWindowsState(DTMGlobalData.STRING_ID_OFFLINE);
             }
             _UserFunctions.PostOnDisconnectResponse(invokeId, response);

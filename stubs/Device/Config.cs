@@ -311,6 +311,10 @@ namespace SELTEVAN.Device
                 block.Add((byte)(p.Id >> 8));
                 block.AddRange(values[p.Id]);
             }
+            // the configuration version (F002) travels with the block; it is the device's, never written
+            block.Add(0x02);
+            block.Add(0xF0);
+            block.AddRange(Number(Version, 4));
             return block.ToArray();
         }
 

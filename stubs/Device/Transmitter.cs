@@ -100,6 +100,27 @@ namespace SELTEVAN.Device
             set { whg = value; }
         }
 
+        /// <summary>The device type code, the second byte of the long HART address (cmd_132 of LongHARTAddress).</summary>
+        public byte DeviceType
+        {
+            get { lock (sync) return (byte)(config.Get("LongHARTAddress") >> 24); }
+            set { lock (sync) config.Set("LongHARTAddress", config.Get("LongHARTAddress") & ~0xFF000000L | (long)value << 24); }
+        }
+
+        /// <summary>The active firmware version of the main CPU, four bytes (e.g. 1.0.2.80), as cmd_130 reports it.</summary>
+        public byte[] MainCpuVersion
+        {
+            get { return activeVersion[0]; }
+            set { lock (sync) activeVersion[0] = value; }
+        }
+
+        /// <summary>Whether the second current output is fitted (Output2PresentFlag, as cmd_132 reports it).</summary>
+        public bool Output2
+        {
+            get { return OutputPresent(2); }
+            set { lock (sync) config.Set("Output2PresentFlag", value ? 1 : 0); }
+        }
+
         /// <summary>A configuration parameter as the device holds it (Config's table names).</summary>
         public long GetParameter(string name)
         {

@@ -1,7 +1,7 @@
 // Stands in for the FDT frame application: its main window, which is also the container it
 // hands to the DTM (IFdtContainer, IDtmEvents, IFdtDialog). It does the host's part of FDT 1.2
 // and no more: it creates the DTM and calls it as a frame does, lists the DTM's functions and
-// opens their windows, offers connect, disconnect, upload and download, answers the DTM's
+// opens their windows, offers connect, disconnect, upload, download and a language, answers the DTM's
 // dialogs and shows the events the DTM raises.
 using System;
 using System.Collections;
@@ -83,6 +83,13 @@ namespace SELTEVAN.Frame
             AddButton(buttons, "Disconnect", delegate { Disconnect(); });
             AddButton(buttons, "Upload", delegate { Log("Upload " + (((IDtmOnlineParameter)dtm).UploadRequest(NewInvokeId(), string.Empty) ? "requested" : "refused")); });
             AddButton(buttons, "Download", delegate { Log("Download " + (((IDtmOnlineParameter)dtm).DownloadRequest(NewInvokeId(), string.Empty) ? "requested" : "refused")); });
+            // The frame's language, handed to the DTM (the language id in front of each name)
+            ComboBox languages = new ComboBox();
+            languages.DropDownStyle = ComboBoxStyle.DropDownList;
+            languages.Items.AddRange(new object[] { "0409 English", "0407 German", "040C French", "0419 Russian", "0410 Italian" });
+            languages.SelectedIndex = 0;
+            languages.SelectedIndexChanged += delegate { Log("Language " + languages.Text + (dtm.SetLanguage(Convert.ToInt32(languages.Text.Substring(0, 4), 16)) ? " set" : " refused")); };
+            buttons.Controls.Add(languages);
 
             functionList.Dock = DockStyle.Left;
             functionList.Width = 220;

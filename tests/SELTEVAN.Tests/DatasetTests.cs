@@ -1,11 +1,13 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMCommunicator;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
 using Xunit;
+using static SELTEVAN.Tests.FrameHarness;
 
 namespace SELTEVAN.Tests
 {
@@ -14,19 +16,6 @@ namespace SELTEVAN.Tests
     // of a download, and changes made by another master.
     public class DatasetTests
     {
-        static RangeConfigParam Threshold(FrameHarness frame)
-        {
-            return ((ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData")).levelThreshold_var;
-        }
-
-        static bool Logged(FrameHarness frame, string line)
-        {
-            foreach (object logged in frame.Frame.LogLines)
-                if (logged.ToString().EndsWith("  " + line))
-                    return true;
-            return false;
-        }
-
         /// <summary>Connects and waits for the first read of the configuration.</summary>
         static FrameHarness Connected()
         {
@@ -135,6 +124,55 @@ namespace SELTEVAN.Tests
                 Assert.False(written);
                 Assert.True(frame.WaitFor(() => Threshold(frame).GuiVal != "-130"));
                 Assert.NotEqual(-130, frame.Transmitter.GetParameter("levelThreshold"));
+            }
+        }
+
+        [Fact]
+        public void WriteAllParametersOverwritesAChangeInTheDevice()
+        {
+            using (FrameHarness frame = Connected())
+            {
+                DTMMenu menu = (DTMMenu)frame.Open(FrameHarness.Parameter);
+                ToolStripMenuItem writeAll = (ToolStripMenuItem)typeof(Reflector.UserInterface.CommandBarItem)
+                    .GetProperty("Item", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(menu.GetType().GetField("_WriteParamStrategy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu));
+                // the user picks PC when the device's configuration moved on
+                Timer user = new Timer { Interval = 100 };
+                user.Tick += delegate
+                {
+                    if (frame.Dtm.ConfigCheckDialogBox != null && frame.Dtm.ConfigCheckDialogBox.Visible)
+                        ((Button)frame.Dtm.ConfigCheckDialogBox.Controls["_PCButton"]).PerformClick();
+                };
+                user.Start();
+                foreach (string threshold in new[] { "-130", "-120" })
+                {
+                    // Device - Write all parameters: off, then on again
+                    Assert.Equal(threshold == "-130", writeAll.Checked);
+                    writeAll.PerformClick();
+                    Assert.Equal(writeAll.Checked, frame.Dtm.bWriteAllParameters);
+                    Threshold(frame).GuiVal = threshold;
+                    // another master writes the blocking distance (cmd_133): 2048 instead of the PC's 2000
+                    byte status;
+                    int code;
+                    frame.Transmitter.Transact(133, new byte[] { 0xA1, 0x00, 0, 0, 0x08, 0 }, out status, out code);
+                    frame.Frame.LogLines.Clear();
+                    Assert.True(Download(frame));
+                    Assert.Equal(long.Parse(threshold), frame.Transmitter.GetParameter("levelThreshold"));
+                    Assert.Equal(frame.Dtm.bWriteAllParameters ? 2000 : 2048, frame.Transmitter.GetParameter("Blocking_Distance"));
+                }
+                user.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ACalibrationChangeTurnsWriteAllParametersOn()
+        {
+            using (FrameHarness frame = Connected())
+            {
+                frame.Dtm.bWriteAllParameters = false;
+                RangeConfigParam ratio = ((ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData")).CA_Mech_Calib_ratio_var;
+                ratio.GuiValWithDependency = (long.Parse(ratio.GuiVal) + 1).ToString();
+                Assert.True(frame.Dtm.bWriteAllParameters);
             }
         }
 

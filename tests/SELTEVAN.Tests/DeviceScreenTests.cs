@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
@@ -11,6 +10,7 @@ using com.obdavio.dtmgen.DTMUtil;
 using ExternalControls;
 using SELTEVAN.Device;
 using Xunit;
+using static SELTEVAN.Tests.FrameHarness;
 
 namespace SELTEVAN.Tests
 {
@@ -24,17 +24,6 @@ namespace SELTEVAN.Tests
         static DeviceScreenTests()
         {
             DTMPrintMessage.SetDeviceLogFilePath = LogPath;
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         static ConfigData Config(FrameHarness frame)
@@ -54,6 +43,7 @@ namespace SELTEVAN.Tests
             frame.Transmitter.Level = 190500;
             DTMMenu menu = (DTMMenu)frame.Open(FrameHarness.Parameter);
             frame.Connect();
+            frame.Dtm.GlobalData.UserAccessLevel = 3;   // logged in at Master
             Assert.True(frame.WaitFor(() => Field<Label>(menu, "_TitleLabel").Text == "Device configuration summary"));
             screenThreads = frame.Dtm.GlobalData.ThreadPool.Count;
             return menu;

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using com.obdavio.dtmgen.DTMOm;
 using Microsoft.Win32;
 using SELTEVAN.Device;
 using SELTEVAN.Frame;
@@ -137,6 +139,33 @@ namespace SELTEVAN.Tests
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        /// <summary>A field of a window or screen, declared in its class or a base class.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Whether the frame logged the line (e.g. "Download finished").</summary>
+        public static bool Logged(FrameHarness frame, string line)
+        {
+            foreach (object logged in frame.Frame.LogLines)
+                if (logged.ToString().EndsWith("  " + line))
+                    return true;
+            return false;
+        }
+
+        /// <summary>The level threshold of the DTM's dataset.</summary>
+        public static RangeConfigParam Threshold(FrameHarness frame)
+        {
+            return ((ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData")).levelThreshold_var;
         }
 
         /// <summary>Closes the DTM's windows, disconnects and releases the DTM, as the frame does on closing.</summary>

@@ -4,17 +4,13 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static SELTEVAN.Tests.FrameHarness;
 
 namespace SELTEVAN.Tests
 {
     // The frame's HART address and firmware windows against the transmitter.
     public class FrameWindowsTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         static string Text(Control window, string name)
         {
             return Field<Control>(window, name).Text;

@@ -27,6 +27,7 @@ namespace SELTEVAN.Tests
             frame.Transmitter.Level = 190000;
             frame.Dtm.CyclicRefreshInterval = 200;
             frame.Connect();
+            frame.Dtm.GlobalData.UserAccessLevel = 3;   // logged in at Master
             MDIGraphManager window = (MDIGraphManager)frame.Open(FrameHarness.ViewGraph);
             Assert.True(frame.WaitFor(() => frame.Dtm.GraphManagerObj != null && frame.Dtm.GraphManagerObj.DataBlockList.Count > 1),
                 "no data blocks; messages: " + string.Join(" | ", frame.Messages.ToArray()));

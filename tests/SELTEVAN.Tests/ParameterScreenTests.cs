@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
 using Xunit;
+using static SELTEVAN.Tests.FrameHarness;
 
 namespace SELTEVAN.Tests
 {
@@ -18,17 +19,6 @@ namespace SELTEVAN.Tests
         static ParameterScreenTests()
         {
             DTMPrintMessage.SetDeviceLogFilePath = Path.Combine(Path.GetTempPath(), "seltevan-parameter-screens.log");
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         /// <summary>What the screens logged so far: CreateScreenInstance logs the exceptions of a screen that fails to open.</summary>

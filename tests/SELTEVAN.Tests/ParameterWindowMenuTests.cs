@@ -10,6 +10,7 @@ using com.obdavio.dtmgen.DTMCommunicator;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
 using Xunit;
+using static SELTEVAN.Tests.FrameHarness;
 
 namespace SELTEVAN.Tests
 {
@@ -22,17 +23,6 @@ namespace SELTEVAN.Tests
         const string WrongKeys = "111111";
 
         #region Driving the window
-        static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
         /// <summary>Calls a protected On... method, as the control's or component's own machinery does.</summary>
         static void Invoke(object owner, string method, EventArgs e)
         {
@@ -241,6 +231,28 @@ namespace SELTEVAN.Tests
             }
         }
 
+        // J13: online the user starts at Operator: the screens show their values locked until a login at a
+        // higher level; offline the DTM works at Master, where Login is not offered.
+        [Fact]
+        public void ConnectingStartsAtOperatorAndDisconnectingWorksAtMaster()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                DTMMenu menu = OpenOnline(frame);
+                Assert.Equal(DTMGlobalData.ACCESS_LEVEL_DEFAULT_ONLINE, frame.Dtm.GlobalData.UserAccessLevel);
+                Assert.True(Controls<TextBox>(OpenScreen(frame, menu, "MT_Time_constant"))[0].ReadOnly);
+
+                Login(frame, menu, "PV_A201_1", SupervisorKeys);
+                Assert.True(frame.WaitFor(() => frame.Dtm.GlobalData.UserAccessLevel == DTMGlobalData.ACCESS_LEVEL_SUPERVISOR));
+                Assert.False(Controls<TextBox>(OpenScreen(frame, menu, "MT_Time_constant"))[0].ReadOnly);
+
+                frame.Disconnect();
+                Assert.Equal(DTMGlobalData.ACCESS_LEVEL_DEFAULT_OFFLINE, frame.Dtm.GlobalData.UserAccessLevel);
+                Assert.False(MenuItem(menu, "PARAM_SCREEN_MENU_BUT_LOGIN").Enabled);
+                Assert.Empty(frame.Messages);
+            }
+        }
+
         // J13 rule: a wrong password is refused with the DTM's message and the level stays.
         [Fact]
         public void WrongPasswordIsRefused()
@@ -286,6 +298,62 @@ namespace SELTEVAN.Tests
                 ComboBox enable = Controls<gu_ddlb>(OpenScreen(frame, menu, "MT_Supervisor_Enable"))[0];
                 enable.SelectedIndex = 1 - enable.SelectedIndex;
                 Assert.Equal("0", ((BaseConfigParam)frame.Dtm.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "SupervisorPasswdEnable")).ScreenVal);
+            }
+        }
+
+        // J14: Supervisor enable set to No (by Service: a Supervisor switching it off drops to Operator) reaches
+        // the transmitter with the download; from then on a login at Supervisor is let in whatever keys are pressed.
+        [Fact]
+        public void SupervisorEnableOffLetsSupervisorInWithoutThePassword()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                DTMMenu menu = OpenOnline(frame);
+                Login(frame, menu, "PV_A201_2", SupervisorKeys);
+                Assert.True(frame.WaitFor(() => frame.Dtm.GlobalData.UserAccessLevel == DTMGlobalData.ACCESS_LEVEL_SERVICE));
+
+                ComboBox enable = Controls<gu_ddlb>(OpenScreen(frame, menu, "MT_Supervisor_Enable"))[0];
+                enable.SelectedIndex = enable.FindStringExact(GlobalHashTable.GetString("PV_100C_0"));
+                Assert.True(frame.Dtm.DownloadRequest("d1", string.Empty));
+                Assert.True(frame.WaitFor(() => frame.Dtm.download_invoke_id == null));
+                Assert.Equal(0L, frame.Transmitter.GetParameter("SupervisorPasswdEnable"));
+
+                Click(menu, "PARAM_SCREEN_MENU_BUT_LOGOUT");
+                Login(frame, menu, "PV_A201_1", WrongKeys);
+                Assert.True(frame.WaitFor(() => frame.Dtm.GlobalData.UserAccessLevel == DTMGlobalData.ACCESS_LEVEL_SUPERVISOR));
+                Assert.Empty(frame.Messages);
+            }
+        }
+
+        // J15 rule: an import sets the level of the connection state: Master offline, where no login is
+        // possible; Operator online, where the transmitter's passwords decide.
+        [Fact]
+        public void ImportSetsTheLevelOfTheConnectionState()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                DTMMenu menu = (DTMMenu)frame.Open(FrameHarness.Parameter);
+                string file = TempFile();
+                try
+                {
+                    Click(menu, "PARAM_SCREEN_MENU_BUT_EXPORT_DAT");
+                    AnswerFileDialog(frame, Field<FileDialog>(menu, "_FileSaveDiag"), file);
+                    Click(menu, "PARAM_SCREEN_MENU_BUT_IMPORT_DAT");
+                    AnswerFileDialog(frame, Field<FileDialog>(menu, "_FileOpenDiag"), file);
+                    Assert.Equal(DTMGlobalData.ACCESS_LEVEL_DEFAULT_OFFLINE, frame.Dtm.GlobalData.UserAccessLevel);
+
+                    frame.Connect();
+                    Login(frame, menu, "PV_A201_1", SupervisorKeys);
+                    Assert.True(frame.WaitFor(() => frame.Dtm.GlobalData.UserAccessLevel == DTMGlobalData.ACCESS_LEVEL_SUPERVISOR));
+                    Click(menu, "PARAM_SCREEN_MENU_BUT_IMPORT_DAT");
+                    AnswerFileDialog(frame, Field<FileDialog>(menu, "_FileOpenDiag"), file);
+                    Assert.Equal(DTMGlobalData.ACCESS_LEVEL_DEFAULT_ONLINE, frame.Dtm.GlobalData.UserAccessLevel);
+                    Assert.Empty(frame.Messages);
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
             }
         }
 

@@ -41,6 +41,7 @@ namespace SELTEVAN.Tests
             if (online)
             {
                 frame.Connect();
+                frame.Dtm.GlobalData.UserAccessLevel = 3;   // logged in at Master
                 Assert.True(frame.WaitFor(() => frame.Frame.State == "Online"));
             }
             DTMMenu menu = (DTMMenu)frame.Open(FrameHarness.Parameter);

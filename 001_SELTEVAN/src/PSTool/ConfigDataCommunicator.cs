@@ -415,10 +415,15 @@ namespace SELTEVAN
             // whcih we are doing in HART DTM in ReadFromDevice/WriteToDevice functions at everytime we are invoking
             // the Refresh option.
             DTMPrintMessage.LogDeviceCommunication("Entering WriteToDevice");
+            _IsSuccess = false;
 
             if (_IsDeviceVersionRead == false)
             {
                 Check_DTM_and_Device_Compatibility();
+                if (DeviceVersionSupported == false)
+                {
+                    return false;
+                }
                 Check_MSP_COMPCPU_DeviceVersions();
                 CheckDeviceFeatureParams();
 

@@ -333,7 +333,7 @@ namespace SELTEVAN
             _DeviceTypeLabel.Text = GlobalHashTable.GetString(((OEMCustomizations)this.MainDTMObject.GlobalData.OEMCustomizationsObj).DeviceType);
 
 			//Update the tree view strings
-			_TreeView.Nodes[0].Text = GlobalHashTable.GetString((string)(_TreeView.Nodes[0]).Tag);
+			_TreeView.Nodes[0].Text = GlobalHashTable.GetString("Root_Node_Label");
 			UpdateDisplayText(_TreeView.Nodes[0]);
 			UpdateDisplayText();
 			

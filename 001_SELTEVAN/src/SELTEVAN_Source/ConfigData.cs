@@ -132,7 +132,7 @@ namespace SELTEVAN
             string currApp_firmware = MainCPU_Active_FirmwareVer_var.GuiVal;
             string[] temp = currApp_firmware.Split('.');
 
-            if ((Convert.ToInt16(temp[2]) == 1) && (Convert.ToInt16(temp[3]) < 78))
+            if ((Convert.ToInt16(temp[2]) == 2) && (Convert.ToInt16(temp[3]) < 78))
             {
                 GlobalVar.NewDependencies = false;
             }

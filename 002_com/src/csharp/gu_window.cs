@@ -133,6 +133,10 @@ namespace com.obdavio.dtmgen.csguilib
                                           McIntComponent cControl,
                                           gu_text cText = null)
 		{
+			// the control editable as its field on the panel is in the current mode (undoes gu_JPanel.setEnable(false))
+			int index = cControl.getIndex();
+			if (index >= 0 && index < cPanel.vFieldProp.Count)
+				cControl.setEditable(((McFieldProp)cPanel.vFieldProp[index]).bEnabled);
 		}
 
 		public virtual void setButtonState(bool bEnable)

@@ -121,7 +121,7 @@ namespace SELTEVAN
 			_LogoutButton.Click += new EventHandler(OnLogoutButtonClick);
 			_PrintButton.Click += new EventHandler(OnPrintButtonClick);
 			_WriteParamStrategy.Click += new EventHandler(OnStrategyButtonClick);
-			_WriteParamStrategy.IsChecked = true;
+			_WriteParamStrategy.IsChecked = ((MainDTM)MainDTMObj).bWriteAllParameters;
 			_ExportDataButton.Click += new EventHandler(OnExportDataButtonClick);
 			_ImportDataButton.Click += new EventHandler(OnImportDataButtonClick);
 			_HelpTopicsButton.Click +=new EventHandler(OnHelpTopicsButtonClick);

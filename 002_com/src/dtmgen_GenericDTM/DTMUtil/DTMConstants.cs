@@ -6,12 +6,14 @@ namespace com.obdavio.dtmgen.DTMUtil
 	public class DTMConstants
 	{
 		/// <summary>
-		/// The levels a user is logged in with (DTMGlobalData.UserAccessLevel)
+		/// The levels a user is logged in with (DTMGlobalData.UserAccessLevel) after an import:
+		/// the user working on the file offline, where login is not possible, and online, where the
+		/// device's passwords decide the level
 		/// </summary>
 		public enum evviRaLoginLevel : byte
 		{
-			e_DTM_USER = DTMGlobalData.ACCESS_LEVEL_OPERATOR,
-			e_DTM_MANUFACTURER = DTMGlobalData.ACCESS_LEVEL_MASTER
+			e_DTM_USER = DTMGlobalData.ACCESS_LEVEL_DEFAULT_OFFLINE,
+			e_DTM_MANUFACTURER = DTMGlobalData.ACCESS_LEVEL_DEFAULT_ONLINE
 		};
 	}
 }

@@ -1,0 +1,110 @@
+using System.Linq;
+using System.Windows.Forms;
+using com.obdavio.dtmgen.DTMUtil;
+using Xunit;
+
+namespace SELTEVAN.Tests
+{
+    // The first read of a device: its type (cmd_132 of the long address), firmware versions (cmd_130)
+    // and features (cmd_132 of Output 2 and Interface, cmd_196 languages), as the DTM checks them on
+    // opening the parameter window online, against transmitters of another type, without Output 2,
+    // and with old firmware.
+    public class CompatibilityTests
+    {
+        static ConfigData Config(FrameHarness frame)
+        {
+            return (ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData");
+        }
+
+        static bool HasNode(Control window, string tag)
+        {
+            TreeView tree = window.Controls.Find("treeMenu", true).OfType<TreeView>().First();
+            return tree.Nodes.Cast<TreeNode>().Any(node => HasNode(node, tag));
+        }
+
+        static bool HasNode(TreeNode node, string tag)
+        {
+            return tag.Equals(node.Tag) || node.Nodes.Cast<TreeNode>().Any(child => HasNode(child, tag));
+        }
+
+        [Fact]
+        public void AnotherDeviceTypeIsRefused()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                frame.Transmitter.DeviceType = 0xD7;
+                frame.Connect();
+                frame.Open(FrameHarness.Parameter);
+                Assert.True(frame.WaitFor(() => frame.Messages.Count > 0));
+                Assert.Contains(GlobalHashTable.GetString("MISC_Error_DTM_Not_Compatible"), frame.Messages[0]);
+                Assert.False(frame.Dtm.ConfigDtCommunicator.IsDeviceVersionSupported);
+                Assert.NotEqual("MISC_Data_From_Device", frame.Dtm.GlobalData.DataSrcStrId);
+                // nor is the device written
+                frame.Dtm.GlobalData.UserAccessLevel = 3;
+                Assert.True(frame.Dtm.DownloadRequest("d1", string.Empty));
+                Assert.True(frame.WaitFor(() => frame.Frame.LogLines.Cast<object>().Any(line => line.ToString().EndsWith("  Download failed"))));
+                Assert.Equal(2, frame.Messages.Count);
+            }
+        }
+
+        [Fact]
+        public void Output2NodesComeWithTheDevicesOutput2()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                frame.Connect();
+                Control window = frame.Open(FrameHarness.Parameter);
+                Assert.True(frame.WaitFor(() => frame.Dtm.GlobalData.DataSrcStrId == "MISC_Data_From_Device"));
+                Assert.True(frame.WaitFor(() => HasNode(window, "MT_Output2") && HasNode(window, "MT_Show_output_2") && HasNode(window, "MT_Output_2_lower_calibration_point")));
+                // the transmitter's firmware 1.0.2.80 has the new dependencies
+                Assert.True(GlobalVar.NewDependencies);
+                Assert.Empty(frame.Messages);
+            }
+        }
+
+        [Fact]
+        public void Output2NodesGoWithoutTheDevicesOutput2()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                frame.Transmitter.Output2 = false;
+                // a dataset of a device with Output 2, as the frame's project holds it
+                Config(frame).Output2PresentFlag_var.GuiVal = "1";
+                Control window = frame.Open(FrameHarness.Parameter);
+                Assert.True(HasNode(window, "MT_Output2"));
+                frame.Connect();
+                Assert.True(frame.WaitFor(() => !HasNode(window, "MT_Output2") && !HasNode(window, "MT_Show_output_2") && !HasNode(window, "MT_Output_2_lower_calibration_point")));
+                Assert.Equal("0", Config(frame).Output2PresentFlag_var.GuiVal);
+            }
+        }
+
+        [Fact]
+        public void OldFirmwareKeepsTheOldDependencies()
+        {
+            bool newDependencies = GlobalVar.NewDependencies, lessThan73 = GlobalVar.VersionLessThan73, lessThan77 = GlobalVar.VersionLessThan77;
+            try
+            {
+                using (FrameHarness frame = new FrameHarness())
+                {
+                    frame.Transmitter.MainCpuVersion = new byte[] { 1, 0, 2, 70 };
+                    frame.Connect();
+                    frame.Open(FrameHarness.Parameter);
+                    Assert.True(frame.WaitFor(() => frame.Dtm.GlobalData.DataSrcStrId == "MISC_Data_From_Device"));
+                    Assert.Equal("1.0.2.70", Config(frame).MainCPU_Active_FirmwareVer_var.GuiVal);
+                    Assert.False(GlobalVar.NewDependencies);
+                    Assert.True(GlobalVar.VersionLessThan73);
+                    Assert.True(GlobalVar.VersionLessThan77);
+                    // the dependencies follow it: the old limit of the custom length ratio
+                    Assert.Equal("999", Config(frame).Custom_Length_Ratio_var.MaximumValue);
+                }
+            }
+            finally
+            {
+                // The DTM keeps them in statics, set only towards old firmware
+                GlobalVar.NewDependencies = newDependencies;
+                GlobalVar.VersionLessThan73 = lessThan73;
+                GlobalVar.VersionLessThan77 = lessThan77;
+            }
+        }
+    }
+}
