@@ -88,6 +88,23 @@ namespace SELTEVAN.Tests
             }
         }
 
+        // J06 rule: a conversion table that reaches above the tank height (plus TBO) is refused before anything is written.
+        [Fact]
+        public void DownloadRefusesAConversionTableAboveTheTankHeight()
+        {
+            using (FrameHarness frame = Connected())
+            {
+                ConfigData config = (ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData");
+                Threshold(frame).GuiVal = "-130";
+                config.Number_ConvTabEntry_var.GuiValWithDependency = "1";
+                int above = Convert.ToInt32(config.TankHeight_var.GuiVal) + Convert.ToInt32(config.TBO_var.GuiVal) + 1000;
+                config.ConversionTable_var.SetGuiValFromScreenVal(0, 0, above.ToString());
+                Assert.False(Download(frame));
+                Assert.Contains(frame.Messages, m => m.Contains(GlobalHashTable.GetString("MISC_Error_ConversionTable")));
+                Assert.NotEqual(-130, frame.Transmitter.GetParameter("levelThreshold"));
+            }
+        }
+
         [Fact]
         public void ChangeByAnotherMasterIsReadAgain()
         {
