@@ -19,13 +19,6 @@ namespace SELTEVAN.Tests
     // offline placeholder.
     public class DeviceScreenTests
     {
-        static readonly string LogPath = Path.Combine(Path.GetTempPath(), "seltevan-device-screens.log");
-
-        static DeviceScreenTests()
-        {
-            DTMPrintMessage.SetDeviceLogFilePath = LogPath;
-        }
-
         static ConfigData Config(FrameHarness frame)
         {
             return (ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData");
@@ -264,7 +257,7 @@ namespace SELTEVAN.Tests
             using (FrameHarness frame = new FrameHarness())
             {
                 DTMMenu menu = OpenOnline(frame);
-                long before = new FileInfo(LogPath).Length;
+                int before = DeviceLog().Length;
                 Show<ctrl_DeviceID>(frame, menu, "MT_Device_ID");
                 Assert.Contains("|" + Config(frame).TagNumber_var.ScreenVal + "|", ScreenText(Show<ctrl_TagNumber>(frame, menu, "MT_Tag_number")));
                 Show<ctrl_ProbeInformation>(frame, menu, "MT_Probe_information");
@@ -273,7 +266,7 @@ namespace SELTEVAN.Tests
                 Show<ctrl_Snapshot_Information>(frame, menu, "MT_Snapshot_Information_");
                 Show<ctrl_IF_Custom_Units>(frame, menu, "MT_IF_Custom_length_unit");
                 Assert.Contains(GlobalHashTable.GetString("MT_HART_address"), ScreenText(Show<InformationOutputs>(frame, menu, "MT_Outputs")));
-                Assert.Equal(before, new FileInfo(LogPath).Length);
+                Assert.DoesNotContain("Exception", DeviceLog().Substring(before));
                 Idle(frame);
             }
         }
@@ -343,11 +336,11 @@ namespace SELTEVAN.Tests
             using (FrameHarness frame = new FrameHarness())
             {
                 DTMMenu menu = OpenOnline(frame);
-                long before = new FileInfo(LogPath).Length;
+                int before = DeviceLog().Length;
                 Show<InterfaceThreshold>(frame, menu, "MT_Interface_threshold");
                 Show<ProbeEndThreshold>(frame, menu, "MT_Probe_end_threshold");
                 Show<ReferenceThreshold>(frame, menu, "MT_Reference_threshold");
-                Assert.Equal(before, new FileInfo(LogPath).Length);
+                Assert.DoesNotContain("Exception", DeviceLog().Substring(before));
                 Idle(frame);
             }
         }

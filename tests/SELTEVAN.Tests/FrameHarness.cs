@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
+using com.obdavio.dtmgen.DTMUtil;
 using Microsoft.Win32;
 using SELTEVAN.Device;
 using SELTEVAN.Frame;
@@ -66,6 +67,17 @@ namespace SELTEVAN.Tests
             string installPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
             System.Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(installPath, "registry"));
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\NewLevelDTM\TDR_228_HART_V2\1.0", "Path", installPath);
+            DTMPrintMessage.SetDeviceLogFilePath = DeviceLogPath;
+        }
+
+        static readonly string DeviceLogPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.log");
+
+        /// <summary>The DTM's device log so far: CreateScreenInstance logs there the exceptions of a screen that fails to open.</summary>
+        public static string DeviceLog()
+        {
+            using (FileStream stream = new FileStream(DeviceLogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (StreamReader reader = new StreamReader(stream))
+                return reader.ReadToEnd();
         }
 
         public FrameHarness()

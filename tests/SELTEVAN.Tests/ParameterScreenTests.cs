@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
@@ -16,20 +15,6 @@ namespace SELTEVAN.Tests
     // and each parameter screen shows its parameters from the dataset and writes an edit back.
     public class ParameterScreenTests
     {
-        static ParameterScreenTests()
-        {
-            DTMPrintMessage.SetDeviceLogFilePath = Path.Combine(Path.GetTempPath(), "seltevan-parameter-screens.log");
-        }
-
-        /// <summary>What the screens logged so far: CreateScreenInstance logs the exceptions of a screen that fails to open.</summary>
-        static string Log()
-        {
-            StreamWriter writer = (StreamWriter)typeof(DTMPrintMessage).GetField("_deviceLogStream", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            using (FileStream stream = new FileStream(((FileStream)writer.BaseStream).Name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (StreamReader reader = new StreamReader(stream))
-                return reader.ReadToEnd();
-        }
-
         static ConfigData Config(FrameHarness frame)
         {
             return (ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData");
@@ -130,14 +115,14 @@ namespace SELTEVAN.Tests
             using (FrameHarness frame = new FrameHarness())
             {
                 DTMMenu menu = OpenOnline(frame);
-                int logged = Log().Length;
+                int logged = DeviceLog().Length;
                 Hashtable leaves = Field<Hashtable>(menu, "_LeafNodesHashTbl");
                 Panel screens = Field<Panel>(menu, "_ScreensPanel");
                 List<string> failed = new List<string>();
                 foreach (string tag in new ArrayList(leaves.Keys))
                 {
                     Control screen = Click(frame, menu, tag);
-                    string log = Log();
+                    string log = DeviceLog();
                     if (screen == null || log.Substring(logged).Contains("Exception"))
                         failed.Add(tag + ": " + log.Substring(logged));
                     logged = log.Length;

@@ -26,10 +26,6 @@ namespace SELTEVAN
 		private System.Windows.Forms.Label TimeIntervalUnitLabel;
 		private System.Windows.Forms.Label RefreshAfterLabel;
 		private System.Windows.Forms.Label RefreshAfterUnitLabel;
-		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.Container components = null;
 
 		public CyclicRefreshSettingsDialogBox(MainDTM MainDTMObj)
 		{
@@ -40,21 +36,6 @@ namespace SELTEVAN
 				TimeIntervalComboBox.Items.Add(seconds.ToString());
 			foreach (int blocks in new int[] { 1, 2, 5, 10, 20, 50, 100 })
 				RefreshAfterComboBox.Items.Add(blocks.ToString());
-		}
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
 		}
 
 		#region Windows Form Designer generated code

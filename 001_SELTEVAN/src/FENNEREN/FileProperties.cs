@@ -13,31 +13,12 @@ namespace SELTEVAN
 		private System.Windows.Forms.Label label1;
 		public System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Button OkButton;
-		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.Container components = null;
 
 		public FileProperties(MainDTM MainDTMObj)
 		{
 			InitializeComponent();
 			UpdateDisplayText();
 			UpdateFonts();
-		}
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
 		}
 
 		#region Windows Form Designer generated code

@@ -20,29 +20,10 @@ namespace SELTEVAN
 		public System.Windows.Forms.NumericUpDown ToDataBlock;
 		public System.Windows.Forms.Button SaveButton;
 		private System.Windows.Forms.Button CancelBtn;
-		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.Container components = null;
 
 		public SplitRecordFileDialog()
 		{
 			InitializeComponent();
-		}
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
 		}
 
 		#region Windows Form Designer generated code

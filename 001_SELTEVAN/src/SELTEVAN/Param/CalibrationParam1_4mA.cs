@@ -12,14 +12,14 @@ using System.Threading;
 
 namespace SELTEVAN
 {
-    public class CalibrationParam1_4mA : System.Windows.Forms.UserControl, IHandPaintedControlInterface,IParamScreenInterface
+    public partial class CalibrationParam1_4mA : System.Windows.Forms.UserControl, IHandPaintedControlInterface,IParamScreenInterface
     {
         McIntParent _Parent;
         private RangeConfigParam Output1LowerCalibrationPointObj = null; 
         private System.Windows.Forms.Label label4;
-        private ExternalControls.DTMSle dtmSle_lowerCalibrationPoint;
+        protected ExternalControls.DTMSle dtmSle_lowerCalibrationPoint;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Button but_SetToLowerCalibrationPoint;
+        protected System.Windows.Forms.Button but_SetToLowerCalibrationPoint;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private DTMLabel dtmLabel_DefaultValue;
@@ -43,7 +43,7 @@ namespace SELTEVAN
         {
             NumberFormatInfo numFormat = (NumberFormatInfo)CultureInfo.CurrentCulture.NumberFormat.Clone();
             numFormat.NumberDecimalDigits = 3;
-            set_lower_calibration_point_current = 5.7f.ToString("N", numFormat); 
+            set_lower_calibration_point_current = CalibrationCurrent.ToString("N", numFormat); 
             InitializeComponent();
             UpdateDisplayText();
             UpdateFonts();
@@ -380,12 +380,12 @@ namespace SELTEVAN
             // Increase Retries for 0x40 and 0x45
             DTMHartCommand cmd40 = (DTMHartCommand)Parent.getAppDataMngr().getCmdObject("cmd_40");
             cmd40.NoOfRetries = 6;
-            DTMHartCommand cmd45 = (DTMHartCommand)Parent.getAppDataMngr().getCmdObject("cmd_45");
+            DTMHartCommand cmd45 = (DTMHartCommand)Parent.getAppDataMngr().getCmdObject(CalibrationCommand);
             cmd45.NoOfRetries = 6;
             
             SetButtonProperties();
             this.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
-            this.Output1LowerCalibrationPointObj = (RangeConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData", "CalibCurrentValueMinPoint");
+            this.Output1LowerCalibrationPointObj = (RangeConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData", CalibrationPointField);
             dtmSle_lowerCalibrationPoint.Init(Parent, GlobalHashTable.GetString); 
             this.Output1LowerCalibrationPointObj.RegisterCallBacksForValue(dtmSle_lowerCalibrationPoint);
             dtmSle_lowerCalibrationPoint.SetShortToolTipText("Lower Calibration Point");
@@ -476,7 +476,7 @@ namespace SELTEVAN
         {
             try
             {
-                DTMHartCommand cmd45 = (DTMHartCommand)_Parent.MainDTMObject.GlobalAppDataMngr.getCmdObject("cmd_45");
+                DTMHartCommand cmd45 = (DTMHartCommand)_Parent.MainDTMObject.GlobalAppDataMngr.getCmdObject(CalibrationCommand);
                 DTMHartCommand cmd40 = (DTMHartCommand)_Parent.MainDTMObject.GlobalAppDataMngr.getCmdObject("cmd_40");
                 // Increase Retries for 0x40 and 0x45
                 cmd45.NoOfRetries = 6;
@@ -484,7 +484,7 @@ namespace SELTEVAN
 
                 _Parent.MainDTMObject.Communicator.getLock();
                 IsCommandRunning = true;
-                DTMVariable var = (DTMVariable)_Parent.retrieveFieldFirstLevel("DTMVariableData", "DTMOutput1LowerCalibration4mA");
+                DTMVariable var = (DTMVariable)_Parent.retrieveFieldFirstLevel("DTMVariableData", CalibrationVariable);
                 var.SetGuiVal(Output1LowerCalibrationPointObj.ScreenVal);
                 _Parent.MainDTMObject.Communicator.SendCommand(cmd45);
                 //Write 4mA Command succeeded
@@ -620,16 +620,16 @@ namespace SELTEVAN
             this.but_Cancel.Text = GlobalHashTable.GetString("MISC_Cancel");
             this.label6.Text = GlobalHashTable.GetString("MISC_to");
             this.label5.Text = GlobalHashTable.GetString("MISC_from");
-            this.label4.Text = GlobalHashTable.GetString("P_CALIB_OUT_1_CALIB_4MA_01");
+            this.label4.Text = GlobalHashTable.GetString(TitleTextId);
             this.label3.Text = GlobalHashTable.GetString("MISC_MA_Value");
-            this.but_SetToLowerCalibrationPoint.Text = GlobalHashTable.GetString("MISC_Lower_Calibration_Point");
-            this.label2.Text = GlobalHashTable.GetString("P_CALIB_OUT_1_CALIB_4MA_03");
+            this.but_SetToLowerCalibrationPoint.Text = GlobalHashTable.GetString(ButtonTextId);
+            this.label2.Text = GlobalHashTable.GetString(InfoTextId);
             this.label1.Text = GlobalHashTable.GetString("MISC_Calibration_Mode");
             
             if (null != _Parent)
             {
                 _Parent.SetHelpKeyword(this, label4.Text);
-                dtmSle_lowerCalibrationPoint.SetShortToolTipText(GlobalHashTable.GetString("PT_141D"));
+                dtmSle_lowerCalibrationPoint.SetShortToolTipText(GlobalHashTable.GetString(ToolTipTextId));
             }
         }
         public void UpdateForUserLevel()

@@ -24,29 +24,10 @@ namespace SELTEVAN
 		private System.Windows.Forms.Label UnitLabel;
 		private System.Windows.Forms.Button OkButton;
 		private System.Windows.Forms.Button CancelBtn;
-		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.Container components = null;
 
 		public DistanceInput()
 		{
 			InitializeComponent();
-		}
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose( bool disposing )
-		{
-			if( disposing )
-			{
-				if(components != null)
-				{
-					components.Dispose();
-				}
-			}
-			base.Dispose( disposing );
 		}
 
 		#region Windows Form Designer generated code
