@@ -3,7 +3,7 @@
 // DTMVariableData (numbers MSB first, as DTMHartCommunicator sends and reads them; the bulk
 // blocks inside LSB first, as the DTM's data classes read them). Everything it reports comes
 // from its own state: a product level that rises and falls slowly in the tank, the
-// configuration written to it, and the echo its probe sees. Lengths are mm/10.
+// configuration written to it, and the echo its probe sees. Lengths are mm/10, thresholds mV.
 using System;
 using System.Collections.Generic;
 
@@ -16,6 +16,8 @@ namespace SELTEVAN.Device
         const double ProductEr = 2.0;
         const double LowerProductEr = 80.0;
         const long MasterPassword = 112233;
+        /// <summary>mV of one count of the echo curve.</summary>
+        const double MilliVoltsPerCount = 20000.0 / 8192;
 
         readonly object sync = new object();
         readonly Config config = new Config();
@@ -568,9 +570,9 @@ namespace SELTEVAN.Device
             m.CurveLength = (int)(offset + m.ProbeEndApparent) + 1000;
 
             m.LevelFound = m.Immersed > 0 && m.Distance >= blocking
-                && levelAmplitude * config.Get("N_LevelThresholdGain") / 5 >= config.Get("levelThreshold");
+                && levelAmplitude * MilliVoltsPerCount * config.Get("N_LevelThresholdGain") / 5 >= config.Get("levelThreshold");
             m.InterfaceFound = m.Interface && lower > 0
-                && interfaceAmplitude * config.Get("InterfaceThresholdGain") / 5 >= config.Get("InterfaceThreshold");
+                && interfaceAmplitude * MilliVoltsPerCount * config.Get("InterfaceThresholdGain") / 5 >= config.Get("InterfaceThreshold");
             long probe = config.Get("Probe_Length");
             double apparent = Math.Round((m.ProbeEndApparent - physicalProbeLength + probe) / Echo.Step) * Echo.Step;
             m.Er = m.Immersed > 0 ? Math.Pow((apparent - (probe - m.Immersed)) / m.Immersed, 2) : 1;

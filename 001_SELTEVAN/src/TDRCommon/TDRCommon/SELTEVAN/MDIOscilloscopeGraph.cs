@@ -818,14 +818,14 @@ namespace SELTEVAN
             if (IsLevelThreshold)
             {
                 PulseTypeVar.SetGuiVal("2");
-                ((RangeConfigParam)this.MainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "levelThreshold")).SetDeviceValAndGuiVal(NewThresholdValue.ToString(), false);
-                ((RangeConfigParam)this.MainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "N_LevelThresholdGain")).SetDeviceValAndGuiVal(DisplayedGain, false);
+                ((RangeConfigParam)this.MainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "levelThreshold")).SetDeviceValAndGuiVal(NewThresholdValue.ToString(), true);
+                ((RangeConfigParam)this.MainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "N_LevelThresholdGain")).SetDeviceValAndGuiVal(DisplayedGain, true);
             }
             else
             {
                 PulseTypeVar.SetGuiVal("3");
-                ((RangeConfigParam)this.MainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "InterfaceThreshold")).SetDeviceValAndGuiVal(NewThresholdValue.ToString(), false);
-                ((RangeConfigParam)this.MainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "InterfaceThresholdGain")).SetDeviceValAndGuiVal(DisplayedGain, false);
+                ((RangeConfigParam)this.MainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "InterfaceThreshold")).SetDeviceValAndGuiVal(NewThresholdValue.ToString(), true);
+                ((RangeConfigParam)this.MainDTMObj.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "InterfaceThresholdGain")).SetDeviceValAndGuiVal(DisplayedGain, true);
             }
             AmplitudeVar.SetGuiVal(NewThresholdValue.ToString());
             UpdateGraphStrings();
