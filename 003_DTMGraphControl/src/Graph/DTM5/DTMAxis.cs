@@ -256,7 +256,6 @@ namespace NS_DTMGraphControl {
       }
       set {
         _annotation = value;
-        _D1Axis.LabelStyle.Enabled = (value != AnnotationMethodEnum.NoAnnotation);
         if (value == AnnotationMethodEnum.AnnotateTimeLabels) {
           _D1Axis.IntervalType = DateTimeIntervalType.Seconds;
         } else if (value == AnnotationMethodEnum.AnnotateValueLabels) {
