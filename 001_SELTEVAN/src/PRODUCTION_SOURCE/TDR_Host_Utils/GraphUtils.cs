@@ -543,7 +543,7 @@ namespace SELTEVAN
                     else
                     {
                         GraphHost.Chart.DrawSeries("Current Output 1", Output1Copy, Color.FromArgb(255, 169, 255), 1,
-                            NS_DTMGraphControl.LinePatternEnum.None, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
+                            NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
                     }
 
                     if (GraphHost.ConfigDataObj.Output2PresentFlag_var.GuiVal == "1")
@@ -555,7 +555,7 @@ namespace SELTEVAN
                         else
                         {
                             GraphHost.Chart.DrawSeries("Current Output 2", Output2Copy, Color.Brown, 1,
-                                NS_DTMGraphControl.LinePatternEnum.None, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
+                                NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
                         }
                     }
 
@@ -694,7 +694,7 @@ namespace SELTEVAN
                         if (Chart.SeriesCollection["LevelConversion"] == null) // Not exists
                         {
                             Chart.DrawSeries("LevelConversion", ConvertPercentageArray, Color.FromArgb(146, 179, 252), 1,
-                                                NS_DTMGraphControl.LinePatternEnum.None, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
+                                                NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
                         }
                         else // Already exists
                         {
@@ -714,7 +714,7 @@ namespace SELTEVAN
                         if (Chart.SeriesCollection["InterfaceConversion"] == null) // Not exists
                         {
                             Chart.DrawSeries("InterfaceConversion", PeakAlphaPercentageArray, Color.FromArgb(181, 0, 109), 1,
-                                                NS_DTMGraphControl.LinePatternEnum.None, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
+                                                NS_DTMGraphControl.LinePatternEnum.Solid, NS_DTMGraphControl.GroupNumberEnum.ONE, false);
                         }
                         else // Already exists
                         {
