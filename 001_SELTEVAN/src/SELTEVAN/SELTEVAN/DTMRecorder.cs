@@ -413,11 +413,12 @@ namespace SELTEVAN
 		/// <param name="obj">any tdr data block</param>
 		private void EndRecording(object obj)
 		{
-			this.IsEnabled = false;
 			if(((MainDTM)this.mainDTMObj).mdiGraphMgr != null)
 			{
+				((MainDTM)this.mainDTMObj).mdiGraphMgr.SaveRecordFile(this.IsEnabled);
 				((MainDTM)this.mainDTMObj).mdiGraphMgr.IsRecordingOn = false;
 			}
+			this.IsEnabled = false;
 		}
 
 		/// <summary>
