@@ -107,6 +107,27 @@ namespace SELTEVAN.Tests
             }));
         }
 
+        /// <summary>The Save-as dialog of a recording, once it is shown.</summary>
+        static Form SaveAs()
+        {
+            foreach (Form form in Application.OpenForms)
+                if (form.Visible && form.Text == GlobalHashTable.GetString("SAVE_REC_FILE"))
+                    return form;
+            return null;
+        }
+
+        /// <summary>The first control of type T in a window that matches.</summary>
+        static T Find<T>(Control parent, Predicate<T> match) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                T found = child is T && match((T)child) ? (T)child : Find(child, match);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
         /// <summary>Points the charts of a graph window draw.</summary>
         static int Points(Control control)
         {
@@ -140,6 +161,29 @@ namespace SELTEVAN.Tests
             recorder.IsEnabled = false;
             Assert.True(frame.WaitFor(() => File.Exists(target) && !File.Exists(recorded)));
             return target;
+        }
+
+        /// <summary>
+        /// The data blocks of a record file. Records: type, length (2 bytes), data; first the header with the
+        /// categories, then the configuration.
+        /// </summary>
+        static int Blocks(FrameHarness frame, string fileName)
+        {
+            byte[] file = File.ReadAllBytes(fileName);
+            File.Delete(fileName);
+            Assert.Equal((byte)DTMRecorder.TYPE_HEADER, file[0]);
+            Assert.Equal(1, BitConverter.ToUInt16(file, 1));
+            Assert.Equal(frame.Dtm.CategoryByte, file[3]);
+            Assert.Equal((byte)DTMRecorder.TYPE_CONFIG_DATA, file[4]);
+            int blocks = 0, at = 4;
+            while (at < file.Length)
+            {
+                if (file[at] == DTMRecorder.TYPE_ANALYSIS_DATA || file[at] == DTMRecorder.TYPE_OSCILLOSCOPE_DATA)
+                    blocks++;
+                at += 3 + BitConverter.ToUInt16(file, at + 1);
+            }
+            Assert.Equal(file.Length, at);
+            return blocks;
         }
 
         /// <summary>Opens a record file offline as File - Open does.</summary>
@@ -228,26 +272,53 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J54: the oscilloscope draws the echo curve; dragging the level threshold arrow stores the threshold in the device.
+        // J53: Graphs - Non-trend - Measured values writes the values of the current block beside its bars.
         [Fact]
-        public void DraggingTheLevelThresholdArrowStoresItInTheDevice()
+        public void TheMeasuredValuesBoardShowsTheValueTexts()
+        {
+            Online((frame, window) =>
+            {
+                MDIGraphHost board = (MDIGraphHost)OpenGraph(window, "_MsrdValuesChkBox");
+                Dundas.Charting.WinControl.Axis axis = board.Chart.dundasChart.ChartAreas[0].AxisX;
+                string level = GlobalHashTable.GetString("PV_0_1401_0") + ":   ";
+                Assert.True(frame.WaitFor(() => axis.CustomLabels.Count > 0));
+                Assert.True(axis.LabelStyle.Enabled);
+                Assert.Contains(axis.CustomLabels, label => label.Text.StartsWith(level) && label.Text.EndsWith(" m") && label.Text.Length > level.Length + 2);
+            });
+        }
+
+        // J54: the level threshold arrow dragged below the level echo and released: the device takes the threshold (mV)
+        // at the gain of the curve, the dataset holds what was sent, and the next curves draw it where it was released.
+        [Fact]
+        public void DraggingTheLevelThresholdArrowStoresItInTheDeviceAndTheCurvesDrawItWhereReleased()
         {
             Online((frame, window) =>
             {
                 MDIOscilloscopeGraph scope = (MDIOscilloscopeGraph)OpenGraph(window, "_OscilloscopeChkBox");
                 Assert.True(frame.WaitFor(() => Points(scope) > 100));
 
-                long before = frame.Transmitter.GetParameter("levelThreshold");
+                DTMGraphControl chart = FrameHarness.Field<DTMGraphControl>(scope, "dtmGraphControl1");
                 Control arrow = (Control)Field(scope, "LvlTshldArrowPixBox");
+                int x = 0, y = 0;
+                chart.ConvertDataCoordToCoord(GroupNumberEnum.ONE, 0, 0.502, ref x, ref y);
                 Call(scope, "LvlTshldArrowMouseDown", arrow, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                Call(scope, "LvlTshldArrowMouseMove", arrow, new MouseEventArgs(MouseButtons.Left, 0, 0, -30, 0));
-                Call(scope, "LvlTshldArrowMouseUp", arrow, new MouseEventArgs(MouseButtons.Left, 1, 0, -30, 0));
+                Call(scope, "LvlTshldArrowMouseMove", arrow, new MouseEventArgs(MouseButtons.Left, 0, 0, y - arrow.Top, 0));
+                Call(scope, "LvlTshldArrowMouseUp", arrow, new MouseEventArgs(MouseButtons.Left, 1, 0, y - arrow.Top, 0));
+                double released = chart.SeriesCollection["Level Threshold"].DataArray[0].Y;
+                Assert.InRange(released, 0.45, 0.55);
 
-                Assert.True(frame.WaitFor(() => frame.Transmitter.GetParameter("levelThreshold") > before));
-                long after = frame.Transmitter.GetParameter("levelThreshold");
-                // the next curve carries the new threshold
-                Assert.True(frame.WaitFor(() => Current(frame).OscilloscopeDataObj != null
-                    && Current(frame).OscilloscopeDataObj.GeneralOscilloscopeDataObj.LevelThreshold == after));
+                long threshold = (long)Math.Round(released * 1000);
+                Assert.True(frame.WaitFor(() => frame.Transmitter.GetParameter("levelThreshold") == threshold));
+                ConfigData config = (ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData");
+                Assert.Equal(threshold.ToString(), config.levelThreshold_var.DeviceVal);
+                Assert.Equal(frame.Transmitter.GetParameter("N_LevelThresholdGain").ToString(), config.N_LevelThresholdGain_var.DeviceVal);
+
+                // a curve read after the release: drawn with the threshold where it was released, the level found above it
+                int next = Current(frame).Id + 2;
+                GraphUtils graphs = FrameHarness.Field<GraphUtils>(scope, "_GraphUtilsObj");
+                Assert.True(frame.WaitFor(() => graphs.LastDrawnOscilloscopeId >= next));
+                Assert.Equal(released, chart.SeriesCollection["Level Threshold"].DataArray[0].Y, 3);
+                Assert.Equal(EPulseFnStatus.MEASURED, Current(frame).TDRComputedDataObj.LevelPulseStatus);
             });
         }
 
@@ -274,23 +345,7 @@ namespace SELTEVAN.Tests
                 Assert.StartsWith("TDR_", Path.GetFileName(recording));
                 Assert.True(frame.WaitFor(() => File.Exists(recording)));
 
-                string target = Record(frame, "filled");
-                byte[] file = File.ReadAllBytes(target);
-                File.Delete(target);
-                // records: type, length (2 bytes), data; first the header with the categories, then the configuration
-                Assert.Equal((byte)DTMRecorder.TYPE_HEADER, file[0]);
-                Assert.Equal(1, BitConverter.ToUInt16(file, 1));
-                Assert.Equal(frame.Dtm.CategoryByte, file[3]);
-                Assert.Equal((byte)DTMRecorder.TYPE_CONFIG_DATA, file[4]);
-                int blocks = 0, at = 4;
-                while (at < file.Length)
-                {
-                    if (file[at] == DTMRecorder.TYPE_ANALYSIS_DATA || file[at] == DTMRecorder.TYPE_OSCILLOSCOPE_DATA)
-                        blocks++;
-                    at += 3 + BitConverter.ToUInt16(file, at + 1);
-                }
-                Assert.Equal(file.Length, at);
-                Assert.True(blocks > 5);
+                Assert.True(Blocks(frame, Record(frame, "filled")) > 5);
             });
         }
 
@@ -312,6 +367,36 @@ namespace SELTEVAN.Tests
                 // either of them: starts
                 recorder.EventBasedRecording(new string[] { "0", ">", "100000", "Or", "1", ">", "50000" }, -1);
                 Assert.True(frame.WaitFor(() => recorder.IsEnabled));
+            });
+        }
+
+        // J57: Tools - Recording options, from now on to a stop time: at the stop Save-as is offered and the
+        // recording is kept under the name chosen.
+        [Fact]
+        public void AScheduledRecordingIsKeptUnderTheNameChosenAtItsStop()
+        {
+            Online((frame, window) =>
+            {
+                WhenShown<RecordingOptionsDialog>(window, dialog =>
+                {
+                    dialog.FromNowOnRadioBtn.Checked = true;
+                    dialog.EndOnRadioButton.Checked = true;
+                    dialog.EndDateTimePicker.Value = DateTime.Now.AddSeconds(3);
+                    dialog.OkButton.PerformClick();
+                });
+                Click(window, "_RecordingOptionsBtn");
+
+                Form saveAs = null;
+                Assert.True(frame.WaitFor(() => (saveAs = SaveAs()) != null));
+                string recorded = frame.Dtm.GlobalData.DTMRecordFileName;
+                string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".rcf");
+                saveAs.Invoke(new MethodInvoker(delegate
+                {
+                    Find<ComboBox>(saveAs, box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
+                    Find<Button>(saveAs, button => button.Text == "Save").PerformClick();
+                }));
+                Assert.True(frame.WaitFor(() => File.Exists(target) && !File.Exists(recorded)));
+                Assert.True(Blocks(frame, target) > 5);
             });
         }
 
