@@ -375,8 +375,9 @@ namespace SELTEVAN.Device
                     o.Add((byte)((scope.Length + 99) / 100));
                     PutLe(o, Echo.Step, 4);
                     o.Add((byte)scopeGain);
-                    PutLe(o, config.Get("levelThreshold"), 2);
-                    PutLe(o, config.Get("InterfaceThreshold"), 2);
+                    // the curve's header gives the thresholds in counts, as the DTM reads them there
+                    PutLe(o, (long)Math.Round(config.Get("levelThreshold") / MilliVoltsPerCount), 2);
+                    PutLe(o, (long)Math.Round(config.Get("InterfaceThreshold") / MilliVoltsPerCount), 2);
                     o.Add((byte)(snapshot != null && config.Get("SnapshotValid") == 1 ? 1 : 0));
                     o.Add((byte)config.Get("SnapshotGain"));
                     break;

@@ -317,7 +317,8 @@ namespace SELTEVAN.Tests
                 int next = Current(frame).Id + 2;
                 GraphUtils graphs = FrameHarness.Field<GraphUtils>(scope, "_GraphUtilsObj");
                 Assert.True(frame.WaitFor(() => graphs.LastDrawnOscilloscopeId >= next));
-                Assert.Equal(released, chart.SeriesCollection["Level Threshold"].DataArray[0].Y, 3);
+                // within a count of the curve's header (2.4 mV)
+                Assert.InRange(chart.SeriesCollection["Level Threshold"].DataArray[0].Y, released - 0.0025, released + 0.0025);
                 Assert.Equal(EPulseFnStatus.MEASURED, Current(frame).TDRComputedDataObj.LevelPulseStatus);
             });
         }

@@ -285,13 +285,13 @@ namespace SELTEVAN
         }
 
         /// <summary>
-        /// A threshold (mV at its gain index) in V at the gain of the curve, one value per meter of probe.
+        /// A threshold (device counts at its gain index) in V at the gain of the curve, one value per meter of probe.
         /// </summary>
         private static float[] GetThresholdValues(short Threshold, int Gain, int CurveGain, int Count)
         {
             float[] Values = new float[Count];
             for (int i = 0; i < Count; i++)
-                Values[i] = ComputeAmplitudeAtSpecifiedGain((float)Threshold / GlobalVar.OSC_AMP_CONV_FACTOR, Gain, CurveGain);
+                Values[i] = ComputeAmplitudeAtSpecifiedGain(Threshold * VOLTS_PER_COUNT, Gain, CurveGain);
             return Values;
         }
 
