@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMUtil;
@@ -94,6 +95,16 @@ namespace SELTEVAN.Tests
                 steps.Add(Step(wizard).GetType().Name);
             }
             return steps;
+        }
+
+        /// <summary>Types a value into the edit box of a step's widget and tabs out to the wizard's buttons.</summary>
+        static void Type(FrameHarness frame, UdBase wizard, Control widget, string text)
+        {
+            TextBox box = Find<TextBox>(widget);
+            box.Focus();
+            box.Text = text;
+            ((Control)Button(wizard, 2)).Focus();
+            frame.WaitFor(() => false, 200);
         }
 
         static void Finish(UdBase wizard)
@@ -293,9 +304,13 @@ namespace SELTEVAN.Tests
                 setup.HARTAddress_var.GuiValWithDependency = "5";
 
                 Press(wizard, 1);
-                // The 4 mA step of a distance output edits Distance_4mA and says so.
-                Assert.IsType<ctrl_CO_Output1_4ma>(Step(wizard));
+                // The 4 mA step of a distance output edits Distance_4mA and says so; a value out of its range stops Next.
+                ctrl_CO_Output1_4ma step = Assert.IsType<ctrl_CO_Output1_4ma>(Step(wizard));
                 Assert.Equal("Distance 4mA Setting", ((Control)Step(wizard)).Controls[0].Controls[0].Text);
+                Type(frame, wizard, step.udGroupBox0_wca_Level_4mA, "99");
+                Assert.False(((Control)Button(wizard, 1)).Enabled);
+                Type(frame, wizard, step.udGroupBox0_wca_Level_4mA, 2.5.ToString("F3"));
+                Assert.Equal(25000, Convert.ToDouble(setup.Distance_4mA_var.GuiVal, CultureInfo.InvariantCulture));
                 Press(wizard, 0);
                 Assert.Equal(new string[] { "ctrl_CO_Output1_Function", "ctrl_CO_Output1_4ma", "ctrl_CO_Output1_20ma", "ctrl_CO_Output1_Range",
                     "ctrl_CO_Output1_ErrHandling", "ctrl_HARTAddressSetup", "ctrl_CO_Output2_Function", "ctrl_CO_Output2_Passive4ma",
@@ -304,6 +319,7 @@ namespace SELTEVAN.Tests
                 Finish(wizard);
                 Assert.Equal("1", Data(frame, "ConfigData").OutputFunction1_var.GuiVal);
                 Assert.Equal("5", Data(frame, "ConfigData").HARTAddress_var.GuiVal);
+                Assert.Equal(25000, Convert.ToDouble(Data(frame, "ConfigData").Distance_4mA_var.GuiVal, CultureInfo.InvariantCulture));
             }
         }
         #endregion

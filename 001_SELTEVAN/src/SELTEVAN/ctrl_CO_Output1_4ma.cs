@@ -856,7 +856,7 @@ namespace SELTEVAN
                         udGroupBox0_wca_Level_4mA.AppFieldName = strResolve[1];
                         if (baseMc != null)
                         {
-                            udGroupBox0_wca_Level_4mA.setIndex(setApp(strResolve[0], strResolve[1], strpVisibility[iterator], strpMandatory[iterator], strpEnabled[iterator], false, strpGUDTMUserLevel[iterator], this.getWindowParent().nCurrMode, (com.obdavio.dtmgen.DTMOm.BaseVar)baseMc));
+                            udGroupBox0_wca_Level_4mA.setIndex(setApp(strResolve[0], strResolve[1], strpVisibility[iterator], strpMandatory[iterator], strpEnabled[iterator], strpEnabled[iterator], strpGUDTMUserLevel[iterator], this.getWindowParent().nCurrMode, (com.obdavio.dtmgen.DTMOm.BaseVar)baseMc));
                             baseMc.RegisterCallBacks(udGroupBox0_wca_Level_4mA);
                         }
                     }
@@ -868,7 +868,7 @@ namespace SELTEVAN
                         udGroupBox0_wca_Level_4mA.AppFieldName = strResolve[1];
                         if (baseMc != null)
                         {
-                            udGroupBox0_wca_Level_4mA.setIndex(setApp(grName, strResolve[1], strpVisibility[iterator], strpMandatory[iterator], strpEnabled[iterator], false, strpGUDTMUserLevel[iterator], this.getWindowParent().nCurrMode, (com.obdavio.dtmgen.DTMOm.BaseVar)baseMc));
+                            udGroupBox0_wca_Level_4mA.setIndex(setApp(grName, strResolve[1], strpVisibility[iterator], strpMandatory[iterator], strpEnabled[iterator], strpEnabled[iterator], strpGUDTMUserLevel[iterator], this.getWindowParent().nCurrMode, (com.obdavio.dtmgen.DTMOm.BaseVar)baseMc));
                             baseMc.RegisterCallBacks(udGroupBox0_wca_Level_4mA);
                         }
                     }
