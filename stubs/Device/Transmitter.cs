@@ -333,14 +333,15 @@ namespace SELTEVAN.Device
                     break;
                 case 172:
                     {
-                        if (r[0] != 2 && r[0] != 3) { rc = 2; break; }
+                        // pulse types 0 reference, 2 level, 3 interface, 4 probe end; the reference (flange) and probe-end pulses are always on the curve
+                        if (r[0] == 1 || r[0] > 4) { rc = 2; break; }
                         short amplitude = (short)GetBe(r, 1, 2);
-                        config.Set(r[0] == 2 ? "levelThreshold" : "InterfaceThreshold", amplitude);
-                        config.Set(r[0] == 2 ? "N_LevelThresholdGain" : "InterfaceThresholdGain", r[3]);
+                        config.Set(r[0] == 2 ? "levelThreshold" : r[0] == 3 ? "InterfaceThreshold" : r[0] == 4 ? "N_ProbeEndThreshold1" : "SP_ReferenceThreshold", amplitude);
+                        config.Set(r[0] == 2 ? "N_LevelThresholdGain" : r[0] == 3 ? "InterfaceThresholdGain" : r[0] == 4 ? "ProbeEndGain1" : "SP_ReferenceGain", r[3]);
                         Reading now = Measure();
-                        bool found = r[0] == 2 ? now.LevelFound : now.InterfaceFound;
+                        bool found = r[0] == 2 ? now.LevelFound : r[0] == 3 ? now.InterfaceFound : true;
                         o.Add((byte)(found ? 0 : 1));
-                        PutBe(o, found ? (long)(r[0] == 2 ? now.Distance : now.InterfaceDistance) : 0, 4);
+                        PutBe(o, found ? (long)(r[0] == 2 ? now.Distance : r[0] == 3 ? now.InterfaceDistance : now.Pulses.Find(p => p.Type == (r[0] == 4 ? 4 : 1)).Distance) : 0, 4);
                         PutBe(o, amplitude, 2);
                         o.Add(r[3]);
                         break;

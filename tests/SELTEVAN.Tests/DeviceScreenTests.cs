@@ -329,6 +329,25 @@ namespace SELTEVAN.Tests
             }
         }
 
+        // J35: the probe-end threshold (pulse type 4) goes to the device and comes back in its answer
+        [Fact]
+        public void ProbeEndThresholdReachesTheDevice()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                DTMMenu menu = OpenOnline(frame);
+                ProbeEndThreshold screen = Show<ProbeEndThreshold>(frame, menu, "MT_Probe_end_threshold");
+                // typed into the amplitude and left for the gain, as a user does
+                TextBox amplitude = (TextBox)Field<DTMSle>(screen, "dtmSle_Param1").Controls[0];
+                amplitude.Focus();
+                amplitude.Text = 0.2.ToString(CultureInfo.CurrentCulture);
+                Field<DTMSle>(screen, "dtmSle_Param2").Controls[0].Focus();
+                Assert.True(frame.WaitFor(() => frame.Transmitter.GetParameter("N_ProbeEndThreshold1") == 200));
+                Assert.True(frame.WaitFor(() => Text(Field<DTMSle>(screen, "dtmSle_Dynamic2")) == 0.2.ToString("F3", CultureInfo.CurrentCulture)));
+                Idle(frame);
+            }
+        }
+
         // J35, the other thresholds through the same ThresholdBase
         [Fact]
         public void TheOtherThresholdScreensOpenOnline()
