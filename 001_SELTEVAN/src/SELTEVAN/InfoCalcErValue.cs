@@ -314,16 +314,23 @@ namespace SELTEVAN
             this.button_refresh.BackColor = _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonDisabledBackColor;
             this.button_refresh.ForeColor = this._Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonDisabledForeColor;
             IsCommandRunning = true;
-            if (this._Parent.sendCommand(this._Parent.getCmdObject("cmd_181")))
+            bool isRead = this._Parent.sendCommand(this._Parent.getCmdObject("cmd_181"));
+            if (isRead)
             {
                 // the device reports the Er times 10000
                 DTMVariable dtmErValueObj = (DTMVariable)_Parent.retrieveFieldFirstLevel("DTMVariableData", "DielectricConstant");
                 string er;
                 dtmErValueObj.GetGuiVal(out er);
                 dtmSle_Er_Value.SetControlValue(dtmErValueObj, (Convert.ToDouble(er) / 10000).ToString("F2"));
+                set_time_stamp();
             }
+            else
+            {
+                // refused (too little product on the probe): no value, and the time stays that of the last reading
+                dtmSle_Er_Value.SetControlValue(null, string.Empty);
+            }
+            Invoke(new MethodInvoker(delegate { dtmSle_Er_Value.SetValueType(isRead ? BaseConfigParam.eValueType.DeviceValue : BaseConfigParam.eValueType.Invalid); }));
             IsCommandRunning = false;
-            set_time_stamp();
             this.button_refresh.Enabled = true;
             this.button_refresh.BackColor = _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonActiveBackColor;
             this.button_refresh.ForeColor = this._Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonActiveForeColor;
