@@ -258,7 +258,8 @@ namespace SELTEVAN.Tests
             {
                 DTMMenu menu = OpenOnline(frame);
                 int before = DeviceLog().Length;
-                Show<ctrl_DeviceID>(frame, menu, "MT_Device_ID");
+                // the companion CPU's firmware as the transmitter reports it (cmd 130: 01 00 01 10)
+                Assert.Contains("1.0.1.16", ScreenText(Show<ctrl_DeviceID>(frame, menu, "MT_Device_ID")));
                 Assert.Contains("|" + Config(frame).TagNumber_var.ScreenVal + "|", ScreenText(Show<ctrl_TagNumber>(frame, menu, "MT_Tag_number")));
                 Show<ctrl_ProbeInformation>(frame, menu, "MT_Probe_information");
                 Show<ctrl_Application_mode>(frame, menu, "MT_Application_mode");

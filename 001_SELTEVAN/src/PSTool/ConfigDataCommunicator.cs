@@ -1563,6 +1563,8 @@ namespace SELTEVAN
                     RangeConfigParam MainCPU_Active_FirmwareVer = (RangeConfigParam)_MainDtm.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "MainCPU_Active_FirmwareVer");
                     MainCPU_Active_FirmwareVer.GuiVal = BackendVer;
                     CPUVer = FirmwareForm.GetFirmwareVersion(CompCPUActiveVer_Value);
+                    RangeConfigParam CompCPU_ActiveFirmwareVer = (RangeConfigParam)_MainDtm.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "CompCPU_ActiveFirmwareVer");
+                    CompCPU_ActiveFirmwareVer.GuiVal = CPUVer;
                     CheckBackEndCPUVersions(BackendVer, CPUVer);
                 }
                 else
