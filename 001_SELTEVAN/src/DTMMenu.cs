@@ -57,6 +57,7 @@ namespace SELTEVAN
                     // Connected while the window is open: read the configuration as on opening online
                     if (((MainDTM)MainDTMObj).IsConfigRead == false && MainDTMObj.download_invoke_id == null && MainDTMObj.upload_invoke_id == null) {
                         ((MainDTM)MainDTMObj).IsConfigRead = true;
+                        ((MainDTM)MainDTMObj).IsInitReadConfig = true;
                         Thread T = new Thread(new ThreadStart(this.ReadConfigThrdEntryPt));
                         MainDTMObj.GlobalData.ThreadPool.Add(T);
                         T.Start();
@@ -324,7 +325,8 @@ namespace SELTEVAN
             lock (MainDTMObj.GlobalData.OpenedWindowList)
             {
                 foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList) {
-                    cWindow.IsEnabled = false;
+                    // each window changes on its own thread, without waiting for it under the lock
+                    cWindow.BeginInvoke(new MethodInvoker(delegate { cWindow.IsEnabled = false; }));
                 }
             }
           
@@ -339,6 +341,7 @@ namespace SELTEVAN
 			gbl.IsConfigRead = true;
 			if (false == gbl.ConfigDtCommunicator.ReadFromDevice(ConfigDataCommunicator.CONFIG_SOURCE.FOREGROUND)) {
 				gbl.IsInitReadConfig	= false;
+				gbl.IsConfigRead = false;
 				DTMPrintMessage.LogDeviceCommunication("Exiting ReadConfigThrdEntryPt - Error getting config data. Cyclic Refresh won't start");
 				return;
 			}
@@ -348,7 +351,7 @@ namespace SELTEVAN
             lock (MainDTMObj.GlobalData.OpenedWindowList)
             {
                 foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList)
-                    cWindow.IsEnabled = true;
+                    cWindow.BeginInvoke(new MethodInvoker(delegate { cWindow.IsEnabled = true; }));
             }
 		}
 

@@ -48,13 +48,19 @@ namespace SELTEVAN.Tests
                 }
                 finally
                 {
-                    if (frame.Dtm.RecorderObj != null && frame.Dtm.RecorderObj.IsEnabled)
-                    {
-                        string recording = frame.Dtm.GlobalData.DTMRecordFileName;
-                        frame.Dtm.RecorderObj.IsEnabled = false;
-                        frame.WaitFor(() => !File.Exists(recording));
-                    }
+                    StopRecording(frame);
                 }
+            }
+        }
+
+        /// <summary>Stops the recording without keeping it (its file is deleted).</summary>
+        static void StopRecording(FrameHarness frame)
+        {
+            if (frame.Dtm.RecorderObj != null && frame.Dtm.RecorderObj.IsEnabled)
+            {
+                string recording = frame.Dtm.GlobalData.DTMRecordFileName;
+                frame.Dtm.RecorderObj.IsEnabled = false;
+                frame.WaitFor(() => !File.Exists(recording));
             }
         }
 
@@ -151,6 +157,34 @@ namespace SELTEVAN.Tests
             return window.dtmPlayer;
         }
         #endregion
+
+        // J03, J52: with the parameter and graph windows open, Connect reads the configuration once and both show the device's data.
+        [Fact]
+        public void ConnectWithBothWindowsOpenReadsTheDeviceOnceForBoth()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                try
+                {
+                    Control menu = frame.Open(FrameHarness.Parameter);
+                    frame.Open(FrameHarness.ViewGraph);
+                    int before = FrameHarness.DeviceLog().Length;
+
+                    frame.Connect();
+                    Assert.True(frame.WaitFor(() => ((Label)Field(menu, "_TitleLabel")).Text == "Device configuration summary"
+                        && frame.Dtm.GraphManagerObj != null && frame.Dtm.GraphManagerObj.DataBlockList.Count > 1),
+                        "messages: " + string.Join(" | ", frame.Messages.ToArray()));
+                    Assert.Equal("MISC_Data_From_Device", frame.Dtm.GlobalData.DataSrcStrId);
+                    string log = FrameHarness.DeviceLog().Substring(before);
+                    Assert.Equal(1, log.Split(new string[] { "Entering ReadFromDevice" }, StringSplitOptions.None).Length - 1);
+                    Assert.Empty(frame.Messages);
+                }
+                finally
+                {
+                    StopRecording(frame);
+                }
+            }
+        }
 
         // J52: online a data block is read every interval; TDRComputations places its pulses.
         [Fact]

@@ -1357,10 +1357,11 @@ namespace SELTEVAN
 				case "MISC_Online" :
 					if (!(MainDTMObj.download_invoke_id != null || MainDTMObj.upload_invoke_id != null))
 					{
-						if (!MainDTMObj.ProgressDlg.Visible)
+						if (!((MainDTM)MainDTMObj).IsConfigRead)
 						{
 							MainDTMObj.ProgressDlg.Title.Text = GlobalHashTable.GetString("MISC_Progress_Title");
 							MainDTMObj.ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Reading_Config");
+							((MainDTM)MainDTMObj).IsConfigRead = true;
 					
 							Thread t = new Thread(new ThreadStart(ReadConfigThrdEntryPt));
 						
@@ -1369,6 +1370,9 @@ namespace SELTEVAN
 						}
                         else
                         {
+                            // another window reads the configuration: the cyclic refresh waits for its end
+                            if (((MainDTM)MainDTMObj).IsInitReadConfig)
+                                IsEnabled = false;
                             StartCyclicRefresh();
                         }
 					}
@@ -1445,6 +1449,7 @@ namespace SELTEVAN
 			if (!((MainDTM)MainDTMObj).ConfigDtCommunicator.ReadFromDevice(ConfigDataCommunicator.CONFIG_SOURCE.FOREGROUND))
 			{
 				((MainDTM)MainDTMObj).IsInitReadConfig = false;
+				((MainDTM)MainDTMObj).IsConfigRead = false;
 				DTMPrintMessage.LogDeviceCommunication("Exiting ReadConfigThrdEntryPt - Error getting config data. Cyclic Refresh won't start");
 				return;
 			}

@@ -335,6 +335,7 @@ namespace SELTEVAN
 							MainDTMObj.ProgressDlg.Title.Text = GlobalHashTable.GetString("MISC_Progress_Title");
 							MainDTMObj.ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Reading_Config");
 							((MainDTM)MainDTMObj).IsConfigRead = true;
+							((MainDTM)MainDTMObj).IsInitReadConfig = true;
 							Thread T = new Thread(new ThreadStart(this.ReadConfigThrdEntryPt));
 							MainDTMObj.GlobalData.ThreadPool.Add(T);
 							T.Start();

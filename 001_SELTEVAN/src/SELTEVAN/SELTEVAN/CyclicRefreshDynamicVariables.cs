@@ -155,7 +155,8 @@ namespace SELTEVAN
 
 
 
-            foreach (WinBase sm in _MainDtm.GlobalData.OpenedWindowList)
+            // a copy: a window may open meanwhile, and each update waits for its window's thread
+            foreach (WinBase sm in _MainDtm.GlobalData.OpenedWindowList.ToArray())
             {
                 if (null != sm)
                 {
