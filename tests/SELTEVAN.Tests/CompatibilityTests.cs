@@ -47,6 +47,34 @@ namespace SELTEVAN.Tests
             }
         }
 
+        // J04, J05: after a refused device, the right one is read on reconnecting, and an upload shows what it read
+        [Fact]
+        public void AfterARefusedDeviceReconnectAndUploadShowTheDevicesData()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                byte deviceType = frame.Transmitter.DeviceType;
+                frame.Transmitter.DeviceType = 0xD7;
+                DTMMenu window = (DTMMenu)frame.Open(FrameHarness.Parameter);
+                frame.Connect();
+                Assert.True(frame.WaitFor(() => frame.Messages.Count > 0 && !frame.Dtm.IsInitReadConfig));
+
+                frame.Transmitter.DeviceType = deviceType;
+                frame.Disconnect();
+                frame.Connect();
+                Assert.True(frame.WaitFor(() => frame.Dtm.GlobalData.DataSrcStrId == "MISC_Data_From_Device" && !frame.Dtm.IsInitReadConfig));
+                window.CreateScreenInstance("MT_Tag_number");
+
+                Assert.True(frame.Dtm.UploadRequest("u1", string.Empty));
+                Assert.True(frame.WaitFor(() => frame.Frame.LogLines.Cast<object>().Any(line => line.ToString().EndsWith("  Upload finished"))));
+                // the window is back on the configuration summary, with the data source and the tree open
+                Assert.True(frame.WaitFor(() => FrameHarness.Field<Label>(window, "_TitleLabel").Text == "Device configuration summary"));
+                Assert.Equal(GlobalHashTable.GetString("MISC_Data_From_Device"), FrameHarness.Field<Label>(window, "_DataSrcLabel").Text);
+                Assert.True(FrameHarness.Field<TreeView>(window, "_TreeView").Nodes[0].IsExpanded);
+                Assert.Single(frame.Messages);
+            }
+        }
+
         [Fact]
         public void Output2NodesComeWithTheDevicesOutput2()
         {

@@ -61,6 +61,12 @@ namespace SELTEVAN {
             if (_instMain.upload_invoke_id == null) {
                 return;
             }
+            // The open windows show what was read, as the parameter window does after its own read
+            if (result) {
+                foreach (WinBase winobj in _instMain.GlobalData.OpenedWindowList.ToArray()) {
+                    winobj.UpdateState("MISC_Data_From_Device");
+                }
+            }
             _instMain.upload_invoke_id = null;
             _instMain.GlobalData.DTMEvents.OnUploadFinished(invoke_id, result);
         }
