@@ -1,11 +1,12 @@
 // Stands in for the FDT frame application: its main window, which is also the container it
 // hands to the DTM (IFdtContainer, IDtmEvents, IFdtDialog). It does the host's part of FDT 1.2
 // and no more: it creates the DTM and calls it as a frame does, lists the DTM's functions and
-// opens their windows, offers connect, disconnect, upload, download and a language, answers the DTM's
-// dialogs and shows the events the DTM raises.
+// opens their windows, offers connect, disconnect, upload, download and a language, keeps the DTM's
+// dataset in a project file, answers the DTM's dialogs and shows the events the DTM raises.
 using System;
 using System.Collections;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using Jigfdt.Fdt100;
@@ -56,6 +57,7 @@ namespace SELTEVAN.Frame
         readonly Hashtable windows = new Hashtable();
         readonly ArrayList startFunctions = new ArrayList();
         bool connectAtStart;
+        string project;
 
         readonly ListBox functionList = new ListBox();
         readonly ListBox logList = new ListBox();
@@ -70,6 +72,8 @@ namespace SELTEVAN.Frame
                     startFunctions.Add(args[++i]);
                 else if (args[i] == "--connect")
                     connectAtStart = true;
+                else if (args[i] == "--project" && i + 1 < args.Length)
+                    project = args[++i];
             }
 
             Text = "FDT frame - " + SystemTag;
@@ -83,6 +87,8 @@ namespace SELTEVAN.Frame
             AddButton(buttons, "Disconnect", delegate { Disconnect(); });
             AddButton(buttons, "Upload", delegate { Log("Upload " + (((IDtmOnlineParameter)dtm).UploadRequest(NewInvokeId(), string.Empty) ? "requested" : "refused")); });
             AddButton(buttons, "Download", delegate { Log("Download " + (((IDtmOnlineParameter)dtm).DownloadRequest(NewInvokeId(), string.Empty) ? "requested" : "refused")); });
+            AddButton(buttons, "Save project", delegate { ChooseProject(new SaveFileDialog(), SaveProject); });
+            AddButton(buttons, "Load project", delegate { ChooseProject(new OpenFileDialog(), LoadProject); });
             // The frame's language, handed to the DTM (the language id in front of each name)
             ComboBox languages = new ComboBox();
             languages.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -114,11 +120,14 @@ namespace SELTEVAN.Frame
             Controls.Add(buttons);
             Controls.Add(statusPanel);
 
-            // Create the DTM and bring it up as a frame does.
+            // Create the DTM and bring it up as a frame does: new, or with its dataset from the project.
             communication = new Communication(transmitter);
             dtm = new MainDTM();
             dtm.Environment(SystemTag, this);
-            dtm.InitNew(DeviceType);
+            if (project == null)
+                dtm.InitNew(DeviceType);
+            else
+                LoadProject(project);
             dtm.SetLanguage(0x0409);
             dtm.Config(UserInfo);
             SetCommunication();
@@ -211,6 +220,30 @@ namespace SELTEVAN.Frame
             dtm.PrepareToReleaseCommunication();
             dtm.ReleaseCommunication();
             communicationSet = false;
+        }
+
+        /// <summary>Keeps the DTM's dataset in the project file (IPersistStreamInit.Save).</summary>
+        public void SaveProject(string fileName)
+        {
+            using (FileStream file = new FileStream(fileName, FileMode.Create))
+                ((MainDTM)dtm).Save(new ProjectStream(file), true);
+            Log("Project saved to " + fileName);
+        }
+
+        /// <summary>Gives the DTM the dataset kept in the project file (IPersistStreamInit.Load).</summary>
+        public void LoadProject(string fileName)
+        {
+            using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                ((MainDTM)dtm).Load(new ProjectStream(file));
+            Log("Project loaded from " + fileName);
+        }
+
+        void ChooseProject(FileDialog dialog, Action<string> action)
+        {
+            dialog.Filter = "Project (*.prj)|*.prj|All files (*.*)|*.*";
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                action(dialog.FileName);
+            dialog.Dispose();
         }
 
         /// <summary>

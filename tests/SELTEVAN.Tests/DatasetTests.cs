@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using com.obdavio.dtmgen.DTMCommunicator;
 using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
+using SELTEVAN.Frame;
 using Xunit;
 using static SELTEVAN.Tests.FrameHarness;
 
@@ -193,44 +194,6 @@ namespace SELTEVAN.Tests
             }
         }
 
-        /// <summary>The frame's project stream (IStream), in memory.</summary>
-#pragma warning disable 618
-        class ProjectStream : UCOMIStream
-        {
-            public readonly MemoryStream Data = new MemoryStream();
-
-            public void Read(byte[] pv, int cb, IntPtr pcbRead)
-            {
-                int read = Data.Read(pv, 0, cb);
-                if (pcbRead != IntPtr.Zero)
-                    Marshal.WriteInt32(pcbRead, read);
-            }
-
-            public void Write(byte[] pv, int cb, IntPtr pcbWritten)
-            {
-                Data.Write(pv, 0, cb);
-                if (pcbWritten != IntPtr.Zero)
-                    Marshal.WriteInt32(pcbWritten, cb);
-            }
-
-            public void Seek(long dlibMove, int dwOrigin, IntPtr plibNewPosition)
-            {
-                long position = Data.Seek(dlibMove, (SeekOrigin)dwOrigin);
-                if (plibNewPosition != IntPtr.Zero)
-                    Marshal.WriteInt64(plibNewPosition, position);
-            }
-
-            public void SetSize(long libNewSize) { Data.SetLength(libNewSize); }
-            public void Stat(out STATSTG pstatstg, int grfStatFlag) { pstatstg = new STATSTG { cbSize = Data.Length }; }
-            public void Commit(int grfCommitFlags) { }
-            public void CopyTo(UCOMIStream pstm, long cb, IntPtr pcbRead, IntPtr pcbWritten) { throw new NotSupportedException(); }
-            public void Revert() { }
-            public void LockRegion(long libOffset, long cb, int dwLockType) { }
-            public void UnlockRegion(long libOffset, long cb, int dwLockType) { }
-            public void Clone(out UCOMIStream ppstm) { throw new NotSupportedException(); }
-        }
-#pragma warning restore 618
-
         [Fact]
         public void DatasetSavedInTheProjectLoadsBackEqual()
         {
@@ -238,9 +201,10 @@ namespace SELTEVAN.Tests
             {
                 ConfigData config = (ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData");
                 Threshold(frame).GuiVal = "-130";
-                ProjectStream project = new ProjectStream();
+                MemoryStream memory = new MemoryStream();
+                ProjectStream project = new ProjectStream(memory);
                 frame.Dtm.Save(project, true);
-                byte[] data = project.Data.ToArray();
+                byte[] data = memory.ToArray();
                 Assert.Equal(new byte[] { 0x43, 0xE4, 0xFF, 0xFF }, new[] { data[0], data[1], data[2], data[3] });
                 Assert.Equal(data.Length - 16, BitConverter.ToInt32(data, 12));
 
@@ -254,6 +218,30 @@ namespace SELTEVAN.Tests
                 Assert.Empty(frame.Messages);
                 Assert.Equal("-130", Threshold(frame).GuiVal);
                 Assert.Equal(saved, config.BundleData(BundleDataCategory.All));
+            }
+        }
+
+        // J07: the frame keeps the dataset in its project file; a DTM it creates from the project has it back
+        [Fact]
+        public void TheFrameSavesTheDatasetInItsProjectAndANewDtmLoadsIt()
+        {
+            string project = Path.GetTempFileName();
+            try
+            {
+                using (FrameHarness frame = new FrameHarness())
+                {
+                    Threshold(frame).GuiVal = "-130";
+                    frame.Frame.SaveProject(project);
+                }
+                using (FrameHarness frame = new FrameHarness("--project", project))
+                {
+                    Assert.Equal("-130", Threshold(frame).GuiVal);
+                    Assert.Empty(frame.Messages);
+                }
+            }
+            finally
+            {
+                File.Delete(project);
             }
         }
     }

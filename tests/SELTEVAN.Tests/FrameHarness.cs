@@ -41,7 +41,7 @@ namespace SELTEVAN.Tests
             public readonly List<string> Messages = new List<string>();
             public DialogResult Answer = DialogResult.OK;
 
-            public TestFrame() : base(new string[0])
+            public TestFrame(string[] args) : base(args)
             {
             }
 
@@ -80,10 +80,11 @@ namespace SELTEVAN.Tests
                 return reader.ReadToEnd();
         }
 
-        public FrameHarness()
+        /// <summary>The frame started with its command line (e.g. --project and a file).</summary>
+        public FrameHarness(params string[] args)
         {
             Application.ThreadException += OnThreadException;
-            frame = new TestFrame();
+            frame = new TestFrame(args);
             frame.Show();
             Application.DoEvents();
         }
