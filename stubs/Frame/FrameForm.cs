@@ -77,7 +77,7 @@ namespace SELTEVAN.Frame
             }
 
             Text = "FDT frame - " + SystemTag;
-            ClientSize = new Size(720, 420);
+            ClientSize = new Size(860, 420);
 
             FlowLayoutPanel buttons = new FlowLayoutPanel();
             buttons.Dock = DockStyle.Top;
@@ -187,6 +187,7 @@ namespace SELTEVAN.Frame
         {
             Button button = new Button();
             button.Text = text;
+            button.AutoSize = true;
             button.Click += click;
             parent.Controls.Add(button);
         }
