@@ -322,12 +322,9 @@ namespace SELTEVAN
 		/// </summary>
 		private void ReadConfigThrdEntryPt()
 		{
-            lock (MainDTMObj.GlobalData.OpenedWindowList)
-            {
-                foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList) {
-                    // each window changes on its own thread, without waiting for it under the lock
-                    cWindow.BeginInvoke(new MethodInvoker(delegate { cWindow.IsEnabled = false; }));
-                }
+            // a copy, not under the lock: a window changes on its own thread, which may be waiting for the lock
+            foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList.ToArray()) {
+                cWindow.IsEnabled = false;
             }
           
 		    MainDTM gbl = (MainDTM) MainDTMObj;
@@ -348,11 +345,8 @@ namespace SELTEVAN
 			gbl.IsInitReadConfig = false;
 			UpdateState("MISC_Data_From_Device");
 			// Enable All screens
-            lock (MainDTMObj.GlobalData.OpenedWindowList)
-            {
-                foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList)
-                    cWindow.BeginInvoke(new MethodInvoker(delegate { cWindow.IsEnabled = true; }));
-            }
+            foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList.ToArray())
+                cWindow.IsEnabled = true;
 		}
 
 	    public override void processOnCloseWindow(Object ev)
