@@ -57,6 +57,7 @@ namespace SELTEVAN
                     // Connected while the window is open: read the configuration as on opening online
                     if (((MainDTM)MainDTMObj).IsConfigRead == false && MainDTMObj.download_invoke_id == null && MainDTMObj.upload_invoke_id == null) {
                         ((MainDTM)MainDTMObj).IsConfigRead = true;
+                        ((MainDTM)MainDTMObj).IsInitReadConfig = true;
                         Thread T = new Thread(new ThreadStart(this.ReadConfigThrdEntryPt));
                         MainDTMObj.GlobalData.ThreadPool.Add(T);
                         T.Start();
@@ -321,11 +322,9 @@ namespace SELTEVAN
 		/// </summary>
 		private void ReadConfigThrdEntryPt()
 		{
-            lock (MainDTMObj.GlobalData.OpenedWindowList)
-            {
-                foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList) {
-                    cWindow.IsEnabled = false;
-                }
+            // a copy, not under the lock: a window changes on its own thread, which may be waiting for the lock
+            foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList.ToArray()) {
+                cWindow.IsEnabled = false;
             }
           
 		    MainDTM gbl = (MainDTM) MainDTMObj;
@@ -339,17 +338,15 @@ namespace SELTEVAN
 			gbl.IsConfigRead = true;
 			if (false == gbl.ConfigDtCommunicator.ReadFromDevice(ConfigDataCommunicator.CONFIG_SOURCE.FOREGROUND)) {
 				gbl.IsInitReadConfig	= false;
+				gbl.IsConfigRead = false;
 				DTMPrintMessage.LogDeviceCommunication("Exiting ReadConfigThrdEntryPt - Error getting config data. Cyclic Refresh won't start");
 				return;
 			}
 			gbl.IsInitReadConfig = false;
 			UpdateState("MISC_Data_From_Device");
 			// Enable All screens
-            lock (MainDTMObj.GlobalData.OpenedWindowList)
-            {
-                foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList)
-                    cWindow.IsEnabled = true;
-            }
+            foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList.ToArray())
+                cWindow.IsEnabled = true;
 		}
 
 	    public override void processOnCloseWindow(Object ev)
