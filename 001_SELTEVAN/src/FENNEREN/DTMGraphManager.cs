@@ -889,7 +889,7 @@ namespace SELTEVAN
 				cParent = null;
 				panel = null;
 
-				if (InvokeRequired) BeginInvoke(new MethodInvoker(Controls.Clear)); else Controls.Clear();
+				if (IsHandleCreated && InvokeRequired) BeginInvoke(new MethodInvoker(Controls.Clear)); else if (!IsDisposed) Controls.Clear();
 
 				FieldInfo menuItemsField = typeof(MenuItem).GetField("allCreatedMenuItems",
 					BindingFlags.Static | BindingFlags.NonPublic);
