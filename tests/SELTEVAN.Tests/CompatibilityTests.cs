@@ -66,7 +66,7 @@ namespace SELTEVAN.Tests
                 window.CreateScreenInstance("MT_Tag_number");
 
                 Assert.True(frame.Dtm.UploadRequest("u1", string.Empty));
-                Assert.True(frame.WaitFor(() => frame.Frame.LogLines.Cast<object>().Any(line => line.ToString().EndsWith("  Upload finished"))));
+                Assert.True(frame.WaitFor(() => FrameHarness.Logged(frame, "Upload finished")));
                 // the window is back on the configuration summary, with the data source and the tree open
                 Assert.True(frame.WaitFor(() => FrameHarness.Field<Label>(window, "_TitleLabel").Text == "Device configuration summary"));
                 Assert.Equal(GlobalHashTable.GetString("MISC_Data_From_Device"), FrameHarness.Field<Label>(window, "_DataSrcLabel").Text);

@@ -339,10 +339,7 @@ namespace SELTEVAN.Tests
                 DTMMenu menu = OpenOnline(frame);
                 ProbeEndThreshold screen = Show<ProbeEndThreshold>(frame, menu, "MT_Probe_end_threshold");
                 // typed into the amplitude and left for the gain, as a user does
-                TextBox amplitude = (TextBox)Field<DTMSle>(screen, "dtmSle_Param1").Controls[0];
-                amplitude.Focus();
-                amplitude.Text = 0.2.ToString(CultureInfo.CurrentCulture);
-                Field<DTMSle>(screen, "dtmSle_Param2").Controls[0].Focus();
+                FrameHarness.Type(frame, Field<DTMSle>(screen, "dtmSle_Param1"), Field<DTMSle>(screen, "dtmSle_Param2").Controls[0], 0.2.ToString(CultureInfo.CurrentCulture));
                 Assert.True(frame.WaitFor(() => frame.Transmitter.GetParameter("N_ProbeEndThreshold1") == 200));
                 Assert.True(frame.WaitFor(() => Text(Field<DTMSle>(screen, "dtmSle_Dynamic2")) == 0.2.ToString("F3", CultureInfo.CurrentCulture)));
                 Idle(frame);

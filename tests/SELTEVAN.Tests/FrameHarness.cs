@@ -166,6 +166,43 @@ namespace SELTEVAN.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
+        /// <summary>The first control of type T inside a window (the first that matches, where a match is given).</summary>
+        public static T Find<T>(Control parent, Predicate<T> match = null) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                T found = child is T && (match == null || match((T)child)) ? (T)child : Find(child, match);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>Types a value into the edit box of a widget and leaves it for another control, as a user tabbing out does.</summary>
+        public static void Type(FrameHarness frame, Control widget, Control other, string text)
+        {
+            TextBox box = widget as TextBox ?? Find<TextBox>(widget);
+            box.Focus();
+            frame.WaitFor(() => false, 100);
+            box.Text = text;
+            other.Focus();
+            frame.WaitFor(() => false, 200);
+        }
+
+        /// <summary>
+        /// Stops the recording the graph window started without keeping it (its file is deleted), so that
+        /// closing asks for no file name.
+        /// </summary>
+        public static void StopRecording(FrameHarness frame)
+        {
+            if (frame.Dtm.RecorderObj != null && frame.Dtm.RecorderObj.IsEnabled)
+            {
+                string recording = frame.Dtm.GlobalData.DTMRecordFileName;
+                frame.Dtm.RecorderObj.IsEnabled = false;
+                frame.WaitFor(() => !File.Exists(recording));
+            }
+        }
+
         /// <summary>Whether the frame logged the line (e.g. "Download finished").</summary>
         public static bool Logged(FrameHarness frame, string line)
         {

@@ -48,19 +48,8 @@ namespace SELTEVAN.Tests
                 }
                 finally
                 {
-                    StopRecording(frame);
+                    FrameHarness.StopRecording(frame);
                 }
-            }
-        }
-
-        /// <summary>Stops the recording without keeping it (its file is deleted).</summary>
-        static void StopRecording(FrameHarness frame)
-        {
-            if (frame.Dtm.RecorderObj != null && frame.Dtm.RecorderObj.IsEnabled)
-            {
-                string recording = frame.Dtm.GlobalData.DTMRecordFileName;
-                frame.Dtm.RecorderObj.IsEnabled = false;
-                frame.WaitFor(() => !File.Exists(recording));
             }
         }
 
@@ -119,18 +108,6 @@ namespace SELTEVAN.Tests
             foreach (Form form in Application.OpenForms)
                 if (form.Visible && form.Text == GlobalHashTable.GetString("SAVE_REC_FILE"))
                     return form;
-            return null;
-        }
-
-        /// <summary>The first control of type T in a window that matches.</summary>
-        static T Find<T>(Control parent, Predicate<T> match) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                T found = child is T && match((T)child) ? (T)child : Find(child, match);
-                if (found != null)
-                    return found;
-            }
             return null;
         }
 
@@ -225,7 +202,7 @@ namespace SELTEVAN.Tests
                 }
                 finally
                 {
-                    StopRecording(frame);
+                    FrameHarness.StopRecording(frame);
                 }
             }
         }
@@ -427,8 +404,8 @@ namespace SELTEVAN.Tests
                 string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".rcf");
                 saveAs.Invoke(new MethodInvoker(delegate
                 {
-                    Find<ComboBox>(saveAs, box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
-                    Find<Button>(saveAs, button => button.Text == "Save").PerformClick();
+                    FrameHarness.Find<ComboBox>(saveAs, box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = target;
+                    FrameHarness.Find<Button>(saveAs, button => button.Text == "Save").PerformClick();
                 }));
                 Assert.True(frame.WaitFor(() => File.Exists(target) && !File.Exists(recorded)));
                 Assert.True(Blocks(frame, target) > 5);

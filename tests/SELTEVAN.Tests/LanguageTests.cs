@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -43,10 +42,7 @@ namespace SELTEVAN.Tests
                 }
                 finally
                 {
-                    // the recording the graph window started goes, so that closing asks for no file name
-                    string recording = frame.Dtm.GlobalData.DTMRecordFileName;
-                    frame.Dtm.RecorderObj.IsEnabled = false;
-                    frame.WaitFor(() => !File.Exists(recording));
+                    StopRecording(frame);
                 }
             }
         }

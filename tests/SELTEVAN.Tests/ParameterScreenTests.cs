@@ -47,28 +47,6 @@ namespace SELTEVAN.Tests
             return screens.Controls.Count > 0 ? screens.Controls[0] : null;
         }
 
-        /// <summary>Types a value into the edit box of a widget and leaves it, as a user tabbing out does.</summary>
-        static void Type(FrameHarness frame, Control widget, Control other, string text)
-        {
-            TextBox box = widget as TextBox ?? Find<TextBox>(widget);
-            box.Focus();
-            frame.WaitFor(() => false, 100);
-            box.Text = text;
-            other.Focus();
-            frame.WaitFor(() => false, 200);
-        }
-
-        static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                T found = child as T ?? Find<T>(child);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
         static DTMMenu OpenOnline(FrameHarness frame)
         {
             DTMMenu menu = (DTMMenu)frame.Open(FrameHarness.Parameter);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using com.obdavio.dtmgen.csguilib;
 using com.obdavio.dtmgen.DTMUtil;
 using Xunit;
+using static SELTEVAN.Tests.FrameHarness;
 
 namespace SELTEVAN.Tests
 {
@@ -17,19 +18,6 @@ namespace SELTEVAN.Tests
         static ConfigData Data(FrameHarness frame, string name)
         {
             return (ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject(name);
-        }
-
-        static T Find<T>(Control root) where T : Control
-        {
-            foreach (Control control in root.Controls)
-            {
-                if (control is T)
-                    return (T)control;
-                T found = Find<T>(control);
-                if (found != null)
-                    return found;
-            }
-            return null;
         }
 
         /// <summary>
@@ -95,16 +83,6 @@ namespace SELTEVAN.Tests
                 steps.Add(Step(wizard).GetType().Name);
             }
             return steps;
-        }
-
-        /// <summary>Types a value into the edit box of a step's widget and tabs out to the wizard's buttons.</summary>
-        static void Type(FrameHarness frame, UdBase wizard, Control widget, string text)
-        {
-            TextBox box = Find<TextBox>(widget);
-            box.Focus();
-            box.Text = text;
-            ((Control)Button(wizard, 2)).Focus();
-            frame.WaitFor(() => false, 200);
         }
 
         static void Finish(UdBase wizard)
@@ -307,9 +285,9 @@ namespace SELTEVAN.Tests
                 // The 4 mA step of a distance output edits Distance_4mA and says so; a value out of its range stops Next.
                 ctrl_CO_Output1_4ma step = Assert.IsType<ctrl_CO_Output1_4ma>(Step(wizard));
                 Assert.Equal("Distance 4mA Setting", ((Control)Step(wizard)).Controls[0].Controls[0].Text);
-                Type(frame, wizard, step.udGroupBox0_wca_Level_4mA, "99");
+                Type(frame, step.udGroupBox0_wca_Level_4mA, (Control)Button(wizard, 2), "99");
                 Assert.False(((Control)Button(wizard, 1)).Enabled);
-                Type(frame, wizard, step.udGroupBox0_wca_Level_4mA, 2.5.ToString("F3"));
+                Type(frame, step.udGroupBox0_wca_Level_4mA, (Control)Button(wizard, 2), 2.5.ToString("F3"));
                 Assert.Equal(25000, Convert.ToDouble(setup.Distance_4mA_var.GuiVal, CultureInfo.InvariantCulture));
                 Press(wizard, 0);
                 Assert.Equal(new string[] { "ctrl_CO_Output1_Function", "ctrl_CO_Output1_4ma", "ctrl_CO_Output1_20ma", "ctrl_CO_Output1_Range",
