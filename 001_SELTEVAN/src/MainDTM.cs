@@ -411,10 +411,13 @@ namespace SELTEVAN
             {
                 Comm.OnDisconnectResponse(invokeId, response);
                 _CommunicationReference = string.Empty;
-                GlobalData.DTMState = DTMGlobalData.evviraState.CommSet;
+                // Offline, not CommSet: a command still running does not connect again while the frame releases the communication
+                GlobalData.DTMState = DTMGlobalData.evviraState.Offline;
                 GlobalData.UserAccessLevel = DTMGlobalData.ACCESS_LEVEL_DEFAULT_OFFLINE;
                 // The windows drop the WHG state offline: the device's features are read again on the next read or write
                 ConfigDtCommunicator.IsDeviceFeaturesRead = false;
+                // and the next Connect reads the configuration again
+                IsConfigRead = false;
                 UpdateWindowsState(DTMGlobalData.STRING_ID_OFFLINE);
             }
             _UserFunctions.PostOnDisconnectResponse(invokeId, response);

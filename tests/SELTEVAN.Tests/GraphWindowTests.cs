@@ -207,6 +207,31 @@ namespace SELTEVAN.Tests
             }
         }
 
+        // J03, J52: Disconnect with the graph window open stays offline; the next Connect reads the device and the blocks come again.
+        [Fact]
+        public void DisconnectWithTheGraphWindowOpenStaysOfflineAndTheNextConnectReadsAgain()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                frame.Open(FrameHarness.ViewGraph);
+                for (int round = 0; round < 2; round++)
+                {
+                    int before = FrameHarness.DeviceLog().Length;
+                    frame.Connect();
+                    Assert.True(frame.WaitFor(() => frame.Dtm.GraphManagerObj != null && frame.Dtm.GraphManagerObj.DataBlockList.Count > 1),
+                        "round " + round + "; messages: " + string.Join(" | ", frame.Messages.ToArray()));
+                    Assert.Contains("Entering ReadFromDevice", FrameHarness.DeviceLog().Substring(before));
+
+                    frame.Disconnect();
+                    Assert.True(frame.WaitFor(() => frame.Dtm.CyclicRefreshManager == null));
+                    frame.WaitFor(() => false, 3000);
+                    Assert.Equal("Offline", frame.Frame.State);
+                    Assert.Null(frame.Dtm.CyclicRefreshManager);
+                    Assert.Empty(frame.Messages);
+                }
+            }
+        }
+
         // J52: online a data block is read every interval; TDRComputations places its pulses.
         [Fact]
         public void OnlineEachBlockCarriesTheMeasuredValuesAndThePulsesPlacedOnTheProbe()
