@@ -1346,6 +1346,12 @@ namespace SELTEVAN
 
 		public override void UpdateState(string ChangedTo)
 		{
+			// On the window's own thread: the read threads report the device's features
+			if (InvokeRequired && IsHandleCreated)
+			{
+				BeginInvoke(new MethodInvoker(delegate { UpdateState(ChangedTo); }));
+				return;
+			}
 			Thread CloseThread;
 			switch (ChangedTo)
 			{
@@ -1536,6 +1542,12 @@ namespace SELTEVAN
 		{
 			set
 			{
+				// On the window's own thread: the read threads set it
+				if (InvokeRequired && IsHandleCreated)
+				{
+					BeginInvoke(new MethodInvoker(delegate { IsEnabled = value; }));
+					return;
+				}
 				base.Enabled = value;
 				commandBarManager.Enabled = value;
 				_ToolBarCtrl.Enabled = value;
