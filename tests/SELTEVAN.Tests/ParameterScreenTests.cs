@@ -164,6 +164,21 @@ namespace SELTEVAN.Tests
         }
 
         [Fact]
+        public void ConversionTableLevelTitleFollowsTheTableLengthUnit()
+        {
+            using (FrameHarness frame = new FrameHarness())
+            {
+                DTMMenu menu = (DTMMenu)frame.Open(FrameHarness.Parameter);
+                MassVolumeTable screen = Assert.IsType<MassVolumeTable>(Click(frame, menu, "MT_Conversion_table"));
+                Label title = Field<Label>(screen, "label5");
+                Assert.EndsWith(" (m)", title.Text);
+
+                Config(frame).Table_LengthUnit_var.GuiValWithDependency = "48"; // cm
+                Assert.True(frame.WaitFor(() => title.Text.EndsWith(" (cm)")));
+            }
+        }
+
+        [Fact]
         public void FeetInchAndCustomUnitsConvert()
         {
             DTMConversion conversion = UserDTMConversion.GetUserDTMConversion();

@@ -17,7 +17,7 @@ namespace SELTEVAN
 		private void InitializeDTMComponent()
 		{
 			this.dtmSle1 = new ExternalControls.DTMSle();
-			this.dtmSle1.Location = new Point(186, 21);
+			this.dtmSle1.Location = new Point(210, 21);
 			this.dtmSle1.Size = new Size(219, 24);
 			this.dtmLabel1 = new ExternalControls.DTMLabel();
 			this.dtmLabel1.Location = new Point(186, 54);

@@ -313,12 +313,14 @@ namespace SELTEVAN
 
 			len = (ListConfigParam)(this._Parent.retrieveFieldFirstLevel("ConfigData","Table_LengthUnit")); 
 
+			this.dtmLabel3.TextChanged +=new EventHandler(this.LengthUnitChanged);
 			len.RegisterCallBacksForValue(this.dtmLabel3);
 			
 	
 
 			vol = (ListConfigParam)(this._Parent.retrieveFieldFirstLevel("ConfigData","Table_ConversionUnit")); 
 
+			this.dtmLabel4.TextChanged +=new EventHandler(this.ConversionUnitChanged);
 			vol.RegisterCallBacksForValue(this.dtmLabel4);																					  
 
 			System.Windows.Forms.DataGridTableStyle style;
