@@ -34,8 +34,10 @@ namespace SELTEVAN.Tests
                 Assert.True(frame.WaitFor(() => frame.Frame.State == "Online"));
             }
             DTMMenu menu = (DTMMenu)frame.Open(FrameHarness.Parameter);
+            // online, the read ends with the summary screen, which would replace a screen opened before it
             if (online)
-                Assert.True(frame.WaitFor(() => frame.Dtm.IsConfigRead && !frame.Dtm.IsInitReadConfig && GlobalVar.NewDependencies));
+                Assert.True(frame.WaitFor(() => frame.Dtm.IsConfigRead && !frame.Dtm.IsInitReadConfig && GlobalVar.NewDependencies
+                    && Find<InformationBase>(menu) != null));
             if (before != null)
                 before();
             menu.CreateScreenInstance(treeNodeTag);
