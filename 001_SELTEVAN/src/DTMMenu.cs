@@ -355,6 +355,9 @@ namespace SELTEVAN
                 HeartCtl.stop();
             }
             HeartCtl = null;
+            // The dynamic values are read for this window: their thread ends with it
+            if (null != GetCyclicallyDynamicVariables)
+                GetCyclicallyDynamicVariables.Stop();
 
             foreach (IParamScreenInterface BaseControl in _ScreensPanel.Controls) {
                 BaseControl.UnRegisterCallBacks();

@@ -221,6 +221,19 @@ namespace SELTEVAN.Tests
         /// <summary>Closes the DTM's windows, disconnects and releases the DTM, as the frame does on closing.</summary>
         public void Dispose()
         {
+            // Windows and connection end first, and the threads the DTM started end before it is released:
+            // PrepareToRelease aborts those still running (one aborted in its wait for the device ended the
+            // test host), and one left running would run into the next test's windows.
+            foreach (Form window in frame.OwnedForms)
+                window.Close();
+            Disconnect();
+            WaitFor(delegate
+            {
+                foreach (Thread thread in Dtm.GlobalData.ThreadPool.ToArray())
+                    if (thread != null && thread.IsAlive)
+                        return false;
+                return true;
+            });
             frame.Close();
             frame.Dispose();
             Application.DoEvents();
