@@ -210,6 +210,12 @@ namespace SELTEVAN
 		{
 			set
 			{
+				// On the window's own thread: the recorder's thread sets it
+				if (InvokeRequired && IsHandleCreated)
+				{
+					BeginInvoke(new MethodInvoker(delegate { IsRecordingOn = value; }));
+					return;
+				}
 				if(_Record_PicBox.Enabled)
                 {
 					if(value)
@@ -889,7 +895,7 @@ namespace SELTEVAN
 				cParent = null;
 				panel = null;
 
-				if (IsHandleCreated && InvokeRequired) BeginInvoke(new MethodInvoker(Controls.Clear)); else if (!IsDisposed) Controls.Clear();
+				if (IsHandleCreated) BeginInvoke(new MethodInvoker(Controls.Clear));
 
 				FieldInfo menuItemsField = typeof(MenuItem).GetField("allCreatedMenuItems",
 					BindingFlags.Static | BindingFlags.NonPublic);
