@@ -480,19 +480,25 @@ namespace SELTEVAN
 
 			if(retVal == true)
 			{
-				but_SetToLowerCalibrationPoint.Enabled = false;
-				but_OK.Enabled = true;
-				but_Cancel.Enabled = true;
+				Invoke(new MethodInvoker(delegate
+				{
+					but_SetToLowerCalibrationPoint.Enabled = false;
+					but_OK.Enabled = true;
+					but_Cancel.Enabled = true;
+				}));
 				calibrationRunning = true;
 			}
 			IsCommandRunning = false;
 			if(retVal == false)
 			{
-				this.but_OK.Enabled = false;
-				this.but_Cancel.Enabled = false;
+				Invoke(new MethodInvoker(delegate
+				{
+					this.but_OK.Enabled = false;
+					this.but_Cancel.Enabled = false;
+				}));
 				messgString = GlobalHashTable.GetString("M_CAL_LOCK");
 				DTMPrintMessage.ShowWarningFDTUserDialog(messgString, _Parent.MainDTMObject);
-				but_SetToLowerCalibrationPoint.Enabled = true;
+				Invoke(new MethodInvoker(delegate { but_SetToLowerCalibrationPoint.Enabled = true; }));
 
 			}
 		}
@@ -561,9 +567,12 @@ namespace SELTEVAN
 
                 IsCommandRunning = false;
 
-                but_SetToLowerCalibrationPoint.Enabled = true;
-                but_OK.Enabled = false;
-                but_Cancel.Enabled = false;
+                Invoke(new MethodInvoker(delegate
+                {
+                    but_SetToLowerCalibrationPoint.Enabled = true;
+                    but_OK.Enabled = false;
+                    but_Cancel.Enabled = false;
+                }));
                 calibrationRunning = false;
             }
             finally { _Parent.MainDTMObject.Communicator.releaseLock(); }
@@ -615,9 +624,12 @@ namespace SELTEVAN
             _Parent.sendCommand(_Parent.getCmdObject("cmd_66"));
 
 
-			but_SetToLowerCalibrationPoint.Enabled = true;
-			but_OK.Enabled = false;
-			but_Cancel.Enabled = false;
+			Invoke(new MethodInvoker(delegate
+			{
+				but_SetToLowerCalibrationPoint.Enabled = true;
+				but_OK.Enabled = false;
+				but_Cancel.Enabled = false;
+			}));
 			calibrationRunning = false;
 
 			IsCommandRunning = false;

@@ -310,9 +310,12 @@ namespace SELTEVAN
 
         private void SendCommand()
         {
-            this.button_refresh.Enabled = false;
-            this.button_refresh.BackColor = _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonDisabledBackColor;
-            this.button_refresh.ForeColor = this._Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonDisabledForeColor;
+            Invoke(new MethodInvoker(delegate
+            {
+                this.button_refresh.Enabled = false;
+                this.button_refresh.BackColor = _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonDisabledBackColor;
+                this.button_refresh.ForeColor = this._Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonDisabledForeColor;
+            }));
             IsCommandRunning = true;
             bool isRead = this._Parent.sendCommand(this._Parent.getCmdObject("cmd_181"));
             if (isRead)
@@ -331,13 +334,22 @@ namespace SELTEVAN
             }
             Invoke(new MethodInvoker(delegate { dtmSle_Er_Value.SetValueType(isRead ? BaseConfigParam.eValueType.DeviceValue : BaseConfigParam.eValueType.Invalid); }));
             IsCommandRunning = false;
-            this.button_refresh.Enabled = true;
-            this.button_refresh.BackColor = _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonActiveBackColor;
-            this.button_refresh.ForeColor = this._Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonActiveForeColor;
+            Invoke(new MethodInvoker(delegate
+            {
+                this.button_refresh.Enabled = true;
+                this.button_refresh.BackColor = _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonActiveBackColor;
+                this.button_refresh.ForeColor = this._Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.WizardButtonActiveForeColor;
+            }));
         }
 
         public void set_time_stamp()
         {
+            // On the window's own thread, as the screen's command thread calls it
+            if (InvokeRequired && IsHandleCreated)
+            {
+                Invoke(new MethodInvoker(set_time_stamp));
+                return;
+            }
             this.textBox_LastReadDate.Text = DateTime.Now.ToShortDateString();
             this.textBox_LastReadTime.Text = DateTime.Now.ToShortTimeString();
         }

@@ -296,18 +296,21 @@ namespace SELTEVAN
 		}
 		public void SendCommand()
 		{
-			if(cmd136Val=="0")
+			Invoke(new MethodInvoker(delegate
 			{
-				this.button1.Enabled = false;
-				this.button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
-				this.button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;		
-			}
-			else if (cmd136Val=="2")
-			{
-				this.button3.Enabled = false;
-				this.button3.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
-				this.button3.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;		
-			}
+				if(cmd136Val=="0")
+				{
+					this.button1.Enabled = false;
+					this.button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
+					this.button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;		
+				}
+				else if (cmd136Val=="2")
+				{
+					this.button3.Enabled = false;
+					this.button3.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
+					this.button3.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;		
+				}
+			}));
 			IsCommandRunning = true;
 			Reset = (RangeConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData","ResetType");
 			Reset.GuiVal = cmd136Val;
@@ -320,18 +323,21 @@ namespace SELTEVAN
 			}
       
 			IsCommandRunning = false;
-			if(cmd136Val=="0")
+			Invoke(new MethodInvoker(delegate
 			{
-				this.button1.Enabled = true;
-				this.button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-				this.button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;		
-			}
-			else if (cmd136Val=="2")
-			{
-				this.button3.Enabled = true;
-				this.button3.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-				this.button3.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;	
-			}
+				if(cmd136Val=="0")
+				{
+					this.button1.Enabled = true;
+					this.button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+					this.button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;		
+				}
+				else if (cmd136Val=="2")
+				{
+					this.button3.Enabled = true;
+					this.button3.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+					this.button3.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;	
+				}
+			}));
 		}
 		public void InvokeCommand()
 		{

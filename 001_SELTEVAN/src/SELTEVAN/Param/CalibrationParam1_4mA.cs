@@ -442,20 +442,26 @@ namespace SELTEVAN
             bool commandStatusDone40 = _Parent.sendCommand(_Parent.getCmdObject("cmd_40"));
             if (_Parent.MainDTMObject.GlobalData.PVAnalogOutputFixed)
             {
-                but_SetToLowerCalibrationPoint.Enabled = false;
-                but_OK.Enabled = true;
-                but_Cancel.Enabled = true;
+                Invoke(new MethodInvoker(delegate
+                {
+                    but_SetToLowerCalibrationPoint.Enabled = false;
+                    but_OK.Enabled = true;
+                    but_Cancel.Enabled = true;
+                }));
 
                 calibrationRunning = true;
             }
             IsCommandRunning = false; 
             if (!commandStatusDone40)
             {
-                but_OK.Enabled = false;
-                but_Cancel.Enabled = false;
+                Invoke(new MethodInvoker(delegate
+                {
+                    but_OK.Enabled = false;
+                    but_Cancel.Enabled = false;
+                }));
                 messageText = GlobalHashTable.GetString("M_CAL_LOCK");
                 DTMPrintMessage.ShowWarningFDTUserDialog(messageText, _Parent.MainDTMObject);
-                but_SetToLowerCalibrationPoint.Enabled = true;
+                Invoke(new MethodInvoker(delegate { but_SetToLowerCalibrationPoint.Enabled = true; }));
             }
         }
 
@@ -500,9 +506,12 @@ namespace SELTEVAN
                 _Parent.MainDTMObject.Communicator.SendCommand(cmd40);
 
                 IsCommandRunning = false; 
-                but_SetToLowerCalibrationPoint.Enabled = true;
-                but_OK.Enabled = false;
-                but_Cancel.Enabled = false;
+                Invoke(new MethodInvoker(delegate
+                {
+                    but_SetToLowerCalibrationPoint.Enabled = true;
+                    but_OK.Enabled = false;
+                    but_Cancel.Enabled = false;
+                }));
 
                 calibrationRunning = false;
 
@@ -544,9 +553,12 @@ namespace SELTEVAN
             if (!_Parent.MainDTMObject.GlobalData.PVAnalogOutputFixed)
             {
                 //Enable the fields once the output is no longer fixed
-                this.but_SetToLowerCalibrationPoint.Enabled = true;
-                this.but_OK.Enabled = false;
-                this.but_Cancel.Enabled = false;
+                Invoke(new MethodInvoker(delegate
+                {
+                    this.but_SetToLowerCalibrationPoint.Enabled = true;
+                    this.but_OK.Enabled = false;
+                    this.but_Cancel.Enabled = false;
+                }));
                 calibrationRunning = false;
             }
             IsCommandRunning = false;

@@ -378,29 +378,29 @@ namespace SELTEVAN
 
         private void SendCommand_ForFixedCurrent()
         {
-            button_Set.Enabled = false;
+            Invoke(new MethodInvoker(delegate { button_Set.Enabled = false; }));
             if (SendCommand(_SetValue))
             {
                 IsOutputFixed = true;
-                button_Release.Enabled = true;
+                Invoke(new MethodInvoker(delegate { button_Release.Enabled = true; }));
             }
             else
             {
                 DTMPrintMessage.ShowWarningFDTUserDialog(GlobalHashTable.GetString("M_CAL_LOCK"), _Parent.MainDTMObject);
-                button_Set.Enabled = true;
+                Invoke(new MethodInvoker(delegate { button_Set.Enabled = true; }));
             }
         }
 
         private void SendCommand_ForRelease()
         {
-            button_Release.Enabled = false;
+            Invoke(new MethodInvoker(delegate { button_Release.Enabled = false; }));
             if (SendCommand(0.0f))
             {
                 IsOutputFixed = false;
-                button_Set.Enabled = true;
+                Invoke(new MethodInvoker(delegate { button_Set.Enabled = true; }));
             }
             else
-                button_Release.Enabled = true;
+                Invoke(new MethodInvoker(delegate { button_Release.Enabled = true; }));
         }
 
         /// <summary>

@@ -172,6 +172,12 @@ namespace SELTEVAN
 	
 		private void EnableDisableClearLog()
 		{
+			// On the window's own thread, as the screen's command thread calls it
+			if (InvokeRequired && IsHandleCreated)
+			{
+				Invoke(new MethodInvoker(EnableDisableClearLog));
+				return;
+			}
 			if(_Parent.MainDTMObject.GlobalData.UserAccessLevel == 2 || _Parent.MainDTMObject.GlobalData.UserAccessLevel == 3 )
 			{
 				this.button4.Enabled=true;
@@ -355,12 +361,15 @@ namespace SELTEVAN
 
 		public void SendCommand()
 		{
-			button1.Enabled=false;
-			button4.Enabled=false;
-			button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
-			button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
-			button4.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
-			button4.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+			Invoke(new MethodInvoker(delegate
+			{
+				button1.Enabled=false;
+				button4.Enabled=false;
+				button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
+				button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+				button4.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
+				button4.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+			}));
 
 			if(buttonNum==4)
 			{
@@ -374,7 +383,7 @@ namespace SELTEVAN
 							
 					try
 					{
-						Cursor=System.Windows.Forms.Cursors.WaitCursor;
+						Invoke(new MethodInvoker(delegate { Cursor=System.Windows.Forms.Cursors.WaitCursor; }));
 						IsCommandRunning=true;
 						((DTMHartCommunicator)_Parent.MainDTMObject.Communicator).getLock();
 						DTMHartCommand cmdCommand=(DTMHartCommand)_Parent.MainDTMObject.GlobalAppDataMngr.getCmdObject("cmd_164");
@@ -383,7 +392,7 @@ namespace SELTEVAN
 						_Parent.MainDTMObject.Communicator.SendCommand(cmdCommand);
 						if(cmdCommand.CurrentResponseCode==0)
 						{
-							_dataTable1.Clear();
+							Invoke(new MethodInvoker(delegate { _dataTable1.Clear(); }));
 						}
 						else
 						{
@@ -394,7 +403,7 @@ namespace SELTEVAN
 					{
 						((DTMHartCommunicator)_Parent.MainDTMObject.Communicator).releaseLock();
 						IsCommandRunning=false;
-						Cursor=System.Windows.Forms.Cursors.Default;
+						Invoke(new MethodInvoker(delegate { Cursor=System.Windows.Forms.Cursors.Default; }));
 						buttonNum=2;
 					}
 				}
@@ -408,7 +417,7 @@ namespace SELTEVAN
 				BaseVar pVar4= (BaseVar)_Parent.MainDTMObject.GlobalAppDataMngr.retrieveFieldFirstLevel("DTMVariableData", "NumberOfErrors");
 				log = new LogData();
 					
-				Cursor=System.Windows.Forms.Cursors.WaitCursor;
+				Invoke(new MethodInvoker(delegate { Cursor=System.Windows.Forms.Cursors.WaitCursor; }));
 				if(cmdStartBulk != null && cmdActualBulk != null && cmdTerminateBulk != null && pVar3 != null)
 				{
 					IsCommandRunning=true;
@@ -420,12 +429,15 @@ namespace SELTEVAN
 				}
 				IsCommandRunning=true;
 				MDIPanelForm.SendMessage(this.Handle, 1030, new System.IntPtr(System.Convert.ToInt32(false)), System.IntPtr.Zero);
-				Cursor=System.Windows.Forms.Cursors.Default;
+				Invoke(new MethodInvoker(delegate { Cursor=System.Windows.Forms.Cursors.Default; }));
 			}//if(buttonNum==4)
 			
-			button1.Enabled=true;
-			button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-			button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+			Invoke(new MethodInvoker(delegate
+			{
+				button1.Enabled=true;
+				button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+				button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+			}));
 
 			EnableDisableClearLog();
 		}

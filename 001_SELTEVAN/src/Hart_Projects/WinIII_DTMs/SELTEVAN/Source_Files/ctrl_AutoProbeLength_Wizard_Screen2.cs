@@ -303,15 +303,21 @@ namespace SELTEVAN
         /// </summary>
         private void Send_174()
         {
-            StartRecordingButton.Enabled = false;
-            StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
-            StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+            Invoke(new MethodInvoker(delegate
+            {
+                StartRecordingButton.Enabled = false;
+                StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
+                StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+            }));
             DTMCommand cmd = (DTMCommand)((WinBase)_Parent).MainDTMObject.GlobalAppDataMngr.getCmdObject("cmd_174");
             DTMCommand cmd175 = (DTMCommand)((WinBase)_Parent).MainDTMObject.GlobalAppDataMngr.getCmdObject("cmd_175");
             DTMHartCommunicator comm = (DTMHartCommunicator)((WinBase)_Parent).MainDTMObject.Communicator;
             comm.SendCommand(cmd);
             IsAutoProbeLengthRunning = true;
-            StartRecordingButton.Text = "Running...";
+            Invoke(new MethodInvoker(delegate
+            {
+                StartRecordingButton.Text = "Running...";
+            }));
             DateTime startTime = DateTime.Now;
             if (cmd.CurrentResponseCode == 0)
             {
@@ -328,83 +334,119 @@ namespace SELTEVAN
                         if (cmd175.CurrentResponseCode == 9)
                         {
                             DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Info_AutoProbeLength_Not_Started"), ((WinBase)_Parent).MainDTMObject);
-                            StartRecordingButton.Enabled = true;
-                            StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                            StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
-                            IsAutoProbeLengthRunning = false;
-                            StartRecordingButton.Text = "Start";
+                            Invoke(new MethodInvoker(delegate
+                            {
+                                StartRecordingButton.Enabled = true;
+                                StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                                StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                                IsAutoProbeLengthRunning = false;
+                                StartRecordingButton.Text = "Start";
+                            }));
                         }
                         else
                         {
                             DTMVariable bvStatus = (DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "AutoProbeLengthStatus");
                             if (bvStatus.GuiVal == "0")   //In-progress
                             {
-                                StartRecordingButton.ForeColor = Color.White;
-                                StartRecordingButton.BackColor = Color.White;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    StartRecordingButton.ForeColor = Color.White;
+                                    StartRecordingButton.BackColor = Color.White;
+                                }));
                                 System.Threading.Thread.Sleep(2000);
-                                StartRecordingButton.ForeColor = Color.SpringGreen;
-                                StartRecordingButton.BackColor = Color.SpringGreen;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    StartRecordingButton.ForeColor = Color.SpringGreen;
+                                    StartRecordingButton.BackColor = Color.SpringGreen;
+                                }));
                                 System.Threading.Thread.Sleep(500);
-                                StartRecordingButton.ForeColor = Color.White;
-                                StartRecordingButton.BackColor = Color.White;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    StartRecordingButton.ForeColor = Color.White;
+                                    StartRecordingButton.BackColor = Color.White;
+                                }));
                                 System.Threading.Thread.Sleep(1000);
-                                StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
-                                StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
+                                    StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+                                }));
                                 System.Threading.Thread.Sleep(8000);
                                 start = true;
                             }
                             else if (bvStatus.GuiVal == "1")   //Completed Successfully
                             {
-                                StartRecordingButton.Enabled = false;
-                                StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                                StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    StartRecordingButton.Enabled = false;
+                                    StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                                    StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                                }));
                                 DTMVariable bvCalculatedLength = (DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "CalculatedSensorLength");
                                 RangeConfigParam bvProbeLength = (RangeConfigParam)((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData_Setup", "Probe_Length");
                                 bvProbeLength.GuiVal = bvCalculatedLength.GuiVal;
                                 IsAutoProbeLengthRunning = false;
-                                StartRecordingButton.Visible = false;
-                                IsAutoProbeLengthExecuted = true;
-                                udGroupBox0_st_wca_StartAutoProbeLengthRecording.Text = GlobalHashTable.GetString("Message_GoToAutoProbeLengthResults");
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    StartRecordingButton.Visible = false;
+                                    IsAutoProbeLengthExecuted = true;
+                                    udGroupBox0_st_wca_StartAutoProbeLengthRecording.Text = GlobalHashTable.GetString("Message_GoToAutoProbeLengthResults");
+                                }));
                             }
                             else if (bvStatus.GuiVal == "3")       // Value too low
                             {
                                 DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Info_AutoProbeLength_Not_Successful_Value_Too_Low"), ((WinBase)_Parent).MainDTMObject);
-                                StartRecordingButton.Enabled = true;
-                                StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                                StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
-                                IsAutoProbeLengthRunning = false;
-                                StartRecordingButton.Text = "Start";
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    StartRecordingButton.Enabled = true;
+                                    StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                                    StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                                    IsAutoProbeLengthRunning = false;
+                                    StartRecordingButton.Text = "Start";
+                                }));
                             }
                             else
                             {
                                 DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Info_AutoProbeLength_Not_Successful"), ((WinBase)_Parent).MainDTMObject);
-                                StartRecordingButton.Enabled = true;
-                                StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                                StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
-                                IsAutoProbeLengthRunning = false;
-                                StartRecordingButton.Text = "Start";
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    StartRecordingButton.Enabled = true;
+                                    StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                                    StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                                    IsAutoProbeLengthRunning = false;
+                                    StartRecordingButton.Text = "Start";
+                                }));
                             }
                         }
                     }
                     else
                     {
                         DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Info_AutoProbeLength_Error"), ((WinBase)_Parent).MainDTMObject);
-                        StartRecordingButton.Enabled = true;
-                        StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                        StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
-                        IsAutoProbeLengthRunning = false;
-                        StartRecordingButton.Text = "Start";
+                        Invoke(new MethodInvoker(delegate
+                        {
+                            StartRecordingButton.Enabled = true;
+                            StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                            StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                            IsAutoProbeLengthRunning = false;
+                            StartRecordingButton.Text = "Start";
+                        }));
                     }
                 }
             }
             else
             {
-                StartRecordingButton.Enabled = true;
-                StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                Invoke(new MethodInvoker(delegate
+                {
+                    StartRecordingButton.Enabled = true;
+                    StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                    StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                }));
                 DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Info_AutoProbeLength_Not_Started"), ((WinBase)_Parent).MainDTMObject);
                 IsAutoProbeLengthRunning = false;
-                StartRecordingButton.Text = "Start";
+                Invoke(new MethodInvoker(delegate
+                {
+                    StartRecordingButton.Text = "Start";
+                }));
             }
         }
     }

@@ -282,15 +282,18 @@ namespace SELTEVAN
 		private void Send_41_48()
 		{
 			// initially disabled the start button when command execution is going on.
-			button1.Enabled = false;
-            button1.BackColor =
-                _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterButtonDisabledBackColor;
-            button1.ForeColor =
-                _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterButtonDisabledForeColor;
+			Invoke(new MethodInvoker(delegate
+			{
+				button1.Enabled = false;
+                button1.BackColor =
+                    _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterButtonDisabledBackColor;
+                button1.ForeColor =
+                    _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterButtonDisabledForeColor;
+			}));
 			try
 			{
 				// set the pointer to hour grass
-				Cursor = Cursors.WaitCursor;
+				Invoke(new MethodInvoker(delegate { Cursor = Cursors.WaitCursor; }));
 
 				// Acquire Communication Lock
 				_Parent.MainDTMObject.Communicator.getLock();
@@ -326,14 +329,17 @@ namespace SELTEVAN
 				_Parent.MainDTMObject.Communicator.releaseLock();
 
 				// restore back the the pointer to normal
-				Cursor = Cursors.Default;
+				Invoke(new MethodInvoker(delegate { Cursor = Cursors.Default; }));
 			}
 			// once command execution completes enable the start button
-			button1.Enabled = true;
-            button1.BackColor =
-                _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterButtonActiveBackColor;
-            button1.ForeColor =
-                _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterButtonActiveForeColor;
+			Invoke(new MethodInvoker(delegate
+			{
+				button1.Enabled = true;
+                button1.BackColor =
+                    _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterButtonActiveBackColor;
+                button1.ForeColor =
+                    _Parent.MainDTMObject.GlobalData.OEMCustomizationsObj.ParameterButtonActiveForeColor;
+			}));
 		}
 
 		public void PopulateInitialTableValues()

@@ -340,9 +340,12 @@ namespace SELTEVAN
 
         void Send_168()
         {
-            this.StartRecordingButton.Enabled = false;
-            this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
-            this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+            Invoke(new MethodInvoker(delegate
+            {
+                this.StartRecordingButton.Enabled = false;
+                this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
+                this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+            }));
 
             DTMVariable SnapshotVal1 = (DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "SnapshotVal1");
             DTMVariable SnapshotVal2 = (DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "SnapshotVal2");
@@ -362,7 +365,10 @@ namespace SELTEVAN
             DTMHartCommunicator objDTMHC = (DTMHartCommunicator)((WinBase)_Parent).MainDTMObject.Communicator;
             objDTMHC.SendCommand(dc168);
             IsSnapshotRunning = true;
-            StartRecordingButton.Text = "Running...";
+            Invoke(new MethodInvoker(delegate
+            {
+                StartRecordingButton.Text = "Running...";
+            }));
 
             System.DateTime myDate1 = System.DateTime.Now;
 
@@ -383,37 +389,55 @@ namespace SELTEVAN
                         if (dc169.CurrentResponseCode == (int)EVVIRA_Response_Codes.DTM_WRITE_NOT_ALLOWED)
                         {
                             DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Info_Snapshot_Not_Started"), ((WinBase)_Parent).MainDTMObject);
-                            this.StartRecordingButton.Enabled = true;
-                            this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                            this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
-                            IsSnapshotRunning = false;
+                            Invoke(new MethodInvoker(delegate
+                            {
+                                this.StartRecordingButton.Enabled = true;
+                                this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                                this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                                IsSnapshotRunning = false;
                         
-                            StartRecordingButton.Text = "Start";
+                                StartRecordingButton.Text = "Start";
+                            }));
                         }
                         else
                         {
                             DTMVariable dv = (DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "SnapshotStatus");
                             if (dv.GuiVal == "1")
                             {
-                                this.StartRecordingButton.ForeColor = System.Drawing.Color.White;
-                                this.StartRecordingButton.BackColor = System.Drawing.Color.White;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    this.StartRecordingButton.ForeColor = System.Drawing.Color.White;
+                                    this.StartRecordingButton.BackColor = System.Drawing.Color.White;
+                                }));
                                 Thread.Sleep(2000);
-                                this.StartRecordingButton.ForeColor = System.Drawing.Color.SpringGreen;
-                                this.StartRecordingButton.BackColor = System.Drawing.Color.SpringGreen;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    this.StartRecordingButton.ForeColor = System.Drawing.Color.SpringGreen;
+                                    this.StartRecordingButton.BackColor = System.Drawing.Color.SpringGreen;
+                                }));
                                 Thread.Sleep(500);
-                                this.StartRecordingButton.ForeColor = System.Drawing.Color.White;
-                                this.StartRecordingButton.BackColor = System.Drawing.Color.White;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    this.StartRecordingButton.ForeColor = System.Drawing.Color.White;
+                                    this.StartRecordingButton.BackColor = System.Drawing.Color.White;
+                                }));
                                 Thread.Sleep(1000);
-                                this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
-                                this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
+                                    this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;
+                                }));
                                 Thread.Sleep(8000);
                                 bContinue = true;
                             }
                             else if (dv.GuiVal == "0")
                             {
-                                this.StartRecordingButton.Enabled = false;
-                                this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                                this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    this.StartRecordingButton.Enabled = false;
+                                    this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                                    this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                                }));
                                 DTMVariable SnapshotGain = (DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "SnapshotGain");
                                 RangeConfigParam SP_Snapshot_2nd = (RangeConfigParam)((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData_Setup", "SnapshotGain");
                                 SP_Snapshot_2nd.GuiVal = SnapshotGain.GuiVal;
@@ -428,8 +452,11 @@ namespace SELTEVAN
 
                                 IsSnapshotRunning = false;
                                 IsSnapshotExecuted = true;
-                                this.StartRecordingButton.Visible = false;
-                                udGroupBox0_st_wca_StartSnapshotRecording.Text = GlobalHashTable.GetString("Message_GoToSnapshotResults");
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    this.StartRecordingButton.Visible = false;
+                                    udGroupBox0_st_wca_StartSnapshotRecording.Text = GlobalHashTable.GetString("Message_GoToSnapshotResults");
+                                }));
                                 ListConfigParam SP_1st = (ListConfigParam)((WinBase)_Parent).retrieveFieldFirstLevel("ConfigData_Setup", "SP_Snapshot_1stm");
                                 SP_1st.GuiVal = "1";
 
@@ -444,36 +471,48 @@ namespace SELTEVAN
                             else
                             {
                                 DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Info_Snapshot_Not_Started"), ((WinBase)_Parent).MainDTMObject);
-                                this.StartRecordingButton.Enabled = true;
-                                this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                                this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
-                                IsSnapshotRunning = false;
+                                Invoke(new MethodInvoker(delegate
+                                {
+                                    this.StartRecordingButton.Enabled = true;
+                                    this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                                    this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                                    IsSnapshotRunning = false;
                                 
-                                StartRecordingButton.Text = "Start";
+                                    StartRecordingButton.Text = "Start";
+                                }));
                             }
                         }
                     }
                     else
                     {
                         DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Info_Snapshot_Error"), ((WinBase)_Parent).MainDTMObject);
-                        this.StartRecordingButton.Enabled = true;
-                        this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                        this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
-                        IsSnapshotRunning = false;
+                        Invoke(new MethodInvoker(delegate
+                        {
+                            this.StartRecordingButton.Enabled = true;
+                            this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                            this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                            IsSnapshotRunning = false;
                         
-                        StartRecordingButton.Text = "Start";
+                            StartRecordingButton.Text = "Start";
+                        }));
                     }
                 }
             }
             else
             {
-                this.StartRecordingButton.Enabled = true;
-                this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
-                this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                Invoke(new MethodInvoker(delegate
+                {
+                    this.StartRecordingButton.Enabled = true;
+                    this.StartRecordingButton.BackColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
+                    this.StartRecordingButton.ForeColor = ((OEMCustomizations)((WinBase)_Parent).MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;
+                }));
                 DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Info_Snapshot_Not_Started"), ((WinBase)_Parent).MainDTMObject);
                 IsSnapshotRunning = false;
 
-                StartRecordingButton.Text = "Start";
+                Invoke(new MethodInvoker(delegate
+                {
+                    StartRecordingButton.Text = "Start";
+                }));
             }
         }
     }
