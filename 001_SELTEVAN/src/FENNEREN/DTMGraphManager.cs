@@ -895,7 +895,9 @@ namespace SELTEVAN
 				cParent = null;
 				panel = null;
 
-				if (IsHandleCreated) BeginInvoke(new MethodInvoker(Controls.Clear));
+				// On the window's own thread while it has one (it may go meanwhile): a closed window's Dispose clears them
+				if (IsHandleCreated)
+					try { BeginInvoke(new MethodInvoker(Controls.Clear)); } catch (InvalidOperationException) { }
 
 				FieldInfo menuItemsField = typeof(MenuItem).GetField("allCreatedMenuItems",
 					BindingFlags.Static | BindingFlags.NonPublic);
