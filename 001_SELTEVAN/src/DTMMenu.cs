@@ -292,10 +292,9 @@ namespace SELTEVAN
 
 		public override bool IsEnabled {
 			set {
-				// On the window's own thread, as a window message from another thread is; without waiting for it,
-				// as the read threads set it holding the device lock that a screen's command on that thread waits for
+				// On the window's own thread, as a window message from another thread is
 				if (InvokeRequired) {
-					BeginInvoke(new MethodInvoker(delegate { IsEnabled = value; }));
+					Invoke(new MethodInvoker(delegate { IsEnabled = value; }));
 					return;
 				}
 				_CommandBarManager.Enabled = value;

@@ -81,7 +81,11 @@ namespace SELTEVAN
             if ((_Parent != null) && (IsCommandRunning))
             {
                 DTMHartCommunicator comm = (DTMHartCommunicator)_Parent.MainDTMObject.Communicator;
-                comm.stopCurrentCommand();
+                // On a thread of its own, as the other screens stop theirs: it waits for the device lock, which a
+                // read holds while it waits for this window's thread
+                Thread stopThread = new Thread(new ThreadStart(comm.stopCurrentCommand));
+                _Parent.MainDTMObject.GlobalData.ThreadPool.Add(stopThread);
+                stopThread.Start();
                 IsCommandRunning = false;
             }
 		}
