@@ -1354,10 +1354,11 @@ namespace SELTEVAN
 
 		public override void UpdateState(string ChangedTo)
 		{
-			// On the window's own thread: the read threads report the device's features
+			// On the window's own thread: the read threads report the device's features, and wait, as they
+			// did before, until the features have updated the dependencies that the read updates next
 			if (InvokeRequired && IsHandleCreated)
 			{
-				BeginInvoke(new MethodInvoker(delegate { UpdateState(ChangedTo); }));
+				Invoke(new MethodInvoker(delegate { UpdateState(ChangedTo); }));
 				return;
 			}
 			Thread CloseThread;
