@@ -112,11 +112,12 @@ namespace SELTEVAN.Tests
                 Control menu = frame.Open(FrameHarness.Parameter);
 
                 frame.Connect();
-                Assert.Equal("Online", frame.Frame.State);
                 // the configuration is read from the device and its summary becomes the first page
                 Assert.True(frame.WaitFor(() => Text(menu, "_TitleLabel") == "Device configuration summary"));
                 Assert.Equal("MISC_Data_From_Device", frame.Dtm.GlobalData.DataSrcStrId);
                 Assert.True(frame.WaitFor(() => Text(menu, "_Output1Label") == Current(level, l4, l20)), Text(menu, "_Output1Label"));
+                // the read's progress title is gone: the frame shows the state the DTM reports
+                Assert.True(frame.WaitFor(() => frame.Frame.State == "Online"), frame.Frame.State);
 
                 // the next cyclic refresh shows the product half a metre lower
                 device.Level = level - 5000;
