@@ -71,7 +71,8 @@ namespace SELTEVAN.Tests
                 frame.Transmitter.Whg = true;
                 DTMMenu menu = (DTMMenu)frame.Open(FrameHarness.Parameter);
                 frame.Connect();
-                Assert.True(frame.WaitFor(() => Status(menu) == "WHG present"));
+                // and the read ends before the frame disconnects: it sets the WHG state after the windows have shown it
+                Assert.True(frame.WaitFor(() => Status(menu) == "WHG present" && !frame.Dtm.IsInitReadConfig));
 
                 // Offline the WHG state is dropped; the next read (the frame's upload) after connecting again finds it again
                 frame.Disconnect();
