@@ -158,7 +158,7 @@ namespace SELTEVAN
             ConfigDataVar.TagNumber_var.GuiVal != string.Empty)
             {
                 instMain.GlobalData.DTMTag = ConfigDataVar.TagNumber_var.GuiVal;
-                foreach (WinBase wb in instMain.GlobalData.OpenedWindowList)
+                foreach (WinBase wb in instMain.GlobalData.OpenedWindowList.ToArray())
                 {
                     if (wb != null)
                     {

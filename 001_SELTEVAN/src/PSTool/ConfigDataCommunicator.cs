@@ -280,7 +280,7 @@ namespace SELTEVAN
                         winobj.IsEnabled = true;
                     }
                 }
-                foreach (WinBase winobj in _MainDtm.GlobalData.OpenedWindowList)
+                foreach (WinBase winobj in _MainDtm.GlobalData.OpenedWindowList.ToArray())
                 {
                     winobj.UpdateState("MISC_Device_Tag");
                 }
@@ -1420,7 +1420,7 @@ namespace SELTEVAN
                         string val = ((DTMVariableData)_MainDtm.GlobalAppDataMngr.getAppObject("DTMVariableData")).WHGFlag_var.GuiVal;
                         if (val == "171")
                         {
-                            foreach (WinBase winobj in _MainDtm.GlobalData.OpenedWindowList)
+                            foreach (WinBase winobj in _MainDtm.GlobalData.OpenedWindowList.ToArray())
                             {
                                 if (winobj != null)
                                 {
@@ -1434,7 +1434,7 @@ namespace SELTEVAN
                         else
                         {
 
-                            foreach (WinBase winobj in _MainDtm.GlobalData.OpenedWindowList)
+                            foreach (WinBase winobj in _MainDtm.GlobalData.OpenedWindowList.ToArray())
                             {
                                 if (winobj != null)
                                 {
