@@ -802,7 +802,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Writing_Config");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkWriteToDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), BundleDataCategory.VARIABLES, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Configuration Data");
-                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
+                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -826,7 +826,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Writing_ConversionTable");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkWriteToDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), BundleDataCategory.ConversionTable, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Conversion Table");
-                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
+                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -855,7 +855,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Writing_LinearizationTable");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkWriteToDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), BundleDataCategory.LinearisationTable, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Linearization Table");
-                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
+                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -979,7 +979,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Reading_Config");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkReadFromDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), false, v4, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Configuration Data");
-                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
+                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -1004,7 +1004,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Reading_ConversionTable");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkReadFromDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), false, v4, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Conversion Table");
-                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
+                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {
@@ -1027,7 +1027,7 @@ namespace SELTEVAN
                     ((MainDTM)_MainDtm).ProgressDlg.Msg.Text = GlobalHashTable.GetString("MISC_Reading_LinearizationTable");
                     ((MainDTM)_MainDtm).ProgressDlg.ProgressBar.Value = 0;
                     Response = hartCommunicator.BulkReadFromDevice(startCmd, actualCmd, terminateCmd, ((ConfigData)_MainDtm.GlobalAppDataMngr.getAppObject("ConfigData")), false, v4, true, new DTMGlobalData.progressBarDelegate(ShowProgress), "Linearization Table");
-                } while ((Response == DTMGlobalData.CommandResponse.INTERRUPTED) || (Response == DTMGlobalData.CommandResponse.INTERRUPTED));
+                } while ((Response == DTMGlobalData.CommandResponse.ABORT) || (Response == DTMGlobalData.CommandResponse.RETRY));
 
                 if (Response != DTMGlobalData.CommandResponse.SUCCESS)
                 {

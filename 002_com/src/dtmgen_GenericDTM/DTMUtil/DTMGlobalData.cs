@@ -506,7 +506,7 @@ namespace com.obdavio.dtmgen.DTMUtil
 
         public enum CommandResponse
         {
-            INTERRUPTED, ERROR, DTM_ERROR, DATAERROR, FAILED, SUCCESS
+            INTERRUPTED, ERROR, DTM_ERROR, DATAERROR, FAILED, SUCCESS, ABORT, RETRY
         }
 
 		/// <summary>
