@@ -403,7 +403,10 @@ namespace SELTEVAN
 			{
 				((MainDTM)this.mainDTMObj).GlobalData.bIsSnapshotRead = false;
 				((MainDTM)this.mainDTMObj).mdiGraphMgr.IsRecordingOn = true;
-				this.OpenRecordFileForWrite();
+				lock(this)
+				{
+					this.OpenRecordFileForWrite();
+				}
 			}
 		}
 
