@@ -325,6 +325,8 @@ namespace SELTEVAN.Tests
                 Assert.Same(run, Step(wizard));
                 run.StartRecordingButton.PerformClick();
                 Assert.True(frame.WaitFor(() => run.IsSnapshotExecuted, 40000));
+                // The screen marks the snapshot executed before its last command (cmd_133) marks it valid in the device.
+                Assert.True(frame.WaitFor(() => frame.Transmitter.GetParameter("SnapshotValid") == 1));
                 Assert.Equal(1000, frame.Transmitter.GetParameter("SnapshotStart"));
                 Assert.Equal(15000, frame.Transmitter.GetParameter("SnapshotEnd"));
                 Assert.Equal(1, frame.Transmitter.GetParameter("SnapshotValid"));
