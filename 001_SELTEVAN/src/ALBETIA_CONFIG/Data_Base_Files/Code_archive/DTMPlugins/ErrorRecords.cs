@@ -338,7 +338,14 @@ namespace SELTEVAN
 				DTMHartCommunicator oobject = (DTMHartCommunicator)_Parent.MainDTMObject.Communicator;
 				oobject.stopCurrentCommand();
 				this.IsCommandRunning=false;
-				button1.Enabled=true;
+				if (InvokeRequired && IsHandleCreated)
+				{
+					Invoke(new MethodInvoker(delegate { button1.Enabled=true; }));
+				}
+				else
+				{
+					button1.Enabled=true;
+				}
 			}
 		}
 
@@ -377,6 +384,7 @@ namespace SELTEVAN
 				{
 					DTMPrintMessage.ShowErrorFDTUserDialog(GlobalHashTable.GetString("MISC_Off_NoClearLog"), (MainDTM)_Parent.MainDTMObject);
 					EnableDisableClearLog();
+					buttonNum=2;
 				}
 				else
 				{
