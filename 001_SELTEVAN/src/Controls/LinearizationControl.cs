@@ -340,8 +340,12 @@ namespace SELTEVAN
 			{
 				RowNumber = ( int ) hObj.Row;
 			}
+			else
+			{
+				return;
+			}
 			System.Data.DataRowCollection newrows = dtmTableControl1.DataTable1.Rows;
-			if (newrows!=null)
+			if (newrows!=null && RowNumber < newrows.Count)
 			{
 				newrows[RowNumber].Delete();
 				DrawGraphForTableValues();	
@@ -902,6 +906,7 @@ namespace SELTEVAN
 					{
 						_Parent.updateField("ConfigData","Number_LinearTabEntry",this.dtmSle1.GetText());
 						com.obdavio.dtmgen.DTMUtil.DTMPrintMessage.LogError("",r.Message);
+						return;
 					}
 				}
 				else

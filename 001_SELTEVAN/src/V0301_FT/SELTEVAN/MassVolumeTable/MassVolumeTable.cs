@@ -897,6 +897,7 @@ namespace SELTEVAN
 					{
 						this._Parent.updateField("ConfigData","Number_ConvTabEntry",this.dtmSle1.GetText());
 						DTMPrintMessage.LogError("",ex.Message);
+						return;
 					}	
 				}
 				else
