@@ -314,7 +314,8 @@ namespace SELTEVAN
 
 
             //for progress bar
-            VertGroupButtonList.ProgressBarInit(1,def_prg_Obj.GetSetupStepCount(this.WizardTitle.Text)+1,1);
+            if(def_prg_Obj!=null)
+                VertGroupButtonList.ProgressBarInit(1,def_prg_Obj.GetSetupStepCount(this.WizardTitle.Text)+1,1);
 
             //apply user settings
             if(((WinBase)_Parent).MainDTMObject.GlobalData.UserAccessLevel==0)
@@ -449,7 +450,8 @@ namespace SELTEVAN
                         current_level=def_prg_Obj.GetNextWizardLevel(current_level, this.WizardTitle.Text,out GENERIC_ID);
                     else
                         current_level++;
-                    VertGroupButtonList.ProgressBarInit(1,def_prg_Obj.GetSetupStepCount(this.WizardTitle.Text)+1,GENERIC_ID+1);
+                    if(def_prg_Obj != null)
+                        VertGroupButtonList.ProgressBarInit(1,def_prg_Obj.GetSetupStepCount(this.WizardTitle.Text)+1,GENERIC_ID+1);
 
                     if(current_level>0)
                     {
@@ -467,7 +469,8 @@ namespace SELTEVAN
                         union0.Controls.Clear();
                         ud.Init(_Parent, _ScreenTitle);
                         union0.Controls.Add(ud);
-                        def_prg_Obj.PerformDynamicBindings(current_level, WizardTitle.Text,(UdBase)panel_vect[current_level]);
+                        if(def_prg_Obj != null)
+                            def_prg_Obj.PerformDynamicBindings(current_level, WizardTitle.Text,(UdBase)panel_vect[current_level]);
                         ((WinBase)_Parent).MainDTMObject.GlobalData.ParamScreenHistory.Clear();
                     }
                     if(current_level==(panel_vect.Count-1))
@@ -483,7 +486,8 @@ namespace SELTEVAN
                         current_level= def_prg_Obj.GetPreviousWizardLevel(current_level, this.WizardTitle.Text,out GENERIC_ID);
                     else
                         current_level--;
-                    VertGroupButtonList.ProgressBarInit(1,def_prg_Obj.GetSetupStepCount(this.WizardTitle.Text)+1,GENERIC_ID+1);
+                    if(def_prg_Obj!=null)
+                        VertGroupButtonList.ProgressBarInit(1,def_prg_Obj.GetSetupStepCount(this.WizardTitle.Text)+1,GENERIC_ID+1);
                     gu_cbutton but1 = VertGroupButtonList.getButton(1);
                     if (but1 != null)
                     {
@@ -498,7 +502,8 @@ namespace SELTEVAN
                         union0.Controls.Clear();
                         udb.Init(_Parent, _ScreenTitle);
                         union0.Controls.Add(udb);
-                        def_prg_Obj.PerformDynamicBindings(current_level, this.WizardTitle.Text,(UdBase)panel_vect[current_level]);
+                        if(def_prg_Obj!=null)
+                            def_prg_Obj.PerformDynamicBindings(current_level, this.WizardTitle.Text,(UdBase)panel_vect[current_level]);
                         ((WinBase)_Parent).MainDTMObject.GlobalData.ParamScreenHistory.Clear();
 
                         gu_cbutton but = VertGroupButtonList.getButton(1);
