@@ -47,7 +47,7 @@ namespace SELTEVAN
                 if (_CategoryByte != value)
                 {
                     _CategoryByte = value;
-                    _CategoryHashTbl.Add(dataBlockId, _CategoryByte);
+                    _CategoryHashTbl[dataBlockId] = _CategoryByte;
                 }
             }
         }
@@ -182,7 +182,8 @@ namespace SELTEVAN
                 bool isCommandPassed = false;
                 hartCommunicator.SyncCmdsMutext.WaitOne();
                 isCommandPassed = false;
-                while (!isCommandPassed)
+                int attempts = 0;
+                while (!isCommandPassed && attempts++ < NUM_COMMAND_RETRIES_NON_BULK)
                 {
                     // Read General Oscilloscope Data
                     isCommandPassed = hartCommunicator.SendCommand(cmd_176);
@@ -316,6 +317,10 @@ namespace SELTEVAN
                             DTMPrintMessage.LogDeviceCommunication("In GetOscilloscopeData - Oscilloscope Success");
                         }
                     }
+                }
+                if (!isCommandPassed)
+                {
+                    return false;
                 }
             }
             catch (Exception e)
