@@ -176,6 +176,9 @@ namespace SELTEVAN
                 tempLength = BitConverter.ToUInt16(byteArray, startIndex);
 
                 startIndex += 2;
+                // An empty part (its 2 length bytes only) is a block without oscilloscope data
+                if (tempLength == 0)
+                    return startIndex;
                 if (oscilloscopeData == null)
                 {
                     oscilloscopeData = new OscilloscopeData();
