@@ -340,7 +340,8 @@ namespace SELTEVAN
             {
                 ArrayList dataBlockList = _MainDTMObj.GraphManagerObj.DataBlockList;
                 int cIndex = _MainDTMObj.GraphManagerObj.CurrentIndex;
-                PopulateCursorInfoGroupBox((DTMDataBlock)(dataBlockList[cIndex]));
+                if (dataBlockList != null && cIndex < dataBlockList.Count && cIndex >= 0)
+                    PopulateCursorInfoGroupBox((DTMDataBlock)(dataBlockList[cIndex]));
             }
         }
 
