@@ -340,6 +340,8 @@ namespace SELTEVAN
 				gbl.IsInitReadConfig	= false;
 				gbl.IsConfigRead = false;
 				DTMPrintMessage.LogDeviceCommunication("Exiting ReadConfigThrdEntryPt - Error getting config data. Cyclic Refresh won't start");
+				foreach (WinBase cWindow in MainDTMObj.GlobalData.OpenedWindowList.ToArray())
+					cWindow.IsEnabled = true;
 				return;
 			}
 			gbl.IsInitReadConfig = false;
