@@ -173,7 +173,7 @@ namespace SELTEVAN
 				}
 				i += 1; // CONTROL NO 1
  
-				values=null;
+				values = Constants.resolve(controlValues[i - 1]);
 				
 				
 				this.udGroupBox0_st_wca_TankHeight_from.Text  = GlobalHashTable.GetString(this.udGroupBox0_st_wca_TankHeight_from.StringId) ;
@@ -325,7 +325,7 @@ namespace SELTEVAN
 				}
 				i += 1; // CONTROL NO 2
  
-				values=null;
+				values = Constants.resolve(controlValues[i - 2]);
 				
 				
 				this.udGroupBox0_st_wca_TankHeight_to.Text  = GlobalHashTable.GetString(this.udGroupBox0_st_wca_TankHeight_to.StringId) ;
@@ -598,7 +598,7 @@ namespace SELTEVAN
 				}
 				i += 1; // CONTROL NO 4
  
-				values=null;
+				values = Constants.resolve(controlValues[i - 1]);
 				
 				
 				this.udGroupBox0_st_wca_ProbeLength_from.Text  = GlobalHashTable.GetString(this.udGroupBox0_st_wca_ProbeLength_from.StringId) ;
@@ -750,7 +750,7 @@ namespace SELTEVAN
 				}
 				i += 1; // CONTROL NO 5
  
-				values=null;
+				values = Constants.resolve(controlValues[i - 2]);
 				
 				
 				this.udGroupBox0_st_wca_ProbeLength_to.Text  = GlobalHashTable.GetString(this.udGroupBox0_st_wca_ProbeLength_to.StringId) ;
