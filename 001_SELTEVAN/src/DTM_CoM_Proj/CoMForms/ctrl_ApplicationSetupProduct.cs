@@ -2139,7 +2139,7 @@ namespace SELTEVAN {
 			int index = -1;
 			
 			index = udGroupBox0_wca_ApplicationKind.getIndex();
-			if (index >= 0 && (index < vFieldProp.Count)) {
+			if (index >= 0 && (index < vFieldProp.Count) && udGroupBox0_wca_ApplicationKind.AppClassName != string.Empty) {
 				vField = (McFieldProp)vFieldProp[index];
 			}
 			if(vField != null) {
@@ -2192,8 +2192,9 @@ namespace SELTEVAN {
 				}
 			}
 			
+			vField = null;
 			index = udGroupBox0_wca_Buffer.getIndex();
-			if (index >= 0 && (index < vFieldProp.Count)) {
+			if (index >= 0 && (index < vFieldProp.Count) && udGroupBox0_wca_Buffer.AppClassName != string.Empty) {
 				vField = (McFieldProp)vFieldProp[index];
 			}
 			if(vField != null) {
@@ -2220,7 +2221,7 @@ namespace SELTEVAN {
 			}
 			
 			index = udGroupBox0_wca_Air_Gas.getIndex();
-			if (index >= 0 && (index < vFieldProp.Count)) {
+			if (index >= 0 && (index < vFieldProp.Count) && udGroupBox0_wca_Air_Gas.AppClassName != string.Empty) {
 				vField = (McFieldProp)vFieldProp[index];
 			}
 			if(vField != null) {
