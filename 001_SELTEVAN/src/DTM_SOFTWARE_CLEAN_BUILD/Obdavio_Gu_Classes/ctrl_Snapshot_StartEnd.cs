@@ -126,7 +126,7 @@ namespace SELTEVAN
 		{
 			udGroupBox0.SetBounds(0, 0, 415, 275);
 			udGroupBox0.setBorder("Snapshot");
-			this.Controls.Add(udGroupBox0);
+			parameterPanel.Controls.Add(udGroupBox0);
 			udGroupBox0_st_wca_SnapshotStart.SetBounds(16, 10, 175, 50);		
 			udGroupBox0_wca_SnapshotStart.SetBounds(195, 6, 180, 32);
 			udGroupBox0_st_wca_SnapshotStart_from.SetBounds(16, 70, 167, 16);
