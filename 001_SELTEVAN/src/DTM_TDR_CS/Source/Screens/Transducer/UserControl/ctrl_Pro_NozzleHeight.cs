@@ -97,7 +97,7 @@ namespace SELTEVAN
         {
             this.udGroupBox0.SetBounds(0, 0, 415, 147);
             this.udGroupBox0.setBorder("wc_Pro_Inner_NozzleHeight");
-            this.Controls.Add(this.udGroupBox0);
+            this.parameterPanel.Controls.Add(this.udGroupBox0);
 
             this.udGroupBox0_st_wca_NozzleDiameter.SetBounds(16, 21, 170, 16);
 
