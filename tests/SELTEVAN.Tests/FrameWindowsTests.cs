@@ -89,6 +89,15 @@ namespace SELTEVAN.Tests
         }
 
         [Fact]
+        public void FirmwareFileCutOffInARecordIsReadToItsEnd()
+        {
+            // the file ends inside its last record, with no end record after it
+            Firmware firmware = new Firmware { filename = TempFile("comp_1_0_3_8.mot", Encoding.ASCII.GetBytes("S1070000AABB")), fmType = FirmwareType.Companion };
+            System.Threading.Tasks.Task<string> read = System.Threading.Tasks.Task.Run(() => firmware.BundleData(com.obdavio.dtmgen.DTMCommunicator.BundleDataCategory.All));
+            Assert.True(read.Wait(10000), "the record file was read on past its end");
+        }
+
+        [Fact]
         public void DspFirmwareFileIsRead()
         {
             // TI COFF: file header (version C2, 1 section, 28 bytes of optional header), optional header (entry 0100), a section of 2 words at 0200

@@ -141,7 +141,13 @@ namespace SELTEVAN
 
 				while(content != Convert.ToByte('\n'))
 				{
-					content = (byte)file.ReadByte();
+					int nextByte = file.ReadByte();
+					if(nextByte == -1)
+					{
+						no_of_end = 1;
+						break;
+					}
+					content = (byte)nextByte;
 				}
 
 
