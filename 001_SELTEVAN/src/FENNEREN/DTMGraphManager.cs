@@ -1465,6 +1465,13 @@ namespace SELTEVAN
 			{
 				((MainDTM)MainDTMObj).IsInitReadConfig = false;
 				((MainDTM)MainDTMObj).IsConfigRead = false;
+				lock(MainDTMObj.GlobalData.OpenedWindowList) 
+				{
+					foreach(WinBase item in MainDTMObj.GlobalData.OpenedWindowList)
+					{
+						item.BeginInvoke(new MethodInvoker(delegate { item.IsEnabled = true; }));
+					}
+				}
 				DTMPrintMessage.LogDeviceCommunication("Exiting ReadConfigThrdEntryPt - Error getting config data. Cyclic Refresh won't start");
 				return;
 			}
@@ -1895,6 +1902,7 @@ namespace SELTEVAN
         private void OnBrowseButtonClick(Object sender, System.EventArgs e)
         {
 			Thread OpenFileThread = new Thread(new ThreadStart(OpenFileDialog));
+			OpenFileThread.SetApartmentState(ApartmentState.STA);
 
 			MainDTMObj.GlobalData.ThreadPool.Add(OpenFileThread);
 			OpenFileThread.Start();
@@ -3290,6 +3298,7 @@ namespace SELTEVAN
 				{
 					MainDTMObj.GlobalData.SaveRecFileEvent.Reset();
 					_SaveRecordFileThread = new Thread(new ThreadStart(OpenSaveFileDialog));
+					_SaveRecordFileThread.SetApartmentState(ApartmentState.STA);
 					_SaveRecordFileThread.Start();
 				}
 			}
