@@ -73,19 +73,19 @@ namespace SELTEVAN
 			}
 
 			string PrevOutputFunction1 = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.OutputFunction1;
+				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.OutputFunction1 : null;
 			
 			string PrevOutputFunction2 = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.OutputFunction2;
+				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.OutputFunction2 : null;
 
 			string CurrApplicationMode = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.ApplicationMode;
+				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.ApplicationMode : null;
 
 			string CurrConversionFlag = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.ConversionFlag;
+				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.ConversionFlag : null;
 
 			string CurrMeasuringMode = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.MeasuringMode;
+				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.MeasuringMode : null;
 
 			MeasurandStatus[] MeasurandArray = GetAvailableMeasurands(CurrApplicationMode, CurrConversionFlag, CurrMeasuringMode);
 
@@ -201,7 +201,7 @@ namespace SELTEVAN
 
 				double XValue = GetTrendGraphXDataPnt(DataBlkArray, CurrentIndex , j, TrendAxisType);
 
-				if(TDRAnalysisDataObj.NumericData != null && TDRComputedDataObj != null)
+				if(TDRAnalysisDataObj != null && TDRAnalysisDataObj.NumericData != null && TDRComputedDataObj != null)
 				{
 					NumericParameters m_NumericParameters = TDRAnalysisDataObj.NumericData;
 					

@@ -33,9 +33,10 @@ namespace SELTEVAN
 			PointD[] InterfaceConversionData, TrendAxisEnum TrendAxisType, 
 			RangeConfigParam DevCustomConvUnit, ListConfigParam DevVolUnit, ListConfigParam DevMassUnit, ref bool IsLevConvDrawn, ref bool IsIntConvDrawn)
 		{
-			string StoredApplMode = ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.ApplicationMode;
-			string StoredConvFlag = ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.ConversionFlag;
-			string StoredMsmtMode = ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.MeasuringMode;
+			TDRComputedData FirstComputedData = ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj;
+			string StoredApplMode = FirstComputedData != null ? FirstComputedData.ApplicationMode : null;
+			string StoredConvFlag = FirstComputedData != null ? FirstComputedData.ConversionFlag : null;
+			string StoredMsmtMode = FirstComputedData != null ? FirstComputedData.MeasuringMode : null;
 			MeasurandStatus[] availableMsmtStatus = GetAvailableMeasurands(StoredApplMode, StoredConvFlag, StoredMsmtMode);
 			double maxValue_LevelConv = double.MinValue;
 			double maxValue_IntConv = double.MinValue;
@@ -46,7 +47,7 @@ namespace SELTEVAN
 				TDRComputedData TrendComputedData = TrendedDataBlk.TDRComputedDataObj;
 				double XDataPoint = GetTrendGraphXDataPnt(DataBlkArray,CurrentIndex,i,TrendAxisType);
 				UserDTMConversion.GetUserDTMConversion();
-				if (TrendedAnalysisData.NumericData != null && TrendComputedData != null)
+				if (TrendedAnalysisData != null && TrendedAnalysisData.NumericData != null && TrendComputedData != null)
 				{
 					NumericParameters numericData = TrendedAnalysisData.NumericData;
 					string ApplMode = TrendComputedData.ApplicationMode;
