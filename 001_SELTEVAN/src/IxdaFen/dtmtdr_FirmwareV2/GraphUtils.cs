@@ -40,7 +40,7 @@ namespace SELTEVAN
                     PointD[] FlangePulseData_RS = new PointD[DataBlkArray.Count];
                     PointD[] FlangeAmp_WithoutGain_RS = new PointD[DataBlkArray.Count];
 
-                    bool IsColorBurst = false;
+                    bool IsColorBurst = true;
                     GetEmitted_FlangePulseData(DataBlkArray, CurrentIndex, EmittedPulseData_RS, TDRAmp_WithoutGain_RS, FlangePulseData_RS, FlangeAmp_WithoutGain_RS, TrendAxisType);
                     bool IsEmittedPulseDataExists = false;
                     bool IsFlangePulseDataExists = false;
