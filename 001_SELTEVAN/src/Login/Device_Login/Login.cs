@@ -543,6 +543,8 @@ namespace SELTEVAN
 			_Parent.sendCommand (cmd);
             IsCommandRunning = false;
 			// the answer is shown by the screen's own thread
+			if (IsDisposed || Disposing || !IsHandleCreated) return;
+			try {
 			BeginInvoke(new MethodInvoker(delegate {
 			String errString = string.Empty;
 			DTMVariable var_encryptedPasswd = (DTMVariable)(_Parent.retrieveFieldFirstLevel("DTMVariableData", "EncryptedPasswd"));
@@ -591,6 +593,7 @@ namespace SELTEVAN
 			}
 			this.UserLevelCombo.Enabled = true;
 			}));
+			} catch (ObjectDisposedException) { } catch (InvalidOperationException) { }
 		}
 
 		private void UserLevelCombo_SelectedIndexChanged(object sender, System.EventArgs e)

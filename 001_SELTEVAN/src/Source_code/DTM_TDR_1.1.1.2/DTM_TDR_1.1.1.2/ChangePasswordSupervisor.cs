@@ -629,6 +629,8 @@ namespace SELTEVAN
 				retValue = _Parent.sendCommand(cmdObj);
 				IsCommandRunning = false ;
 				// the answer is shown by the screen's own thread
+				if (IsDisposed || Disposing || !IsHandleCreated) return;
+				try {
 				BeginInvoke(new MethodInvoker(delegate {
 				if((retValue) && (cmdObj.CurrentResponseCode == 0))
 				{
@@ -650,6 +652,7 @@ namespace SELTEVAN
 				textBox1.Focus();
 				Counter = 0;
 				}));
+				} catch (ObjectDisposedException) { } catch (InvalidOperationException) { }
 			}
 		}
 		
