@@ -65,7 +65,7 @@ namespace SELTEVAN
             _DTMGetFunctions = new DTMGetFunctions();
 
             // Get the install folder of the DTM from the registry.
-            RegistryKey keyref = Registry.LocalMachine.OpenSubKey(@"SOFTWARE/NewLevelDTM/TDR_228_HART_V2/1.0");
+            RegistryKey keyref = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\NewLevelDTM\TDR_228_HART_V2\1.0");
             _GlobalData.DTMInstalledPath = keyref.GetValue("Path").ToString();
             _GlobalData.init();
             _GlobalData._GlobalIDtm = this;
