@@ -56,7 +56,7 @@ namespace SELTEVAN
 			string BackEndVersion = string.Empty;
 			string	CPUVersion = string.Empty;
 			// Get the folder of the resource files from the registry.
-			RegistryKey keyref = Registry.LocalMachine.OpenSubKey(@"SOFTWARE/NewLevelDTM/TDR_228_HART_V2/1.0");
+			RegistryKey keyref = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\NewLevelDTM\TDR_228_HART_V2\1.0");
 			
 			String ResourcePath = keyref.GetValue("Path").ToString();
 			resources= ResourceManager.CreateFileBasedResourceManager("Resource1",ResourcePath,null);
