@@ -33,7 +33,7 @@ namespace SELTEVAN
 		{
 			int currentPointer = StartIndex;
 
-			int endPtr = StartIndex + ByteArray.Length;
+			int endPtr = ByteArray.Length;
 			
 			if(currentPointer < endPtr)
 			{

@@ -47,7 +47,7 @@ namespace SELTEVAN
             int ProcessingIndex = StartIndex;
             int AccessSpec = 0;
             int TotalBufferSize = 0;
-            int EndIndex = StartIndex + ByteArray.Length;
+            int EndIndex = ByteArray.Length;
             while (ProcessingIndex < EndIndex)
             {
                 AccessSpec = byte.Parse(UserDTMConversion.ReverseString(ByteArray.Substring(ProcessingIndex, DataTypeSize.SIZEOF_BYTE)), System.Globalization.NumberStyles.AllowHexSpecifier);
