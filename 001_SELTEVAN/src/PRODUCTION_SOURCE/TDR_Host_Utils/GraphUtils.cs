@@ -161,6 +161,11 @@ namespace SELTEVAN
                     AbsoluteTime = DateTimeToDouble(CurBlk.PCTimeStamp);
                     return true;
                 }
+                else if (DataBlkNo > PrevBlk.Id)
+                {
+                    AbsoluteTime = LinearInterpolation(DataBlkNo, PrevBlk.Id, CurBlk.Id, DateTimeToDouble(PrevBlk.PCTimeStamp), DateTimeToDouble(CurBlk.PCTimeStamp));
+                    return true;
+                }
             }
             else
             {
@@ -205,6 +210,11 @@ namespace SELTEVAN
                 if (AbsoluteTime >= DateTimeToDouble(CurBlk.PCTimeStamp))
                 {
                     DataBlkNo = CurBlk.Id;
+                    return true;
+                }
+                else if (AbsoluteTime > DateTimeToDouble(PrevBlk.PCTimeStamp))
+                {
+                    DataBlkNo = LinearInterpolation(AbsoluteTime, DateTimeToDouble(PrevBlk.PCTimeStamp), DateTimeToDouble(CurBlk.PCTimeStamp), PrevBlk.Id, CurBlk.Id);
                     return true;
                 }
             }
