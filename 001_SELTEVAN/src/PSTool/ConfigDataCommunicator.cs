@@ -1376,7 +1376,7 @@ namespace SELTEVAN
                         {
                             // Old Language Code BinaryCoded
                             d.Add("0", GlobalHashTable.GetStringId(cd.Dev_Language_var.TransmitterId, "0"));
-                            d.Add(val, GlobalHashTable.GetStringId(cd.Dev_Language_var.TransmitterId, val));
+                            d[val] = GlobalHashTable.GetStringId(cd.Dev_Language_var.TransmitterId, val);
                         }
                     }
                     else
