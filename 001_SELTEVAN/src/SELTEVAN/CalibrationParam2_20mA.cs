@@ -454,6 +454,25 @@ namespace SELTEVAN
 			IsCommandRunning = false;
 		}
 		
+		private void DisableOkCancelButtons()
+		{
+			but_OK.Enabled = false;
+			but_Cancel.Enabled = false;
+		}
+		
+		private void SetCalibrationStartedButtons()
+		{
+			but_SetToUpperCalibrationPoint.Enabled = false;
+			but_OK.Enabled = true;
+			but_Cancel.Enabled = true;
+		}
+		
+		private void SetCalibrationStoppedButtons()
+		{
+			but_SetToUpperCalibrationPoint.Enabled = true;
+			DisableOkCancelButtons();
+		}
+		
 		private void but_SetToUpperCalibrationPoint_Click(object sender, EventArgs e)
 		{
 			string message = GlobalHashTable.GetString("P_Calibration_Msg1") +" "+ set_upper_calibration_point_current + GlobalHashTable.GetString("P_Calibration_Msg3");
@@ -479,19 +498,16 @@ namespace SELTEVAN
 			
 			if(ret)
 			{
-				but_SetToUpperCalibrationPoint.Enabled = false;
-				but_OK.Enabled = true;
-				but_Cancel.Enabled = true;
+				BeginInvoke(new MethodInvoker(SetCalibrationStartedButtons));
 				calibrationRunning = true;
 			}
 			//Command got failed, Display following message.
 			if(!ret)
 			{
-				but_OK.Enabled = false;
-				but_Cancel.Enabled = false;
+				BeginInvoke(new MethodInvoker(DisableOkCancelButtons));
 				message = GlobalHashTable.GetString("M_CAL_LOCK");
 				DTMPrintMessage.ShowWarningFDTUserDialog(message, _Parent.MainDTMObject);
-				but_SetToUpperCalibrationPoint.Enabled = true;
+				BeginInvoke(new MethodInvoker(SetCalibrationStoppedButtons));
 			}
 		}
 		
@@ -537,9 +553,7 @@ namespace SELTEVAN
 				_Parent.MainDTMObject.Communicator.SendCommand(sendCmd66);
 				IsCommandRunning = false;
 				
-				but_SetToUpperCalibrationPoint.Enabled = true;
-				but_OK.Enabled = false;
-				but_Cancel.Enabled = false;
+				BeginInvoke(new MethodInvoker(SetCalibrationStoppedButtons));
 				calibrationRunning = false; 
 			}
 			finally
@@ -582,9 +596,7 @@ namespace SELTEVAN
 			string strVal = flag.ToString("N", nfi);
 			((DTMVariable)(_Parent.retrieveFieldFirstLevel("DTMVariableData","Output2CalibrationCurrent"))).SetGuiVal(strVal);
 			_Parent.sendCommand(_Parent.getCmdObject("cmd_66"));
-			but_SetToUpperCalibrationPoint.Enabled = true;
-			but_OK.Enabled = false;
-			but_Cancel.Enabled = false;
+			BeginInvoke(new MethodInvoker(SetCalibrationStoppedButtons));
 			calibrationRunning = false;
 			IsCommandRunning = false;
 			}
