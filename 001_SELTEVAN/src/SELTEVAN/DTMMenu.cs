@@ -123,6 +123,7 @@ namespace SELTEVAN
 		private void OnExportDataButtonClick(object sender, EventArgs e)
 		{
 			Thread myAddParameters = new Thread(new ThreadStart(OpenfileSaveDiag));
+			myAddParameters.SetApartmentState(ApartmentState.STA);
 			MainDTMObj.GlobalData.ThreadPool.Add(myAddParameters);
 			myAddParameters.Start();
 		}
@@ -158,6 +159,7 @@ namespace SELTEVAN
 		private void OnImportDataButtonClick(object sender, EventArgs e)
 		{
 			Thread myAddParameters = new Thread(new ThreadStart(OpenfileOpenDiag));
+			myAddParameters.SetApartmentState(ApartmentState.STA);
 			MainDTMObj.GlobalData.ThreadPool.Add(myAddParameters);
 			myAddParameters.Start();
 		}
