@@ -609,7 +609,7 @@ namespace SELTEVAN
 				else
 				{
 					
-					this.dtmGraphCntrl.ConvertDataCoordToCoord(GrpNo, CursorTop, Cursor.X, ref YCoord ,ref XCoord);
+					this.dtmGraphCntrl.ConvertDataCoordToCoord(GrpNo, CursorTop, Cursor.X, ref XCoord ,ref YCoord);
 
 					// 17 is the width of pictureBox , 2 is the additional space so that tip of
 					// cursor arrow just comes exactly at the cursor line
