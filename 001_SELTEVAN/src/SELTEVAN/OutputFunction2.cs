@@ -818,7 +818,7 @@ namespace SELTEVAN {
                 this.dtmSle1.SetValueType(this.cur_ErrorHandlingDelayObj.ValueType);
             }
 
-			ListConfigParam NamurOutputRangeParamObj = _Parent.retrieveFieldFirstLevel("ConfigData", "NamurComplianceFlag") as ListConfigParam;
+			ListConfigParam NamurOutputRangeParamObj = _Parent.retrieveFieldFirstLevel("ConfigData", "PassiveNamurComplianceFlag") as ListConfigParam;
 			if (NamurOutputRangeParamObj != null) {
                 if (NamurOutputRangeParamObj.IsAccessible)
                 {
@@ -832,7 +832,7 @@ namespace SELTEVAN {
                 }
 			}
 
-			ListConfigParam ErrorCurrentValueParamObj = _Parent.retrieveFieldFirstLevel("ConfigData", "ErrorCurrentValue") as ListConfigParam;
+			ListConfigParam ErrorCurrentValueParamObj = _Parent.retrieveFieldFirstLevel("ConfigData", "PassiveErrorCurrentValue") as ListConfigParam;
 			if (ErrorCurrentValueParamObj != null) {
                 if (ErrorCurrentValueParamObj.IsAccessible)
                 {
