@@ -296,15 +296,16 @@ namespace SELTEVAN
 		}
 		public void SendCommand()
 		{
+			string resetVal = cmd136Val;
 			Invoke(new MethodInvoker(delegate
 			{
-				if(cmd136Val=="0")
+				if(resetVal=="0")
 				{
 					this.button1.Enabled = false;
 					this.button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
 					this.button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledForeColor;		
 				}
-				else if (cmd136Val=="2")
+				else if (resetVal=="2")
 				{
 					this.button3.Enabled = false;
 					this.button3.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonDisabledBackColor;
@@ -313,7 +314,7 @@ namespace SELTEVAN
 			}));
 			IsCommandRunning = true;
 			Reset = (RangeConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData","ResetType");
-			Reset.GuiVal = cmd136Val;
+			Reset.GuiVal = resetVal;
 			DTMHartCommand cmdObj= (DTMHartCommand)_Parent.getCmdObject("cmd_136");
 			
 			_Parent.MainDTMObject.GlobalData.ConfigChangedAction_Flag = DTMGlobalData.ConfigChangedAction.NONE;
@@ -325,13 +326,13 @@ namespace SELTEVAN
 			IsCommandRunning = false;
 			Invoke(new MethodInvoker(delegate
 			{
-				if(cmd136Val=="0")
+				if(resetVal=="0")
 				{
 					this.button1.Enabled = true;
 					this.button1.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
 					this.button1.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveForeColor;		
 				}
-				else if (cmd136Val=="2")
+				else if (resetVal=="2")
 				{
 					this.button3.Enabled = true;
 					this.button3.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterButtonActiveBackColor;
