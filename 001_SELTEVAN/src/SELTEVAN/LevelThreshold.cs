@@ -32,11 +32,11 @@ namespace SELTEVAN
             strFW = rcp.DeviceVal;
             strFW = UserDTMConversion.GetFirmwareVersion(strFW);
 
-            LevelthresholdAmpObj.MaximumValue = "1250";
-            LevelthresholdAmpObj.MinimumValue = "0";
-
             if (LevelthresholdAmpObj != null)
             {
+                LevelthresholdAmpObj.MaximumValue = "1250";
+                LevelthresholdAmpObj.MinimumValue = "0";
+
                 dtmSle_Param1.Init(_Parent,
                                 (ListConfigParam.StringDelegate)GlobalHashTable.GetString);
                 LevelthresholdAmpObj.RegisterCallBacksForValue(
@@ -144,6 +144,8 @@ namespace SELTEVAN
 
         private void InvokeCommand()
         {
+            if (LevelthresholdAmpObj == null)
+                return;
             DTMVariable pulseType = (DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "PulseType");
             DTMVariable amplitud =
                 (DTMVariable)((WinBase)_Parent).retrieveFieldFirstLevel("DTMVariableData", "Amplitude");
@@ -156,7 +158,8 @@ namespace SELTEVAN
 
             string gainGuiValue = string.Empty;
 
-            gainGuiValue = LevelThresholdGainObj.GuiVal;
+            if (LevelThresholdGainObj != null)
+                gainGuiValue = LevelThresholdGainObj.GuiVal;
 
             pulseType.SetGuiVal("2");
             amplitud.SetGuiVal(LevelthresholdAmpObj.GuiVal);

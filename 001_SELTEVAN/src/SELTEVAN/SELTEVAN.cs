@@ -35,8 +35,11 @@ namespace SELTEVAN
 			sDeviceVal = _TSR_Strategy.DeviceVal;
 			UserDTMConversion.GetFirmwareVersion(sDeviceVal);
 
-			_InterfacethresholdAmpObj.MaximumValue="1250";	
-			_InterfacethresholdAmpObj.MinimumValue="0";	
+			if(_InterfacethresholdAmpObj != null)
+			{
+				_InterfacethresholdAmpObj.MaximumValue="1250";	
+				_InterfacethresholdAmpObj.MinimumValue="0";	
+			}
 
 			// Setting properties for Param 1 selectcontrol
 			if(_InterfacethresholdAmpObj != null)
@@ -139,6 +142,8 @@ namespace SELTEVAN
 
 		private void InvokeCommand()
 		{
+			if(_InterfacethresholdAmpObj == null)
+				return;
 			DTMVariable PulseTypeObj = (DTMVariable) _Parent.retrieveFieldFirstLevel("DTMVariableData", "PulseType");
 			DTMVariable AmplitudeObj = (DTMVariable) _Parent.retrieveFieldFirstLevel("DTMVariableData", "Amplitude");
 			DTMVariable GainObj = (DTMVariable) _Parent.retrieveFieldFirstLevel("DTMVariableData", "Gain");
@@ -146,7 +151,8 @@ namespace SELTEVAN
 			string sDeviceVal = FirmwareObj.DeviceVal;
 			string sGainVal = string.Empty;
 			UserDTMConversion.GetFirmwareVersion(sDeviceVal);
-			sGainVal = _InterfaceThresholdGainObj.GuiVal;
+			if(_InterfaceThresholdGainObj != null)
+				sGainVal = _InterfaceThresholdGainObj.GuiVal;
 
 			PulseTypeObj.SetGuiVal("3");
 			AmplitudeObj.SetGuiVal(_InterfacethresholdAmpObj.GuiVal);

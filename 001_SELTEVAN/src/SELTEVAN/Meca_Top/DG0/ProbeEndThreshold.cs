@@ -57,7 +57,7 @@ namespace SELTEVAN
                 dtmLabel_To_Param2.Init(_Parent, GlobalHashTable.GetString);
                 _ProbeEndThresholdGainObj.RegisterCallBacksForMax(dtmLabel_To_Param2);  
             }
-            if (_Parent.MainDTMObject.GlobalData.DTMState == DTMGlobalData.evviraState.Online)
+            if (_Parent.MainDTMObject.GlobalData.DTMState == DTMGlobalData.evviraState.Online && _ProbeEndthresholdAmpObj != null)
             {
                 InvokeCommand();
                 _ProbeEndthresholdAmpObj.SetValueType(); 
@@ -120,6 +120,8 @@ namespace SELTEVAN
         #region InvokeCommand (Trigger Command)
         private void InvokeCommand()
         {
+            if (_ProbeEndthresholdAmpObj == null)
+                return;
             /* Check Firmware Version of Product */
             DTMVariable SetPulse = (DTMVariable)(_Parent.retrieveFieldFirstLevel("DTMVariableData", "PulseType"));
             DTMVariable MeasureAmp = (DTMVariable)(_Parent.retrieveFieldFirstLevel("DTMVariableData", "Amplitude"));
@@ -130,7 +132,8 @@ namespace SELTEVAN
 
             UserDTMConversion.GetFirmwareVersion(FirmwareVersion);
             
-            FW = _ProbeEndThresholdGainObj.GuiVal;
+            if (_ProbeEndThresholdGainObj != null)
+                FW = _ProbeEndThresholdGainObj.GuiVal;
             
             
             #region Allocate Value for DTM Command Pulse/Amplitude/Gain
