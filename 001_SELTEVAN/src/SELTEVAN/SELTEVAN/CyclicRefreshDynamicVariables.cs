@@ -52,39 +52,45 @@ namespace SELTEVAN
             if (((MainDTM)_MainDtm).writerThread == null)
             {
                 mrePause.Set();
-                mreStop.Reset();
+                mreStop = new ManualResetEvent(false);
+                stopOrContinue = new WaitHandle[] { mreStop, mreTimer };
                 mreTimer.Reset();
 
-                ((MainDTM)_MainDtm).writerThread = new Thread(new ThreadStart(WriterThreadEntryPoint));
+                ((MainDTM)_MainDtm).writerThread = new Thread(new ParameterizedThreadStart(WriterThreadEntryPoint));
                 ((MainDTM)_MainDtm).GlobalData.ThreadPool.Add(((MainDTM)_MainDtm).writerThread);//Thread added in the Global Thread List
 
                 ((MainDTM)_MainDtm).writerThread.Priority = ThreadPriority.Lowest;
-                ((MainDTM)_MainDtm).writerThread.Start();
+                ((MainDTM)_MainDtm).writerThread.Start(stopOrContinue);
             }
         }
 
 
-        private void WriterThreadEntryPoint()
+        private void WriterThreadEntryPoint(object stopHandles)
         {
 
-            refreshTimer = new System.Threading.Timer(timerDelegate, null, 0, 15000);
+            WaitHandle[] handles = (WaitHandle[])stopHandles;
+            WaitHandle[] stopOrResume = new WaitHandle[] { handles[0], mrePause };
+            System.Threading.Timer timer = new System.Threading.Timer(timerDelegate, null, 0, 15000);
+            refreshTimer = timer;
 
             while (true)
             {
-                mrePause.WaitOne();
+                if (WaitHandle.WaitAny(stopOrResume) == 0)
+                    break;
                 
                 // this will read the next set of dynamic values
                 GetNextDynamicValues();
 
 
-                if (WaitHandle.WaitAny(stopOrContinue) == 0)
+                if (WaitHandle.WaitAny(handles) == 0)
                     break;
                 mreTimer.Reset();
             }
 
-            refreshTimer.Dispose();
+            timer.Dispose();
 
-            ((MainDTM)_MainDtm).writerThread = null;
+            if (((MainDTM)_MainDtm).writerThread == Thread.CurrentThread)
+                ((MainDTM)_MainDtm).writerThread = null;
         }
 
 
