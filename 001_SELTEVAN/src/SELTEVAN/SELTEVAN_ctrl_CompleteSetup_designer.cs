@@ -508,7 +508,8 @@ namespace SELTEVAN
             }
 
 
-            VertGroupButtonList.ProgressBarInit(1, wiz_app.GetSetupStepCount(((Control)WizardTitle).Text) + 1, 1);
+            if (wiz_app != null)
+                VertGroupButtonList.ProgressBarInit(1, wiz_app.GetSetupStepCount(((Control)WizardTitle).Text) + 1, 1);
 
             if (((WinBase)_Parent).MainDTMObject.GlobalData.UserAccessLevel == com.obdavio.dtmgen.DTMUtil.DTMGlobalData.ACCESS_LEVEL_OPERATOR)
             {
@@ -688,7 +689,8 @@ namespace SELTEVAN
                     else
                         current_level++;
 
-                    VertGroupButtonList.ProgressBarInit(1, wiz_app.GetSetupStepCount(((Control)WizardTitle).Text) + 1, setup_step_Number + 1);
+                    if (wiz_app != null)
+                        VertGroupButtonList.ProgressBarInit(1, wiz_app.GetSetupStepCount(((Control)WizardTitle).Text) + 1, setup_step_Number + 1);
                     if (current_level > 0)
                     {
                         gu_cbutton prevbutton = VertGroupButtonList.getButton(0);
@@ -706,7 +708,8 @@ namespace SELTEVAN
                         ((Control)union0).Controls.Clear();
                         util.Init(_Parent, _ScreenTitle);
                         ((Control)union0).Controls.Add((Control)util);
-                        wiz_app.PerformDynamicBindings(current_level, ((Control)WizardTitle).Text, (UdBase)panel_vect[current_level]);
+                        if (wiz_app != null)
+                            wiz_app.PerformDynamicBindings(current_level, ((Control)WizardTitle).Text, (UdBase)panel_vect[current_level]);
 
                         ((WinBase)_Parent).MainDTMObject.GlobalData.ParamScreenHistory.Clear();
                     }
@@ -725,7 +728,8 @@ namespace SELTEVAN
                     else
                         current_level--;
 
-                    VertGroupButtonList.ProgressBarInit(1, wiz_app.GetSetupStepCount(((Control)WizardTitle).Text) + 1, setup_step_Number + 1);
+                    if (wiz_app != null)
+                        VertGroupButtonList.ProgressBarInit(1, wiz_app.GetSetupStepCount(((Control)WizardTitle).Text) + 1, setup_step_Number + 1);
 
                     gu_cbutton nextbutton = VertGroupButtonList.getButton(1);
 
@@ -742,7 +746,8 @@ namespace SELTEVAN
                         ((Control)union0).Controls.Clear();
                         util.Init(_Parent, _ScreenTitle);
                         ((Control)union0).Controls.Add((Control)util);
-                        wiz_app.PerformDynamicBindings(current_level, ((Control)WizardTitle).Text, (UdBase)panel_vect[current_level]);
+                        if (wiz_app != null)
+                            wiz_app.PerformDynamicBindings(current_level, ((Control)WizardTitle).Text, (UdBase)panel_vect[current_level]);
 
                         ((WinBase)_Parent).MainDTMObject.GlobalData.ParamScreenHistory.Clear();
                         nextbutton = VertGroupButtonList.getButton(1);
