@@ -68,7 +68,7 @@ namespace SELTEVAN
 		{
 			this.udGroupBox0.SetBounds(0,0,415,82);
 			this.udGroupBox0.setBorder("Linearity activation");
-			Controls.Add(udGroupBox0);
+			parameterPanel.Controls.Add(udGroupBox0);
 			this.udGroupBox0_st_wca_SP_Linearity_actv.SetBounds(16,21,156,16);
 			this.udGroupBox0_wca_SP_Linearity_actv.SetBounds(174,21,180,39);
 			this.parameterImage.SetBounds(5,82,155,280);
