@@ -251,7 +251,8 @@ namespace SELTEVAN
                 VertGroupButtonList.SetBounds(21, maxPanelHeight + 21, 550, 20);
             }
 
-            VertGroupButtonList.ProgressBarInit(1, wizComp.GetSetupStepCount(WizardTitle.Text) + 1, 1);
+            if (wizComp != null)
+                VertGroupButtonList.ProgressBarInit(1, wizComp.GetSetupStepCount(WizardTitle.Text) + 1, 1);
 
             // Check user access, if the user is just an observer, then all of the buttons will be
             // disabled, so that no input can be done.
@@ -391,7 +392,8 @@ namespace SELTEVAN
                          }
 
 
-                         VertGroupButtonList.ProgressBarInit(1, wizComp.GetSetupStepCount(WizardTitle.Text) + 1, stepCount + 1);
+                         if (wizComp != null)
+                             VertGroupButtonList.ProgressBarInit(1, wizComp.GetSetupStepCount(WizardTitle.Text) + 1, stepCount + 1);
 
                          // If the current level is not the first page then enable the back button.
                          if (current_level > 0)
@@ -413,7 +415,8 @@ namespace SELTEVAN
                              panel.Init(_Parent, _ScreenTitle);
                              union0.Controls.Add(panel);
 
-                             wizComp.PerformDynamicBindings(current_level, WizardTitle.Text, (UdBase)panel_vect[current_level]);
+                             if (wizComp != null)
+                                 wizComp.PerformDynamicBindings(current_level, WizardTitle.Text, (UdBase)panel_vect[current_level]);
 
                              ((WinBase)_Parent).MainDTMObject.GlobalData.ParamScreenHistory.Clear();
                          }
@@ -436,7 +439,8 @@ namespace SELTEVAN
                          else
                              current_level = current_level - 1;
 
-                         VertGroupButtonList.ProgressBarInit(1, wizComp.GetSetupStepCount(WizardTitle.Text) + 1, stepCount + 1);
+                         if (wizComp != null)
+                             VertGroupButtonList.ProgressBarInit(1, wizComp.GetSetupStepCount(WizardTitle.Text) + 1, stepCount + 1);
 
                          // Keep the enable the finish button ready. It will be used if the user is going back from the
                          // Summary Screen.
@@ -456,7 +460,8 @@ namespace SELTEVAN
                              panel.Init(_Parent, _ScreenTitle);
                              union0.Controls.Add(panel);
 
-                             wizComp.PerformDynamicBindings(current_level, WizardTitle.Text, (UdBase)panel_vect[current_level]);
+                             if (wizComp != null)
+                                 wizComp.PerformDynamicBindings(current_level, WizardTitle.Text, (UdBase)panel_vect[current_level]);
 
                              ((WinBase)_Parent).MainDTMObject.GlobalData.ParamScreenHistory.Clear();
 
