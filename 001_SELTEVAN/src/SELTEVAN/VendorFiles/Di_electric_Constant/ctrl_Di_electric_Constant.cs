@@ -123,7 +123,7 @@ namespace SELTEVAN
 		{
 			((System.Windows.Forms.Control)(this.udGroupBox0)).SetBounds(0, 0, 415, 295);
 			this.udGroupBox0.setBorder("Di-electric constant");
-			this.Controls.Add(this.udGroupBox0);
+			this.parameterPanel.Controls.Add(this.udGroupBox0);
 			((System.Windows.Forms.Control)(this.udGroupBox0_st_wca_Product_Er)).SetBounds(16, 21, 170, 16);
 			((System.Windows.Forms.Control)(this.udGroupBox0_wca_Product_Er)).SetBounds(188, 21, 180, 52);
 			((System.Windows.Forms.Control)(this.udGroupBox0_st_wca_Product_Er_from)).SetBounds(16, 76, 170, 16);
