@@ -134,7 +134,7 @@ namespace SELTEVAN
         {
             this.udGroupBox0.SetBounds(0, 0, 415, 275);
             this.udGroupBox0.setBorder("AutoProbeLength");
-            this.Controls.Add(this.udGroupBox0);
+            this.parameterPanel.Controls.Add(this.udGroupBox0);
             this.udGroupBox0_st_wca_AutoProbeLengthStart.SetBounds(16, 10, 167, 50);
             this.udGroupBox0_wca_AutoProbeLengthStart.SetBounds(185, 6, 180, 32);
             this.udGroupBox0_st_wca_AutoProbeLengthStart_from.SetBounds(16, 70, 167, 16);
