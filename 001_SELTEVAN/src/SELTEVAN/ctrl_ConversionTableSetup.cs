@@ -168,8 +168,9 @@ namespace SELTEVAN
 		public void ProcessDeleteMenuClick(object sender, EventArgs e)
 		{
 			DataGrid.HitTestInfo htInfo = dtmTableControl1.DataGrid1.HitTest((int)dp.X, (int)dp.Y);
-			if(htInfo.Type == DataGrid.HitTestType.Cell)
-				RowNumber = htInfo.Row;
+			if(htInfo.Type != DataGrid.HitTestType.Cell)
+				return;
+			RowNumber = htInfo.Row;
 			
 			DataRowCollection rows = dtmTableControl1.DataTable1.Rows;
 			if (rows != null) {
