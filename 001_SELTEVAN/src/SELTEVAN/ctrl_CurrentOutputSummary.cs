@@ -915,10 +915,12 @@ namespace SELTEVAN
 
 			
 			// Updating the values
-			activeSetting = GlobalHashTable.GetString (GlobalHashTable.GetStringId (
-				((BaseConfigParam) bcp).TransmitterId, activeSetting));
-			passiveSetting = GlobalHashTable.GetString (GlobalHashTable.GetStringId (
-				((BaseConfigParam) bcpp).TransmitterId, passiveSetting));
+			if (bcp != null)
+				activeSetting = GlobalHashTable.GetString (GlobalHashTable.GetStringId (
+					((BaseConfigParam) bcp).TransmitterId, activeSetting));
+			if (bcpp != null)
+				passiveSetting = GlobalHashTable.GetString (GlobalHashTable.GetStringId (
+					((BaseConfigParam) bcpp).TransmitterId, passiveSetting));
 
 			_dataTable1.Rows[0][2] = activeSetting;
 			_dataTable1.Rows[1][2] = val1;
