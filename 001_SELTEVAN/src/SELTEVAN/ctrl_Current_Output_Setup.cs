@@ -258,7 +258,8 @@ namespace SELTEVAN
 				this.VertGroupButtonList.SetBounds(21, max_height + 21, 550, 20);
 			}
 			
-			this.VertGroupButtonList.ProgressBarInit(1, wzdProc.GetSetupStepCount(this.WizardTitle.Text) + 1, 1);
+			if(wzdProc != null)
+				this.VertGroupButtonList.ProgressBarInit(1, wzdProc.GetSetupStepCount(this.WizardTitle.Text) + 1, 1);
 			
 			if( ((com.obdavio.dtmgen.csguilib.WinBase)_Parent).MainDTMObject.GlobalData.UserAccessLevel == 0 ){
 				DisableButton(0);
@@ -367,7 +368,8 @@ namespace SELTEVAN
 					}
 					else
 						current_level = current_level + 1;
-					this.VertGroupButtonList.ProgressBarInit(1, wzdProc.GetSetupStepCount(this.WizardTitle.Text) + 1, parentSetupPos + 1);
+					if(wzdProc != null)
+						this.VertGroupButtonList.ProgressBarInit(1, wzdProc.GetSetupStepCount(this.WizardTitle.Text) + 1, parentSetupPos + 1);
 					if(current_level > 0)
 					{
 						com.obdavio.dtmgen.csguilib.gu_cbutton backButton;
@@ -389,7 +391,8 @@ namespace SELTEVAN
 						temp_parent.Init(_Parent, _ScreenTitle);
 						(this.union0).Controls.Add(temp_parent);				   
 
-						wzdProc.PerformDynamicBindings(current_level, this.WizardTitle.Text, (com.obdavio.dtmgen.csguilib.UdBase)panel_vect[current_level]);
+						if(wzdProc != null)
+							wzdProc.PerformDynamicBindings(current_level, this.WizardTitle.Text, (com.obdavio.dtmgen.csguilib.UdBase)panel_vect[current_level]);
 
 						((com.obdavio.dtmgen.csguilib.WinBase)_Parent).MainDTMObject.GlobalData.ParamScreenHistory.Clear();
 					}
@@ -408,7 +411,8 @@ namespace SELTEVAN
 					else
 						current_level = current_level - 1;
 							
-					this.VertGroupButtonList.ProgressBarInit(1, wzdProc.GetSetupStepCount(this.WizardTitle.Text) + 1, parentSetupPos + 1);
+					if(wzdProc != null)
+						this.VertGroupButtonList.ProgressBarInit(1, wzdProc.GetSetupStepCount(this.WizardTitle.Text) + 1, parentSetupPos + 1);
 		
 					com.obdavio.dtmgen.csguilib.gu_cbutton nextButton;
 					nextButton = this.VertGroupButtonList.getButton(1);
@@ -428,7 +432,8 @@ namespace SELTEVAN
 						temp_parent.Init(_Parent, _ScreenTitle);
 						(this.union0).Controls.Add(temp_parent);				   
 
-						wzdProc.PerformDynamicBindings(current_level, this.WizardTitle.Text, (com.obdavio.dtmgen.csguilib.UdBase)panel_vect[current_level]);
+						if(wzdProc != null)
+							wzdProc.PerformDynamicBindings(current_level, this.WizardTitle.Text, (com.obdavio.dtmgen.csguilib.UdBase)panel_vect[current_level]);
 			
 						((com.obdavio.dtmgen.csguilib.WinBase)_Parent).MainDTMObject.GlobalData.ParamScreenHistory.Clear();
 
@@ -561,7 +566,7 @@ namespace SELTEVAN
 			backButton.SetShortTipText(GlobalHashTable.GetString("MISC_Bn_Back"));
 			
 			backButton = this.VertGroupButtonList.getButton(1);
-			if(current_level==final_level)
+			if(current_level==final_level-1)
 			{
 				backButton.Text = GlobalHashTable.GetString("BL_Finish");
 				backButton.SetShortTipText(GlobalHashTable.GetString("MISC_Bn_Finish"));
