@@ -55,7 +55,7 @@ namespace SELTEVAN
             {
                 this.tx.Text = sObj.ToString();
             }
-            return sObj.ToString();
+            return sObj != null ? sObj.ToString() : "";
         }
 
         public override int getIndex()
