@@ -67,7 +67,7 @@ namespace SELTEVAN
             {
                 this.comC.SelectedItem = ((UserDTMConversion)UserDTMConversion.GetUserDTMConversion()).addUnit(true, sObj.ToString(), this.comC.ValueList[this.getIndex()].sUnitCategory);
             }
-            return sObj.ToString();
+            return sObj != null ? sObj.ToString() : "";
         }
 
         public override int getIndex()
