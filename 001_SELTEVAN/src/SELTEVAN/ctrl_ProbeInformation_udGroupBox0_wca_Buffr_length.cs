@@ -53,7 +53,7 @@ namespace SELTEVAN
             {
                 this.tx.Text = sObj.ToString();
             }
-            return sObj.ToString();
+            return sObj != null ? sObj.ToString() : null;
         }
 
         public override int getIndex()
