@@ -279,6 +279,7 @@ namespace SELTEVAN
             
             foreach (BaseConfigParam param in ParamArray)
             {
+                int packetLen = Packet.Length;
                 try
                 {
                     if (bundle_cat != BundleDataCategory.All)
@@ -341,6 +342,7 @@ namespace SELTEVAN
                 }
                 catch(Exception ex)
                 {
+                    Packet = Packet.Substring(0, packetLen);
                     DTMPrintMessage.LogError("",ex.Message);
                 }
 
