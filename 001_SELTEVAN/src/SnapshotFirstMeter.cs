@@ -266,14 +266,22 @@ namespace SELTEVAN
             _Parent.sendCommand(_Parent.getCmdObject("cmd_168_old"));
             if(cmd168.CurrentResponseCode!= 0)
             {
-                int temp = (DTMComboSnapshotFirstMeter.SelectedIndex + 1) % 2;
-                DTMComboSnapshotFirstMeter.SelectedIndex = temp;
-                objSnapshotFirstMeter.SetScreenValFromControl(temp.ToString());
+                this.Invoke(new MethodInvoker(this.RevertSnapshotCombo));
             }
 
             ChangeCompleted = true;
             IsCommandRunning = false;
             return;
+        }
+
+        /// <summary>
+        /// Restores the previous snapshot selection on the UI thread
+        /// </summary>
+        private void RevertSnapshotCombo()
+        {
+            int temp = (DTMComboSnapshotFirstMeter.SelectedIndex + 1) % 2;
+            DTMComboSnapshotFirstMeter.SelectedIndex = temp;
+            objSnapshotFirstMeter.SetScreenValFromControl(temp.ToString());
         }
       
         /// <summary>
