@@ -292,6 +292,8 @@ namespace SELTEVAN
 					case Keys.Escape :
 						textBox2.Clear();
 						textBox1.Clear();
+						PasswdString2.Remove(0,PasswdString2.Length);
+						PasswdString1.Remove(0,PasswdString1.Length);
 						Counter = 0;
 						textBox2.Enabled = false;
 						textBox1.Enabled = true;
@@ -342,7 +344,9 @@ namespace SELTEVAN
 					case Keys.Escape :
 						textBox3.Clear();
 						textBox2.Clear();
-						Counter = 6;
+						PasswdString3.Remove(0,PasswdString3.Length);
+						PasswdString2.Remove(0,PasswdString2.Length);
+						Counter = 12;
 						textBox3.Enabled = false;
 						textBox2.Enabled = true;
 						textBox2.Focus(); 
