@@ -619,7 +619,7 @@ namespace SELTEVAN
 			cb.Text = "< " + GlobalHashTable.GetString("BL_Back");
 			cb.SetShortTipText(GlobalHashTable.GetString("MISC_Bn_Back"));
 			cb = (gu_cbutton) VertGroupButtonList.getButton(1);
-			if(current_level == final_level)
+			if(current_level == final_level - 1)
 			{
 				cb.Text = GlobalHashTable.GetString("BL_Finish");
 				cb.SetShortTipText(GlobalHashTable.GetString("MISC_Bn_Finish"));
