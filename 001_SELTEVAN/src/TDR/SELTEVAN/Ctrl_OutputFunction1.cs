@@ -222,7 +222,7 @@ namespace SELTEVAN
 		{
             udGroupBox0.SetBounds(0, 0, 415, 464);
             udGroupBox0.setBorder("Output Function 1");
-            Controls.Add(udGroupBox0);
+            parameterPanel.Controls.Add(udGroupBox0);
             udGroupBox0_st_wca_OutputFunction1.SetBounds(16, 21, 140, 16);
             udGroupBox0_wca_OutputFunction1.SetBounds(158, 21, 180, 23);
 
