@@ -1060,7 +1060,7 @@ namespace SELTEVAN
             }
         }
 
-        static private  bool bDisplayMode = false;
+        private  bool bDisplayMode = false;
         public delegate void AddDataDelegate();
         public AddDataDelegate addDataDel;
 
@@ -2307,11 +2307,11 @@ namespace SELTEVAN
                 bDisplayMode = true;
                 if (this.panelGraphInfo != null)
                 {
-                    this.panelGraphInfo.Visible = false;
+                    this.panelGraphInfo.Visible = true;
                 }
                 if (this.panelPulseInfo != null)
                 {
-                    this.panelPulseInfo.Visible = false;
+                    this.panelPulseInfo.Visible = true;
                 }
             }
             else
