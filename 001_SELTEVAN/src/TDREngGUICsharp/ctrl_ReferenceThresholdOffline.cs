@@ -166,7 +166,7 @@ namespace SELTEVAN {
 
           udGroupBox0.SetBounds(0, 0, 415, 295);
           udGroupBox0.setBorder("Pulse Threshold");
-          this.Controls.Add(udGroupBox0);
+          parameterPanel.Controls.Add(udGroupBox0);
 
  udGroupBox0_st_wca_Threshold.SetBounds(16, 21, 170, 16);
  udGroupBox0_wca_Threshold.SetBounds(188, 21, 180, 20);
