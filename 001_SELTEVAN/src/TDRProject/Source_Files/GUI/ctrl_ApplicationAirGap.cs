@@ -153,7 +153,7 @@ namespace SELTEVAN
 		{
 			this.udGroupBox0.SetBounds((Int32)(0), (Int32)(0), (Int32)(415), (Int32)(268));
 			this.udGroupBox0.setBorder("Different Products");
-			this.Controls.Add(this.udGroupBox0);	
+			this.parameterPanel.Controls.Add(this.udGroupBox0);	
 
 			udGroupBox0_wca_Different_Products.SetBounds((Int32)(16), (Int32)(21), (Int32)(390), (Int32)(23));
 			udGroupBox0_st_wca_NumberOfProducts.SetBounds((Int32)(16), (Int32)(47), (Int32)(142), (Int32)(16));
