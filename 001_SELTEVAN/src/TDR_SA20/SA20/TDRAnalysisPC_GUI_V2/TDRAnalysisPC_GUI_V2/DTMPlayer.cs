@@ -208,7 +208,7 @@ namespace SELTEVAN
                 byte[] bytes = BitConverter.GetBytes((ushort) buffer.Length);
                 stream2.Write(bytes, 0, bytes.Length);
                 stream2.Write(buffer, 0, buffer.Length);
-                int index = -1;
+                int index = this.configIdList.Count - 1;
                 for (int i = 0; i < this.configIdList.Count; i++)
                 {
                     if (((int) this.configIdList[i]) >= FromDataBlock)
@@ -322,7 +322,7 @@ namespace SELTEVAN
                 configHistory = null;
                 return true;
             }
-            int num2 = -1;
+            int num2 = this.configIdList.Count - 1;
             for (int i = 0; i < this.configIdList.Count; i++)
             {
                 if (((int) this.configIdList[i]) > dataBlockId)
