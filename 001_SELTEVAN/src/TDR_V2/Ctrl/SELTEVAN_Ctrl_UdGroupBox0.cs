@@ -149,7 +149,7 @@ using com.obdavio.dtmgen.DTMOm;
 		{
 			udGroupBox0.SetBounds(0,0,415,275);
 			udGroupBox0.setBorder("Limits Area");
-			Controls.Add(udGroupBox0);
+			parameterPanel.Controls.Add(udGroupBox0);
 			udGroupBox0_st_wca_FullArea.SetBounds(16,15,167,50);
 			udGroupBox0_wca_FullArea.SetBounds(185,6,180,32);
 			udGroupBox0_st_wca_FullArea_from.SetBounds(16,70,167,16);
