@@ -558,7 +558,7 @@ namespace SELTEVAN
 			if (DataBlk.TDRAnalysisDataObj.ErrorWarningFlagsData.Com1UpperCurrentSaturated ||
 				DataBlk.TDRAnalysisDataObj.ErrorWarningFlagsData.Com2UpperCurrentSaturated ||
 				DataBlk.TDRAnalysisDataObj.ErrorWarningFlagsData.Com1LowerCurrentSaturated ||
-				DataBlk.TDRAnalysisDataObj.ErrorWarningFlagsData.Com1UpperCurrentSaturated)
+				DataBlk.TDRAnalysisDataObj.ErrorWarningFlagsData.Com2LowerCurrentSaturated)
 			{
 				FlagStatus = FlagOn;
 			}
