@@ -319,6 +319,8 @@ namespace SELTEVAN
             else if (strShape == "1")
             {
                 this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
+
+                IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter");
             }
             HandleInvalidValue(IsInvalid);
         }
