@@ -200,6 +200,11 @@ namespace SELTEVAN
         
         if (CurrentUnit == Units.ft_inch_1_16_inch || CurrentUnit == Units.ft_inch_1_16_inch_String)
         {
+          if (ScreenValue.Trim().StartsWith("-"))
+          {
+            double magnitude = Convert.ToDouble(ConvertToStorageUnit(ScreenValue.Trim().Substring(1), StorageUnit, CurrentUnit, format, CustomUnitFactor));
+            return (0 - magnitude).ToString();
+          }
           string[] DMS = ScreenValue.Split('#');
 
           double[] aDmsArr = new double[3] { 0, 0, 0 };
@@ -240,6 +245,11 @@ namespace SELTEVAN
         
         if (CurrentUnit == Units.ft_inch_1_32_inch || CurrentUnit == Units.ft_inch_1_32_inch_String)
         {
+          if (ScreenValue.Trim().StartsWith("-"))
+          {
+            double magnitude = Convert.ToDouble(ConvertToStorageUnit(ScreenValue.Trim().Substring(1), StorageUnit, CurrentUnit, format, CustomUnitFactor));
+            return (0 - magnitude).ToString();
+          }
           string[] DMS = ScreenValue.Split('#');
 
           double[] aDmsArr = new double[3] { 0, 0, 0 };
@@ -344,7 +354,7 @@ namespace SELTEVAN
           if (StorageUnit == StorageUnitStrings.mm_10)
           {
             float ScreenValue1 = Convert.ToSingle(ScreenValue);
-            double Temp = (double)(ScreenValue1 * 10 / CustomUnitFactor);  
+            double Temp = (double)(ScreenValue1 * 10 * CustomUnitFactor);  
             double number = System.Math.Round(Temp, 0);
             return (number.ToString());
 
@@ -1426,6 +1436,17 @@ namespace SELTEVAN
         double inch = Math.Floor(ScreenValue1 % 3048 / 254);
         double factor = Math.Round(ScreenValue1 % 3048 % 254 / 254 * 16);
 
+        if (factor == 16)
+        {
+          factor = 0;
+          inch += 1;
+          if (inch == 12)
+          {
+            inch = 0;
+            feet += 1;
+          }
+        }
+
         string fi = feet.ToString() + "#" + inch.ToString() + "#";
 
         if (factor == 1 || factor == 3 || factor == 5 || factor == 7 || factor == 9 || factor == 11 || factor == 13 || factor == 15)
@@ -1455,6 +1476,17 @@ namespace SELTEVAN
         double feet = Math.Floor(ScreenValue1 / 3048);
         double inch = Math.Floor(ScreenValue1 % 3048 / 254);
         double factor = Math.Round(ScreenValue1 % 3048 % 254 / 254 * 32);
+
+        if (factor == 32)
+        {
+          factor = 0;
+          inch += 1;
+          if (inch == 12)
+          {
+            inch = 0;
+            feet += 1;
+          }
+        }
 
         string fi = feet.ToString() + "#" + inch.ToString() + "#";
 
@@ -2620,6 +2652,8 @@ namespace SELTEVAN
         drawBrush[0].Color = Color.Black;
 
         ConfigData config = (ConfigData)((MainDTM)map.GlobalMainDTMBase).GlobalAppDataMngr.getAppObject("ConfigData_Setup");
+        if (config == null)
+          config = (ConfigData)((MainDTM)map.GlobalMainDTMBase).GlobalAppDataMngr.getAppObject("ConfigData");
         if (config.NumberOfProducts_var.GuiVal == "0")
         {
           textToDisplay[1] = GlobalHashTable.GetString("Dig_1");
@@ -2637,6 +2671,8 @@ namespace SELTEVAN
       else if (BitmapName_WithoutPath == "Appl_Interface_air_and_two.bmp" || BitmapName_WithoutPath == "Appl_Level_and_Interface.bmp")
       {
         ConfigData config = (ConfigData)((MainDTM)map.GlobalMainDTMBase).GlobalAppDataMngr.getAppObject("ConfigData_Setup");
+        if (config == null)
+          config = (ConfigData)((MainDTM)map.GlobalMainDTMBase).GlobalAppDataMngr.getAppObject("ConfigData");
 
         textToDisplay[0] = GlobalHashTable.GetString("Dig_Air");
         CharLoc[0].X = 23;
@@ -2667,6 +2703,8 @@ namespace SELTEVAN
       else if (BitmapName_WithoutPath == "Appl_Interface_two_Liquids.bmp")
       {
         ConfigData config = (ConfigData)((MainDTM)map.GlobalMainDTMBase).GlobalAppDataMngr.getAppObject("ConfigData_Setup");
+        if (config == null)
+          config = (ConfigData)((MainDTM)map.GlobalMainDTMBase).GlobalAppDataMngr.getAppObject("ConfigData");
 
         textToDisplay[0] = GlobalHashTable.GetString("Dig_1");
         CharLoc[0].X = 31;

@@ -186,6 +186,9 @@ namespace SELTEVAN.Tests
             Assert.Equal("1#0#1/2", conversion.ConvertToDisplayUnit("3175", "mm/10", Units.ft_inch_1_16_inch, "", 1f));
             Assert.Equal("3175", conversion.ConvertToStorageUnit("1#0#1/2", "mm/10", Units.ft_inch_1_16_inch, "", 1f));
             Assert.Equal(10.0, Convert.ToDouble(conversion.ConvertToDisplayUnit("2540", "mm/10", Units.FreeUnit, "", 25.4f)), 6);
+            Assert.Equal(2540.0, Convert.ToDouble(conversion.ConvertToStorageUnit("10", "mm/10", Units.FreeUnit, "", 25.4f)), 6);
+            // A negative length keeps its sign in inches and fraction too: -139.7 mm is -0 ft 5 1/2 in.
+            Assert.Equal("-1397", conversion.ConvertToStorageUnit("-0#5#1/2", "mm/10", Units.ft_inch_1_16_inch, "", 1f));
         }
     }
 }
