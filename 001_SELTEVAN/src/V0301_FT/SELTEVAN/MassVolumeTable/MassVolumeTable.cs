@@ -413,6 +413,10 @@ namespace SELTEVAN
 			{
 				this.RowNumber=hti.Row;	
 			}
+			else
+			{
+				return;
+			}
 			DataRowCollection dataRows = dtmTableControl1.DataTable1.Rows;
 			if(dataRows !=null && RowNumber>=0 && RowNumber<dataRows.Count) 
 			{
