@@ -201,6 +201,7 @@ namespace SELTEVAN
                 }
             }
 
+            data = null;
             index = udGroupBox0_wca_ReferenceOffset_from.getIndex();
             if (index >= 0 && index < this.vFieldProp.Count)
                 data = (McFieldProp) this.vFieldProp [index];
@@ -224,6 +225,7 @@ namespace SELTEVAN
                 }
             }
 
+            data = null;
             index = udGroupBox0_wca_ReferenceOffset_to.getIndex();
             if (index >= 0 && index < this.vFieldProp.Count)
                 data = (McFieldProp) this.vFieldProp [index];
@@ -247,6 +249,7 @@ namespace SELTEVAN
                 }
             }
 
+            data = null;
             index = udGroupBox0_wca_ReferenceOffset_Buffer.getIndex();
             if (index >= 0 && index < this.vFieldProp.Count)
                 data = (McFieldProp) this.vFieldProp [index];
@@ -269,6 +272,7 @@ namespace SELTEVAN
                     }
                 }
             }
+            data = null;
             index = udGroupBox0_wca_TBO.getIndex();
             if (index >= 0 && index < this.vFieldProp.Count)
                 data = (McFieldProp) this.vFieldProp [index];
@@ -292,6 +296,7 @@ namespace SELTEVAN
                 }
             }
 
+            data = null;
             index = udGroupBox0_wca_TBO_from.getIndex();
             if (index >= 0 && index < this.vFieldProp.Count)
                 data = (McFieldProp) this.vFieldProp [index];
@@ -315,6 +320,7 @@ namespace SELTEVAN
                 }
             }
 
+            data = null;
             index = udGroupBox0_wca_TBO_to.getIndex();
             if (index >= 0 && index < this.vFieldProp.Count)
                 data = (McFieldProp) this.vFieldProp [index];
