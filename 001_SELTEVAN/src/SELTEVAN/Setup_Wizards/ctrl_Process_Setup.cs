@@ -296,7 +296,8 @@ namespace SELTEVAN
 			}
 
 
- 			VertGroupButtonList.ProgressBarInit(1,wiz.GetSetupStepCount(WizardTitle.Text)+1,1);
+			if (wiz != null)
+				VertGroupButtonList.ProgressBarInit(1,wiz.GetSetupStepCount(WizardTitle.Text)+1,1);
 			
 			
 
@@ -480,7 +481,8 @@ namespace SELTEVAN
 					current_level++;
 				}
 
-               VertGroupButtonList.ProgressBarInit(1,wiz.GetSetupStepCount(WizardTitle.Text)+1,Displaystep+1);
+               if (wiz != null)
+                   VertGroupButtonList.ProgressBarInit(1,wiz.GetSetupStepCount(WizardTitle.Text)+1,Displaystep+1);
  				if(current_level > 0)
 				{
 					gu_cbutton btn = VertGroupButtonList.getButton(0);
@@ -497,7 +499,8 @@ namespace SELTEVAN
 					union0.Controls.Clear();
 					obj.Init(_Parent,_ScreenTitle);
 					union0.Controls.Add(obj);
-					wiz.PerformDynamicBindings(current_level,WizardTitle.Text,(UdBase)panel_vect[current_level]);
+					if (wiz != null)
+						wiz.PerformDynamicBindings(current_level,WizardTitle.Text,(UdBase)panel_vect[current_level]);
 					_Parent.MainDTMObject.GlobalData.ParamScreenHistory.Clear();
  				}
 				if(current_level == panel_vect.Count-1)
@@ -519,7 +522,8 @@ namespace SELTEVAN
 				{
 					current_level--;
 				}
-				VertGroupButtonList.ProgressBarInit(1,wiz.GetSetupStepCount(WizardTitle.Text)+1,Displaystep+1);
+				if (wiz != null)
+					VertGroupButtonList.ProgressBarInit(1,wiz.GetSetupStepCount(WizardTitle.Text)+1,Displaystep+1);
 				gu_cbutton btn = VertGroupButtonList.getButton(1);
 				if(btn != null )
 				{
@@ -533,7 +537,8 @@ namespace SELTEVAN
 					union0.Controls.Clear();
 					obj.Init(_Parent, _ScreenTitle);
 					union0.Controls.Add(obj);
-					wiz.PerformDynamicBindings(current_level,WizardTitle.Text,(UdBase)panel_vect[current_level]);
+					if (wiz != null)
+						wiz.PerformDynamicBindings(current_level,WizardTitle.Text,(UdBase)panel_vect[current_level]);
 					_Parent.MainDTMObject.GlobalData.ParamScreenHistory.Clear();
 					btn = VertGroupButtonList.getButton(1);
 					btn.Text = GlobalHashTable.GetString("BL_Next") + " >";

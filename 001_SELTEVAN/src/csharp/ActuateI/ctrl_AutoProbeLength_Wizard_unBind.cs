@@ -249,7 +249,8 @@ namespace SELTEVAN
 				union0.SetBounds(0, 0, 585, max_height+1);
 				VertGroupButtonList.SetBounds(21, max_height+21, 550, 20);
 			}
-            VertGroupButtonList.ProgressBarInit(1, Computation.GetSetupStepCount(this.WizardTitle.Text)+1, 1);
+            if(Computation != null)
+                VertGroupButtonList.ProgressBarInit(1, Computation.GetSetupStepCount(this.WizardTitle.Text)+1, 1);
 
 
 			if( _Parent.MainDTMObject.GlobalData.UserAccessLevel == com.obdavio.dtmgen.DTMUtil.DTMGlobalData.ACCESS_LEVEL_OPERATOR )
@@ -410,7 +411,8 @@ namespace SELTEVAN
 					current_level++;
 				}
 			
-				VertGroupButtonList.ProgressBarInit(1, Computation.GetSetupStepCount(this.WizardTitle.Text)+1, step_taken+1);
+				if(Computation != null)
+					VertGroupButtonList.ProgressBarInit(1, Computation.GetSetupStepCount(this.WizardTitle.Text)+1, step_taken+1);
 
 				if(current_level > 0)
 				{
@@ -429,7 +431,8 @@ namespace SELTEVAN
 					union0.Controls.Clear();
 					screen.Init( _Parent, _ScreenTitle );
 					union0.Controls.Add(screen);
-					Computation.PerformDynamicBindings(current_level, this.WizardTitle.Text, (UdBase)panel_vect[current_level]);
+					if(Computation != null)
+						Computation.PerformDynamicBindings(current_level, this.WizardTitle.Text, (UdBase)panel_vect[current_level]);
 					
 					//In very rare cases, it was observed that once Screen2 -- AutoDelayCal in progress Dialog-- created, then
 					//if clicked on Back button (it will be disabled actually but possible to click)
@@ -475,7 +478,8 @@ namespace SELTEVAN
 					// for computation failure
 					current_level--;
 				}
-				VertGroupButtonList.ProgressBarInit(1, Computation.GetSetupStepCount(this.WizardTitle.Text)+1, step_taken+1);
+				if(Computation != null)
+					VertGroupButtonList.ProgressBarInit(1, Computation.GetSetupStepCount(this.WizardTitle.Text)+1, step_taken+1);
 				gu_cbutton cbutton = VertGroupButtonList.getButton(1);
 				if(cbutton != null)
 				{
@@ -490,7 +494,8 @@ namespace SELTEVAN
 					union0.Controls.Clear();
 					screen.Init( _Parent, _ScreenTitle );
 					union0.Controls.Add(screen);
-					Computation.PerformDynamicBindings(current_level, this.WizardTitle.Text, (UdBase)panel_vect[current_level]);
+					if(Computation != null)
+						Computation.PerformDynamicBindings(current_level, this.WizardTitle.Text, (UdBase)panel_vect[current_level]);
 					
 
 					//In very rare cases, it was observed that once Screen2 -- AutoDelayCal in progress Dialog-- created, then

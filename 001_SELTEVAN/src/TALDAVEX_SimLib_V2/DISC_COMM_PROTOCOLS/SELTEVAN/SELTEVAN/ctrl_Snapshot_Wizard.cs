@@ -249,7 +249,8 @@ namespace SELTEVAN
 				union0.SetBounds(0, 0, 585, height + 1);
 				VertGroupButtonList.SetBounds(21, height + 21, 0 + 550, 0 + 20);
 			}
-			VertGroupButtonList.ProgressBarInit(1, AppClass.GetSetupStepCount(WizardTitle.Text) + 1, 1); 
+			if(AppClass != null)
+				VertGroupButtonList.ProgressBarInit(1, AppClass.GetSetupStepCount(WizardTitle.Text) + 1, 1); 
 			//user admin: view-only access
 			if(_Parent.MainDTMObject.GlobalData.UserAccessLevel == 0)
 			{
@@ -412,7 +413,8 @@ namespace SELTEVAN
                     {
                         current_level++;
                     }
-                    VertGroupButtonList.ProgressBarInit(1, AppClass.GetSetupStepCount(WizardTitle.Text) + 1, setupstepval + 1);
+                    if (AppClass != null)
+                        VertGroupButtonList.ProgressBarInit(1, AppClass.GetSetupStepCount(WizardTitle.Text) + 1, setupstepval + 1);
 
                     if (current_level > 0)
                     {
@@ -431,7 +433,8 @@ namespace SELTEVAN
                         union0.Controls.Clear();
                         panel.Init(_Parent, _ScreenTitle);
                         union0.Controls.Add(panel);
-                        AppClass.PerformDynamicBindings(current_level, WizardTitle.Text, (UdBase)panel_vect[current_level]);
+                        if (AppClass != null)
+                            AppClass.PerformDynamicBindings(current_level, WizardTitle.Text, (UdBase)panel_vect[current_level]);
                         _Parent.MainDTMObject.GlobalData.ParamScreenHistory.Clear();                        
                     }
 
@@ -469,7 +472,8 @@ namespace SELTEVAN
                     {
                         current_level--;
                     }
-                    VertGroupButtonList.ProgressBarInit(1, AppClass.GetSetupStepCount(WizardTitle.Text) + 1, setupstepval + 1);
+                    if (AppClass != null)
+                        VertGroupButtonList.ProgressBarInit(1, AppClass.GetSetupStepCount(WizardTitle.Text) + 1, setupstepval + 1);
 
                     gu_cbutton cb1 = (gu_cbutton)VertGroupButtonList.getButton(1);
                     if (cb1 != null)
@@ -484,7 +488,8 @@ namespace SELTEVAN
                         union0.Controls.Clear();
                         panel.Init(_Parent, _ScreenTitle);
                         union0.Controls.Add(panel);
-                        AppClass.PerformDynamicBindings(current_level, WizardTitle.Text, (UdBase)panel_vect[current_level]);
+                        if (AppClass != null)
+                            AppClass.PerformDynamicBindings(current_level, WizardTitle.Text, (UdBase)panel_vect[current_level]);
                         _Parent.MainDTMObject.GlobalData.ParamScreenHistory.Clear();
                         gu_cbutton cb = (gu_cbutton)VertGroupButtonList.getButton(1);
                         cb.Text = GlobalHashTable.GetString("BL_Next") + " >";
