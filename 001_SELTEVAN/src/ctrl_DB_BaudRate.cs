@@ -517,7 +517,8 @@ namespace SELTEVAN
 		{
 			if (sender.Equals(this.udGroupBox0_wca_DB_BaudRate))
 			{
-				com.obdavio.dtmgen.csguilib.McFieldProp mcFieldProp = (com.obdavio.dtmgen.csguilib.McFieldProp)this.vFieldProp[this.udGroupBox0_wca_DB_BaudRate.getIndex()];
+				int index = this.udGroupBox0_wca_DB_BaudRate.getIndex();
+				com.obdavio.dtmgen.csguilib.McFieldProp mcFieldProp = (index >= 0 && index < this.vFieldProp.Count) ? (com.obdavio.dtmgen.csguilib.McFieldProp)this.vFieldProp[index] : null;
 				if (mcFieldProp != null)
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
@@ -537,7 +538,8 @@ namespace SELTEVAN
 			if (sender.Equals(this.udGroupBox0_wca_DB_BaudRate))
 			{
 				this.udGroupBox0_wca_DB_BaudRate.setToAttr();
-				com.obdavio.dtmgen.csguilib.McFieldProp mcFieldProp = (com.obdavio.dtmgen.csguilib.McFieldProp)this.vFieldProp[this.udGroupBox0_wca_DB_BaudRate.getIndex()];
+				int index = this.udGroupBox0_wca_DB_BaudRate.getIndex();
+				com.obdavio.dtmgen.csguilib.McFieldProp mcFieldProp = (index >= 0 && index < this.vFieldProp.Count) ? (com.obdavio.dtmgen.csguilib.McFieldProp)this.vFieldProp[index] : null;
 				if (mcFieldProp != null)
 				{
 					com.obdavio.dtmgen.DTMOm.BaseConfigParam baseConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)((WinBase)this.getWindowParent()).retrieveFieldFirstLevel(mcFieldProp.sAppClassName, mcFieldProp.sAppClassFieldName);
