@@ -125,7 +125,7 @@ namespace SELTEVAN
 		{
 			this.udGroupBox0.SetBounds(0,0,415,295);
 			this.udGroupBox0.setBorder("Pulse Threshold");
-			this.Controls.Add(this.udGroupBox0);
+			this.parameterPanel.Controls.Add(this.udGroupBox0);
 			this.udGroupBox0_st_wca_Threshold.SetBounds(16, 21, 170,16);
 			this.udGroupBox0_wca_Threshold.SetBounds(188,21, 180,20);
 			this.udGroupBox0_st_wca_Threshold_from.SetBounds(16, 76, 170,16);
