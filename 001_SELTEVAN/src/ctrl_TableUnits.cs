@@ -122,7 +122,7 @@ namespace SELTEVAN
 		{
 			udGroupBox0.SetBounds(0, 0, 415, 277);
 			udGroupBox0.setBorder("Table Units");
-			Controls.Add(udGroupBox0);
+			parameterPanel.Controls.Add(udGroupBox0);
 			udGroupBox0_st_wca_Table_LengthUnit.SetBounds(16, 21, 139, 16);
 			udGroupBox0_wca_Table_LengthUnit.SetBounds(157, 21, 180, 23);
 			udGroupBox0_wca_Table_LengthUnit_Buffer.SetBounds(16, 47, 250, 38);
