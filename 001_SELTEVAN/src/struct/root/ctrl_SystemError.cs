@@ -120,7 +120,7 @@ namespace SELTEVAN
         {
             udGroupBox0.SetBounds(0, 0, 415, 226);
             udGroupBox0.setBorder("System Error");
-            this.Controls.Add(udGroupBox0);
+            parameterPanel.Controls.Add(udGroupBox0);
             udGroupBox0_wca_Display_Unit_Label.SetBounds(16, 21, 390, 23);
             udGroupBox0_st_wca_Length_Unit.SetBounds(16, 47, 140, 16);
             udGroupBox0_wca_Length_Unit.SetBounds(180, 47, 200, 23);
