@@ -86,7 +86,7 @@ namespace SELTEVAN
 		{
 			udGroupBox0.SetBounds(0,0,415,92);
 			udGroupBox0.setBorder("wc_Conv_ConversionType");
-			this.Controls.Add(udGroupBox0);
+			parameterPanel.Controls.Add(udGroupBox0);
 
 			udGroupBox0_wca_Conv_ConversionTypeLabel.SetBounds(16,21,390,23);
 
