@@ -1195,7 +1195,7 @@ namespace SELTEVAN
 		com.obdavio.dtmgen.csguilib.McFieldProp archFieldProp;
 		if(sender.Equals(udGroupBox0_wca_CA_Mech_Calib_ratio))
 		{
-			archFieldProp = (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio.getIndex()]);
+			archFieldProp = (udGroupBox0_wca_CA_Mech_Calib_ratio.getIndex() >= 0 && udGroupBox0_wca_CA_Mech_Calib_ratio.getIndex() < vFieldProp.Count) ? (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio.getIndex()]) : null;
 			if(archFieldProp != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam archConfigParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam) (this.getWindowParent().retrieveFieldFirstLevel(archFieldProp.sAppClassName,archFieldProp.sAppClassFieldName));
@@ -1208,7 +1208,7 @@ namespace SELTEVAN
 
 		if(sender.Equals(udGroupBox0_wca_CA_Mech_Calib_ratio_from))
 		{
-			archFieldProp = (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio_from.getIndex()]);
+			archFieldProp = (udGroupBox0_wca_CA_Mech_Calib_ratio_from.getIndex() >= 0 && udGroupBox0_wca_CA_Mech_Calib_ratio_from.getIndex() < vFieldProp.Count) ? (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio_from.getIndex()]) : null;
 			if(archFieldProp != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam archConfigParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam) (this.getWindowParent().retrieveFieldFirstLevel(archFieldProp.sAppClassName,archFieldProp.sAppClassFieldName));
@@ -1221,7 +1221,7 @@ namespace SELTEVAN
 
 		if(sender.Equals(udGroupBox0_wca_CA_Mech_Calib_ratio_to))
 		{
-			archFieldProp = (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio_to.getIndex()]);
+			archFieldProp = (udGroupBox0_wca_CA_Mech_Calib_ratio_to.getIndex() >= 0 && udGroupBox0_wca_CA_Mech_Calib_ratio_to.getIndex() < vFieldProp.Count) ? (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio_to.getIndex()]) : null;
 			if(archFieldProp != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam archConfigParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam) (this.getWindowParent().retrieveFieldFirstLevel(archFieldProp.sAppClassName,archFieldProp.sAppClassFieldName));
@@ -1249,7 +1249,7 @@ namespace SELTEVAN
 		if(sender.Equals(udGroupBox0_wca_CA_Mech_Calib_ratio))
 		{
 			udGroupBox0_wca_CA_Mech_Calib_ratio.setToAttr();
-			archFieldProp = (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio.getIndex()]);
+			archFieldProp = (udGroupBox0_wca_CA_Mech_Calib_ratio.getIndex() >= 0 && udGroupBox0_wca_CA_Mech_Calib_ratio.getIndex() < vFieldProp.Count) ? (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio.getIndex()]) : null;
 			if(archFieldProp != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam archConfigParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam) (this.getWindowParent().retrieveFieldFirstLevel(archFieldProp.sAppClassName,archFieldProp.sAppClassFieldName));
@@ -1263,7 +1263,7 @@ namespace SELTEVAN
 		if(sender.Equals(udGroupBox0_wca_CA_Mech_Calib_ratio_from))
 		{
 			udGroupBox0_wca_CA_Mech_Calib_ratio_from.setToAttr();
-			archFieldProp = (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio_from.getIndex()]);
+			archFieldProp = (udGroupBox0_wca_CA_Mech_Calib_ratio_from.getIndex() >= 0 && udGroupBox0_wca_CA_Mech_Calib_ratio_from.getIndex() < vFieldProp.Count) ? (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio_from.getIndex()]) : null;
 			if(archFieldProp != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam archConfigParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam) (this.getWindowParent().retrieveFieldFirstLevel(archFieldProp.sAppClassName,archFieldProp.sAppClassFieldName));
@@ -1277,7 +1277,7 @@ namespace SELTEVAN
 		if(sender.Equals(udGroupBox0_wca_CA_Mech_Calib_ratio_to))
 		{
 			udGroupBox0_wca_CA_Mech_Calib_ratio_to.setToAttr();
-			archFieldProp = (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio_to.getIndex()]);
+			archFieldProp = (udGroupBox0_wca_CA_Mech_Calib_ratio_to.getIndex() >= 0 && udGroupBox0_wca_CA_Mech_Calib_ratio_to.getIndex() < vFieldProp.Count) ? (com.obdavio.dtmgen.csguilib.McFieldProp) (vFieldProp[udGroupBox0_wca_CA_Mech_Calib_ratio_to.getIndex()]) : null;
 			if(archFieldProp != null)
 			{
 				com.obdavio.dtmgen.DTMOm.BaseConfigParam archConfigParam =(com.obdavio.dtmgen.DTMOm.BaseConfigParam) (this.getWindowParent().retrieveFieldFirstLevel(archFieldProp.sAppClassName,archFieldProp.sAppClassFieldName));
