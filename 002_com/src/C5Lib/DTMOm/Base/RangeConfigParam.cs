@@ -84,6 +84,7 @@ namespace com.obdavio.dtmgen.DTMOm
                     {
                         min_value_changed_Delegate(this, str_val);
                     }
+                    NotifyRangeChanged();
                 }
                 SetValueType();
             }
@@ -106,6 +107,7 @@ namespace com.obdavio.dtmgen.DTMOm
                     {
                         max_value_changed_Delegate(this, str_val);
                     }
+                    NotifyRangeChanged();
                 }
                 SetValueType();
             }
@@ -151,8 +153,8 @@ namespace com.obdavio.dtmgen.DTMOm
                     }
                 }
                 _guiVal = value;
-                SetValueType();
                 SetScreenValFromGuiVal(_guiVal);
+                SetValueType();
             }
         }
 
@@ -179,6 +181,7 @@ namespace com.obdavio.dtmgen.DTMOm
                     _ActualDelegate();
                 }
                 SetScreenValFromGuiVal(_guiVal);
+                SetValueType();
             }
 
         }
@@ -297,6 +300,22 @@ namespace com.obdavio.dtmgen.DTMOm
             {
                 max_value_changed_Delegate(this, str_max);
             }
+            NotifyRangeChanged();
+        }
+        private void NotifyRangeChanged()
+        {
+            if (range_value_changed_Delegate == null)
+            {
+                return;
+            }
+            string str_min = _minValue;
+            string str_max = _maxValue;
+            if (unit != null)
+            {
+                str_min = UserDTMConversion.ConvertToDisplayUnit(_minValue, StorageUnit, unit.GuiVal, _format, unit.CustomUnitFactor);
+                str_max = UserDTMConversion.ConvertToDisplayUnit(_maxValue, StorageUnit, unit.GuiVal, _format, unit.CustomUnitFactor);
+            }
+            range_value_changed_Delegate(this, str_min + " - " + str_max);
         }
         private void UpdateDefaultValueWhenUnitHasChanged()
         {
