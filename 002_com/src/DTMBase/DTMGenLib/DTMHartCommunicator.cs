@@ -427,7 +427,7 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 				string noOfPairs = response.Substring(ResponseIndex, 2);
 				ResponseIndex = ResponseIndex+2;
 				int totalPairs = DataFormatHandling.hex_to_uchar_to_int(noOfPairs);
-				for(int i=0; i <= totalPairs ; i++)
+				for(int i=0; i < totalPairs ; i++)
 				{
 					string VarId = response.Substring(ResponseIndex, 4);
 					ResponseIndex = ResponseIndex + 4;
