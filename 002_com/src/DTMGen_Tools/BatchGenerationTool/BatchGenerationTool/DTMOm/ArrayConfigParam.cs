@@ -76,11 +76,11 @@ namespace com.obdavio.dtmgen.DTMOm
 			StringBuilder strBuilder = new StringBuilder();
 			strBuilder.Append(this._NumberOfElements.ToString());
 			strBuilder.Append(this._LogicalSet.ToString());
-			strBuilder.Append(this._GuiVal.ToString());
-			strBuilder.Append(this._DeviceVal.ToString());
-			strBuilder.Append(this._DBVal.ToString());
-			strBuilder.Append(this._FactoryDefault.ToString());
-			strBuilder.Append(this._HasUnit.ToString());
+			strBuilder.Append(this._GuiVal != null ? String.Join(",", this._GuiVal) : String.Empty);
+			strBuilder.Append(this._DeviceVal != null ? String.Join(",", this._DeviceVal) : String.Empty);
+			strBuilder.Append(this._DBVal != null ? String.Join(",", this._DBVal) : String.Empty);
+			strBuilder.Append(this._FactoryDefault != null ? String.Join(",", this._FactoryDefault) : String.Empty);
+			strBuilder.Append(this._HasUnit != null ? this._HasUnit.ToString() : String.Empty);
 			return strBuilder.ToString();
 		}
 		#endregion Type Needs
@@ -283,7 +283,8 @@ namespace com.obdavio.dtmgen.DTMOm
 		{
 			if(strArray!=null)
 			{
-				this._DeviceVal = strArray;
+				this._DeviceVal = new string[this._NumberOfElements];
+				Array.Copy(strArray, this._DeviceVal, Math.Min(strArray.Length, this._NumberOfElements));
 				SetGuiValFromDeviceValOrDBVal(strArray);
 			}
 		}
@@ -292,7 +293,8 @@ namespace com.obdavio.dtmgen.DTMOm
 		{
 			if(_value!=null)
 			{
-				this._GuiVal = _value;
+				this._GuiVal = new string[this._NumberOfElements];
+				Array.Copy(_value, this._GuiVal, Math.Min(_value.Length, this._NumberOfElements));
 			}
 		}
 
