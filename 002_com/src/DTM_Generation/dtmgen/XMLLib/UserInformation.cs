@@ -102,6 +102,7 @@ namespace com.obdavio.dtmgen.XMLLib
 			/// Extract user informations from node
 			/// The Element's node named user provides contains the user information.
 				XmlAttributeCollection xmlAttrs = root.Attributes;
+				this.UserLevel = dtmUserLevel.dulObserver;
 				foreach(XmlAttribute xmlAttr in xmlAttrs)
                     
 				{
