@@ -39,7 +39,7 @@ namespace com.obdavio.dtmgen.csguilib
     // Delivers the message to the window procedure of the control on its own thread and returns once it is handled
     public static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
     {
-      Control control = Control.FromHandle(hWnd);
+      Control control = Control.FromChildHandle(hWnd);
       Message message = Message.Create(hWnd, msg, wParam, lParam);
       control.Invoke(new MethodInvoker(delegate { control.WindowTarget.OnMessage(ref message); }));
       return message.Result;
@@ -175,6 +175,7 @@ namespace com.obdavio.dtmgen.csguilib
       {
         DTMPrintMessage.ShowErrorFDTUserDialog("Pre Event Code validation failed", MainDTMObj);
         Dispose();
+        return;
       }
       callWindowOpenFunction();
       this.paint();
