@@ -179,7 +179,7 @@ namespace DTMVolumeCalculation
             this.intNTab = this.intNewTab;
 
             this.intI = 0;
-            while (this.intI < this.intNTab)
+            while (this.intI <= this.intNTab)
             {
                 arrVolTable[this.intI, 0] = this.arrTable[this.intI, 0];
                 arrVolTable[this.intI, 1] = this.arrTable[this.intI, 1];
