@@ -635,7 +635,7 @@ namespace com.obdavio.dtmgen.DTMOm
 							return;
 						}
 						
-						if(intValue > IntPreceedingValue)
+						if(_value == "" || intValue > IntPreceedingValue)
 						{	
 							this._GuiVal[nRow, nCol]	=	_value;
 							if (setDeviceVal)
@@ -703,7 +703,7 @@ namespace com.obdavio.dtmgen.DTMOm
 							return;
 						}
 						
-						if(intValue > IntPreceedingValue)
+						if(_value == "" || intValue > IntPreceedingValue)
 						{	
 							this._DeviceVal[nRow, nCol] = _value;
 							// after the data is obtained from the device it cannot be erroneous. so all fine call the Listeners
@@ -905,7 +905,7 @@ namespace com.obdavio.dtmgen.DTMOm
 			{
 				if (GlobalMainDTMBase.GlobalData.DataSrcStrId == "MISC_Data_From_Device")
 				{
-					if(this._GuiVal == this._DeviceVal)
+					if(AreValuesEqual(this._GuiVal, this._DeviceVal))
 					{
 						this._valueType = eValueType.DeviceValue;
 					}
@@ -916,7 +916,7 @@ namespace com.obdavio.dtmgen.DTMOm
 				}
 				else
 				{
-					if(this._GuiVal == this._DeviceVal)
+					if(AreValuesEqual(this._GuiVal, this._DeviceVal))
 					{
 						this._valueType = eValueType.DBValue;
 					}
@@ -934,7 +934,7 @@ namespace com.obdavio.dtmgen.DTMOm
 				}
 				else
 				{
-					if(this._GuiVal == this._FactoryDefault)
+					if(AreValuesEqual(this._GuiVal, this._FactoryDefault))
 					{
 						this._valueType = eValueType.ProgramDefault;
 					}
@@ -944,6 +944,19 @@ namespace com.obdavio.dtmgen.DTMOm
 					}
 				}
 			}
+		}
+
+		private static bool AreValuesEqual(String[,] a, String[,] b)
+		{
+			if (a == null || b == null)
+				return a == b;
+			if (a.GetLength(0) != b.GetLength(0) || a.GetLength(1) != b.GetLength(1))
+				return false;
+			for (int i = 0; i < a.GetLength(0); i++)
+				for (int j = 0; j < a.GetLength(1); j++)
+					if (a[i, j] != b[i, j])
+						return false;
+			return true;
 		}
 	}
 }
