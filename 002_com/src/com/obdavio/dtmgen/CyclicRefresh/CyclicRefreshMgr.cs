@@ -71,8 +71,11 @@ namespace com.obdavio.dtmgen.CyclicRefresh
     
             while (true)
             {
-            	//Wait if this flag is reset
-                mrePause.WaitOne();
+            	//Wait if this flag is reset, unless the user presses stop
+                if (WaitHandle.WaitAny(new WaitHandle[] { mreStop, mrePause }) == 0)
+                {
+                    break;
+                }
 	            try
 				{
 					//Populate dataBlockObj
