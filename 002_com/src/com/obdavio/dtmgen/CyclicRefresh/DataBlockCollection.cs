@@ -185,6 +185,10 @@ namespace com.obdavio.dtmgen.CyclicRefresh
 
         int GetNumberOfBlockedElements(int startIndex, int currentIndex)
         {
+        	if(currentIndex < 0)
+        	{
+        	    return(0);
+        	}
         	int numberOfBlockedElements = currentIndex - startIndex + 1;
 			if(numberOfBlockedElements <= 0)
 			{
@@ -197,7 +201,10 @@ namespace com.obdavio.dtmgen.CyclicRefresh
         {
             DataBlockListElement dbListElement = (DataBlockListElement)dataBlockList[user.startIndex];
 
-            --(dbListElement.RefCount);
+            lock(dbListElement)
+            {
+                --(dbListElement.RefCount);
+            }
 
             user.startIndex = GetNextIndex(user.startIndex);
         }
@@ -214,11 +221,11 @@ namespace com.obdavio.dtmgen.CyclicRefresh
             int targetIndex;
 
             targetIndex = GetNextIndex(dbu.currentIndex);
+            dbu.mre.Reset();
             if(dataBlockList.Count == 0 || targetIndex >= dataBlockList.Count)
             {
             	//If trying to read beyond the max of elements in the list, let him wait until writer wakes him up
             	//So return with nice status;
-                dbu.mre.Reset();
                 if (WaitHandle.WaitAny(dbu.resetOrContinue) == 0)
                 {
                     return(DataBlockCollection.ReadStatus.END_OF_COLLECTION);
@@ -233,9 +240,9 @@ namespace com.obdavio.dtmgen.CyclicRefresh
                 return(DataBlockCollection.ReadStatus.END_OF_COLLECTION);
             }
             //This is when reader is a little fast in catching up with its partner. So make him wait
+            dbu.mre.Reset();
             if(dbListElement.RefCount == 0)
             {
-                dbu.mre.Reset();
                 if(WaitHandle.WaitAny(dbu.resetOrContinue) == 0)
                 {
                     return(DataBlockCollection.ReadStatus.END_OF_COLLECTION);
@@ -348,9 +355,9 @@ namespace com.obdavio.dtmgen.CyclicRefresh
                 int tempIndex = GetNextIndex(dbu.currentIndex);
                 DataBlockListElement tempDataBlockElement = (DataBlockListElement) dataBlockList[tempIndex];
                 
+           		dbu.mre.Reset();
                 while(tempDataBlockElement.RefCount > 0)
 				{
-           			dbu.mre.Reset();
 					if (WaitHandle.WaitAny(dbu.resetOrContinue) == 0)
 		            {
 						//Assign floating 'end-of-collection' element, to the END_OF_COLLECTION guy, who's going to wake up
@@ -363,6 +370,7 @@ namespace com.obdavio.dtmgen.CyclicRefresh
 			            }
 			            return;
 		            }
+           			dbu.mre.Reset();
 		        }
 			}
             
