@@ -2699,9 +2699,13 @@ namespace SELTEVAN
 		/// </summary>
 		private void UpdateGlobalData()
 		{
-			if(MainDTMObj.GraphManagerObj != null && MainDTMObj.GraphManagerObj.DataBlockList.Count > 0)
+			DataBlock dataBlock = null;
+			if(MainDTMObj.GraphManagerObj != null)
+				lock(MainDTMObj.GraphManagerObj.DataBlockList)
+					if(MainDTMObj.GraphManagerObj.DataBlockList.Count > 0)
+						dataBlock = (DataBlock)(MainDTMObj.GraphManagerObj.DataBlockList[MainDTMObj.GraphManagerObj.CurrentIndex]);
+			if(dataBlock != null)
 			{
-				DataBlock dataBlock = (DataBlock)(MainDTMObj.GraphManagerObj.DataBlockList[MainDTMObj.GraphManagerObj.CurrentIndex]);
 				_DateLabel.Text = dataBlock.PCTimeStamp.ToString("dd-MMM-yyyy");
 				_TimeLabel.Text = dataBlock.PCTimeStamp.ToString("hh:mm");
 				if (dataBlock.PCTimeStamp.Hour >= 12)

@@ -83,6 +83,7 @@ namespace com.obdavio.dtmgen.CyclicRefresh
         
         public DataBlock GetCurrentDataBlock()
         {
+            lock(dataBlockList)
             return((DataBlock)dataBlockList[currentIndex]);
         }
         
@@ -100,6 +101,7 @@ namespace com.obdavio.dtmgen.CyclicRefresh
             //No seeking during online
             if(mode == GraphMgrModes.MODE_PLAYBACK)
             {
+                lock(dataBlockList)
                 if(dataBlockList.Count > 0 && firstDataBlockId == ((DataBlock) dataBlockList[0]).Id)
                 {
                     currentIndex = 0;
@@ -122,6 +124,7 @@ namespace com.obdavio.dtmgen.CyclicRefresh
             //No seeking during online
             if(mode == GraphMgrModes.MODE_PLAYBACK)
             {
+                lock(dataBlockList)
                 if(currentIndex < DataBlockCollection.TREND_LENGTH - 1 && (currentIndex < dataBlockList.Count - 1))
                 {
                 	++currentIndex;
@@ -167,6 +170,7 @@ namespace com.obdavio.dtmgen.CyclicRefresh
             //No seeking during online
             if(mode == GraphMgrModes.MODE_PLAYBACK)
             {
+                lock(dataBlockList)
                 if(dataBlockList.Count > 0 && lastDataBlockId == ((DataBlock) dataBlockList[dataBlockList.Count - 1]).Id)
                 {
                     currentIndex = dataBlockList.Count - 1;
@@ -189,6 +193,7 @@ namespace com.obdavio.dtmgen.CyclicRefresh
             //No seeking during online
             if(mode == GraphMgrModes.MODE_PLAYBACK)
             {
+                lock(dataBlockList)
                 if(dataBlockList.Count > 0 && dataBlockId >= ((DataBlock) dataBlockList[0]).Id && dataBlockId <= ((DataBlock) dataBlockList[dataBlockList.Count - 1]).Id)
                 {
                     for(int i = 0; i < dataBlockList.Count; ++i)
@@ -245,7 +250,10 @@ namespace com.obdavio.dtmgen.CyclicRefresh
             }
             if(mainDTMObj.MDIPanelObj != null)
             {
-                mainDTMObj.MDIPanelObj.RefreshAllGraphs(dataBlockList, currentIndex, refreshRequired);
+                lock(dataBlockList)
+                {
+                    mainDTMObj.MDIPanelObj.RefreshAllGraphs(dataBlockList, currentIndex, refreshRequired);
+                }
                 refreshRequired = false;
             }
         }
