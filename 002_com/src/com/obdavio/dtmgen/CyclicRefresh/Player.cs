@@ -134,7 +134,7 @@ namespace com.obdavio.dtmgen.CyclicRefresh
 				if(tempFirstDBId < firstDataBlockId)
 				{
 					tempFirstDBId = firstDataBlockId;
-					tempCurrentIndex = lastDataBlockId - firstDataBlockId - 1;
+					tempCurrentIndex = lastDataBlockId - firstDataBlockId;
 				}
 				ResetAll(tempFirstDBId, tempCurrentIndex);
 			}
