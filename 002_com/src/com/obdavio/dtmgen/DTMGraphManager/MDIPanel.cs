@@ -114,8 +114,9 @@ namespace com.obdavio.dtmgen.DTMGraphManager
 			if (keyData == (Keys.Tab | Keys.Control))
 			{
 				this.MoveToNextForm(true);
+				return true;
 			}
-			return true;
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 		#endregion
 		#region Methods 
