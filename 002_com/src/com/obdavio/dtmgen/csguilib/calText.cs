@@ -58,6 +58,7 @@ namespace com.obdavio.dtmgen.csguilib
 				{
 					Console.WriteLine("exception"+ae);
 				}
+				st_nline = Encoding.ASCII.GetString(sb);
 				btnlabel.Text = st_nline;
 				
 				Graphics g = CreateGraphics();
