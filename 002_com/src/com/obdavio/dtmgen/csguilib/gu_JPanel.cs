@@ -202,7 +202,7 @@ namespace com.obdavio.dtmgen.csguilib
 
 		public void changeLabel()
 		{
-			if(EnLabel !="" && EnLabel!=null)
+			if(EnLabel !="" && EnLabel!=null && winclass!=null)
 			{
 				String TrasName=((WinBase)cWindowParent).getLabelFromResourceBundler(EnLabel);
 				((Control)winclass).Text=TrasName;
