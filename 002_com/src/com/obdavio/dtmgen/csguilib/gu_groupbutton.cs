@@ -230,13 +230,10 @@ namespace com.obdavio.dtmgen.csguilib
 		    int distBetButs = 65;
 		    int tempLoc = loc - distBetButs;
 
-		    while(tempLoc>= 0)
+		    foreach (Control ctrl in this.Controls)
 		    {
-			    if (!(this.Controls[tempLoc] is System.Windows.Forms.Button))
-				    break;
-				    this.Controls[tempLoc].Location = (new Point(tempLoc + distBetButs, 0));
-			    tempLoc -= distBetButs;
-                
+			    if (ctrl is System.Windows.Forms.Button && ctrl.Location.X <= tempLoc)
+				    ctrl.Location = new Point(ctrl.Location.X + distBetButs, ctrl.Location.Y);
             }
             Refresh();
         }
