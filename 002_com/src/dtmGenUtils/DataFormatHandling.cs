@@ -31,7 +31,7 @@ namespace com.obdavio.dtmgen.DTMUtil
             if (input.Length > no_of_hex_pairs)
                 return "";
 
-            byte[] temp_array = new byte[no_of_bytes * 8 / 6];
+            byte[] temp_array = new byte[(no_of_hex_pairs + 3) / 4 * 4];
 
             for (int i = 0; i < input.Length; i++)
             {
@@ -39,7 +39,7 @@ namespace com.obdavio.dtmgen.DTMUtil
                 temp_array[i] = (byte)(temp_array[i] << 2);
             }
 
-            for (int i = input.Length; i < no_of_hex_pairs; i++)
+            for (int i = input.Length; i < temp_array.Length; i++)
             {
                 temp_array[i] = Convert.ToByte(' ');
                 temp_array[i] = (byte)(temp_array[i] << 2);
@@ -65,6 +65,9 @@ namespace com.obdavio.dtmgen.DTMUtil
                 b3 = (byte)(b3_temp1 | b3_temp2);
                 Ret_Array = Ret_Array + b1.ToString("X2") + b2.ToString("X2") + b3.ToString("X2");
             }
+
+            if (Ret_Array.Length > no_of_bytes * 2)
+                Ret_Array = Ret_Array.Substring(0, no_of_bytes * 2);
 
             return Ret_Array;
         }
@@ -219,7 +222,7 @@ namespace com.obdavio.dtmgen.DTMUtil
 
             char[][] byte_array = new char[no_of_bytes][];
             int j = 0;
-            for (int i = 0; i < hex_string_result.Length; i += 6)
+            for (int i = 0; i + 6 <= hex_string_result.Length; i += 6)
             {
                 String temp_bytestring = hex_string_result.Substring(i, 6);
                 char[] temp6 = temp_bytestring.ToCharArray();
