@@ -427,6 +427,16 @@ namespace SELTEVAN.Tests
         }
 
         [Fact]
+        public void UprightCylinderHoldsAsMuchWithADin6618TopAsWithThatBottom()
+        {
+            bool ok = true;
+            double[,] bottom = new VolumeCylinder(90, 2.0, 1.0, VolumeCylinder.DIN6618, VolumeCylinder.FLAT, 0, 0, 0, 0, 50, 0, 0).GenerateVolumeTable(ref ok);
+            double[,] top = new VolumeCylinder(90, 2.0, 1.0, VolumeCylinder.FLAT, VolumeCylinder.DIN6618, 0, 0, 0, 0, 50, 0, 0).GenerateVolumeTable(ref ok);
+            Assert.True(ok);
+            Assert.Equal(bottom[bottom.GetLength(0) - 1, 1], top[top.GetLength(0) - 1, 1], 2);
+        }
+
+        [Fact]
         public void LyingBoxFillsItsDepthTimesLengthPerLevel()
         {
             // A box 2 m high (lying on its width side), 3 m deep and 4 m long: 12 m3 per metre of level.

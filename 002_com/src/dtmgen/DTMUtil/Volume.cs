@@ -370,8 +370,8 @@ namespace com.obdavio.dtmgen.DTMUtil
             
 
 			// calculate volume of first data point
-			dblTmpArr[intPt,0] = dblLevel - dblL4min;
-			dblTmpArr[intPt,1] = Volume();
+			dblTmpArr[0,0] = dblLevel - dblL4min;
+			dblTmpArr[0,1] = Volume();
             
 			arrTable[0,0] = dblTmpArr[0,0];
 			arrTable[0,1] = dblTmpArr[0,1];
@@ -602,6 +602,7 @@ namespace com.obdavio.dtmgen.DTMUtil
 				case 2: // DIN28011 
 				case 3: // DIN28013
 				case 5: // ELLIPSOIDAL
+				case 6: // DIN6618
 				{
 					if ( Rad <= dblCritRadTop )
 					{

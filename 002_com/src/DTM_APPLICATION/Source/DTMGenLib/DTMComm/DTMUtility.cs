@@ -303,8 +303,8 @@ namespace com.obdavio.dtmgen.DTMUtil
 
 			dblLevel = dblL4min;
 			itab = 1;
-			arrTableTemp[itab, 0] = dblLevel - dblL4min;
-			arrTableTemp[itab, 1] = Volume();
+			arrTableTemp[0, 0] = dblLevel - dblL4min;
+			arrTableTemp[0, 1] = Volume();
 
 			arrTable[0, 0] = arrTableTemp[0, 0];
 			arrTable[0, 1] = arrTableTemp[0, 1];
