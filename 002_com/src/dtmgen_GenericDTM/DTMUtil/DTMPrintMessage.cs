@@ -122,7 +122,7 @@ namespace com.obdavio.dtmgen.DTMUtil
 			string msgErrorDlg = 
 				"<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<FDT xmlns=\"x-schema:FDTUserMessageSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\">\n<FDTUserMessage messageType=\"messageStop\" messageButtons=\"buttonsOk\" messageDefault=\"buttonOk\" title=\"" + 
 MainDTMObj.GetStringDlgt("GL_Error") + 
-"\"> <TextLine fdt:string=\"" +desc + 
+"\"> <TextLine fdt:string=\"" + System.Security.SecurityElement.Escape(desc) + 
 			"\"/>\n </FDTUserMessage>  </FDT> ";
 			MainDTMObj.GlobalData.FDTDialog.UserDialog(MainDTMObj.GlobalData.SystemTag, msgErrorDlg);
 		}
@@ -132,7 +132,7 @@ MainDTMObj.GetStringDlgt("GL_Error") +
             string msgInfoDlg =
                 "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<FDT xmlns=\"x-schema:FDTUserMessageSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\">\n<FDTUserMessage messageType=\"messageInformation\" messageButtons=\"buttonsOk\" messageDefault=\"buttonOk\" title=\"" +
 MainDTMObj.GetStringDlgt("INFO") +
-"\"> <TextLine fdt:string=\"" + desc +
+"\"> <TextLine fdt:string=\"" + System.Security.SecurityElement.Escape(desc) +
             "\"/>\n </FDTUserMessage>  </FDT> ";
             MainDTMObj.GlobalData.FDTDialog.UserDialog(MainDTMObj.GlobalData.SystemTag, msgInfoDlg);
         }
@@ -143,7 +143,7 @@ MainDTMObj.GetStringDlgt("INFO") +
             string msgWarningDlg =
                 "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<FDT xmlns=\"x-schema:FDTUserMessageSchema.xml\" xmlns:fdt=\"x-schema:FDTDataTypesSchema.xml\">\n<FDTUserMessage messageType=\"messageExclamation\" messageButtons=\"buttonsOkCancel\" messageDefault=\"buttonOk\" title=\"" +
 MainDTMObj.GetStringDlgt("GL_Warning") +
-"\"> <TextLine fdt:string=\"" + desc +
+"\"> <TextLine fdt:string=\"" + System.Security.SecurityElement.Escape(desc) +
             "\"/>\n </FDTUserMessage>  </FDT> ";
             string strButton = MainDTMObj.GlobalData.FDTDialog.UserDialog(MainDTMObj.GlobalData.SystemTag, msgWarningDlg);
 
