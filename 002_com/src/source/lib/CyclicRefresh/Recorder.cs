@@ -54,12 +54,20 @@ namespace com.obdavio.dtmgen.CyclicRefresh
 
 		public void Start()
 		{
-			if(readerThread == null)
+			Thread oldThread = readerThread;
+			if(oldThread != null && stopRecorder && oldThread != Thread.CurrentThread)
 			{
-				stopRecorder = false;
-				readerThread = new Thread(new ThreadStart(this.ReaderThreadEntryPoint));
-				this.mainDTMObj.GlobalData.ThreadPool.Add(readerThread);
-				readerThread.Start();
+				oldThread.Join();
+			}
+			lock(this)
+			{
+				if(readerThread == null)
+				{
+					stopRecorder = false;
+					readerThread = new Thread(new ThreadStart(this.ReaderThreadEntryPoint));
+					this.mainDTMObj.GlobalData.ThreadPool.Add(readerThread);
+					readerThread.Start();
+				}
 			}
 		}
 
