@@ -184,7 +184,8 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 
 		public void DetachResponseCode(DTMResponseCode var)
 		{
-			_ResponseCodesList.Remove(var);
+			DTMHartResponseCode hartCode = (object)var as DTMHartResponseCode;
+			if (hartCode != null) _ResponseCodesList.Remove(hartCode.CodeNumber);
 		}
 	}
 }
