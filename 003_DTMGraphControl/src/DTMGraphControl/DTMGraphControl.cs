@@ -1498,6 +1498,8 @@ namespace NS_DTMGraphControl
 
 				if(this._AxisCollection[Y2AXIS_STR].Zoom)
 				{
+					if(_AxisValueConverter == null)
+						_AxisValueConverter = new AxisValueConverter(_AxisCollection[YAXIS_STR].Min,_AxisCollection[YAXIS_STR].Max,_AxisCollection[Y2AXIS_STR].Min,_AxisCollection[Y2AXIS_STR].Max);
 					y2Pos = _AxisValueConverter.ComputeSecondaryAxisValue(e.Axis.View.GetViewMinimum());
 					y2Size = _AxisValueConverter.ComputeSecondaryAxisValue(e.Axis.View.GetViewMaximum());
 					
