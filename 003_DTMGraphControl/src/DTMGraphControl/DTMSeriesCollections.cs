@@ -81,7 +81,19 @@ namespace NS_DTMGraphControl
         }
         public void Clear()
         {
-            _GraphCntrl.dundasChart.Series.Clear();
+            for (int i = 0; i < List.Count; i++)
+            {
+                DTMChartDataSeries DTMSeries = (DTMChartDataSeries)List[i];
+                if (DTMSeries == null)
+                {
+                    continue;
+                }
+                for (int j = 0; j < DTMSeries._SeriesList.Count; j++)
+                {
+                    _GraphCntrl.dundasChart.Series.Remove((Series)DTMSeries._SeriesList[j]);
+                }
+                DTMSeries._SeriesList.Clear();
+            }
             List.Clear();
             _GrpOneNoOfSeries = 0;
             _GrpTwoNoOfSeries = 0;
@@ -92,6 +104,7 @@ namespace NS_DTMGraphControl
             {
                 InnerList[i] = null;
             }
+            _GraphCntrl.dundasChart.Series.Clear();
             Clear();
         }
     }
