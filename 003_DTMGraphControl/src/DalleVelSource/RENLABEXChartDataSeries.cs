@@ -385,7 +385,7 @@ namespace NS_DTMGraphControl
 					{
 						((Dundas.Charting.WinControl.Series) _SeriesList[i]).CustomAttributes = "PointWidth=0.0001";
 					}
-					if( DNDGraphType == "Bar")
+					if( DNDGraphType == "Bar" || DNDGraphType == "StackedBar")
 					{
                         ((Dundas.Charting.WinControl.Series) _SeriesList[i]).CustomAttributes = "PointWidth=" + GraphCntrl.BarWidth;
 					}
