@@ -94,8 +94,15 @@ namespace ExternalControls
 
             top_margin = (int)Math.Ceiling((double)((_Top - 1) * fullheight) / (double)_Height);
                   
+            if (myGraphics1 != null) myGraphics1.Dispose();
+            if (myGraphics2 != null) myGraphics2.Dispose();
+            if (m_bmp2 != null) m_bmp2.Dispose();
+            if (m_bmp3 != null) m_bmp3.Dispose();
+            Bitmap oldBmp4 = m_bmp4;
+
             m_bmp2 = new Bitmap(m_bmp.Width, m_bmp.Height);
             m_bmp4 = new Bitmap(this.Width, this.Height);
+            if (oldBmp4 != null) oldBmp4.Dispose();
             m_bmp3 = (Bitmap)m_bmp.Clone();
 
             myGraphics1 = Graphics.FromImage(m_bmp2);
