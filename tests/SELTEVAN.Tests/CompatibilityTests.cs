@@ -47,7 +47,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J04, J05: after a refused device, the right one is read on reconnecting, and an upload shows what it read
+        // after a refused device, the right one is read on reconnecting, and an upload shows what it read
         [Fact]
         public void AfterARefusedDeviceReconnectAndUploadShowTheDevicesData()
         {

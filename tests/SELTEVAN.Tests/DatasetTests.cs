@@ -89,7 +89,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J06 rule: a conversion table that reaches above the tank height (plus TBO) is refused before anything is written.
+        // a conversion table that reaches above the tank height (plus TBO) is refused before anything is written.
         [Fact]
         public void DownloadRefusesAConversionTableAboveTheTankHeight()
         {
@@ -221,7 +221,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J07: the frame keeps the dataset in its project file; a DTM it creates from the project has it back
+        // the frame keeps the dataset in its project file; a DTM it creates from the project has it back
         [Fact]
         public void TheFrameSavesTheDatasetInItsProjectAndANewDtmLoadsIt()
         {

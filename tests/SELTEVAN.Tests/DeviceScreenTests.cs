@@ -118,7 +118,7 @@ namespace SELTEVAN.Tests
             return BitConverter.ToSingle(new byte[] { answer[at + 3], answer[at + 2], answer[at + 1], answer[at] }, 0);
         }
 
-        // J27, output 1
+        // output 1
         [Fact]
         public void ReadCurrentOutputShowsTheLoopCurrentAndRefreshReadsItAgain()
         {
@@ -139,7 +139,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J27, output 2
+        // output 2
         [Fact]
         public void ReadCurrentOutput2ShowsTheSecondLoopCurrent()
         {
@@ -155,7 +155,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J27-J32, J46, J51 offline
+        // offline
         [Fact]
         public void OfflineTheDeviceScreensShowTheOfflinePlaceholder()
         {
@@ -169,7 +169,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J28, output 1
+        // output 1
         [Fact]
         public void TestSetValueOutput1FixesTheOutputAtTheTypedCurrentAndReleasesIt()
         {
@@ -192,7 +192,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J28, output 2
+        // output 2
         [Fact]
         public void TestSetValueOutput2FixesTheSecondOutput()
         {
@@ -214,7 +214,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J28: a current the output cannot drive is refused before anything is sent
+        // a current the output cannot drive is refused before anything is sent
         [Fact]
         public void AFixedCurrentOutsideTheOutputRangeIsRefused()
         {
@@ -232,7 +232,6 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J29
         [Fact]
         public void InternalTestRunsTheSelfTestAndShowsEachModule()
         {
@@ -250,7 +249,6 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J30
         [Fact]
         public void TheInformationPagesShowTheDatasetValues()
         {
@@ -272,7 +270,6 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J31
         [Fact]
         public void InfoCalcErValueShowsTheDielectricConstantTheDeviceComputed()
         {
@@ -287,7 +284,6 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J32
         [Fact]
         public void ErrorRecordsReadsTheDeviceLogAndClearLogEmptiesIt()
         {
@@ -309,7 +305,6 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J35
         [Fact]
         public void LevelThresholdSendsAmplitudeAndGainAndShowsTheLiveDistance()
         {
@@ -330,7 +325,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J35: the probe-end threshold (pulse type 4) goes to the device and comes back in its answer
+        // the probe-end threshold (pulse type 4) goes to the device and comes back in its answer
         [Fact]
         public void ProbeEndThresholdReachesTheDevice()
         {
@@ -346,7 +341,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J35, the other thresholds through the same ThresholdBase
+        // the other thresholds through the same ThresholdBase
         [Fact]
         public void TheOtherThresholdScreensOpenOnline()
         {
@@ -362,7 +357,6 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J46
         [Fact]
         public void ResetSettingsSendsTheResetTypeOfEachButtonAfterItsWarning()
         {
@@ -388,7 +382,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J51, output 1, 4 mA
+        // output 1, 4 mA
         [Fact]
         public void CalibrationParam1_4mADrivesTheLowerPointTrimsWithTheMeterReadingAndReleases()
         {
@@ -410,7 +404,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J51, the other three points: their icons load and each opens online
+        // the other three points: their icons load and each opens online
         [Fact]
         public void TheOtherCalibrationScreensOpenOnline()
         {
@@ -425,7 +419,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J51: a meter reading outside the calibration range is not sent
+        // a meter reading outside the calibration range is not sent
         [Fact]
         public void ACalibrationReadingOutsideItsRangeIsNotSent()
         {

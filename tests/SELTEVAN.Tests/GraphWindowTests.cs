@@ -179,7 +179,7 @@ namespace SELTEVAN.Tests
         }
         #endregion
 
-        // J03, J52: with the parameter and graph windows open, Connect reads the configuration once and both show the device's data.
+        // with the parameter and graph windows open, Connect reads the configuration once and both show the device's data.
         [Fact]
         public void ConnectWithBothWindowsOpenReadsTheDeviceOnceForBoth()
         {
@@ -207,7 +207,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J03, J52: Disconnect with the graph window open stays offline; the next Connect reads the device and the blocks come again.
+        // Disconnect with the graph window open stays offline; the next Connect reads the device and the blocks come again.
         [Fact]
         public void DisconnectWithTheGraphWindowOpenStaysOfflineAndTheNextConnectReadsAgain()
         {
@@ -232,7 +232,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J52: online a data block is read every interval; TDRComputations places its pulses.
+        // online a data block is read every interval; TDRComputations places its pulses.
         [Fact]
         public void OnlineEachBlockCarriesTheMeasuredValuesAndThePulsesPlacedOnTheProbe()
         {
@@ -252,7 +252,7 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J52: Tools - Cyclic refresh settings sets the interval and the categories of the next blocks.
+        // Tools - Cyclic refresh settings sets the interval and the categories of the next blocks.
         [Fact]
         public void CyclicRefreshSettingsApplyToTheNextBlocks()
         {
@@ -277,7 +277,7 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J53: every Graphs menu item opens its graph, drawn from the blocks; Axis and Window menus act on them.
+        // every Graphs menu item opens its graph, drawn from the blocks; Axis and Window menus act on them.
         [Fact]
         public void EveryTrendGraphAndTheMeasuredValuesDrawTheBlocks()
         {
@@ -308,7 +308,7 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J53: Graphs - Non-trend - Measured values writes the values of the current block beside its bars.
+        // Graphs - Non-trend - Measured values writes the values of the current block beside its bars.
         [Fact]
         public void TheMeasuredValuesBoardShowsTheValueTexts()
         {
@@ -323,7 +323,7 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J54: the level threshold arrow dragged below the level echo and released: the device takes the threshold (mV)
+        // the level threshold arrow dragged below the level echo and released: the device takes the threshold (mV)
         // at the gain of the curve, the dataset holds what was sent, and the next curves draw it where it was released.
         [Fact]
         public void DraggingTheLevelThresholdArrowStoresItInTheDeviceAndTheCurvesDrawItWhereReleased()
@@ -359,7 +359,7 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J55: the tank overview draws the tank and the echo along the probe.
+        // the tank overview draws the tank and the echo along the probe.
         [Fact]
         public void TheTankOverviewDrawsTheTank()
         {
@@ -371,7 +371,7 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J56: the blocks are recorded to RecordFiles and kept under the name chosen on Save-as.
+        // the blocks are recorded to RecordFiles and kept under the name chosen on Save-as.
         [Fact]
         public void RecordingWritesTheBlocksToARecordFileKeptUnderTheChosenName()
         {
@@ -386,7 +386,7 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J57: a recording starts when the measured values meet the start conditions.
+        // a recording starts when the measured values meet the start conditions.
         [Fact]
         public void ARecordingStartsWhenTheMeasuredValuesMeetTheConditions()
         {
@@ -407,7 +407,7 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J57: Tools - Recording options, from now on to a stop time: at the stop Save-as is offered and the
+        // Tools - Recording options, from now on to a stop time: at the stop Save-as is offered and the
         // recording is kept under the name chosen.
         [Fact]
         public void AScheduledRecordingIsKeptUnderTheNameChosenAtItsStop()
@@ -437,7 +437,7 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // J58, J59: a record file plays back offline with its comments; a split keeps the chosen blocks.
+        // a record file plays back offline with its comments; a split keeps the chosen blocks.
         [Fact]
         public void ARecordFilePlaysBackWithItsCommentsAndSplits()
         {

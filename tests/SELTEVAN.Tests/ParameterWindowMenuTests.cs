@@ -212,7 +212,7 @@ namespace SELTEVAN.Tests
         }
         #endregion
 
-        // J13: Options - Login at Supervisor with the keys: the transmitter checks the password, the level rises
+        // Options - Login at Supervisor with the keys: the transmitter checks the password, the level rises
         // and Logout becomes possible; Logout returns to level 0.
         [Fact]
         public void LoginRaisesTheLevelAndLogoutReturnsToZero()
@@ -231,7 +231,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J13: online the user starts at Operator: the screens show their values locked until a login at a
+        // online the user starts at Operator: the screens show their values locked until a login at a
         // higher level; offline the DTM works at Master, where Login is not offered.
         [Fact]
         public void ConnectingStartsAtOperatorAndDisconnectingWorksAtMaster()
@@ -253,7 +253,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J13 rule: a wrong password is refused with the DTM's message and the level stays.
+        // a wrong password is refused with the DTM's message and the level stays.
         [Fact]
         public void WrongPasswordIsRefused()
         {
@@ -270,7 +270,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J14: Passwords - Supervisor: old, new and confirmed password with the keys; the transmitter takes the
+        // Passwords - Supervisor: old, new and confirmed password with the keys; the transmitter takes the
         // new one (cmd_144), and a later login takes it; Passwords - Supervisor enable switches the password off.
         [Fact]
         public void ChangedSupervisorPasswordIsTakenAtTheNextLogin()
@@ -301,7 +301,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J14: Supervisor enable set to No (by Service: a Supervisor switching it off drops to Operator) reaches
+        // Supervisor enable set to No (by Service: a Supervisor switching it off drops to Operator) reaches
         // the transmitter with the download; from then on a login at Supervisor is let in whatever keys are pressed.
         [Fact]
         public void SupervisorEnableOffLetsSupervisorInWithoutThePassword()
@@ -325,7 +325,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J15 rule: an import sets the level of the connection state: Master offline, where no login is
+        // an import sets the level of the connection state: Master offline, where no login is
         // possible; Operator online, where the transmitter's passwords decide.
         [Fact]
         public void ImportSetsTheLevelOfTheConnectionState()
@@ -357,7 +357,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J18: Options - Undo puts back the value last changed on the current screen.
+        // Options - Undo puts back the value last changed on the current screen.
         [Fact]
         public void UndoRestoresTheLastChangedValue()
         {
@@ -378,7 +378,7 @@ namespace SELTEVAN.Tests
                 Assert.False(MenuItem(menu, "PARAM_SCREEN_MENU_BUT_UNDO").Enabled);
             }
         }
-        // J15: Options - Export writes the dataset to a .nlt file; Options - Import loads it back: the
+        // Options - Export writes the dataset to a .nlt file; Options - Import loads it back: the
         // dataset is marked "from file" and holds the exported values.
         [Fact]
         public void ExportedFileImportsBackEqual()
@@ -412,7 +412,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J15 rule: a dataset with an invalid or out-of-range value is not exported; the message lists it.
+        // a dataset with an invalid or out-of-range value is not exported; the message lists it.
         [Fact]
         public void ExportRefusesInvalidValues()
         {
@@ -433,7 +433,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J16: Device - Print shows the device documentation built from the dataset and prints it in pages.
+        // Device - Print shows the device documentation built from the dataset and prints it in pages.
         [Fact]
         public void PrintShowsAndPrintsTheDocumentation()
         {
@@ -467,7 +467,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J19: Help - Topics opens the help file of the language, and F1 on a screen goes to the screen's keyword
+        // Help - Topics opens the help file of the language, and F1 on a screen goes to the screen's keyword
         // (no help file ships: the window stays); Help - About shows the DTM and the device with their versions.
         [Fact]
         public void HelpAndAbout()

@@ -62,7 +62,6 @@ namespace SELTEVAN.Tests
             return "Output 1 = " + (4 + 16 * (level - l4) / (l20 - l4)).ToString("F2") + " mA";
         }
 
-        // J01
         [Fact]
         public void TheFrameCreatesTheDtmOfflineWithItsDefaultDataset()
         {
@@ -78,7 +77,6 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J02
         [Fact]
         public void TheFunctionsAreListedAndTheParameterAndGraphWindowsOpen()
         {
@@ -99,7 +97,6 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J03
         [Fact]
         public void ConnectReadsTheDeviceIntoTheSidePanelWhichRefreshesUntilDisconnect()
         {
@@ -137,7 +134,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J12: the length unit was chosen on the device before the DTM connects
+        // the length unit was chosen on the device before the DTM connects
         [Fact]
         public void SidePanelShowsTheLevelInFeetAndInches()
         {
@@ -151,7 +148,7 @@ namespace SELTEVAN.Tests
             }
         }
 
-        // J12: a free length unit is named on the device and is its ratio of mm long
+        // a free length unit is named on the device and is its ratio of mm long
         [Fact]
         public void SidePanelShowsTheLevelInTheCustomUnit()
         {

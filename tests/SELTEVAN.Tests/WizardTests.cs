@@ -95,7 +95,7 @@ namespace SELTEVAN.Tests
         }
         #endregion
 
-        #region J20 Complete setup
+        #region Complete setup
         [Fact]
         public void CompleteSetupRunsEveryPartInOnePassAndFinishFillsTheDataset()
         {
@@ -176,7 +176,7 @@ namespace SELTEVAN.Tests
         }
         #endregion
 
-        #region J21 Application setup
+        #region Application setup
         [Fact]
         public void ApplicationSetupSetsTheApplicationModeOnFinish()
         {
@@ -205,7 +205,7 @@ namespace SELTEVAN.Tests
         }
         #endregion
 
-        #region J22 Process setup
+        #region Process setup
         [Fact]
         public void ProcessSetupAsksNozzleOrStillwellByTheProcessConnection()
         {
@@ -241,7 +241,7 @@ namespace SELTEVAN.Tests
         }
         #endregion
 
-        #region J23 Conversion setup
+        #region Conversion setup
         [Fact]
         public void ConversionSetupComputesTheTableOfASphericalTank()
         {
@@ -271,7 +271,7 @@ namespace SELTEVAN.Tests
         }
         #endregion
 
-        #region J24 Current output setup
+        #region Current output setup
         [Fact]
         public void CurrentOutputSetupBindsThe4mAValueOfTheFunctionAndAsksOutput2WhenPresent()
         {
@@ -304,7 +304,7 @@ namespace SELTEVAN.Tests
         }
         #endregion
 
-        #region J25 Snapshot, J26 Auto probe length
+        #region Snapshot, Auto probe length
         [Fact]
         public void SnapshotWizardRunsTheSnapshotInTheDeviceAndMarksItValid()
         {
