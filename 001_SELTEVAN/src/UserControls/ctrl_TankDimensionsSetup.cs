@@ -1,369 +1,233 @@
 using System;
+using System.Globalization;
+using System.Windows.Forms;
+using com.obdavio.dtmgen.csguilib;
+using com.obdavio.dtmgen.DTMOm;
+using ExternalControls;
 
 namespace SELTEVAN
 {
+    /// <summary>
+    /// Step of the conversion setup : the dimensions of the tank. Which dimensions are asked depends on the
+    /// middle shape, the direction and the end shapes chosen in the previous steps (ConfigData_Setup).
+    /// </summary>
     public partial class ctrl_TankDimensionsSetup : com.obdavio.dtmgen.csguilib.UdBase
     {
-        public void ProcessFocusLost(object sender, System.EventArgs e)
+        #region Init_Global
+        private McIntParent _Parent;
+        private gu_JPanel panelParent = null;
+        private bool _IsWizardChild = false;
+
+        private ExternalControls.DTMSle dtmSle1;
+        private ExternalControls.DTMSle dtmSle2;
+        private ExternalControls.DTMSle dtmSle3;
+        private ExternalControls.DTMSle dtmSle4;
+        private ExternalControls.DTMSle dtmSle5;
+        private ExternalControls.DTMSle dtmSle6;
+        private ExternalControls.DTMSle dtmSle7;
+        private ExternalControls.DTMSle dtmSle8;
+        private ExternalControls.DTMSle dtmSle9;
+        private ExternalControls.DTMSle[] sleArray;
+        private System.Windows.Forms.Label[] labelArray;
+
+        public ctrl_TankDimensionsSetup()
         {
-            bool IsInvalid = false;
-            com.obdavio.dtmgen.DTMOm.BaseConfigParam tmp_ConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData_Setup", "TankMiddleShape");
-            String strShape = String.Empty;
-            if (tmp_ConfigParam != null)
+            InitializeComponent();
+        }
+        #endregion
+
+        #region Component Designer generated code
+        private void InitializeComponent()
+        {
+            dtmSle1 = new ExternalControls.DTMSle();
+            dtmSle2 = new ExternalControls.DTMSle();
+            dtmSle3 = new ExternalControls.DTMSle();
+            dtmSle4 = new ExternalControls.DTMSle();
+            dtmSle5 = new ExternalControls.DTMSle();
+            dtmSle6 = new ExternalControls.DTMSle();
+            dtmSle7 = new ExternalControls.DTMSle();
+            dtmSle8 = new ExternalControls.DTMSle();
+            dtmSle9 = new ExternalControls.DTMSle();
+            sleArray = new ExternalControls.DTMSle[] { dtmSle1, dtmSle2, dtmSle3, dtmSle4, dtmSle5, dtmSle6, dtmSle7, dtmSle8, dtmSle9 };
+            labelArray = new System.Windows.Forms.Label[sleArray.Length];
+            this.SuspendLayout();
+            for (int i = 0; i < sleArray.Length; i++)
             {
-                tmp_ConfigParam.GetGuiVal(out strShape);
+                // one row per dimension : its name, then its value
+                labelArray[i] = new System.Windows.Forms.Label();
+                labelArray[i].Font = new System.Drawing.Font("Arial", 13F, System.Drawing.FontStyle.Bold);
+                labelArray[i].Location = new System.Drawing.Point(21, 21 + 32 * i);
+                labelArray[i].Size = new System.Drawing.Size(160, 24);
+                sleArray[i].Location = new System.Drawing.Point(186, 21 + 32 * i);
+                sleArray[i].Size = new System.Drawing.Size(219, 24);
+                sleArray[i].TabIndex = i;
+                sleArray[i].Leave += new System.EventHandler(this.ProcessFocusLost);
+                sleArray[i].EnterKeyPressed += new System.EventHandler(this.ProcessFocusLost);
+                this.Controls.Add(labelArray[i]);
+                this.Controls.Add(sleArray[i]);
             }
-            //Get the value of TankDirection Parameter
-            tmp_ConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData_Setup", "Direction");
-            string strDirection = String.Empty;
-            if (tmp_ConfigParam != null)
+            this.BackColor = System.Drawing.SystemColors.Window;
+            this.Name = "ctrl_TankDimensionsSetup";
+            this.Size = new System.Drawing.Size(586, 320);
+            this.ResumeLayout(false);
+        }
+        #endregion
+
+        public void SetIsWizardChild(bool wizardChild)
+        {
+            _IsWizardChild = wizardChild;
+        }
+
+        public override void Init(McIntParent Parent, string ScreenTitle)
+        {
+            _Parent = Parent;
+            setWindowParent(Parent);
+            _ScreenTitle = ScreenTitle;
+            this.BackColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).ParameterAreaColor;
+            this.ForeColor = ((OEMCustomizations)_Parent.MainDTMObject.GlobalData.OEMCustomizationsObj).TextColor;
+
+            string[] dimensions = GetDimensionParams();
+            for (int i = 0; i < dimensions.Length; i++)
             {
-                tmp_ConfigParam.GetGuiVal(out strDirection);
-            }
-
-            tmp_ConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData_Setup", "TankTopShape");
-            String strTopType = String.Empty;
-            if (tmp_ConfigParam != null)
-            {
-                tmp_ConfigParam.GetGuiVal(out strTopType);
-            }
-
-            tmp_ConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData_Setup", "TankBottomShape");
-            String strBottomType = String.Empty;
-            if (tmp_ConfigParam != null)
-            {
-                tmp_ConfigParam.GetGuiVal(out strBottomType);
-            }
-
-            //If tank Middle type is Cylindrical and tank Direction is Top Down and tank Top type is Same, cone other side, cone both side, multibel, slooping Center 
-            if (strShape == "2" && strDirection == "0" && (strTopType == "0" || strTopType == "5" || strTopType == "2" || strTopType == "3" || strTopType == "6"))
-            {
-                //If tank Bottom type is Same, cone other side, cone both side, multibel, slooping Center 
-                if (strBottomType == "0" || strBottomType == "5" || strBottomType == "2" || strBottomType == "3" || strBottomType == "6")
+                sleArray[i].Init(_Parent, new ListConfigParam.StringDelegate(GlobalHashTable.GetString));
+                RangeConfigParam dimensionParam = (RangeConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData_Setup", dimensions[i]);
+                if (dimensionParam != null)
                 {
-                    _Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle2.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankMiddleHeight");
-                }
-                //If tank Bottom type is Rounded Bottom
-                else if (strBottomType == "4")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle3.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankMiddleHeight,TankBottomHeight");
-                }
-                //If tank Bottom type is Slooping
-                else if (strBottomType == "1")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomDiameter", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle4.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankBottomDiameter,TankMiddleHeight,TankBottomHeight");
-                }
-                //If tank Bottom type is InvertionMiddle
-                else if (strBottomType == "7")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleBottomHeight", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", GetDiffOfHeight(this.dtmSle2.GetText(), this.dtmSle3.GetText()));
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankMiddleBottomHeight,TankMiddleHeight,TankBottomHeight");
+                    dimensionParam.RegisterCallBacksForValue(sleArray[i]);
                 }
             }
-            //If tank Middle type is Cylindrical and tank Direction is Top Down and Tank Top type is Rounded top
+            UpdateDisplayText();
+            HandleInvalidValue(dimensions.Length > 0 && CheckForInvalid_OutOfRange_Values(String.Join(",", dimensions)));
+
+            WizardComputations wizardComputations = (WizardComputations)_Parent.MainDTMObject.GlobalAppDataMngr.getAppObject("WizardComputations");
+            wizardComputations.Init(this);
+        }
+
+        public override void UnInit()
+        {
+            if (_Parent != null)
+            {
+                UnRegisterCallBacks();
+                WizardComputations wizardComputations = (WizardComputations)_Parent.MainDTMObject.GlobalAppDataMngr.getAppObject("WizardComputations");
+                wizardComputations.UnInit(this);
+            }
+        }
+
+        /// <summary>
+        /// Shows one row for each dimension of the chosen tank, with its name
+        /// </summary>
+        public override void UpdateDisplayText()
+        {
+            string[] dimensions = (_Parent != null) ? GetDimensionParams() : new string[0];
+            for (int i = 0; i < sleArray.Length; i++)
+            {
+                bool isUsed = i < dimensions.Length;
+                labelArray[i].Text = isUsed ? GlobalHashTable.GetString("PL_" + dimensions[i]) : string.Empty;
+                labelArray[i].Visible = isUsed;
+                sleArray[i].Visible = isUsed;
+            }
+        }
+
+        /// <summary>
+        /// Dimensions asked for the tank chosen in the previous steps, in the order of dtmSle1, dtmSle2, ...
+        /// (TankBottomHeight of a tank whose bottom is inverted into the middle is computed, see GetDiffOfHeight)
+        /// </summary>
+        private string[] GetDimensionParams()
+        {
+            string strShape = GetSetupGuiVal("TankMiddleShape");
+            string strDirection = GetSetupGuiVal("Direction");
+            string strTopType = GetSetupGuiVal("TankTopShape");
+            string strBottomType = GetSetupGuiVal("TankBottomShape");
+            bool isTopSame = (strTopType == "0" || strTopType == "5" || strTopType == "2" || strTopType == "3" || strTopType == "6");
+            bool isBottomSame = (strBottomType == "0" || strBottomType == "5" || strBottomType == "2" || strBottomType == "3" || strBottomType == "6");
+            string dimensions = string.Empty;
+
+            if (strShape == "2" && strDirection == "0" && isTopSame)
+            {
+                if (isBottomSame) dimensions = "TankMiddleDiameter,TankMiddleHeight";
+                else if (strBottomType == "4") dimensions = "TankMiddleDiameter,TankMiddleHeight,TankBottomHeight";
+                else if (strBottomType == "1") dimensions = "TankMiddleDiameter,TankBottomDiameter,TankMiddleHeight,TankBottomHeight";
+                else if (strBottomType == "7") dimensions = "TankMiddleDiameter,TankMiddleBottomHeight,TankMiddleHeight";
+            }
             else if (strShape == "2" && strDirection == "0" && strTopType == "4")
             {
-                //If tank Bottom type is Same, cone other side, cone both side, multibel, slooping Center 
-                if (strBottomType == "0" || strBottomType == "5" || strBottomType == "2" || strBottomType == "3" || strBottomType == "6")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle3.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankTopHeight,TankMiddleHeight");
-                }
-                //If tank Bottom type is Rounded Bottom
-                else if (strBottomType == "4")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle4.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankTopHeight,TankMiddleHeight,TankBottomHeight");
-                }
-                //If tank Bottom type is Slooping
-                else if (strBottomType == "1")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomDiameter", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle5.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankBottomDiameter,TankTopHeight,TankMiddleHeight,TankBottomHeight");
-                }
-                //If tank Bottom type is InvertionMiddle
-                else if (strBottomType == "7")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleBottomHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", GetDiffOfHeight(this.dtmSle3.GetText(), this.dtmSle4.GetText()));
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankTopHeight,TankMiddleBottomHeight,TankMiddleHeight,TankBottomHeight");
-                }
+                if (isBottomSame) dimensions = "TankMiddleDiameter,TankTopHeight,TankMiddleHeight";
+                else if (strBottomType == "4") dimensions = "TankMiddleDiameter,TankTopHeight,TankMiddleHeight,TankBottomHeight";
+                else if (strBottomType == "1") dimensions = "TankMiddleDiameter,TankBottomDiameter,TankTopHeight,TankMiddleHeight,TankBottomHeight";
+                else if (strBottomType == "7") dimensions = "TankMiddleDiameter,TankTopHeight,TankMiddleBottomHeight,TankMiddleHeight";
             }
-            //If tank Middle type is Cylindrical and tank Direction is Top Down and Tank Top type is cone
             else if (strShape == "2" && strDirection == "0" && strTopType == "1")
             {
-                //If tank Bottom type is Same, cone other side, cone both side, multibel, slooping Center 
-                if (strBottomType == "0" || strBottomType == "5" || strBottomType == "2" || strBottomType == "3" || strBottomType == "6")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopDiameter", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle4.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankTopDiameter,TankTopHeight,TankMiddleHeight");
-                }
-                //If tank Bottom type is Rounded Bottom
-                else if (strBottomType == "4")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopDiameter", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle5.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankTopDiameter,TankTopHeight,TankMiddleHeight,TankBottomHeight");
-                }
-                //If tank Bottom type is Slooping
-                else if (strBottomType == "1")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopDiameter", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomDiameter", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle5.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle6.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankTopDiameter,TankBottomDiameter,TankTopHeight,TankMiddleHeight,TankBottomHeight");
-                }
-                //If tank Bottom type is InvertionMiddle
-                else if (strBottomType == "7")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopDiameter", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleBottomHeight", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle5.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", GetDiffOfHeight(this.dtmSle4.GetText(), this.dtmSle5.GetText()));
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankTopDiameter,TankTopHeight,TankMiddleBottomHeight,TankMiddleHeight,TankBottomHeight");
-                }
+                if (isBottomSame) dimensions = "TankMiddleDiameter,TankTopDiameter,TankTopHeight,TankMiddleHeight";
+                else if (strBottomType == "4") dimensions = "TankMiddleDiameter,TankTopDiameter,TankTopHeight,TankMiddleHeight,TankBottomHeight";
+                else if (strBottomType == "1") dimensions = "TankMiddleDiameter,TankTopDiameter,TankBottomDiameter,TankTopHeight,TankMiddleHeight,TankBottomHeight";
+                else if (strBottomType == "7") dimensions = "TankMiddleDiameter,TankTopDiameter,TankTopHeight,TankMiddleBottomHeight,TankMiddleHeight";
             }
-
-            //If tank Middle type is Cylindrical and tank Direction is Bottom Up and tank Top type is Same, cone other side, cone both side, multibel, slooping Center 
-            else if (strShape == "2" && strDirection == "1" && (strTopType == "0" || strTopType == "5" || strTopType == "2" || strTopType == "3" || strTopType == "6"))
+            else if (strShape == "2" && strDirection == "1" && isTopSame)
             {
-                //If tank Bottom type is Same, cone other side, cone both side, multibel, slooping Center 
-                if (strBottomType == "0" || strBottomType == "5" || strBottomType == "2" || strBottomType == "3" || strBottomType == "6")
-                {
-                    _Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "DistanceOfDevice", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "AngleOfInclination", this.dtmSle4.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankMiddleHeight,DistanceOfDevice,AngleOfInclination");
-                }
-                //If tank Bottom type is Rounded Bottom
-                else if (strBottomType == "4")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "DistanceOfDevice", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "AngleOfInclination", this.dtmSle5.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankMiddleHeight,TankBottomHeight,DistanceOfDevice,AngleOfInclination");
-                }
+                if (isBottomSame) dimensions = "TankMiddleDiameter,TankMiddleHeight,DistanceOfDevice,AngleOfInclination";
+                else if (strBottomType == "4") dimensions = "TankMiddleDiameter,TankMiddleHeight,TankBottomHeight,DistanceOfDevice,AngleOfInclination";
             }
-            //If tank Middle type is Cylindrical and tank Direction is Bottom Up and Tank Top type is Rounded top
             else if (strShape == "2" && strDirection == "1" && strTopType == "4")
             {
-                //If tank Bottom type is Same, cone other side, cone both side, multibel, slooping Center 
-                if (strBottomType == "0" || strBottomType == "5" || strBottomType == "2" || strBottomType == "3" || strBottomType == "6")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "DistanceOfDevice", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "AngleOfInclination", this.dtmSle5.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankMiddleHeight,TankTopHeight,DistanceOfDevice,AngleOfInclination");
-                }
-                //If tank Bottom type is Rounded Bottom
-                else if (strBottomType == "4")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "DistanceOfDevice", this.dtmSle5.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "AngleOfInclination", this.dtmSle6.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter,TankMiddleHeight,TankTopHeight,TankBottomHeight,DistanceOfDevice,AngleOfInclination");
-                }
+                if (isBottomSame) dimensions = "TankMiddleDiameter,TankMiddleHeight,TankTopHeight,DistanceOfDevice,AngleOfInclination";
+                else if (strBottomType == "4") dimensions = "TankMiddleDiameter,TankMiddleHeight,TankTopHeight,TankBottomHeight,DistanceOfDevice,AngleOfInclination";
             }
-            //If tank Middle type is Rectangle and tank Direction is Top Down and Tank Top type is cone
             else if (strShape == "0" && strDirection == "0" && strTopType == "1")
             {
-                //If tank Bottom type is Slooping
-                if (strBottomType == "1")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "RectangleTopDepth", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleDepth", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleBottomDepth", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleTopWidth", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleWidth", this.dtmSle5.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleBottomWidth", this.dtmSle6.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle7.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle8.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle9.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("RectangleTopDepth,RectangleMiddleDepth,RectangleBottomDepth,RectangleTopWidth,RectangleMiddleWidth,RectangleBottomWidth,TankTopHeight,TankMiddleHeight,TankBottomHeight");
-                }
-                //If tank Bottom type is Same
-                else if (strBottomType == "0")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "RectangleTopDepth", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleDepth", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleTopWidth", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleWidth", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle5.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle6.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("RectangleTopDepth,RectangleMiddleDepth,RectangleTopWidth,RectangleMiddleWidth,TankTopHeight,TankMiddleHeight");
-                }
-                //If tank Bottom type is InvertionMiddle
-                else if (strBottomType == "7")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "RectangleTopDepth", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleDepth", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleTopWidth", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleWidth", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankTopHeight", this.dtmSle5.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleBottomHeight", this.dtmSle6.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle7.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", GetDiffOfHeight(this.dtmSle6.GetText(), this.dtmSle7.GetText()));
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("RectangleTopDepth,RectangleMiddleDepth,RectangleTopWidth,RectangleMiddleWidth,TankTopHeight,TankMiddleBottomHeight,TankMiddleHeight,TankBottomHeight");
-                }
+                if (strBottomType == "1") dimensions = "RectangleTopDepth,RectangleMiddleDepth,RectangleBottomDepth,RectangleTopWidth,RectangleMiddleWidth,RectangleBottomWidth,TankTopHeight,TankMiddleHeight,TankBottomHeight";
+                else if (strBottomType == "0") dimensions = "RectangleTopDepth,RectangleMiddleDepth,RectangleTopWidth,RectangleMiddleWidth,TankTopHeight,TankMiddleHeight";
+                else if (strBottomType == "7") dimensions = "RectangleTopDepth,RectangleMiddleDepth,RectangleTopWidth,RectangleMiddleWidth,TankTopHeight,TankMiddleBottomHeight,TankMiddleHeight";
             }
-            //If tank Middle type is Rectangle and tank Direction is Top Down and Tank Top type is Rectangle
             else if (strShape == "0" && strDirection == "0" && strTopType == "0")
             {
-                //If tank Bottom type is Slooping
-                if (strBottomType == "1")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleDepth", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleBottomDepth", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleWidth", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleBottomWidth", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle5.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", this.dtmSle6.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("RectangleMiddleDepth,RectangleBottomDepth,RectangleMiddleWidth,RectangleBottomWidth,TankMiddleHeight,TankBottomHeight");
-                }
-                //If tank Bottom type is Same
-                else if (strBottomType == "0")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleDepth", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleWidth", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle3.GetText());
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("RectangleMiddleDepth,RectangleMiddleWidth,TankMiddleHeight");
-                }
-                //If tank Bottom type is InvertionMiddle
-                else if (strBottomType == "7")
-                {
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleDepth", this.dtmSle1.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "RectangleMiddleWidth", this.dtmSle2.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleBottomHeight", this.dtmSle3.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle4.GetText());
-                    this._Parent.updateField("ConfigData_Setup", "TankBottomHeight", GetDiffOfHeight(this.dtmSle3.GetText(), this.dtmSle4.GetText()));
-
-                    IsInvalid = CheckForInvalid_OutOfRange_Values("RectangleMiddleDepth,RectangleMiddleWidth,TankMiddleBottomHeight,TankMiddleHeight,TankBottomHeight");
-                }
+                if (strBottomType == "1") dimensions = "RectangleMiddleDepth,RectangleBottomDepth,RectangleMiddleWidth,RectangleBottomWidth,TankMiddleHeight,TankBottomHeight";
+                else if (strBottomType == "0") dimensions = "RectangleMiddleDepth,RectangleMiddleWidth,TankMiddleHeight";
+                else if (strBottomType == "7") dimensions = "RectangleMiddleDepth,RectangleMiddleWidth,TankMiddleBottomHeight,TankMiddleHeight";
             }
-            //If tank Middle type is Rectangle and tank Direction is Bottom Up 
             else if (strShape == "0" && strDirection == "1")
             {
-                this._Parent.updateField("ConfigData_Setup", "RectangleMiddleWidth", this.dtmSle1.GetText());
-                this._Parent.updateField("ConfigData_Setup", "DistanceOfDevice", this.dtmSle2.GetText());
-                this._Parent.updateField("ConfigData_Setup", "RectangleMiddleDepth", this.dtmSle3.GetText());
-                this._Parent.updateField("ConfigData_Setup", "TankMiddleHeight", this.dtmSle4.GetText());
-                this._Parent.updateField("ConfigData_Setup", "AngleOfInclination", this.dtmSle5.GetText());
-
-                IsInvalid = CheckForInvalid_OutOfRange_Values("RectangleMiddleWidth,DistanceOfDevice,RectangleMiddleDepth,TankMiddleHeight,AngleOfInclination");
+                dimensions = "RectangleMiddleWidth,DistanceOfDevice,RectangleMiddleDepth,TankMiddleHeight,AngleOfInclination";
             }
-            //If tank Middle type is Spherical
             else if (strShape == "1")
             {
-                this._Parent.updateField("ConfigData_Setup", "TankMiddleDiameter", this.dtmSle1.GetText());
-
-                IsInvalid = CheckForInvalid_OutOfRange_Values("TankMiddleDiameter");
+                dimensions = "TankMiddleDiameter";
             }
-            HandleInvalidValue(IsInvalid);
+            return (dimensions.Length == 0) ? new string[0] : dimensions.Split(',');
         }
 
-        /// <summary>
-        /// Check for Invalid or OutOfRange value for configured parameter 
-        /// </summary>
-        /// <param name="ConfigParams">Has to pass the string of configuration parameters which were seperated by comma</param>
-        /// <returns>Returns boolean value. True only when any parameter has invalid or outofrange valune. </returns>
-        public bool CheckForInvalid_OutOfRange_Values(String ConfigParams)
+        private string GetSetupGuiVal(string fieldName)
         {
-            bool IsInvalid = false;
-            string[] tmp_ConfigParams = ConfigParams.Split(',');
-            com.obdavio.dtmgen.DTMOm.BaseConfigParam tmp_ConfigParam;
-            foreach (string str in tmp_ConfigParams)
+            string strValue = String.Empty;
+            BaseConfigParam tmp_ConfigParam = (BaseConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData_Setup", fieldName);
+            if (tmp_ConfigParam != null)
             {
-                tmp_ConfigParam = (com.obdavio.dtmgen.DTMOm.BaseConfigParam)_Parent.retrieveFieldFirstLevel("ConfigData_Setup", str);
-                if (tmp_ConfigParam.ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.OutOfRange || tmp_ConfigParam.ValueType == com.obdavio.dtmgen.DTMOm.BaseConfigParam.eValueType.Invalid)
-                {
-                    IsInvalid = true;
-                }
+                tmp_ConfigParam.GetGuiVal(out strValue);
             }
-            return IsInvalid;
+            return strValue;
         }
 
         /// <summary>
-        /// To set the Parent UserControl
+        /// Height of the bottom of a tank whose bottom is inverted into the middle : the height of the middle
+        /// and the bottom together less the height of the middle.
         /// </summary>
-        /// <param name="parent"> parent is refered for gu_JPanel class</param>
-        public override void setPanelParent(com.obdavio.dtmgen.csguilib.gu_JPanel parent)
+        public string GetDiffOfHeight(string MiddleBottomHeight, string MiddleHeight)
         {
-            this.panelParent = parent;
-        }
-        /// <summary>
-        /// Passes partarmter to Parent page. 
-        /// </summary>
-        /// <param name="IsInvalid">true of any Config params has got InValid or OutOfRange value, else false</param>
-        public override void HandleInvalidValue(bool IsInvalid)
-        {
-            if (this.panelParent!=null)
+            double middleBottomHeight, middleHeight;
+            if (!Double.TryParse(MiddleBottomHeight, NumberStyles.Float, CultureInfo.CurrentCulture, out middleBottomHeight)
+                || !Double.TryParse(MiddleHeight, NumberStyles.Float, CultureInfo.CurrentCulture, out middleHeight))
             {
-                this.panelParent.HandleInvalidValue(IsInvalid);
+                return String.Empty;
             }
+            return (middleBottomHeight - middleHeight).ToString(CultureInfo.CurrentCulture);
+        }
+
+        public override void paint()
+        {
+        }
+
+        public override void udClose()
+        {
         }
     }
 }
