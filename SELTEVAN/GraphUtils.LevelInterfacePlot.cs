@@ -72,20 +72,21 @@ namespace SELTEVAN
 				CurrOpFunc2_20mADataArray = new PointD[DataBlkArray.Count];
 			}
 
+			TDRComputedData FirstComputedData = ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj;
 			string PrevOutputFunction1 = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.OutputFunction1 : null;
+				FirstComputedData != null ? FirstComputedData.OutputFunction1 : null;
 			
 			string PrevOutputFunction2 = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.OutputFunction2 : null;
+				FirstComputedData != null ? FirstComputedData.OutputFunction2 : null;
 
 			string CurrApplicationMode = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.ApplicationMode : null;
+				FirstComputedData != null ? FirstComputedData.ApplicationMode : null;
 
 			string CurrConversionFlag = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.ConversionFlag : null;
+				FirstComputedData != null ? FirstComputedData.ConversionFlag : null;
 
 			string CurrMeasuringMode = 
-				((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj != null ? ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj.MeasuringMode : null;
+				FirstComputedData != null ? FirstComputedData.MeasuringMode : null;
 
 			MeasurandStatus[] MeasurandArray = GetAvailableMeasurands(CurrApplicationMode, CurrConversionFlag, CurrMeasuringMode);
 
