@@ -198,13 +198,15 @@ namespace SELTEVAN
         }
         
         
+        // a negative feet/inch value: its magnitude, stored with the sign
+        if ((CurrentUnit == Units.ft_inch_1_16_inch || CurrentUnit == Units.ft_inch_1_16_inch_String || CurrentUnit == Units.ft_inch_1_32_inch || CurrentUnit == Units.ft_inch_1_32_inch_String) && ScreenValue.Trim().StartsWith("-"))
+        {
+          double magnitude = Convert.ToDouble(ConvertToStorageUnit(ScreenValue.Trim().Substring(1), StorageUnit, CurrentUnit, format, CustomUnitFactor));
+          return (0 - magnitude).ToString();
+        }
+
         if (CurrentUnit == Units.ft_inch_1_16_inch || CurrentUnit == Units.ft_inch_1_16_inch_String)
         {
-          if (ScreenValue.Trim().StartsWith("-"))
-          {
-            double magnitude = Convert.ToDouble(ConvertToStorageUnit(ScreenValue.Trim().Substring(1), StorageUnit, CurrentUnit, format, CustomUnitFactor));
-            return (0 - magnitude).ToString();
-          }
           string[] DMS = ScreenValue.Split('#');
 
           double[] aDmsArr = new double[3] { 0, 0, 0 };
@@ -245,11 +247,6 @@ namespace SELTEVAN
         
         if (CurrentUnit == Units.ft_inch_1_32_inch || CurrentUnit == Units.ft_inch_1_32_inch_String)
         {
-          if (ScreenValue.Trim().StartsWith("-"))
-          {
-            double magnitude = Convert.ToDouble(ConvertToStorageUnit(ScreenValue.Trim().Substring(1), StorageUnit, CurrentUnit, format, CustomUnitFactor));
-            return (0 - magnitude).ToString();
-          }
           string[] DMS = ScreenValue.Split('#');
 
           double[] aDmsArr = new double[3] { 0, 0, 0 };
