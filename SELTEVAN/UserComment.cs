@@ -24,14 +24,15 @@ namespace SELTEVAN {
         public byte[] ToByteArray()
         {
             byte[] dbIDBytes = System.BitConverter.GetBytes(dataBlockId);
-            byte[] userCmtBytes = new byte[dbIDBytes.Length + commentText.Length];
+            byte[] textBytes = Encoding.UTF8.GetBytes(commentText);
+            byte[] userCmtBytes = new byte[dbIDBytes.Length + textBytes.Length];
             for (int i = 0; i < dbIDBytes.Length; i++)
             {
                 userCmtBytes[i] = dbIDBytes[i];
             }
-            for (int j = 0; j < commentText.Length; j++)
+            for (int j = 0; j < textBytes.Length; j++)
             {
-                userCmtBytes[j + dbIDBytes.Length] = System.Convert.ToByte(commentText[j]);
+                userCmtBytes[j + dbIDBytes.Length] = textBytes[j];
             }
             return userCmtBytes;
         }
@@ -40,9 +41,17 @@ namespace SELTEVAN {
         {
             dataBlockId = System.BitConverter.ToInt32(byteArray, 0);            
             commentText = null;
-            for (int i = sizeof(int); i < byteArray.Length; i++)
+            try
             {
-                commentText += System.Convert.ToChar(byteArray[i]);
+                // Comments are written as UTF-8; older files hold one byte a character
+                commentText = new UTF8Encoding(false, true).GetString(byteArray, sizeof(int), byteArray.Length - sizeof(int));
+            }
+            catch (DecoderFallbackException)
+            {
+                for (int i = sizeof(int); i < byteArray.Length; i++)
+                {
+                    commentText += System.Convert.ToChar(byteArray[i]);
+                }
             }
         }
     }
