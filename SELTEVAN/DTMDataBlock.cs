@@ -126,6 +126,11 @@ namespace SELTEVAN
                     ++currentIndex;
                 }
             }
+            else
+            {
+                // No analysis data: an empty part, as the reader takes the first part for it
+                currentIndex += 2;
+            }
 
             if (oscDataStr != null)
             {
