@@ -749,7 +749,7 @@ namespace SELTEVAN
 				}
 			}
 
-			ConfigDataVar.CA_CorrectionFactor_var.ProgramDefault = ConfigDataVar.CA_CorrectionFactor_var.DefaultValue;
+			ConfigDataVar.CA_CorrectionFactor_var.DefaultValue = ConfigDataVar.CA_CorrectionFactor_var.ProgramDefault;
 			ConfigDataVar.CA_CorrectionFactor_var.SetValueType();
 		}
 

@@ -124,6 +124,11 @@ namespace SELTEVAN.Tests
                     Assert.True(GlobalVar.VersionLessThan77);
                     // the dependencies follow it: the old limit of the custom length ratio
                     Assert.Equal("999", Config(frame).Custom_Length_Ratio_var.MaximumValue);
+                    // and the correction factor's default of a single probe in a stillwell of 100 mm
+                    Config(frame).SP_ProbeType_var.GuiVal = "2";
+                    Config(frame).StillwellDiameter_var.GuiVal = "1000";
+                    Config(frame).InstallationType_var.GuiValWithDependency = "2";
+                    Assert.Equal("20000", Config(frame).CA_CorrectionFactor_var.ProgramDefault);
                 }
             }
             finally
