@@ -376,12 +376,12 @@ namespace SELTEVAN
 				TDRComputedData Prev_TDRComputedData = Prev_DataBlk.TDRComputedDataObj;
 				TDRComputedData Current_TDRComputedData = Current_DataBlk.TDRComputedDataObj;
 				
-				string Prev_ApplicationMode = Prev_TDRComputedData.ApplicationMode;
-				string Prev_ConversionFlag = Prev_TDRComputedData.ConversionFlag;
-				string Prev_MeasuringMode = Prev_TDRComputedData.MeasuringMode;
-				string Current_ApplicationMode = Current_TDRComputedData.ApplicationMode;
-				string Current_ConversionFlag = Current_TDRComputedData.ConversionFlag;
-				string Current_MeasuringMode = Current_TDRComputedData.MeasuringMode;
+				string Prev_ApplicationMode = Prev_TDRComputedData != null ? Prev_TDRComputedData.ApplicationMode : null;
+				string Prev_ConversionFlag = Prev_TDRComputedData != null ? Prev_TDRComputedData.ConversionFlag : null;
+				string Prev_MeasuringMode = Prev_TDRComputedData != null ? Prev_TDRComputedData.MeasuringMode : null;
+				string Current_ApplicationMode = Current_TDRComputedData != null ? Current_TDRComputedData.ApplicationMode : null;
+				string Current_ConversionFlag = Current_TDRComputedData != null ? Current_TDRComputedData.ConversionFlag : null;
+				string Current_MeasuringMode = Current_TDRComputedData != null ? Current_TDRComputedData.MeasuringMode : null;
 				MeasurandStatus[] PrevMeasurandStatusArray= GetAvailableMeasurands(Prev_ApplicationMode, Prev_ConversionFlag, Prev_MeasuringMode);
 				MeasurandStatus[] CurrentMeasurandStatusArray= GetAvailableMeasurands(Current_ApplicationMode, Current_ConversionFlag, Current_MeasuringMode);
 				DateTime Prev_PC_TimeStamp = Prev_DataBlk.PCTimeStamp;
@@ -473,8 +473,8 @@ namespace SELTEVAN
 			IsLevelVariationAvailable = false;
 			IsInterfaceVariationAvailable = false;
 			TDRComputedData TDRComputedDataObj = ((DTMDataBlock)DataBlkArray[0]).TDRComputedDataObj;
-			MeasurandStatus[] CurrentMeasurandStatusArray = GetAvailableMeasurands(TDRComputedDataObj.ApplicationMode, 
-				TDRComputedDataObj.ConversionFlag, TDRComputedDataObj.MeasuringMode);
+			MeasurandStatus[] CurrentMeasurandStatusArray = GetAvailableMeasurands(TDRComputedDataObj != null ? TDRComputedDataObj.ApplicationMode : null, 
+				TDRComputedDataObj != null ? TDRComputedDataObj.ConversionFlag : null, TDRComputedDataObj != null ? TDRComputedDataObj.MeasuringMode : null);
 
 			UserDTMConversion ObjUserDTMConversion = (UserDTMConversion) UserDTMConversion.GetUserDTMConversion();
 
@@ -499,12 +499,12 @@ namespace SELTEVAN
 					TDRComputedData Prev_TDRComputedData = Prev_DataBlk.TDRComputedDataObj;
 					TDRComputedData Current_TDRComputedData = Current_DataBlk.TDRComputedDataObj;
 				
-					string Prev_ApplicationMode = Prev_TDRComputedData.ApplicationMode;
-					string Prev_ConversionFlag = Prev_TDRComputedData.ConversionFlag;
-					string Prev_MeasuringMode = Prev_TDRComputedData.MeasuringMode;
-					string Current_ApplicationMode = Current_TDRComputedData.ApplicationMode;
-					string Current_ConversionFlag = Current_TDRComputedData.ConversionFlag;
-					string Current_MeasuringMode = Current_TDRComputedData.MeasuringMode;
+					string Prev_ApplicationMode = Prev_TDRComputedData != null ? Prev_TDRComputedData.ApplicationMode : null;
+					string Prev_ConversionFlag = Prev_TDRComputedData != null ? Prev_TDRComputedData.ConversionFlag : null;
+					string Prev_MeasuringMode = Prev_TDRComputedData != null ? Prev_TDRComputedData.MeasuringMode : null;
+					string Current_ApplicationMode = Current_TDRComputedData != null ? Current_TDRComputedData.ApplicationMode : null;
+					string Current_ConversionFlag = Current_TDRComputedData != null ? Current_TDRComputedData.ConversionFlag : null;
+					string Current_MeasuringMode = Current_TDRComputedData != null ? Current_TDRComputedData.MeasuringMode : null;
 					
 					DateTime Prev_PC_TimeStamp = Prev_DataBlk.PCTimeStamp;
 					DateTime Current_PC_TimeStamp = Current_DataBlk.PCTimeStamp;
