@@ -1,4 +1,6 @@
 using System;
+using com.obdavio.dtmgen.DTMCommunicator;
+using com.obdavio.dtmgen.DTMOm;
 using com.obdavio.dtmgen.DTMUtil;
 using Xunit;
 
@@ -23,6 +25,20 @@ namespace SELTEVAN.Tests
             Assert.Equal("1234.5", conversion.ConvertToDisplayUnit("12345", "mm/10", "49", "", 1f));
             Assert.Equal("4.050", conversion.ConvertToDisplayUnit("12345", "mm/10", "44", "", 1f));
             Assert.Equal("12350", conversion.ConvertToStorageUnit("1.235", "mm/10", "45", "", 1f));
+        }
+
+        // a parameter attached to a command's request or answer is detached by the same parameter
+        [Fact]
+        public void ACommandParameterIsDetachedAsItWasAttached()
+        {
+            DTMHartCommand command = new DTMHartCommand();
+            RangeConfigParam input = new RangeConfigParam(), output = new RangeConfigParam();
+            command.AttachInputParameters(input);
+            command.AttachOutputParameters(output);
+            command.DetachInputParameters(input);
+            command.DetachOutputParameters(output);
+            Assert.Empty(command.InputParameterList);
+            Assert.Empty(command.OutputParameterList);
         }
     }
 }

@@ -164,7 +164,14 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 
 		public void DetachInputParameters(BaseVar var)
 		{
-			_InputParameterList.Remove(var);
+			foreach (DTMCommandParameter param in _InputParameterList)
+			{
+				if (param.ActualParameter == var)
+				{
+					_InputParameterList.Remove(param);
+					break;
+				}
+			}
 		}
 
 		public void DetachAllInputParameters()
@@ -174,7 +181,14 @@ namespace com.obdavio.dtmgen.DTMCommunicator
 
 		public void DetachOutputParameters(BaseVar var)
 		{
-			_OutputParameterList.Remove(var);
+			foreach (DTMCommandParameter param in _OutputParameterList)
+			{
+				if (param.ActualParameter == var)
+				{
+					_OutputParameterList.Remove(param);
+					break;
+				}
+			}
 		}
 
 		public void DetachAllOutputParameters()
