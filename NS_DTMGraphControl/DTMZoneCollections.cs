@@ -36,11 +36,11 @@ namespace NS_DTMGraphControl
         {
             if (axisname.ToUpper() == "X")
             {
-                _dundasChart.ChartAreas["Default"].AxisX.StripLines.RemoveAt(DTMZone.ZoneId);
+                _dundasChart.ChartAreas["Default"].AxisX.StripLines.Remove(DTMZone.d1Zone);
             }
             else
             {
-                _dundasChart.ChartAreas["Default"].AxisY.StripLines.RemoveAt(DTMZone.ZoneId);
+                _dundasChart.ChartAreas["Default"].AxisY.StripLines.Remove(DTMZone.d1Zone);
             }
             List.Remove(DTMZone);
         }
