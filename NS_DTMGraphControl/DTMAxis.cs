@@ -464,16 +464,16 @@ namespace NS_DTMGraphControl {
         if (_dundasChart.ChartAreas.GetIndex("GrpTwoChartArea") != -1) {
           switch (this._Name) {
             case "X":
-              _dundasChart.ChartAreas["GrpTwoChartArea"].AxisX.Reverse = value;
-              break;
-            case "X2":
-              _dundasChart.ChartAreas["GrpTwoChartArea"].AxisX2.Reverse = value;
-              break;
-            case "Y":
               _dundasChart.ChartAreas["GrpTwoChartArea"].AxisY.Reverse = value;
               break;
-            case "Y2":
+            case "X2":
               _dundasChart.ChartAreas["GrpTwoChartArea"].AxisY2.Reverse = value;
+              break;
+            case "Y":
+              _dundasChart.ChartAreas["GrpTwoChartArea"].AxisX.Reverse = value;
+              break;
+            case "Y2":
+              _dundasChart.ChartAreas["GrpTwoChartArea"].AxisX2.Reverse = value;
               break;
           }
         }
