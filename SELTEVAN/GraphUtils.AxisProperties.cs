@@ -125,8 +125,8 @@ namespace SELTEVAN
 
                     if (Axis.TickInterval <= Axis.MinLabelInterval)
                     {
-                        Axis.TickInterval = Axis.MinLabelInterval;
-                        Axis.LabelInterval = tickInterval;
+                        Axis.LabelInterval = Axis.MinLabelInterval;
+                        Axis.TickInterval = tickInterval;
                     }
                     else
                     {
