@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using com.obdavio.dtmgen.CyclicRefresh;
 using com.obdavio.dtmgen.DTMGraphManager;
+using com.obdavio.dtmgen.DTMOm;
 using NS_DTMGraphControl;
 using Reflector.UserInterface;
 using Xunit;
@@ -259,6 +260,10 @@ namespace SELTEVAN.Tests
             Online((frame, window) =>
             {
                 Assert.True(frame.WaitFor(() => Current(frame).OscilloscopeDataObj != null));
+                // a block with oscilloscope data and no analysis data reads back as it was written
+                DTMDataBlock scope = Current(frame), read = new DTMDataBlock();
+                read.PopulateFromByteArray(new DTMDataBlock(scope.Id, null, scope.OscilloscopeDataObj).ToByteArray(), 0);
+                Assert.Equal(scope.OscilloscopeDataObj.ToByteArray(), read.OscilloscopeDataObj.ToByteArray());
 
                 WhenShown<CyclicRefreshSettingsDialogBox>(window, dialog =>
                 {
@@ -437,13 +442,13 @@ namespace SELTEVAN.Tests
             });
         }
 
-        // a record file plays back offline with its comments; a split keeps the chosen blocks.
+        // a record file plays back offline with its comments, in any letters; a split keeps the chosen blocks.
         [Fact]
         public void ARecordFilePlaysBackWithItsCommentsAndSplits()
         {
             Online((frame, window) =>
             {
-                string target = Record(frame, "level rising");
+                string target = Record(frame, "level rising, Füllstand steigt, уровень растёт");
                 frame.Disconnect();
                 Assert.True(frame.WaitFor(() => frame.Dtm.CyclicRefreshManager == null));
 
@@ -452,7 +457,7 @@ namespace SELTEVAN.Tests
                 Assert.True(last > first + 4);
                 Assert.Equal(first, Current(frame).Id);
                 Assert.Single(player.UserComments);
-                Assert.Equal("level rising", ((UserComment)player.UserComments[0]).CommentText);
+                Assert.Equal("level rising, Füllstand steigt, уровень растёт", ((UserComment)player.UserComments[0]).CommentText);
 
                 Call(window, "OnGoToNextClicked", window, EventArgs.Empty);
                 Assert.Equal(first + 1, Current(frame).Id);
@@ -473,6 +478,37 @@ namespace SELTEVAN.Tests
                 File.Delete(part);
                 File.Delete(target);
             });
+        }
+
+        // The charts' own rules: a zone is removed by itself after another was; the X axis of a bar chart turns
+        // the Y axis of the second area that it ranges; a 1/16-inch axis labels no denser than its sixteenth.
+        [Fact]
+        public void ChartZonesAxesAndInchLabelsKeepToTheirAxes()
+        {
+            DTMGraphControl chart = new DTMGraphControl();
+            DTMChartZone first = chart.ZoneCollection.AddNewZone("Y", "first");
+            DTMChartZone second = chart.ZoneCollection.AddNewZone("Y", "second");
+            chart.ZoneCollection.RemoveZone("Y", first);
+            chart.ZoneCollection.RemoveZone("Y", second);
+            Assert.Empty(chart.dundasChart.ChartAreas["Default"].AxisY.StripLines);
+
+            chart.SetGraphType(GroupNumberEnum.ONE, GraphTypeEnum.Bar);
+            chart.SetGraphType(GroupNumberEnum.TWO, GraphTypeEnum.XYPlot);
+            chart.SeriesCollection.AddNewSeries(GroupNumberEnum.TWO);
+            chart.AxisCollection["X"].IsReversed = true;
+            Assert.True(chart.dundasChart.ChartAreas["GrpTwoChartArea"].AxisY.Reverse);
+            Assert.False(chart.dundasChart.ChartAreas["GrpTwoChartArea"].AxisX.Reverse);
+
+            using (FrameHarness frame = new FrameHarness())
+            {
+                ListConfigParam unit = ((ConfigData)frame.Dtm.GlobalAppDataMngr.getAppObject("ConfigData")).Length_Unit_var;
+                unit.GuiVal = "240";
+                unit.SetDeviceValFromGuiVal();
+                DTMChartAxis axis = chart.AxisCollection["Y"];
+                Call(new GraphUtils(), "SetLengthUnitAxisProperties", axis, 0.0, 100.0, unit);
+                Assert.Equal(axis.MinLabelInterval, axis.LabelInterval);
+                Assert.True(axis.TickInterval < axis.LabelInterval);
+            }
         }
     }
 }
