@@ -14,7 +14,7 @@ namespace SELTEVAN
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     interface IClassFactory
     {
-        void CreateInstance([In] ref Guid riid, out object ppvObject);
+        void CreateInstance([In, MarshalAs(UnmanagedType.IUnknown)] object pUnkOuter, [In] ref Guid riid, [MarshalAs(UnmanagedType.IUnknown)] out object ppvObject);
         void LockServer([In] int fLock);
     }//End interface IClassFactory
 }//End Namespace
