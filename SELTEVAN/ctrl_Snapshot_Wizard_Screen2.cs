@@ -94,7 +94,7 @@ namespace SELTEVAN
         {
             udGroupBox0.SetBounds(0, 0, 415, 150);
             udGroupBox0.setBorder("");
-            this.Controls.Add(udGroupBox0);
+            parameterPanel.Controls.Add(udGroupBox0);
 
             udGroupBox0_st_wca_StartSnapshotRecording.SetBounds(16, 21, 250, 150);
             udGroupBox0_st_wca_StartSnapshotRecording.Text = GlobalHashTable.GetString("Message_StartSnapshotRecording");
