@@ -163,11 +163,15 @@ namespace SELTEVAN.Tests
             timer.Dispose();
         }
         /// <summary>
-        /// Waits for a file dialog of the window to be shown (it runs on a thread of its own), then
-        /// types the file name into it and presses its Open/Save button, as the user does.
+        /// Clicks the menu item of a file dialog, waits for the dialog to be shown (it runs on a thread
+        /// of its own), then types the file name into it and presses its Open/Save button, as the user does.
         /// </summary>
-        static void AnswerFileDialog(FrameHarness frame, FileDialog dialog, string fileName)
+        static void AnswerFileDialog(FrameHarness frame, DTMMenu menu, string tag, string dialogField, string fileName)
         {
+            FileDialog dialog = Field<FileDialog>(menu, dialogField);
+            // the dialog opens in the file's folder, not in the one the user's settings last remembered
+            dialog.InitialDirectory = Path.GetDirectoryName(fileName);
+            Click(menu, tag);
             Form form = null;
             Assert.True(frame.WaitFor(() => (form = Field<Form>(dialog, "form")) != null && form.Visible && form.IsHandleCreated));
             form.BeginInvoke(new MethodInvoker(delegate
@@ -336,17 +340,16 @@ namespace SELTEVAN.Tests
                 string file = TempFile();
                 try
                 {
-                    Click(menu, "PARAM_SCREEN_MENU_BUT_EXPORT_DAT");
-                    AnswerFileDialog(frame, Field<FileDialog>(menu, "_FileSaveDiag"), file);
-                    Click(menu, "PARAM_SCREEN_MENU_BUT_IMPORT_DAT");
-                    AnswerFileDialog(frame, Field<FileDialog>(menu, "_FileOpenDiag"), file);
+                    AnswerFileDialog(frame, menu, "PARAM_SCREEN_MENU_BUT_EXPORT_DAT", "_FileSaveDiag", file);
+                    AnswerFileDialog(frame, menu, "PARAM_SCREEN_MENU_BUT_IMPORT_DAT", "_FileOpenDiag", file);
                     Assert.Equal(DTMGlobalData.ACCESS_LEVEL_DEFAULT_OFFLINE, frame.Dtm.GlobalData.UserAccessLevel);
 
                     frame.Connect();
+                    // the configuration is read on connecting, with the windows locked; the user logs in after it
+                    Assert.True(frame.WaitFor(() => frame.Dtm.GlobalData.DataSrcStrId == "MISC_Data_From_Device" && Screen(menu) != null));
                     Login(frame, menu, "PV_A201_1", SupervisorKeys);
                     Assert.True(frame.WaitFor(() => frame.Dtm.GlobalData.UserAccessLevel == DTMGlobalData.ACCESS_LEVEL_SUPERVISOR));
-                    Click(menu, "PARAM_SCREEN_MENU_BUT_IMPORT_DAT");
-                    AnswerFileDialog(frame, Field<FileDialog>(menu, "_FileOpenDiag"), file);
+                    AnswerFileDialog(frame, menu, "PARAM_SCREEN_MENU_BUT_IMPORT_DAT", "_FileOpenDiag", file);
                     Assert.Equal(DTMGlobalData.ACCESS_LEVEL_DEFAULT_ONLINE, frame.Dtm.GlobalData.UserAccessLevel);
                     Assert.Empty(frame.Messages);
                 }
@@ -391,16 +394,14 @@ namespace SELTEVAN.Tests
                 string file = TempFile();
                 try
                 {
-                    Click(menu, "PARAM_SCREEN_MENU_BUT_EXPORT_DAT");
-                    AnswerFileDialog(frame, Field<FileDialog>(menu, "_FileSaveDiag"), file);
+                    AnswerFileDialog(frame, menu, "PARAM_SCREEN_MENU_BUT_EXPORT_DAT", "_FileSaveDiag", file);
                     Assert.True(File.Exists(file));
 
                     ListConfigParam enable = (ListConfigParam)frame.Dtm.GlobalAppDataMngr.retrieveFieldFirstLevel("ConfigData", "SupervisorPasswdEnable");
                     enable.SetScreenValFromControl(enable.ScreenVal == "0" ? "1" : "0");
                     Assert.NotEqual(exported, dataset.BundleData(BundleDataCategory.All));
 
-                    Click(menu, "PARAM_SCREEN_MENU_BUT_IMPORT_DAT");
-                    AnswerFileDialog(frame, Field<FileDialog>(menu, "_FileOpenDiag"), file);
+                    AnswerFileDialog(frame, menu, "PARAM_SCREEN_MENU_BUT_IMPORT_DAT", "_FileOpenDiag", file);
                     Assert.Equal("MISC_Data_From_DB", frame.Dtm.GlobalData.DataSrcStrId);
                     Assert.Equal(exported, dataset.BundleData(BundleDataCategory.All));
                     Assert.Empty(frame.Messages);
@@ -424,8 +425,7 @@ namespace SELTEVAN.Tests
                 Assert.Equal(BaseConfigParam.eValueType.OutOfRange, probeLength.ValueType);
                 string file = TempFile();
 
-                Click(menu, "PARAM_SCREEN_MENU_BUT_EXPORT_DAT");
-                AnswerFileDialog(frame, Field<FileDialog>(menu, "_FileSaveDiag"), file);
+                AnswerFileDialog(frame, menu, "PARAM_SCREEN_MENU_BUT_EXPORT_DAT", "_FileSaveDiag", file);
                 Assert.False(File.Exists(file));
                 Assert.Single(frame.Messages);
                 Assert.Contains(GlobalHashTable.GetString("MISC_Save_Parameter_Invalid_OutOFRange"), frame.Messages[0]);
